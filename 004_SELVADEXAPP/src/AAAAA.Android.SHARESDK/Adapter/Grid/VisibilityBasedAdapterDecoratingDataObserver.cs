@@ -1,0 +1,17 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Content.Res;
+using Android.Views;
+using VelbeTo.AppCore.Utils;
+
+namespace SELVADEX.APP
+{
+    public interface GridVisibilityListener
+    {
+        void OnVisibile();
+
+        void OnInvisibility();
+    }
+}

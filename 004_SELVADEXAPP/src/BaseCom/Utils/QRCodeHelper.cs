@@ -1,0 +1,28 @@
+using Android.Widget;
+
+using SELVADEX.BL.Helps;
+using Plugin.Qrcode;
+using ZXing.Common;
+using ZXing;
+using Android.Graphics;
+using ZXing.QrCode;
+using Android.App;
+using ZXing.Mobile;
+using Android.Views;
+using Android.OS;
+using Android.Content;
+using Android.Runtime;
+using Android.Hardware;
+
+namespace SELVADEX.APP
+{
+    public enum QRType{ 
+        URL,
+        SMS,
+        TEL,
+        MAIL,
+        GEO,
+        WIFI,
+        Other
+    };
+}

@@ -1,0 +1,21 @@
+namespace SELVADEX.APP
+{
+    using Android.App;
+    using Android.Content;
+    using Android.OS;
+    using Android.Runtime;
+    using Android.Views;
+    using Android.Widget;
+    using BasedComs.Droid.ToolTips;
+    using SELVADEX.BL;
+    using SELVADEX.BINDLIBBDLOC.BL;
+    using BasedComs.Droid.ui_Loading;
+    public class BrowerModel
+    {
+        public TextView _Title;
+        public void SetTitle(string text)
+        {
+            _Title.Text = text;
+        }
+    }
+}

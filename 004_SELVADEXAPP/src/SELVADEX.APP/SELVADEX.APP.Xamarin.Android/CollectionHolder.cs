@@ -1,0 +1,6 @@
+namespace SELVADEX.APP
+{
+    public class CollectionHolder : RCDBaseHolder
+    {
+    }
+}

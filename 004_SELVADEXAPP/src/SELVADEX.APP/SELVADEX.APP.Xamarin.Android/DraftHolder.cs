@@ -1,0 +1,9 @@
+using Android.Widget;
+
+namespace SELVADEX.APP
+{
+    public class DraftHolder : RCDBaseHolder
+    {
+        public TextView TagText { get; set; }
+    }
+}

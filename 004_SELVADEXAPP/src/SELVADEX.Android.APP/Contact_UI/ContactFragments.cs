@@ -1,0 +1,47 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using SELVADEX.BL;
+
+using Android.Graphics;
+using SELVADEX.BL.Helps;
+using Android.Graphics.Drawables;
+using VelbeTo.AppCore.Utils;
+
+using Com.Nostra13.Universalimageloader.Core;
+
+using Android.Support.V4.App;
+using SELVADEX.BL.Providers;
+
+namespace SELVADEX.APP
+{
+    public interface IContactFragment
+    {
+        void Update();
+
+        void InitIndexView();
+    }
+
+    public delegate void ContactFragmentHomeBtnEvent(object sender);
+
+    public interface IIndexSelectListener
+    {
+        void OnIndexDown();
+
+        void OnIndexUp();
+
+        void OnSelecting(string selectStr);
+    }
+
+    public enum FragmentListType
+    {
+        ALInitial,
+        ALCompany,
+        ALUnion,
+        SCCompany,
+        SCWithoutCompany
+    }
+}

@@ -1,0 +1,11 @@
+using JG.AppCore.SQLite;
+
+namespace SELVADEX.BL
+{
+	public class CompanyPushMsg : BasePushMsg
+	{
+		public long CID { get; set; }
+
+	
+	}
+}

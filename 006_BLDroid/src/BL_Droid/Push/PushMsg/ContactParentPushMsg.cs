@@ -1,0 +1,15 @@
+using JG.AppCore.SQLite;
+
+namespace SELVADEX.BL
+{
+	public class ContactParentPushMsg : BasePushMsg
+	{
+		public long CID { get; set; }
+
+		public short RTypeID { get; set; }
+
+		public long RID { get; set; }
+
+		public long CUID { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using JG.AppCore.SQLite;
+
+namespace SELVADEX.BL
+{
+	public class InfoPushMsg : BasePushMsg
+	{
+		public long CID { get; set; }
+
+		public long InfoID { get; set; }
+
+		public long RID { get; set; }
+	}
+}

@@ -1,0 +1,9 @@
+using JG.AppCore.SQLite;
+
+namespace SELVADEX.BL
+{
+	public class UserPushMsg : BasePushMsg
+	{
+		public long FUID { get; set; }
+	}
+}

@@ -1,0 +1,43 @@
+using System;
+
+namespace SELVADEX.BL
+{
+    public class VideoContent : BaseContent
+    {
+        public string DataUrl { get; set; }
+        public string LocalDataUrl { get; set; }
+
+        public string LocalThumbUrl { get; set; }
+
+        public string LowBandDataUrl { get; set;}
+
+        public override string Title { get { return base.Title; } set { base.Title = value; } }
+
+        public override string Desc
+        {
+            get
+            {
+                if (!String.IsNullOrEmpty(_desc))
+                {
+                    return _desc.Trim();
+                }
+                return "[视频]";
+            }
+            set
+            {
+                base.Desc = value;
+            }
+        }
+
+        public override string ThumbImg { get { return base.ThumbImg; } set { base.ThumbImg = value; } }
+
+        public override ContentType Type
+        {
+            get
+            {
+                return ContentType.Video;
+            }
+            set { }
+        }
+    }
+}

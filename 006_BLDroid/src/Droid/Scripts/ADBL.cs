@@ -1,0 +1,18 @@
+using System;
+using JG.AppCore;
+using JG.Common;
+
+namespace SELVADEX.BL
+{
+    public class ADChangedEventArgs : EventArgs
+    {
+        public long ADID { get; set; }
+        public DBState DBState { get; set; }
+
+        public ADChangedEventArgs(long adID, DBState state)
+        {
+            ADID = adID;
+            DBState = state;
+        }
+    }
+}
