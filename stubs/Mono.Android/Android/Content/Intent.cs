@@ -1,0 +1,35 @@
+// Stand-in for Android's android.content.Intent: what to start, with its extras.
+using System;
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Content
+{
+	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
+	public partial class Intent : Java.Lang.Object
+	{
+		public Intent () { }
+		public Intent (string action) { Action = action; }
+		public Intent (Context packageContext, Type type) { Component = type; }
+		public Intent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public string Action { get; set; }
+		/// <summary>The class of the activity, service or receiver that the intent names.</summary>
+		public Type Component { get; set; }
+		public Bundle Extras { get; private set; }
+
+		Bundle EnsureExtras () { return Extras ?? (Extras = new Bundle ()); }
+
+		public Intent PutExtra (string name, string value) { EnsureExtras ().PutString (name, value); return this; }
+		public Intent PutExtra (string name, int value) { EnsureExtras ().PutInt (name, value); return this; }
+		public Intent PutExtra (string name, long value) { EnsureExtras ().PutLong (name, value); return this; }
+		public Intent PutExtra (string name, bool value) { EnsureExtras ().PutBoolean (name, value); return this; }
+		public Intent PutExtras (Bundle extras) { EnsureExtras ().PutAll (extras); return this; }
+
+		public string GetStringExtra (string name) { return Extras == null ? null : Extras.GetString (name); }
+		public int GetIntExtra (string name, int defaultValue) { return Extras == null ? defaultValue : Extras.GetInt (name, defaultValue); }
+		public long GetLongExtra (string name, long defaultValue) { return Extras == null ? defaultValue : Extras.GetLong (name, defaultValue); }
+		public bool GetBooleanExtra (string name, bool defaultValue) { return Extras == null ? defaultValue : Extras.GetBoolean (name, defaultValue); }
+		public bool HasExtra (string name) { return Extras != null && Extras.ContainsKey (name); }
+	}
+}

@@ -1,0 +1,459 @@
+// Stand-in for Mono.Android's Java interop (Android.Runtime.JNIEnv and its companions).
+// No Java VM runs on these machines and the Java SDKs behind the bindings cannot be had:
+// JNIEnv hands out handles, keeps strings, arrays and managed peers under them, returns
+// default values for Java calls, and writes one line to stderr for each Java method that
+// a binding calls (class, name, signature), so a run shows what reached the SDK.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace Android.Runtime
+{
+	public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+
+	public interface IJavaObject : IDisposable
+	{
+		IntPtr Handle { get; }
+	}
+
+	public struct JValue
+	{
+		public static JValue Zero = new JValue ();
+		internal object Value;
+		public JValue (bool value) { Value = value; }
+		public JValue (sbyte value) { Value = value; }
+		public JValue (char value) { Value = value; }
+		public JValue (short value) { Value = value; }
+		public JValue (int value) { Value = value; }
+		public JValue (long value) { Value = value; }
+		public JValue (float value) { Value = value; }
+		public JValue (double value) { Value = value; }
+		public JValue (IntPtr value) { Value = value; }
+		public JValue (IJavaObject value) { Value = value == null ? IntPtr.Zero : value.Handle; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
+	public sealed class RegisterAttribute : Attribute
+	{
+		public RegisterAttribute (string name) { Name = name; }
+		public RegisterAttribute (string name, string signature, string connector) { Name = name; Signature = signature; Connector = connector; }
+		public string Name { get; private set; }
+		public string Signature { get; set; }
+		public string Connector { get; set; }
+		public bool DoNotGenerateAcw { get; set; }
+		public int ApiSince { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Enum | AttributeTargets.Parameter | AttributeTargets.ReturnValue | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Field)]
+	public sealed class GeneratedEnumAttribute : Attribute { }
+
+	[AttributeUsage (AttributeTargets.Assembly | AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class PreserveAttribute : Attribute
+	{
+		public bool AllMembers;
+		public bool Conditional;
+	}
+
+	public static class JNINativeWrapper
+	{
+		public static Delegate CreateDelegate (Delegate dlg) { return dlg; }
+	}
+
+	/// <summary>The handle table of the stand-in: what each handle stands for.</summary>
+	static class JniHandles
+	{
+		internal sealed class JClass { public string Name; }
+		internal sealed class JMember { public string Class, Name, Signature; public bool Static; }
+		internal sealed class JInstance { public string Class; }
+
+		static readonly Dictionary<IntPtr, object> table = new Dictionary<IntPtr, object> ();
+		static readonly Dictionary<string, IntPtr> classes = new Dictionary<string, IntPtr> ();
+		static long next = 0x1000;
+
+		internal static IntPtr Add (object value)
+		{
+			lock (table) {
+				var h = new IntPtr (next++);
+				table [h] = value;
+				return h;
+			}
+		}
+
+		internal static void Set (IntPtr handle, object value)
+		{
+			if (handle == IntPtr.Zero)
+				return;
+			lock (table)
+				table [handle] = value;
+		}
+
+		internal static object Get (IntPtr handle)
+		{
+			if (handle == IntPtr.Zero)
+				return null;
+			lock (table) {
+				object v;
+				return table.TryGetValue (handle, out v) ? v : null;
+			}
+		}
+
+		internal static void Remove (IntPtr handle)
+		{
+			lock (table)
+				table.Remove (handle);
+		}
+
+		internal static IntPtr Class (string name)
+		{
+			lock (table) {
+				IntPtr h;
+				if (!classes.TryGetValue (name, out h))
+					classes [name] = h = Add (new JClass { Name = name });
+				return h;
+			}
+		}
+
+		internal static string ClassName (IntPtr handle)
+		{
+			var v = Get (handle);
+			if (v is JClass)
+				return ((JClass) v).Name;
+			return JNIEnv.GetClassNameFromInstance (handle);
+		}
+
+		internal static void Log (IntPtr member, string kind)
+		{
+			var m = Get (member) as JMember;
+			if (m == null)
+				Console.Error.WriteLine ("[java] {0} <unknown method>", kind);
+			else
+				Console.Error.WriteLine ("[java] {0} {1}.{2}{3}", kind, m.Class.Replace ('/', '.'), m.Name, m.Signature);
+		}
+	}
+
+	public static class JNIEnv
+	{
+		public static IntPtr Handle { get { return new IntPtr (1); } }
+
+		public static IntPtr FindClass (string classname)
+		{
+			return JniHandles.Class (classname);
+		}
+
+		public static IntPtr FindClass (string classname, ref IntPtr cachedJniClassHandle)
+		{
+			if (cachedJniClassHandle == IntPtr.Zero)
+				cachedJniClassHandle = FindClass (classname);
+			return cachedJniClassHandle;
+		}
+
+		public static IntPtr FindClass (Type type)
+		{
+			return FindClass (TypeManager.GetJniName (type));
+		}
+
+		static IntPtr Member (IntPtr kls, string name, string sig, bool isStatic)
+		{
+			return JniHandles.Add (new JniHandles.JMember { Class = JniHandles.ClassName (kls) ?? "?", Name = name, Signature = sig, Static = isStatic });
+		}
+
+		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) { return Member (kls, name, signature, false); }
+		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) { return Member (kls, name, signature, true); }
+		public static IntPtr GetFieldID (IntPtr kls, string name, string signature) { return Member (kls, name, signature, false); }
+		public static IntPtr GetStaticFieldID (IntPtr kls, string name, string signature) { return Member (kls, name, signature, true); }
+
+		public static string GetJniName (Type type) { return TypeManager.GetJniName (type); }
+
+		// Creating Java instances: the SDK class is absent, so the instance is a fresh handle.
+		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue [] constructorParameters)
+		{
+			return StartCreateInstance (TypeManager.GetJniName (type), jniCtorSignature, constructorParameters);
+		}
+
+		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue [] constructorParameters)
+		{
+			Console.Error.WriteLine ("[java] new {0}{1}", jniClassName.Replace ('/', '.'), jniCtorSignature);
+			return JniHandles.Add (new JniHandles.JInstance { Class = jniClassName });
+		}
+
+		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue [] constructorParameters)
+		{
+			JniHandles.Log (constructorId, "new");
+			return JniHandles.Add (new JniHandles.JInstance { Class = JniHandles.ClassName (jclass) });
+		}
+
+		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, params JValue [] constructorParameters) { }
+		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue [] constructorParameters) { }
+
+		// Java method calls: logged, answered with the default value.
+		static T Call<T> (IntPtr method, string kind) { JniHandles.Log (method, kind); return default (T); }
+
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call"); }
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
+
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call"); }
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
+
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call static"); }
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call static"); }
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call static"); }
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call static"); }
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call static"); }
+		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call static"); }
+		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call static"); }
+
+		// Fields: read as default, writes logged.
+		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return Call<IntPtr> (jfieldID, "get"); }
+		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return Call<int> (jfieldID, "get"); }
+		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) { return Call<long> (jfieldID, "get"); }
+		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return Call<bool> (jfieldID, "get"); }
+		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return Call<IntPtr> (jfieldID, "get static"); }
+		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return Call<int> (jfieldID, "get static"); }
+		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return Call<long> (jfieldID, "get static"); }
+		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) { return Call<bool> (jfieldID, "get static"); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) { Call<object> (jfieldID, "set"); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) { Call<object> (jfieldID, "set"); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, long val) { Call<object> (jfieldID, "set"); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) { Call<object> (jfieldID, "set"); }
+		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) { Call<object> (jfieldID, "set static"); }
+		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) { Call<object> (jfieldID, "set static"); }
+		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, long val) { Call<object> (jfieldID, "set static"); }
+		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, bool val) { Call<object> (jfieldID, "set static"); }
+
+		// References: handles live in the table; a deleted local ref of a string or array is let go.
+		public static IntPtr NewGlobalRef (IntPtr jobject) { return jobject; }
+		public static void DeleteGlobalRef (IntPtr jobject) { }
+		public static void DeleteLocalRef (IntPtr jobject)
+		{
+			var v = JniHandles.Get (jobject);
+			if (v is string || v is Array)
+				JniHandles.Remove (jobject);
+		}
+
+		public static IntPtr GetObjectClass (IntPtr jobject)
+		{
+			return FindClass (GetClassNameFromInstance (jobject) ?? "java/lang/Object");
+		}
+
+		public static string GetClassNameFromInstance (IntPtr jobject)
+		{
+			var v = JniHandles.Get (jobject);
+			if (v is JniHandles.JInstance)
+				return ((JniHandles.JInstance) v).Class;
+			if (v is string)
+				return "java/lang/String";
+			if (v is Java.Lang.Object)
+				return TypeManager.GetJniName (v.GetType ());
+			return null;
+		}
+
+		public static bool IsInstanceOf (IntPtr jobject, IntPtr jclass)
+		{
+			return jobject != IntPtr.Zero;
+		}
+
+		// Strings and arrays are kept under their handles, so they come back as they went in.
+		public static IntPtr NewString (string text)
+		{
+			return text == null ? IntPtr.Zero : JniHandles.Add (text);
+		}
+
+		public static IntPtr NewString (Java.Lang.ICharSequence text)
+		{
+			return text == null ? IntPtr.Zero : NewString (text.ToString ());
+		}
+
+		public static string GetString (IntPtr value, JniHandleOwnership transfer)
+		{
+			var v = JniHandles.Get (value);
+			if (transfer != JniHandleOwnership.DoNotTransfer && v is string)
+				JniHandles.Remove (value);
+			return v == null ? null : v.ToString ();
+		}
+
+		public static IntPtr NewArray<T> (T [] array)
+		{
+			return array == null ? IntPtr.Zero : JniHandles.Add (array.Clone ());
+		}
+
+		public static IntPtr NewArray (Array array, Type elementType)
+		{
+			return array == null ? IntPtr.Zero : JniHandles.Add (array.Clone ());
+		}
+
+		public static T [] GetArray<T> (IntPtr array_ptr)
+		{
+			var a = JniHandles.Get (array_ptr) as Array;
+			if (a == null)
+				return null;
+			var r = new T [a.Length];
+			for (int i = 0; i < a.Length; i++)
+				r [i] = (T) a.GetValue (i);
+			return r;
+		}
+
+		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
+		{
+			var a = JniHandles.Get (array_ptr) as Array;
+			if (a == null)
+				return null;
+			var r = Array.CreateInstance (element_type ?? a.GetType ().GetElementType (), a.Length);
+			Array.Copy (a, r, a.Length);
+			return r;
+		}
+
+		public static void CopyArray (IntPtr src, Array dest)
+		{
+			var a = JniHandles.Get (src) as Array;
+			if (a != null && dest != null)
+				Array.Copy (a, dest, Math.Min (a.Length, dest.Length));
+		}
+
+		public static void CopyArray (Array src, IntPtr dest)
+		{
+			var a = JniHandles.Get (dest) as Array;
+			if (a != null && src != null)
+				Array.Copy (src, a, Math.Min (a.Length, src.Length));
+		}
+
+		public static void CopyArray<T> (IntPtr src, T [] dest) { CopyArray (src, (Array) dest); }
+		public static void CopyArray<T> (T [] src, IntPtr dest) { CopyArray ((Array) src, dest); }
+
+		public static IntPtr ToLocalJniHandle (IJavaObject value)
+		{
+			return value == null ? IntPtr.Zero : value.Handle;
+		}
+
+		public static IntPtr ToJniHandle (IJavaObject value)
+		{
+			return ToLocalJniHandle (value);
+		}
+	}
+
+	/// <summary>Maps managed binding types to their Java names.</summary>
+	public static class TypeManager
+	{
+		static readonly List<KeyValuePair<string, Converter<string, Type>>> packages = new List<KeyValuePair<string, Converter<string, Type>>> ();
+
+		public static void RegisterPackages (string [] packages, Converter<string, Type> [] lookups)
+		{
+			lock (TypeManager.packages)
+				for (int i = 0; i < packages.Length; i++)
+					TypeManager.packages.Add (new KeyValuePair<string, Converter<string, Type>> (packages [i], lookups [i]));
+		}
+
+		public static string LookupTypeMapping (string [] mappings, string javaType)
+		{
+			foreach (var m in mappings) {
+				int colon = m.IndexOf (':');
+				if (colon > 0 && m.Substring (0, colon) == javaType)
+					return m.Substring (colon + 1);
+			}
+			return null;
+		}
+
+		public static string GetJniName (Type type)
+		{
+			for (var t = type; t != null; t = t.BaseType) {
+				var r = t.GetCustomAttribute<RegisterAttribute> (false);
+				if (r != null)
+					return r.Name;
+			}
+			return (type.Namespace + "/" + type.Name).ToLowerInvariant ().Replace ('.', '/');
+		}
+	}
+
+	/// <summary>java.util.List seen from C#: the list is kept under its handle.</summary>
+	public class JavaList : Java.Lang.Object, IList
+	{
+		readonly List<object> items = new List<object> ();
+
+		public JavaList () { }
+		public JavaList (IEnumerable items) { if (items != null) foreach (var i in items) this.items.Add (i); }
+		public JavaList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public static IList FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as IList;
+		}
+
+		public static IntPtr ToLocalJniHandle (IList items)
+		{
+			if (items == null)
+				return IntPtr.Zero;
+			var j = items as JavaList ?? new JavaList (items);
+			return j.Handle;
+		}
+
+		public object this [int index] { get { return items [index]; } set { items [index] = value; } }
+		public bool IsFixedSize { get { return false; } }
+		public bool IsReadOnly { get { return false; } }
+		public int Count { get { return items.Count; } }
+		public bool IsSynchronized { get { return false; } }
+		public object SyncRoot { get { return items; } }
+		public int Add (object value) { items.Add (value); return items.Count - 1; }
+		public void Clear () { items.Clear (); }
+		public bool Contains (object value) { return items.Contains (value); }
+		public void CopyTo (Array array, int index) { ((ICollection) items).CopyTo (array, index); }
+		public IEnumerator GetEnumerator () { return items.GetEnumerator (); }
+		public int IndexOf (object value) { return items.IndexOf (value); }
+		public void Insert (int index, object value) { items.Insert (index, value); }
+		public void Remove (object value) { items.Remove (value); }
+		public void RemoveAt (int index) { items.RemoveAt (index); }
+	}
+
+	/// <summary>java.util.Map seen from C#: the dictionary is kept under its handle.</summary>
+	public class JavaDictionary : Java.Lang.Object
+	{
+		public static IDictionary FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as IDictionary;
+		}
+
+		public static IntPtr ToLocalJniHandle (IDictionary dictionary)
+		{
+			return dictionary == null ? IntPtr.Zero : JniHandles.Add (dictionary);
+		}
+	}
+
+	public static class InputStreamAdapter
+	{
+		public static IntPtr ToLocalJniHandle (System.IO.Stream value)
+		{
+			return value == null ? IntPtr.Zero : JniHandles.Add (value);
+		}
+	}
+
+	public static class InputStreamInvoker
+	{
+		public static System.IO.Stream FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as System.IO.Stream;
+		}
+	}
+
+	public static class Extensions
+	{
+		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject
+		{
+			if (instance == null)
+				return null;
+			var r = instance as TResult;
+			if (r != null)
+				return r;
+			return Java.Lang.Object.GetObject<TResult> (instance.Handle, JniHandleOwnership.DoNotTransfer);
+		}
+	}
+}
