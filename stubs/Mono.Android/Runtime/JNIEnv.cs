@@ -428,6 +428,20 @@ namespace Android.Runtime
 		}
 	}
 
+	/// <summary>java.util.Map with typed keys and values: the dictionary is kept under its handle.</summary>
+	public class JavaDictionary<K, V> : JavaDictionary
+	{
+		public static IntPtr ToLocalJniHandle (IDictionary<K, V> dictionary)
+		{
+			return dictionary == null ? IntPtr.Zero : JniHandles.Add (dictionary);
+		}
+
+		public static new IDictionary<K, V> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as IDictionary<K, V>;
+		}
+	}
+
 	public static class InputStreamAdapter
 	{
 		public static IntPtr ToLocalJniHandle (System.IO.Stream value)

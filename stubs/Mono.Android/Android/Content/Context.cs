@@ -17,4 +17,11 @@ namespace Android.Content
 		public ContextWrapper () { }
 		protected ContextWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
+
+	[Register ("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
+	public partial class ContextThemeWrapper : ContextWrapper
+	{
+		public ContextThemeWrapper () { }
+		protected ContextThemeWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
 }

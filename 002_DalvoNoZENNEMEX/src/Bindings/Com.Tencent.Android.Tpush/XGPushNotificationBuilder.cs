@@ -1,0 +1,86 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Tencent.Android.Tpush {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushNotificationBuilder']"
+	[global::Android.Runtime.Register ("com/tencent/android/tpush/XGPushNotificationBuilder", DoNotGenerateAcw=true)]
+	public abstract partial class XGPushNotificationBuilder : global::Java.Lang.Object {
+
+		internal static new IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/tencent/android/tpush/XGPushNotificationBuilder", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (XGPushNotificationBuilder); }
+		}
+
+		protected XGPushNotificationBuilder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public abstract string Type {
+			[global::Android.Runtime.Register ("getType", "()Ljava/lang/String;", "GetGetTypeHandler")] get;
+		}
+
+		[global::Android.Runtime.Register ("a", "(Lorg/json/JSONObject;)V", "GetA_Lorg_json_JSONObject_Handler")]
+		protected abstract void A (global::Org.Json.JSONObject p0);
+
+		[global::Android.Runtime.Register ("b", "(Lorg/json/JSONObject;)V", "GetB_Lorg_json_JSONObject_Handler")]
+		protected abstract void B (global::Org.Json.JSONObject p0);
+
+		[global::Android.Runtime.Register ("buildNotification", "(Landroid/content/Context;)Landroid/app/Notification;", "GetBuildNotification_Landroid_content_Context_Handler")]
+		public abstract global::Android.App.Notification BuildNotification (global::Android.Content.Context p0);
+	}
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushClickedResult']"
+	[global::Android.Runtime.Register ("com/tencent/android/tpush/XGPushClickedResult", DoNotGenerateAcw=true)]
+	public partial class XGPushClickedResult : global::Java.Lang.Object {
+		protected XGPushClickedResult (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushManager']"
+	[global::Android.Runtime.Register ("com/tencent/android/tpush/XGPushManager", DoNotGenerateAcw=true)]
+	public partial class XGPushManager : global::Java.Lang.Object {
+
+		internal static new IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/tencent/android/tpush/XGPushManager", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (XGPushManager); }
+		}
+
+		protected XGPushManager (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_onActivityStarted_Landroid_app_Activity_;
+		[global::Android.Runtime.Register ("onActivityStarted", "(Landroid/app/Activity;)Lcom/tencent/android/tpush/XGPushClickedResult;", "")]
+		public static unsafe global::Com.Tencent.Android.Tpush.XGPushClickedResult OnActivityStarted (global::Android.App.Activity p0)
+		{
+			if (id_onActivityStarted_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onActivityStarted_Landroid_app_Activity_ = JNIEnv.GetStaticMethodID (class_ref, "onActivityStarted", "(Landroid/app/Activity;)Lcom/tencent/android/tpush/XGPushClickedResult;");
+			return global::Java.Lang.Object.GetObject<global::Com.Tencent.Android.Tpush.XGPushClickedResult> (JNIEnv.CallStaticObjectMethod  (class_ref, id_onActivityStarted_Landroid_app_Activity_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		static IntPtr id_onActivityStoped_Landroid_app_Activity_;
+		[global::Android.Runtime.Register ("onActivityStoped", "(Landroid/app/Activity;)V", "")]
+		public static unsafe void OnActivityStoped (global::Android.App.Activity p0)
+		{
+			if (id_onActivityStoped_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onActivityStoped_Landroid_app_Activity_ = JNIEnv.GetStaticMethodID (class_ref, "onActivityStoped", "(Landroid/app/Activity;)V");
+			JNIEnv.CallStaticVoidMethod  (class_ref, id_onActivityStoped_Landroid_app_Activity_, new JValue (p0));
+		}
+	}
+}
