@@ -21,17 +21,19 @@ namespace Android.Runtime
 	public struct JValue
 	{
 		public static JValue Zero = new JValue ();
-		internal object Value;
-		public JValue (bool value) { Value = value; }
+		// The bits of the value (integers and handles as they are, floating point by their IEEE bits),
+		// so that generated bindings can also pass arguments as JValue* from stackalloc.
+		internal long Value;
+		public JValue (bool value) { Value = value ? 1 : 0; }
 		public JValue (sbyte value) { Value = value; }
 		public JValue (char value) { Value = value; }
 		public JValue (short value) { Value = value; }
 		public JValue (int value) { Value = value; }
 		public JValue (long value) { Value = value; }
-		public JValue (float value) { Value = value; }
-		public JValue (double value) { Value = value; }
-		public JValue (IntPtr value) { Value = value; }
-		public JValue (IJavaObject value) { Value = value == null ? IntPtr.Zero : value.Handle; }
+		public JValue (float value) { Value = BitConverter.DoubleToInt64Bits (value); }
+		public JValue (double value) { Value = BitConverter.DoubleToInt64Bits (value); }
+		public JValue (IntPtr value) { Value = value.ToInt64 (); }
+		public JValue (IJavaObject value) { Value = value == null ? 0 : value.Handle.ToInt64 (); }
 	}
 
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
@@ -213,6 +215,29 @@ namespace Android.Runtime
 		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call static"); }
 		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call static"); }
 		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call static"); }
+
+		// The same calls with the arguments as a JValue* (stackalloc in generated bindings).
+		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call"); }
+		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call"); }
+		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<int> (jmethod, "call"); }
+		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<long> (jmethod, "call"); }
+		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<float> (jmethod, "call"); }
+		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<double> (jmethod, "call"); }
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call"); }
+		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call"); }
+		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<int> (jmethod, "call"); }
+		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<long> (jmethod, "call"); }
+		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<float> (jmethod, "call"); }
+		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<double> (jmethod, "call"); }
+		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call static"); }
+		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<IntPtr> (jmethod, "call static"); }
+		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call static"); }
+		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<int> (jmethod, "call static"); }
+		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<long> (jmethod, "call static"); }
+		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<float> (jmethod, "call static"); }
+		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { return Call<double> (jmethod, "call static"); }
 
 		// Fields: read as default, writes logged.
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return Call<IntPtr> (jfieldID, "get"); }
@@ -439,6 +464,43 @@ namespace Android.Runtime
 		public static new IDictionary<K, V> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return JniHandles.Get (handle) as IDictionary<K, V>;
+		}
+	}
+
+	/// <summary>A Java array seen as IList: the list is kept under its handle.</summary>
+	public static class JavaArray<T>
+	{
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as IList<T>;
+		}
+
+		public static IntPtr ToLocalJniHandle (IList<T> value)
+		{
+			return value == null ? IntPtr.Zero : JniHandles.Add (value);
+		}
+	}
+
+	/// <summary>java.util.Set seen as ICollection: the collection is kept under its handle.</summary>
+	public static class JavaSet<T>
+	{
+		public static ICollection<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as ICollection<T>;
+		}
+
+		public static IntPtr ToLocalJniHandle (ICollection<T> value)
+		{
+			return value == null ? IntPtr.Zero : JniHandles.Add (value);
+		}
+	}
+
+	/// <summary>java.lang.CharSequence arguments: passed as the Java string of their text.</summary>
+	public static class CharSequence
+	{
+		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value)
+		{
+			return JNIEnv.NewString (value);
 		}
 	}
 

@@ -3,6 +3,42 @@ using Android.Runtime;
 
 namespace Com.Jalvabex.Talnenex.Sdk.Api.Share {
 
+	[Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexShareAPI", "", "Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker")]
+	public partial interface ITalnenexShareAPI : IJavaObject {
+
+		bool IsSupportTalnenexPay { [Register ("isSupportTalnenexPay", "()Z", "GetIsSupportTalnenexPayHandler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")] get; }
+
+		bool IsTalnenexAppInstalled { [Register ("isTalnenexAppInstalled", "()Z", "GetIsTalnenexAppInstalledHandler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")] get; }
+
+		bool IsTalnenexAppSupportAPI { [Register ("isTalnenexAppSupportAPI", "()Z", "GetIsTalnenexAppSupportAPIHandler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")] get; }
+
+		int TalnenexAppSupportAPI { [Register ("getTalnenexAppSupportAPI", "()I", "GetGetTalnenexAppSupportAPIHandler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")] get; }
+
+		[Register ("handleTalnenexRequest", "(Landroid/content/Intent;Lcom/jalvabex/talnenex/sdk/api/share/ITalnenexHandler$Request;)Z", "GetHandleTalnenexRequest_Landroid_content_Intent_Lcom_jalvabex_talnenex_sdk_api_share_ITalnenexHandler_Request_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool HandleTalnenexRequest (global::Android.Content.Intent p0, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerRequest p1);
+
+		[Register ("handleTalnenexResponse", "(Landroid/content/Intent;Lcom/jalvabex/talnenex/sdk/api/share/ITalnenexHandler$Response;)Z", "GetHandleTalnenexResponse_Landroid_content_Intent_Lcom_jalvabex_talnenex_sdk_api_share_ITalnenexHandler_Response_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool HandleTalnenexResponse (global::Android.Content.Intent p0, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerResponse p1);
+
+		[Register ("launchTalnenex", "(Landroid/app/Activity;)Z", "GetLaunchTalnenex_Landroid_app_Activity_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool LaunchTalnenex (global::Android.App.Activity p0);
+
+		[Register ("launchTalnenexPay", "(Landroid/app/Activity;Ljava/lang/String;)Z", "GetLaunchTalnenexPay_Landroid_app_Activity_Ljava_lang_String_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool LaunchTalnenexPay (global::Android.App.Activity p0, string p1);
+
+		[Register ("registerApp", "()Z", "GetRegisterAppHandler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool RegisterApp ();
+
+		[Register ("sendRequest", "(Landroid/app/Activity;Lcom/jalvabex/talnenex/sdk/api/share/BaseRequest;)Z", "GetSendRequest_Landroid_app_Activity_Lcom_jalvabex_talnenex_sdk_api_share_BaseRequest_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool SendRequest (global::Android.App.Activity p0, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.BaseRequest p1);
+
+		[Register ("sendRequest", "(Landroid/app/Activity;Lcom/jalvabex/talnenex/sdk/api/share/BaseRequest;Lcom/jalvabex/talnenex/sdk/auth/AuthInfo;Ljava/lang/String;Lcom/jalvabex/talnenex/sdk/auth/TalnenexAuthListener;)Z", "GetSendRequest_Landroid_app_Activity_Lcom_jalvabex_talnenex_sdk_api_share_BaseRequest_Lcom_jalvabex_talnenex_sdk_auth_AuthInfo_Ljava_lang_String_Lcom_jalvabex_talnenex_sdk_auth_TalnenexAuthListener_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool SendRequest (global::Android.App.Activity p0, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.BaseRequest p1, global::Com.Jalvabex.Talnenex.Sdk.Auth.AuthInfo p2, string p3, global::Com.Jalvabex.Talnenex.Sdk.Auth.ITalnenexAuthListener p4);
+
+		[Register ("sendResponse", "(Lcom/jalvabex/talnenex/sdk/api/share/BaseResponse;)Z", "GetSendResponse_Lcom_jalvabex_talnenex_sdk_api_share_BaseResponse_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPIInvoker, 001_ShareSDKCol")]
+		bool SendResponse (global::Com.Jalvabex.Talnenex.Sdk.Api.Share.BaseResponse p0);
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalvabex.talnenex.sdk.api.share']/interface[@name='ITalnenexShareAPI']"
 	[global::Android.Runtime.RegisterAttribute ("com/jalvabex/talnenex/sdk/api/share/ITalnenexShareAPI", DoNotGenerateAcw=true)]
 	internal class ITalnenexShareAPIInvoker : global::Java.Lang.Object, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexShareAPI {

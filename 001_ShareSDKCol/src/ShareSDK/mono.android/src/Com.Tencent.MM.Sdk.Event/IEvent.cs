@@ -2,6 +2,20 @@ using System;
 using Android.Runtime;
 
 namespace Com.Tencent.MM.Sdk.Event {
+	[Register ("com/tencent/mm/sdk/event/IEvent", "", "Com.Tencent.MM.Sdk.Event.IEventInvoker")]
+	public partial interface IEvent : IJavaObject {
+
+		string Id { [Register ("getId", "()Ljava/lang/String;", "GetGetIdHandler:Com.Tencent.MM.Sdk.Event.IEventInvoker, 001_ShareSDKCol")] get; }
+
+		bool IsOrder { [Register ("isOrder", "()Z", "GetIsOrderHandler:Com.Tencent.MM.Sdk.Event.IEventInvoker, 001_ShareSDKCol")] get; }
+
+		string Scope { [Register ("getScope", "()Ljava/lang/String;", "GetGetScopeHandler:Com.Tencent.MM.Sdk.Event.IEventInvoker, 001_ShareSDKCol")] get; }
+
+		[Register ("oncomplete", "()V", "GetOncompleteHandler:Com.Tencent.MM.Sdk.Event.IEventInvoker, 001_ShareSDKCol")]
+		void Oncomplete ();
+	}
+
+
 	/// <summary>
 	/// <para>事件接口。<br></br>
 	///  EventPool 内部使用事件类型为 IEvent 。<br></br>

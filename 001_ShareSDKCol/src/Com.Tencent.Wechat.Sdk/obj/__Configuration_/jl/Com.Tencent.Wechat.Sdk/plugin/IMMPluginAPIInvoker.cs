@@ -4,6 +4,71 @@ using Android.Runtime;
 using Java.Lang;
 
 namespace Com.Tencent.MM.Sdk.Plugin	{
+	[Register ("com/tencent/mm/sdk/plugin/IMMPluginAPI", "", "Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker")]
+	public partial interface IMMPluginAPI : IJavaObject {
+
+		[Register ("appendNetStat", "(III)Z", "GetAppendNetStat_IIIHandler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool AppendNetStat (int p0, int p1, int p2);
+
+		[Register ("createMsgController", "(Ljava/lang/String;)V", "GetCreateMsgController_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void CreateMsgController (string p0);
+
+		[Register ("createQRCodeController", "(Ljava/lang/String;)V", "GetCreateQRCodeController_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void CreateQRCodeController (string p0);
+
+		[Register ("createQRCodeController", "(Ljava/lang/String;Lcom/tencent/mm/sdk/channel/MMessage$CallBack;)V", "GetCreateQRCodeController_Ljava_lang_String_Lcom_tencent_mm_sdk_channel_MMessage_CallBack_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void CreateQRCodeController (string p0, global::Com.Tencent.MM.Sdk.Channel.MMessage.ICallBack p1);
+
+		[Register ("createQRCodeController", "(Ljava/lang/String;Lcom/tencent/mm/sdk/channel/MMessage$CallBack;Ljava/lang/String;)V", "GetCreateQRCodeController_Ljava_lang_String_Lcom_tencent_mm_sdk_channel_MMessage_CallBack_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void CreateQRCodeController (string p0, global::Com.Tencent.MM.Sdk.Channel.MMessage.ICallBack p1, string p2);
+
+		[Register ("getCurrentProfile", "(Ljava/lang/String;)Lcom/tencent/mm/sdk/plugin/Profile;", "GetGetCurrentProfile_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		global::Com.Tencent.MM.Sdk.Plugin.Profile GetCurrentProfile (string p0);
+
+		[Register ("getPluginKey", "(Ljava/lang/String;)Ljava/lang/String;", "GetGetPluginKey_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		string GetPluginKey (string p0);
+
+		[Register ("installPlugin", "(Ljava/lang/String;)Z", "GetInstallPlugin_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool InstallPlugin (string p0);
+
+		[Register ("isPluginInstalled", "(Ljava/lang/String;)Z", "GetIsPluginInstalled_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool IsPluginInstalled (string p0);
+
+		[Register ("jumpToBindEmail", "(Ljava/lang/String;)V", "GetJumpToBindEmail_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void JumpToBindEmail (string p0);
+
+		[Register ("jumpToBindMobile", "(Ljava/lang/String;)V", "GetJumpToBindMobile_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void JumpToBindMobile (string p0);
+
+		[Register ("jumpToBindQQ", "(Ljava/lang/String;)V", "GetJumpToBindQQ_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void JumpToBindQQ (string p0);
+
+		[Register ("jumpToChattingUI", "(Ljava/lang/String;Ljava/lang/String;)V", "GetJumpToChattingUI_Ljava_lang_String_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void JumpToChattingUI (string p0, string p1);
+
+		[Register ("jumpToSettingView", "(Ljava/lang/String;Ljava/lang/String;)V", "GetJumpToSettingView_Ljava_lang_String_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void JumpToSettingView (string p0, string p1);
+
+		[Register ("registerAutoMsg", "(Ljava/lang/String;Ljava/lang/String;)Z", "GetRegisterAutoMsg_Ljava_lang_String_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool RegisterAutoMsg (string p0, string p1);
+
+		[Register ("registerPattern", "(Ljava/lang/String;Lcom/tencent/mm/sdk/channel/MMessage$CallBack;Ljava/lang/String;)Z", "GetRegisterPattern_Ljava_lang_String_Lcom_tencent_mm_sdk_channel_MMessage_CallBack_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool RegisterPattern (string p0, global::Com.Tencent.MM.Sdk.Channel.MMessage.ICallBack p1, string p2);
+
+		[Register ("registerQRCodePattern", "(Ljava/lang/String;Lcom/tencent/mm/sdk/channel/MMessage$CallBack;Ljava/lang/String;)Z", "GetRegisterQRCodePattern_Ljava_lang_String_Lcom_tencent_mm_sdk_channel_MMessage_CallBack_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool RegisterQRCodePattern (string p0, global::Com.Tencent.MM.Sdk.Channel.MMessage.ICallBack p1, string p2);
+
+		[Register ("release", "()V", "GetReleaseHandler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		void Release ();
+
+		[Register ("sendMsgNotify", "(Ljava/lang/String;Ljava/lang/String;ILjava/lang/String;Ljava/lang/Class;)Z", "GetSendMsgNotify_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_Ljava_lang_Class_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool SendMsgNotify (string p0, string p1, int p2, string p3, global::Java.Lang.Class p4);
+
+		[Register ("unregisterAutoMsg", "(Ljava/lang/String;Ljava/lang/String;)Z", "GetUnregisterAutoMsg_Ljava_lang_String_Ljava_lang_String_Handler:Com.Tencent.MM.Sdk.Plugin.IMMPluginAPIInvoker, 001_ShareSDKCol")]
+		bool UnregisterAutoMsg (string p0, string p1);
+	}
+
+
 	[global::Android.Runtime.Register ("com/tencent/mm/sdk/plugin/IMMPluginAPI", DoNotGenerateAcw=true)]
 	internal class IMMPluginAPIInvoker : global::Java.Lang.Object, global::Com.Tencent.MM.Sdk.Plugin.IMMPluginAPI {
 		global::System.IntPtr class_ref;

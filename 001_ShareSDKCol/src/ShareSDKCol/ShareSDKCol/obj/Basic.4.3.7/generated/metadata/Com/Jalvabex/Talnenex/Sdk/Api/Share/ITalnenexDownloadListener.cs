@@ -2,6 +2,13 @@ using System;
 
 namespace Com.Jalvabex.Talnenex.Sdk.Api.Share {
 
+	[global::Android.Runtime.Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexDownloadListener", "", "Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexDownloadListenerInvoker")]
+	public partial interface ITalnenexDownloadListener : global::Android.Runtime.IJavaObject {
+
+		[global::Android.Runtime.Register ("onCancel", "()V", "GetOnCancelHandler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexDownloadListenerInvoker, 001_ShareSDKCol")]
+		void OnCancel ();
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalvabex.talnenex.sdk.api.share']/interface[@name='ITalnenexDownloadListener']"
 	[global::Android.Runtime.Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexDownloadListener", DoNotGenerateAcw=true)]
 	internal class ITalnenexDownloadListenerInvoker : global::Java.Lang.Object, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexDownloadListener {

@@ -3,6 +3,10 @@ using Android.Runtime;
 
 namespace Com.Jalvabex.Talnenex.Sdk.Api.Share {
 
+	[Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexHandler", "", "Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerInvoker")]
+	public partial interface ITalnenexHandler : IJavaObject {
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalvabex.talnenex.sdk.api.share']/interface[@name='ITalnenexHandler']"
 	[global::Android.Runtime.Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexHandler", DoNotGenerateAcw=true)]
 	internal class ITalnenexHandlerInvoker : global::Java.Lang.Object, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandler {

@@ -3,6 +3,13 @@ using Android.Runtime;
 
 namespace Com.Jalvabex.Talnenex.Sdk.Api.Share {
 
+	[Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexHandler$Request", "", "Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerRequestInvoker")]
+	public partial interface ITalnenexHandlerRequest : IJavaObject {
+
+		[Register ("onRequest", "(Lcom/jalvabex/talnenex/sdk/api/share/BaseRequest;)V", "GetOnRequest_Lcom_jalvabex_talnenex_sdk_api_share_BaseRequest_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerRequestInvoker, 001_ShareSDKCol")]
+		void OnRequest (global::Com.Jalvabex.Talnenex.Sdk.Api.Share.BaseRequest p0);
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalvabex.talnenex.sdk.api.share']/interface[@name='ITalnenexHandler.Request']"
 	[global::Android.Runtime.Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexHandler$Request", DoNotGenerateAcw=true)]
 	internal class ITalnenexHandlerRequestInvoker : global::Java.Lang.Object, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerRequest {

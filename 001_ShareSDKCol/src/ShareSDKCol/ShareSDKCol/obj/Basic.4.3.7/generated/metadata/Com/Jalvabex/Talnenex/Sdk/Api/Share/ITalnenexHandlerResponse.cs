@@ -3,6 +3,13 @@ using Android.Runtime;
 
 namespace Com.Jalvabex.Talnenex.Sdk.Api.Share {
 
+	[Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexHandler$Response", "", "Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerResponseInvoker")]
+	public partial interface ITalnenexHandlerResponse : IJavaObject {
+
+		[Register ("onResponse", "(Lcom/jalvabex/talnenex/sdk/api/share/BaseResponse;)V", "GetOnResponse_Lcom_jalvabex_talnenex_sdk_api_share_BaseResponse_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerResponseInvoker, 001_ShareSDKCol")]
+		void OnResponse (global::Com.Jalvabex.Talnenex.Sdk.Api.Share.BaseResponse p0);
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalvabex.talnenex.sdk.api.share']/interface[@name='ITalnenexHandler.Response']"
 	[global::Android.Runtime.Register ("com/jalvabex/talnenex/sdk/api/share/ITalnenexHandler$Response", DoNotGenerateAcw=true)]
 	internal class ITalnenexHandlerResponseInvoker : global::Java.Lang.Object, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.ITalnenexHandlerResponse {

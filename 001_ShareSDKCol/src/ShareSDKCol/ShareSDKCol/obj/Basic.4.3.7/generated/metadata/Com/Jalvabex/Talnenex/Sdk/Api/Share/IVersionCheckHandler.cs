@@ -3,6 +3,22 @@ using Android.Runtime;
 
 namespace Com.Jalvabex.Talnenex.Sdk.Api.Share {
 
+	[Register ("com/jalvabex/talnenex/sdk/api/share/IVersionCheckHandler", "", "Com.Jalvabex.Talnenex.Sdk.Api.Share.IVersionCheckHandlerInvoker")]
+	public partial interface IVersionCheckHandler : IJavaObject {
+
+		[Register ("checkRequest", "(Landroid/content/Context;Lcom/jalvabex/talnenex/sdk/TalnenexAppManager$TalnenexInfo;Lcom/jalvabex/talnenex/sdk/api/TalnenexMessage;)Z", "GetCheckRequest_Landroid_content_Context_Lcom_jalvabex_talnenex_sdk_TalnenexAppManager_TalnenexInfo_Lcom_jalvabex_talnenex_sdk_api_TalnenexMessage_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.IVersionCheckHandlerInvoker, 001_ShareSDKCol")]
+		bool CheckRequest (global::Android.Content.Context p0, global::Com.Jalvabex.Talnenex.Sdk.TalnenexAppManager.TalnenexInfo p1, global::Com.Jalvabex.Talnenex.Sdk.Api.TalnenexMessage p2);
+
+		[Register ("checkRequest", "(Landroid/content/Context;Lcom/jalvabex/talnenex/sdk/TalnenexAppManager$TalnenexInfo;Lcom/jalvabex/talnenex/sdk/api/TalnenexMultiMessage;)Z", "GetCheckRequest_Landroid_content_Context_Lcom_jalvabex_talnenex_sdk_TalnenexAppManager_TalnenexInfo_Lcom_jalvabex_talnenex_sdk_api_TalnenexMultiMessage_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.IVersionCheckHandlerInvoker, 001_ShareSDKCol")]
+		bool CheckRequest (global::Android.Content.Context p0, global::Com.Jalvabex.Talnenex.Sdk.TalnenexAppManager.TalnenexInfo p1, global::Com.Jalvabex.Talnenex.Sdk.Api.TalnenexMultiMessage p2);
+
+		[Register ("checkResponse", "(Landroid/content/Context;Ljava/lang/String;Lcom/jalvabex/talnenex/sdk/api/TalnenexMessage;)Z", "GetCheckResponse_Landroid_content_Context_Ljava_lang_String_Lcom_jalvabex_talnenex_sdk_api_TalnenexMessage_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.IVersionCheckHandlerInvoker, 001_ShareSDKCol")]
+		bool CheckResponse (global::Android.Content.Context p0, string p1, global::Com.Jalvabex.Talnenex.Sdk.Api.TalnenexMessage p2);
+
+		[Register ("checkResponse", "(Landroid/content/Context;Ljava/lang/String;Lcom/jalvabex/talnenex/sdk/api/TalnenexMultiMessage;)Z", "GetCheckResponse_Landroid_content_Context_Ljava_lang_String_Lcom_jalvabex_talnenex_sdk_api_TalnenexMultiMessage_Handler:Com.Jalvabex.Talnenex.Sdk.Api.Share.IVersionCheckHandlerInvoker, 001_ShareSDKCol")]
+		bool CheckResponse (global::Android.Content.Context p0, string p1, global::Com.Jalvabex.Talnenex.Sdk.Api.TalnenexMultiMessage p2);
+	}
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.jalvabex.talnenex.sdk.api.share']/interface[@name='IVersionCheckHandler']"
 	[global::Android.Runtime.Register ("com/jalvabex/talnenex/sdk/api/share/IVersionCheckHandler", DoNotGenerateAcw=true)]
 	internal class IVersionCheckHandlerInvoker : global::Java.Lang.Object, global::Com.Jalvabex.Talnenex.Sdk.Api.Share.IVersionCheckHandler {
