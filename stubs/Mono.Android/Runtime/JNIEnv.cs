@@ -439,6 +439,20 @@ namespace Android.Runtime
 		public void RemoveAt (int index) { items.RemoveAt (index); }
 	}
 
+	/// <summary>java.util.List with typed items: the list is kept under its handle.</summary>
+	public class JavaList<T> : JavaList
+	{
+		public static IntPtr ToLocalJniHandle (IList<T> items)
+		{
+			return items == null ? IntPtr.Zero : JniHandles.Add (items);
+		}
+
+		public static new IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as IList<T>;
+		}
+	}
+
 	/// <summary>java.util.Map seen from C#: the dictionary is kept under its handle.</summary>
 	public class JavaDictionary : Java.Lang.Object
 	{

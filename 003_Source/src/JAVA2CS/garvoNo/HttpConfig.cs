@@ -8,7 +8,7 @@ namespace Com.Tencent.Talnenex.Sdk.Android.Network
 	public partial class HttpConfig : global::Java.Lang.Object
 	{
 		[global::Android.Runtime.Register ("CRM_SERVER_NAME")]
-		public const string CrmServerName = "192.168.1.100";
+		public static readonly string CrmServerName = global::System.Environment.GetEnvironmentVariable ("SELVADEX_CRM_SERVER") ?? "127.0.0.1";
 
 		[global::Android.Runtime.Register ("CRM_SERVER_PORT")]
 		public const int CrmServerPort = 8088;

@@ -8,5 +8,11 @@ namespace Android.Views
 	public partial class View : Java.Lang.Object
 	{
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		[Register ("android/view/View$OnClickListener", "", "")]
+		public partial interface IOnClickListener : IJavaObject
+		{
+			void OnClick (View v);
+		}
 	}
 }
