@@ -21,21 +21,6 @@ namespace Com.Tencent.MM.Sdk.Openapi {
 
 		protected BaseResp (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		static IntPtr errCode_jfieldId;
-		[Register ("errCode")]
-		public int ErrCode {
-			get {
-				if (errCode_jfieldId == IntPtr.Zero)
-					errCode_jfieldId = JNIEnv.GetFieldID (class_ref, "errCode", "I");
-				return JNIEnv.GetIntField (Handle, errCode_jfieldId);
-			}
-			set {
-				if (errCode_jfieldId == IntPtr.Zero)
-					errCode_jfieldId = JNIEnv.GetFieldID (class_ref, "errCode", "I");
-				JNIEnv.SetField (Handle, errCode_jfieldId, value);
-			}
-		}
-
 		static IntPtr errStr_jfieldId;
 		[Register ("errStr")]
 		public string ErrStr {

@@ -7,6 +7,5 @@ namespace Android.Content
 	[Register ("android/content/SharedPreferences$OnSharedPreferenceChangeListener", "", "")]
 	public partial interface ISharedPreferencesOnSharedPreferenceChangeListener : IJavaObject
 	{
-		void OnSharedPreferenceChanged (ISharedPreferences sharedPreferences, string key);
 	}
 }
