@@ -1,4 +1,4 @@
-// Stand-in for Android's android.widget layouts: FrameLayout, AbsoluteLayout.
+// Stand-in for Android's android.widget layouts: FrameLayout.
 using System;
 using Android.Runtime;
 using Android.Views;
@@ -9,11 +9,5 @@ namespace Android.Widget
 	public partial class FrameLayout : ViewGroup
 	{
 		protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-
-	[Register ("android/widget/AbsoluteLayout", DoNotGenerateAcw = true)]
-	public partial class AbsoluteLayout : ViewGroup
-	{
-		protected AbsoluteLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }
