@@ -1,20 +1,63 @@
 // Stand-in for Android's android.content.Context: the base of activities, services and the application.
 using System;
+using Android.App;
+using Android.Content.Res;
+using Android.OS;
 using Android.Runtime;
+using Android.Views;
 
 namespace Android.Content
 {
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract partial class Context : Java.Lang.Object
 	{
+		public const string InputMethodService = "input_method";
+		public const string TelephonyService = "phone";
+		public const string NotificationService = "notification";
+		public const string LayoutInflaterService = "layout_inflater";
+
 		protected Context () { }
 		protected Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public virtual Context ApplicationContext { get { return ActivityThread.Application; } }
+		public virtual string PackageName { get { return ActivityThread.PackageName; } }
+		public virtual Resources Resources { get { return Resources.System; } }
+		public virtual ContentResolver ContentResolver { get { return ContentResolver.Instance; } }
+		public virtual Looper MainLooper { get { return Looper.MainLooper; } }
+
+		public string GetString (int resId) { return Resources.GetString (resId); }
+		public string GetString (int resId, params Java.Lang.Object [] formatArgs) { return string.Format (GetString (resId), Array.ConvertAll (formatArgs, a => (object) a)); }
+
+		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) { return SharedPreferences.Open (name); }
+
+		public virtual void StartActivity (Intent intent) { ActivityThread.StartActivity (this as Activity, intent, -1); }
+		public virtual ComponentName StartService (Intent service) { return ActivityThread.StartService (intent: service); }
+		public virtual bool StopService (Intent service) { return ActivityThread.StopService (service); }
+		public virtual void SendBroadcast (Intent intent) { ActivityThread.SendBroadcast (this, intent); }
+		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter) { ActivityThread.RegisterReceiver (receiver, filter); return null; }
+		public virtual void UnregisterReceiver (BroadcastReceiver receiver) { ActivityThread.UnregisterReceiver (receiver); }
+
+		public virtual Java.Lang.Object GetSystemService (string name)
+		{
+			if (name == InputMethodService)
+				return new Android.Views.InputMethods.InputMethodManager ();
+			if (name == LayoutInflaterService)
+				return LayoutInflater.From (this);
+			return null;
+		}
+
+		public TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int [] attrs) { return new TypedArray (this, set, attrs); }
 	}
 
 	[Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]
 	public partial class ContextWrapper : Context
 	{
 		public ContextWrapper () { }
+		public ContextWrapper (Context context) { BaseContext = context; }
 		protected ContextWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public Context BaseContext { get; private set; }
 	}
+
+	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768, MultiProcess = 4 }
 }

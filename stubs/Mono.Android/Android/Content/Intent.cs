@@ -10,7 +10,18 @@ namespace Android.Content
 	{
 		public Intent () { }
 		public Intent (string action) { Action = action; }
+		public Intent (string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 		public Intent (Context packageContext, Type type) { Component = type; }
+
+		public const string ActionMain = "android.intent.action.MAIN";
+		public const string ActionView = "android.intent.action.VIEW";
+
+		public ActivityFlags Flags { get; set; }
+		public Android.Net.Uri Data { get; set; }
+		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
+		public Intent SetFlags (ActivityFlags flags) { Flags = flags; return this; }
+		public Intent SetAction (string action) { Action = action; return this; }
+		public Intent SetClass (Context packageContext, Type type) { Component = type; return this; }
 		public Intent (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public string Action { get; set; }
@@ -24,6 +35,7 @@ namespace Android.Content
 		public Intent PutExtra (string name, int value) { EnsureExtras ().PutInt (name, value); return this; }
 		public Intent PutExtra (string name, long value) { EnsureExtras ().PutLong (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { EnsureExtras ().PutBoolean (name, value); return this; }
+		public Intent PutExtra (string name, short value) { EnsureExtras ().PutShort (name, value); return this; }
 		public Intent PutExtras (Bundle extras) { EnsureExtras ().PutAll (extras); return this; }
 
 		public string GetStringExtra (string name) { return Extras == null ? null : Extras.GetString (name); }

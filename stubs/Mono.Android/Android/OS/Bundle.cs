@@ -31,6 +31,7 @@ namespace Android.OS
 		public void PutString (string key, string value) { values [key] = value; }
 		public void PutInt (string key, int value) { values [key] = value; }
 		public void PutLong (string key, long value) { values [key] = value; }
+		public void PutShort (string key, short value) { values [key] = value; }
 		public void PutBoolean (string key, bool value) { values [key] = value; }
 		public string GetString (string key) { return Get<string> (key, null); }
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }

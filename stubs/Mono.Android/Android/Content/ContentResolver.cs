@@ -1,0 +1,20 @@
+// Stand-in for Android's android.content.ContentResolver: keeps the content observers registered
+// (no content provider runs on this phone, so none is ever notified).
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.Content
+{
+	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
+	public abstract partial class ContentResolver : Java.Lang.Object
+	{
+		internal static readonly ContentResolver Instance = new Resolver ();
+		readonly List<Android.Database.ContentObserver> observers = new List<Android.Database.ContentObserver> ();
+
+		public void RegisterContentObserver (Android.Net.Uri uri, bool notifyForDescendents, Android.Database.ContentObserver observer) { observers.Add (observer); }
+		public void UnregisterContentObserver (Android.Database.ContentObserver observer) { observers.Remove (observer); }
+
+		sealed class Resolver : ContentResolver { }
+	}
+}

@@ -1,0 +1,28 @@
+// Stand-in for Android's android.util: Log (to stderr), IAttributeSet (a layout element's attributes), ComplexUnitType.
+using System;
+using Android.Runtime;
+
+namespace Android.Util
+{
+	[Register ("android/util/Log", DoNotGenerateAcw = true)]
+	public sealed partial class Log : Java.Lang.Object
+	{
+		static int Write (string level, string tag, string msg) { Console.Error.WriteLine ("[{0}] {1}: {2}", level, tag, msg); return 0; }
+		public static int Debug (string tag, string msg) { return Write ("D", tag, msg); }
+		public static int Info (string tag, string msg) { return Write ("I", tag, msg); }
+		public static int Warn (string tag, string msg) { return Write ("W", tag, msg); }
+		public static int Error (string tag, string msg) { return Write ("E", tag, msg); }
+		public static int Verbose (string tag, string msg) { return Write ("V", tag, msg); }
+	}
+
+	[Register ("android/util/AttributeSet", "", "Android.Util.IAttributeSetInvoker")]
+	public partial interface IAttributeSet : IJavaObject
+	{
+		int AttributeCount { get; }
+		string GetAttributeName (int index);
+		string GetAttributeValue (int index);
+		string GetAttributeValue (string @namespace, string name);
+	}
+
+	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
+}
