@@ -1,0 +1,47 @@
+// Stand-in for the phone, from the console: `Device [APP.dll]` starts the app's launcher activity, prints
+// the screen, and takes commands from stdin: tap ID, type ID TEXT, item LISTID N, back, wait [MS], screen, quit.
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace Device
+{
+	static class Program
+	{
+		static int Main (string [] args)
+		{
+			var path = args.Length > 0 ? Path.GetFullPath (args [0]) : Path.Combine (AppContext.BaseDirectory, "004_SELVADEXAPP.dll");
+			var phone = new Phone ();
+			try {
+				phone.Start (Phone.Launcher (Assembly.LoadFrom (path)));
+			} catch (Exception e) {
+				Console.WriteLine ("!! " + e);
+			}
+			Console.Write (phone.Screen ());
+			string line;
+			while ((line = Console.ReadLine ()) != null) {
+				var words = line.Trim ().Split (new [] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+				if (words.Length == 0)
+					continue;
+				try {
+					switch (words [0]) {
+					case "tap": phone.Tap (words [1]); break;
+					case "type": phone.Type (words [1], words.Length > 2 ? words [2] : ""); break;
+					case "item": phone.Item (words [1], int.Parse (words [2])); break;
+					case "back": phone.Back (); break;
+					case "wait": phone.Wait (words.Length > 1 ? int.Parse (words [1]) : 0); break;
+					case "screen": break;
+					case "quit": return 0;
+					default: Console.WriteLine ("?? commands: tap ID, type ID TEXT, item LISTID N, back, wait [MS], screen, quit"); continue;
+					}
+				} catch (IndexOutOfRangeException) {
+					Console.WriteLine ("?? " + words [0] + " needs more words");
+				} catch (Exception e) {
+					Console.WriteLine ("!! " + e.GetType ().Name + ": " + e.Message);
+				}
+				Console.Write (phone.Screen ());
+			}
+			return 0;
+		}
+	}
+}
