@@ -64,9 +64,13 @@ namespace Device
 		{
 			Do (() => {
 				var dialog = ActivityThread.Dialogs.LastOrDefault ();
+				var key = new KeyEvent (KeyEventActions.Down, Keycode.Back);
+				var child = Activity is ActivityGroup ? ((ActivityGroup) Activity).CurrentActivity : null;
 				if (dialog != null)
 					dialog.OnBackPressed ();
-				else if (Activity != null && !Activity.OnKeyDown (Keycode.Back, new KeyEvent (KeyEventActions.Down, Keycode.Back)))
+				else if (child != null && child.OnKeyDown (Keycode.Back, key))
+					return;
+				else if (Activity != null && !Activity.OnKeyDown (Keycode.Back, key))
 					Activity.OnBackPressed ();
 			});
 		}
@@ -90,7 +94,7 @@ namespace Device
 			});
 		}
 
-		static long Now { get { return Environment.TickCount64; } }
+		static long Now { get { return System.Environment.TickCount64; } }
 
 		void Do (Action action)
 		{
@@ -145,7 +149,9 @@ namespace Device
 		public string Screen ()
 		{
 			var sb = new StringBuilder ();
-			sb.AppendLine ("== " + (Activity == null ? "(no activity: the app has ended)" : Activity.GetType ().FullName));
+			var child = Activity is ActivityGroup ? ((ActivityGroup) Activity).CurrentActivity : null;
+			sb.AppendLine ("== " + (Activity == null ? "(no activity: the app has ended)" : Activity.GetType ().FullName)
+				+ (child == null ? "" : " / " + child.GetType ().FullName));
 			if (Activity != null)
 				Write (sb, Activity.Window.DecorView, "  ");
 			foreach (var d in ActivityThread.Dialogs.ToList ()) {
@@ -190,6 +196,8 @@ namespace Device
 				sb.Append (" \"").Append (text.Text).Append ('"');
 			else if (text != null && !string.IsNullOrEmpty (text.Hint))
 				sb.Append (" (hint \"").Append (text.Hint).Append ("\")");
+			if (text != null && text.Error != null)
+				sb.Append (" (error \"").Append (text.Error).Append ("\")");
 			if (!v.Enabled)
 				sb.Append (" (disabled)");
 			return sb.ToString ();

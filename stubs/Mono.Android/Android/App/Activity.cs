@@ -25,6 +25,9 @@ namespace Android.App
 		public Application Application { get { return ActivityThread.Application; } }
 		public View CurrentFocus { get { return Window.CurrentFocus; } }
 		public string Title { get; set; }
+		/// <summary>The activity that embeds this one (an ActivityGroup), or null.</summary>
+		public Activity Parent { get; internal set; }
+		public string LocalClassName { get { return GetType ().FullName; } }
 
 		internal Activity Caller;
 		internal int RequestCode = -1;
@@ -49,6 +52,10 @@ namespace Android.App
 		{
 			if (IsFinishing)
 				return;
+			if (Parent != null) {
+				Parent.Finish ();
+				return;
+			}
 			IsFinishing = true;
 			ActivityThread.Finish (this);
 		}

@@ -27,8 +27,10 @@ namespace Android.App
 
 		/// <summary>The phone's storage for the app: $SELVADEX_DATA, or .selvadex-data in the working folder.</summary>
 		public static string DataDir {
-			get { return Path.GetFullPath (Environment.GetEnvironmentVariable ("SELVADEX_DATA") ?? ".selvadex-data"); }
+			get { return Path.GetFullPath (System.Environment.GetEnvironmentVariable ("SELVADEX_DATA") ?? ".selvadex-data"); }
 		}
+
+		internal static IEnumerable<Type> RunningServices { get { return services.Keys.ToList (); } }
 
 		public static Activity Top { get { return Activities.LastOrDefault (); } }
 
@@ -98,7 +100,7 @@ namespace Android.App
 			a.PerformPause ();
 			Activities.Remove (a);
 			Dialogs.RemoveAll (d => d.Context == a);
-			if (a.Caller != null && a.RequestCode >= 0 && Activities.Contains (a.Caller))
+			if (a.Caller != null && a.RequestCode >= 0 && (Activities.Contains (a.Caller) || Activities.Contains (a.Caller.Parent)))
 				a.Caller.PerformActivityResult (a.RequestCode, a.ResultCode, a.ResultData);
 			if (resumeNext && wasTop && Top != null)
 				Top.PerformRestart ();

@@ -15,6 +15,9 @@ namespace Android.Content
 		public void RegisterContentObserver (Android.Net.Uri uri, bool notifyForDescendents, Android.Database.ContentObserver observer) { observers.Add (observer); }
 		public void UnregisterContentObserver (Android.Database.ContentObserver observer) { observers.Remove (observer); }
 
+		/// <summary>No content provider runs on this phone: every query answers null, as Android does for an unknown authority.</summary>
+		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) { return null; }
+
 		sealed class Resolver : ContentResolver { }
 	}
 }

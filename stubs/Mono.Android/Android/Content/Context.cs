@@ -15,6 +15,10 @@ namespace Android.Content
 		public const string TelephonyService = "phone";
 		public const string NotificationService = "notification";
 		public const string LayoutInflaterService = "layout_inflater";
+		public const string ActivityService = "activity";
+		public const string ClipboardService = "clipboard";
+		public const string ConnectivityService = "connectivity";
+		public const string PowerService = "power";
 
 		protected Context () { }
 		protected Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -24,6 +28,8 @@ namespace Android.Content
 		public virtual Resources Resources { get { return Resources.System; } }
 		public virtual ContentResolver ContentResolver { get { return ContentResolver.Instance; } }
 		public virtual Looper MainLooper { get { return Looper.MainLooper; } }
+		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo { get { return new Android.Content.PM.ApplicationInfo { PackageName = PackageName }; } }
+		public virtual Android.Content.PM.PackageManager PackageManager { get { return new Android.Content.PM.PackageManager (); } }
 
 		public string GetString (int resId) { return Resources.GetString (resId); }
 		public string GetString (int resId, params Java.Lang.Object [] formatArgs) { return string.Format (GetString (resId), Array.ConvertAll (formatArgs, a => (object) a)); }
@@ -41,8 +47,15 @@ namespace Android.Content
 		{
 			if (name == InputMethodService)
 				return new Android.Views.InputMethods.InputMethodManager ();
-			if (name == LayoutInflaterService)
-				return LayoutInflater.From (this);
+			switch (name) {
+			case LayoutInflaterService: return LayoutInflater.From (this);
+			case ActivityService: return new ActivityManager ();
+			case ClipboardService: return Android.Text.ClipboardManager.Instance;
+			case ConnectivityService: return new Android.Net.ConnectivityManager ();
+			case PowerService: return new PowerManager ();
+			case NotificationService: return new NotificationManager ();
+			case TelephonyService: return new Android.Telephony.TelephonyManager ();
+			}
 			return null;
 		}
 

@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Content
 {
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
-	public partial class Intent : Java.Lang.Object
+	public partial class Intent : Java.Lang.Object, IParcelable
 	{
 		public Intent () { }
 		public Intent (string action) { Action = action; }
@@ -15,6 +15,32 @@ namespace Android.Content
 
 		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string ActionDial = "android.intent.action.DIAL";
+		public const string ActionSend = "android.intent.action.SEND";
+		public const string ActionPick = "android.intent.action.PICK";
+		public const string ActionChooser = "android.intent.action.CHOOSER";
+		public const string ExtraEmail = "android.intent.extra.EMAIL";
+		public const string ExtraIntent = "android.intent.extra.INTENT";
+		public const string ExtraTitle = "android.intent.extra.TITLE";
+
+		public string Type { get; set; }
+		public Intent SetData (Android.Net.Uri data) { Data = data; return this; }
+		public Intent SetType (string type) { Type = type; return this; }
+		public Intent SetDataAndType (Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
+		/// <summary>Names the component by class: an activity of the app's assembly, found by its full name.</summary>
+		public Intent SetClassName (string packageName, string className)
+		{
+			Component = Android.App.ActivityThread.AppAssembly == null ? null : Android.App.ActivityThread.AppAssembly.GetType (className);
+			return this;
+		}
+
+		public static Intent CreateChooser (Intent target, string title)
+		{
+			var chooser = new Intent (ActionChooser);
+			chooser.EnsureExtras ().PutParcelable (ExtraIntent, target);
+			chooser.PutExtra (ExtraTitle, title);
+			return chooser;
+		}
 
 		public ActivityFlags Flags { get; set; }
 		public Android.Net.Uri Data { get; set; }
@@ -35,6 +61,8 @@ namespace Android.Content
 		public Intent PutExtra (string name, int value) { EnsureExtras ().PutInt (name, value); return this; }
 		public Intent PutExtra (string name, long value) { EnsureExtras ().PutLong (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { EnsureExtras ().PutBoolean (name, value); return this; }
+		public Intent PutExtra (string name, string [] value) { EnsureExtras ().PutStringArray (name, value); return this; }
+		public Intent PutExtra (string name, Android.OS.IParcelable value) { EnsureExtras ().PutParcelable (name, value); return this; }
 		public Intent PutExtra (string name, short value) { EnsureExtras ().PutShort (name, value); return this; }
 		public Intent PutExtras (Bundle extras) { EnsureExtras ().PutAll (extras); return this; }
 

@@ -24,5 +24,11 @@ namespace Android.Graphics
 		public Bitmap (int width, int height) { Width = width; Height = height; }
 		public int Width { get; private set; }
 		public int Height { get; private set; }
+		public bool IsRecycled { get; private set; }
+		public void Recycle () { IsRecycled = true; }
+		/// <summary>This phone keeps no pixels, so nothing can be written: false, as Android answers when it cannot compress.</summary>
+		public bool Compress (CompressFormat format, int quality, System.IO.Stream stream) { return false; }
+
+		public enum CompressFormat { Jpeg = 0, Png = 1, Webp = 2 }
 	}
 }

@@ -1,15 +1,23 @@
-// Stand-in for Android's android.net.Uri.
+// Stand-in for Android's android.net.Uri: a parsed URI string.
 using System;
 using Android.Runtime;
 
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract partial class Uri : Java.Lang.Object
+	public abstract partial class Uri : Java.Lang.Object, Android.OS.IParcelable
 	{
 		string text;
 
 		public static Uri Parse (string uriString) { return new StringUri { text = uriString }; }
+		public static Uri FromFile (Java.IO.File file) { return Parse ("file://" + file.AbsolutePath); }
+
+		public string Scheme { get { int i = text.IndexOf (':'); return i > 0 ? text.Substring (0, i) : null; } }
+		public string Authority { get { var rest = Hier; if (!rest.StartsWith ("//")) return null; int i = rest.IndexOf ('/', 2); return i < 0 ? rest.Substring (2) : rest.Substring (2, i - 2); } }
+		public string Path { get { var rest = Hier; if (rest.StartsWith ("//")) { int i = rest.IndexOf ('/', 2); rest = i < 0 ? "" : rest.Substring (i); } int q = rest.IndexOfAny (new [] { '?', '#' }); return q < 0 ? rest : rest.Substring (0, q); } }
+		public string LastPathSegment { get { var segs = Path.Split (new [] { '/' }, StringSplitOptions.RemoveEmptyEntries); return segs.Length == 0 ? null : segs [segs.Length - 1]; } }
+		string Hier { get { int i = text.IndexOf (':'); return i > 0 ? text.Substring (i + 1) : text; } }
+
 		public override string ToString () { return text; }
 
 		sealed class StringUri : Uri { }

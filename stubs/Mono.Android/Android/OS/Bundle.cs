@@ -8,8 +8,11 @@ namespace Android.OS
 	[Register ("android/os/IBinder", "", "")]
 	public partial interface IBinder : IJavaObject { }
 
+	[Register ("android/os/Parcelable", "", "Android.OS.IParcelableInvoker")]
+	public partial interface IParcelable : IJavaObject { }
+
 	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
-	public sealed partial class Bundle : Java.Lang.Object
+	public sealed partial class Bundle : Java.Lang.Object, IParcelable
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 
@@ -32,6 +35,8 @@ namespace Android.OS
 		public void PutInt (string key, int value) { values [key] = value; }
 		public void PutLong (string key, long value) { values [key] = value; }
 		public void PutShort (string key, short value) { values [key] = value; }
+		public void PutStringArray (string key, string [] value) { values [key] = value; }
+		public void PutParcelable (string key, IParcelable value) { values [key] = value; }
 		public void PutBoolean (string key, bool value) { values [key] = value; }
 		public string GetString (string key) { return Get<string> (key, null); }
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }

@@ -26,7 +26,7 @@ namespace Android.OS
 
 		public Java.Lang.Thread Thread { get { return null; } }
 
-		internal static long Now { get { return Environment.TickCount64; } }
+		internal static long Now { get { return System.Environment.TickCount64; } }
 
 		/// <summary>Queues msg to run at the uptime when; background entries (timers) are not waited for by Idle.</summary>
 		internal void Enqueue (Message msg, long when, bool background = false)

@@ -24,5 +24,14 @@ namespace Android.Util
 		string GetAttributeValue (string @namespace, string name);
 	}
 
+	[Register ("android/util/DisplayMetrics", DoNotGenerateAcw = true)]
+	public partial class DisplayMetrics : Java.Lang.Object
+	{
+		public int WidthPixels { get; set; }
+		public int HeightPixels { get; set; }
+		public float Density { get; set; }
+		public int DensityDpi { get; set; }
+	}
+
 	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
 }

@@ -82,6 +82,7 @@ namespace Android.Views
 		internal virtual View FindViewTraversal (int id) { return id == Id ? this : null; }
 		internal virtual View FindViewWithTagTraversal (Java.Lang.Object tag) { return Equals (tag, Tag) ? this : null; }
 
+		public Android.Graphics.Drawables.Drawable Background { get; set; }
 		public virtual void SetBackgroundResource (int resid) { }
 		public virtual void SetBackgroundColor (Android.Graphics.Color color) { }
 		public void SetPadding (int left, int top, int right, int bottom) { }

@@ -98,6 +98,8 @@ namespace Android.Widget
 		public void AddHeaderView (View v) { headers.Add (v); }
 		public bool RemoveHeaderView (View v) { return headers.Remove (v); }
 		public void SetSelection (int position) { }
+		public Android.Graphics.Drawables.Drawable Divider { get; set; }
+		public int DividerHeight { get; set; }
 	}
 
 	[Register ("android/widget/GridView", DoNotGenerateAcw = true)]

@@ -39,6 +39,25 @@ namespace Android.Widget
 		public RelativeLayout (Context context) : base (context) { }
 		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		[Register ("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]
+		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
+		{
+			readonly System.Collections.Generic.Dictionary<LayoutRules, int> rules = new System.Collections.Generic.Dictionary<LayoutRules, int> ();
+			public LayoutParams (int width, int height) : base (width, height) { }
+			public void AddRule (LayoutRules verb) { rules [verb] = -1; }
+			public void AddRule (LayoutRules verb, int anchor) { rules [verb] = anchor; }
+		}
+	}
+
+	public enum LayoutRules { LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15 }
+
+	[Register ("android/widget/AbsoluteLayout", DoNotGenerateAcw = true)]
+	public partial class AbsoluteLayout : ViewGroup
+	{
+		public AbsoluteLayout (Context context) : base (context) { }
+		public AbsoluteLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected AbsoluteLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/widget/ScrollView", DoNotGenerateAcw = true)]

@@ -33,6 +33,10 @@ namespace Android.Widget
 		}
 
 		public string Hint { get; set; }
+		/// <summary>The error shown on the field (SetError), or null.</summary>
+		public string Error { get; private set; }
+		public void SetError (string error) { Error = error; if (error != null) RequestFocus (); }
+		public void SetError (ICharSequence error, Android.Graphics.Drawables.Drawable icon) { SetError (error == null ? null : error.ToString ()); }
 		public InputTypes InputType { get; set; }
 		public GravityFlags Gravity { get; set; }
 		public int Length () { return text.Length; }

@@ -142,6 +142,12 @@ namespace Java.Lang
 		public RuntimeException (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}
 
+	[Register ("java/lang/SecurityException", DoNotGenerateAcw = true)]
+	public class SecurityException : RuntimeException
+	{
+		public SecurityException (string message) : base (message) { }
+	}
+
 	[Register ("java/lang/Thread", DoNotGenerateAcw = true)]
 	public class Thread : Object, IRunnable
 	{
@@ -190,6 +196,7 @@ namespace Java.IO
 		public bool Exists () { return System.IO.File.Exists (Path) || System.IO.Directory.Exists (Path); }
 		public bool IsDirectory { get { return System.IO.Directory.Exists (Path); } }
 		public bool Mkdirs () { System.IO.Directory.CreateDirectory (Path); return true; }
+		public bool CreateNewFile () { if (Exists ()) return false; System.IO.File.WriteAllBytes (Path, new byte [0]); return true; }
 		public bool Delete () { if (System.IO.File.Exists (Path)) { System.IO.File.Delete (Path); return true; } return false; }
 		public long Length () { return System.IO.File.Exists (Path) ? new System.IO.FileInfo (Path).Length : 0; }
 		public override string ToString () { return Path; }

@@ -91,6 +91,31 @@ namespace Android.Content.Res
 			return null;
 		}
 
+		/// <summary>The Resource class's nested classes by Android resource type.</summary>
+		internal static readonly Dictionary<string, string> Kinds = new Dictionary<string, string> {
+			{ "id", "Id" }, { "layout", "Layout" }, { "string", "String" }, { "drawable", "Drawable" }, { "mipmap", "Mipmap" },
+			{ "color", "Color" }, { "dimen", "Dimension" }, { "array", "Array" }, { "anim", "Animation" }, { "attr", "Attribute" },
+			{ "style", "Style" }, { "raw", "Raw" },
+		};
+
+		internal static int Find (string kind, string name)
+		{
+			int id;
+			return Kind (kind).TryGetValue (name, out id) ? id : 0;
+		}
+
+		/// <summary>A string-array of values/arrays.xml (or strings.xml), items resolved as text.</summary>
+		internal static string [] StringArray (string name)
+		{
+			foreach (var file in new [] { "arrays.xml", "strings.xml" }) {
+				var path = Path.Combine (Dir, "values", file);
+				var e = File.Exists (path) ? XDocument.Load (path).Root.Elements ("string-array").FirstOrDefault (x => (string) x.Attribute ("name") == name) : null;
+				if (e != null)
+					return e.Elements ("item").Select (i => Text (i.Value)).ToArray ();
+			}
+			throw new Resources.NotFoundException ("String array resource @array/" + name);
+		}
+
 		internal static string String (string name)
 		{
 			if (strings == null) {

@@ -25,8 +25,20 @@ namespace Android.Content.Res
 			return name;
 		}
 
+		/// <summary>This phone's screen: 720 x 1280 pixels at 2 pixels a dip.</summary>
+		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { WidthPixels = 720, HeightPixels = 1280, Density = 2, DensityDpi = 320 };
+
 		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.Black; }
 		public float GetDimension (int id) { return 0; }
+		public int GetDimensionPixelOffset (int id) { return 0; }
+		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.ColorDrawable { ResourceId = id }; }
+		public string [] GetStringArray (int id) { return ResourceTable.StringArray (ResourceTable.Name ("Array", id)); }
+
+		/// <summary>The id of the resource named name of type defType ("drawable", "id", "string", ...), or 0 when there is none.</summary>
+		public int GetIdentifier (string name, string defType, string defPackage)
+		{
+			return ResourceTable.Find (ResourceTable.Kinds.TryGetValue (defType, out var kind) ? kind : defType, name);
+		}
 
 		[Register ("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]
 		public partial class NotFoundException : Java.Lang.RuntimeException

@@ -12,8 +12,10 @@ namespace Android.Views.InputMethods
 		public bool IsActive { get { return false; } }
 		public bool HideSoftInputFromWindow (IBinder windowToken, HideSoftInputFlags flags) { return false; }
 		public bool ShowSoftInput (View view, ShowFlags flags) { return false; }
+		public void ToggleSoftInputFromWindow (IBinder windowToken, ShowSoftInputFlags showFlags, HideSoftInputFlags hideFlags) { }
 	}
 
 	[Flags] public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }
 	[Flags] public enum ShowFlags { Implicit = 1, Forced = 2 }
+	[Flags] public enum ShowSoftInputFlags { None = 0, Implicit = 1, Forced = 2 }
 }

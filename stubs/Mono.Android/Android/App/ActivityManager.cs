@@ -1,0 +1,36 @@
+// Stand-in for Android's android.app.ActivityManager: tells the app's own running task and services.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.App
+{
+	[Register ("android/app/ActivityManager", DoNotGenerateAcw = true)]
+	public partial class ActivityManager : Java.Lang.Object
+	{
+		public IList<RunningTaskInfo> GetRunningTasks (int maxNum)
+		{
+			var top = ActivityThread.Top;
+			return top == null ? new List<RunningTaskInfo> () : new List<RunningTaskInfo> { new RunningTaskInfo { TopActivity = top.ComponentName } };
+		}
+
+		public IList<RunningServiceInfo> GetRunningServices (int maxNum)
+		{
+			return ActivityThread.RunningServices.Take (maxNum).Select (t => new RunningServiceInfo { Service = new ComponentName (ActivityThread.PackageName, t.FullName) }).ToList ();
+		}
+
+		[Register ("android/app/ActivityManager$RunningTaskInfo", DoNotGenerateAcw = true)]
+		public partial class RunningTaskInfo : Java.Lang.Object
+		{
+			public ComponentName TopActivity { get; set; }
+		}
+
+		[Register ("android/app/ActivityManager$RunningServiceInfo", DoNotGenerateAcw = true)]
+		public partial class RunningServiceInfo : Java.Lang.Object
+		{
+			public ComponentName Service { get; set; }
+		}
+	}
+}

@@ -1,0 +1,17 @@
+// Stand-in for Android's android.app.NotificationManager: keeps the notifications posted, by id.
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.App
+{
+	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
+	public partial class NotificationManager : Java.Lang.Object
+	{
+		internal static readonly Dictionary<int, Notification> Posted = new Dictionary<int, Notification> ();
+
+		public void Notify (int id, Notification notification) { lock (Posted) Posted [id] = notification; }
+		public void Cancel (int id) { lock (Posted) Posted.Remove (id); }
+		public void CancelAll () { lock (Posted) Posted.Clear (); }
+	}
+}

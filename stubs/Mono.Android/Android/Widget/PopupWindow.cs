@@ -1,0 +1,43 @@
+// Stand-in for Android's android.widget.PopupWindow: its content goes onto the screen, over the
+// activity, like a dialog, until dismissed.
+using System;
+using Android.App;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.Widget
+{
+	[Register ("android/widget/PopupWindow", DoNotGenerateAcw = true)]
+	public partial class PopupWindow : Java.Lang.Object
+	{
+		Dialog shown;
+
+		public PopupWindow (View contentView, int width, int height) : this (contentView, width, height, false) { }
+		public PopupWindow (View contentView, int width, int height, bool focusable) { ContentView = contentView; Focusable = focusable; }
+
+		public View ContentView { get; set; }
+		public bool Focusable { get; set; }
+		public int AnimationStyle { get; set; }
+		public bool IsShowing { get { return shown != null && shown.IsShowing; } }
+
+		public void ShowAtLocation (View parent, GravityFlags gravity, int x, int y) { Show (parent); }
+		public void ShowAsDropDown (View anchor) { Show (anchor); }
+		public void Update () { }
+
+		void Show (View over)
+		{
+			if (IsShowing)
+				return;
+			shown = new Dialog (over.Context);
+			shown.SetContentView (ContentView);
+			shown.Show ();
+		}
+
+		public void Dismiss ()
+		{
+			if (shown != null)
+				shown.Dismiss ();
+			shown = null;
+		}
+	}
+}
