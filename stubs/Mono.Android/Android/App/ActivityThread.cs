@@ -38,6 +38,7 @@ namespace Android.App
 		public static void Launch (Type launcher)
 		{
 			AppAssembly = launcher.Assembly;
+			Android.Content.Res.ResourceTable.Reset ();
 			var appType = AppAssembly.GetTypes ().FirstOrDefault (t => typeof (Application).IsAssignableFrom (t) && !t.IsAbstract);
 			Application = appType != null ? (Application) Activator.CreateInstance (appType, true) : new Application ();
 			Application.OnCreate ();
@@ -56,6 +57,7 @@ namespace Android.App
 			Dialogs.Clear ();
 			Toasts.Clear ();
 			Looper.MainLooper.Remove (m => true);
+			Looper.MainLooper.ForgetOperations ();
 		}
 
 		internal static void StartActivity (Activity caller, Intent intent, int requestCode)

@@ -44,6 +44,8 @@ namespace Android.OS
 		}
 
 		internal void OperationStarted () { Interlocked.Increment (ref pendingOps); }
+		/// <summary>A new start of the app: async work of the old one no longer counts.</summary>
+		internal void ForgetOperations () { Volatile.Write (ref pendingOps, 0); }
 		internal void OperationCompleted () { Interlocked.Decrement (ref pendingOps); lock (queue) Monitor.PulseAll (queue); }
 
 		/// <summary>True when nothing is due now, no async operation of the UI is running and no

@@ -34,7 +34,7 @@ namespace Android.Content.Res
 			var v = Raw (index);
 			return v == null ? defValue : float.Parse (v.TrimEnd ('p', 'x', 'd', 'i', 's'), CultureInfo.InvariantCulture);
 		}
-		public int GetColor (int index, int defValue) { var v = Raw (index); return v == null || !v.StartsWith ("#") ? defValue : Android.Graphics.Color.ParseColor (v); }
+		public Android.Graphics.Color GetColor (int index, int defValue) { var v = Raw (index); return v == null || !v.StartsWith ("#") ? new Android.Graphics.Color (defValue) : Android.Graphics.Color.ParseColor (v); }
 		public void Recycle () { }
 	}
 }
