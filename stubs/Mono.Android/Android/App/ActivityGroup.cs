@@ -50,7 +50,7 @@ namespace Android.App
 			if (CurrentActivity != null && CurrentActivity != a)
 				CurrentActivity.PerformPause ();
 			if (a == null) {
-				a = (Activity) Activator.CreateInstance (intent.Component, true);
+				a = (Activity) ActivityThread.Make (intent.Component);
 				a.Intent = intent;
 				a.Parent = parent;
 				activities [id] = a;

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using Android.Content;
 using Android.OS;
+using Android.Runtime;
 
 namespace Android.App
 {
@@ -40,7 +41,7 @@ namespace Android.App
 			AppAssembly = launcher.Assembly;
 			Android.Content.Res.ResourceTable.Reset ();
 			var appType = AppAssembly.GetTypes ().FirstOrDefault (t => typeof (Application).IsAssignableFrom (t) && !t.IsAbstract);
-			Application = appType != null ? (Application) Activator.CreateInstance (appType, true) : new Application ();
+			Application = appType != null ? (Application) Make (appType) : new Application ();
 			Application.OnCreate ();
 			StartActivity (null, new Intent (Intent.ActionMain) { Component = launcher }, -1);
 		}
@@ -58,6 +59,16 @@ namespace Android.App
 			Toasts.Clear ();
 			Looper.MainLooper.Remove (m => true);
 			Looper.MainLooper.ForgetOperations ();
+		}
+
+		/// <summary>A component made as Android makes it: by its default constructor, or else by the
+		/// (IntPtr, JniHandleOwnership) one that Xamarin components declare, around a new handle.</summary>
+		internal static object Make (Type type)
+		{
+			const BindingFlags any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+			if (type.GetConstructor (any, null, Type.EmptyTypes, null) != null)
+				return Activator.CreateInstance (type, true);
+			return Activator.CreateInstance (type, any, null, new object [] { JniHandles.Add (null), JniHandleOwnership.DoNotTransfer }, null);
 		}
 
 		internal static void StartActivity (Activity caller, Intent intent, int requestCode)
@@ -79,7 +90,7 @@ namespace Android.App
 			var prev = Top;
 			if (prev != null)
 				prev.PerformPause ();
-			var a = (Activity) Activator.CreateInstance (type, true);
+			var a = (Activity) Make (type);
 			a.Intent = intent;
 			a.Caller = caller;
 			a.RequestCode = requestCode;
@@ -117,7 +128,7 @@ namespace Android.App
 				return null;
 			Service s;
 			if (!services.TryGetValue (type, out s)) {
-				services [type] = s = (Service) Activator.CreateInstance (type, true);
+				services [type] = s = (Service) Make (type);
 				s.OnCreate ();
 			}
 			s.OnStartCommand (intent, 0, 1);
@@ -153,7 +164,7 @@ namespace Android.App
 				foreach (var t in AppAssembly.GetTypes ())
 					if (typeof (BroadcastReceiver).IsAssignableFrom (t) && !t.IsAbstract
 					    && t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action)))
-						targets.Add ((BroadcastReceiver) Activator.CreateInstance (t, true));
+						targets.Add ((BroadcastReceiver) Make (t));
 			foreach (var r in targets) {
 				var receiver = r;
 				Looper.MainLooper.Enqueue (Message.FromAction (() => receiver.OnReceive (context, intent)), Looper.Now);
