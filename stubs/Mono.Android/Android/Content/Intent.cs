@@ -68,6 +68,7 @@ namespace Android.Content
 
 		public string GetStringExtra (string name) { return Extras == null ? null : Extras.GetString (name); }
 		public int GetIntExtra (string name, int defaultValue) { return Extras == null ? defaultValue : Extras.GetInt (name, defaultValue); }
+		public short GetShortExtra (string name, short defaultValue) { return Extras == null ? defaultValue : Extras.GetShort (name, defaultValue); }
 		public long GetLongExtra (string name, long defaultValue) { return Extras == null ? defaultValue : Extras.GetLong (name, defaultValue); }
 		public bool GetBooleanExtra (string name, bool defaultValue) { return Extras == null ? defaultValue : Extras.GetBoolean (name, defaultValue); }
 		public bool HasExtra (string name) { return Extras != null && Extras.ContainsKey (name); }

@@ -42,6 +42,7 @@ namespace Android.OS
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }
 		public int GetInt (string key) { return Get (key, 0); }
 		public int GetInt (string key, int defaultValue) { return Get (key, defaultValue); }
+		public short GetShort (string key, short defaultValue) { return Get (key, defaultValue); }
 		public long GetLong (string key) { return Get (key, 0L); }
 		public long GetLong (string key, long defaultValue) { return Get (key, defaultValue); }
 		public bool GetBoolean (string key) { return Get (key, false); }
