@@ -13,11 +13,7 @@ namespace Android.App
 		public string Theme { get; set; }
 		public string Name { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
-		public LaunchMode LaunchMode { get; set; }
-		public ConfigChanges ConfigurationChanges { get; set; }
 		public Android.Views.SoftInput WindowSoftInputMode { get; set; }
-		public bool NoHistory { get; set; }
-		public bool Exported { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
@@ -25,7 +21,6 @@ namespace Android.App
 	{
 		public string Name { get; set; }
 		public string Process { get; set; }
-		public bool Exported { get; set; }
 	}
 
 	[AttributeUsage (AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
@@ -41,8 +36,5 @@ namespace Android.App
 	{
 		public IntentFilterAttribute (string [] actions) { Actions = actions; }
 		public string [] Actions { get; private set; }
-		public string [] Categories { get; set; }
-		public string DataScheme { get; set; }
-		public int Priority { get; set; }
 	}
 }

@@ -21,7 +21,6 @@ namespace Android.App
 		public string Title { get; private set; }
 
 		public event EventHandler DismissEvent;
-		public event EventHandler CancelEvent;
 
 		public void SetContentView (int layoutResID) { Window.SetContentView (layoutResID); }
 		public void SetContentView (View view) { Window.SetContentView (view); }
@@ -47,8 +46,6 @@ namespace Android.App
 
 		public virtual void Cancel ()
 		{
-			if (CancelEvent != null)
-				CancelEvent (this, EventArgs.Empty);
 			Dismiss ();
 		}
 

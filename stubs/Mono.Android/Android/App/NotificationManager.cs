@@ -1,4 +1,4 @@
-// Stand-in for Android's android.app.NotificationManager: keeps the notifications posted, by id.
+// Stand-in for Android's android.app.NotificationManager: keeps the notifications shown, by id.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -10,8 +10,6 @@ namespace Android.App
 	{
 		internal static readonly Dictionary<int, Notification> Posted = new Dictionary<int, Notification> ();
 
-		public void Notify (int id, Notification notification) { lock (Posted) Posted [id] = notification; }
 		public void Cancel (int id) { lock (Posted) Posted.Remove (id); }
-		public void CancelAll () { lock (Posted) Posted.Clear (); }
 	}
 }

@@ -22,7 +22,6 @@ namespace Android.Content
 		public IntentFilter () { }
 		public IntentFilter (string action) { actions.Add (action); }
 
-		public int Priority { get; set; }
 		public void AddAction (string action) { actions.Add (action); }
 		public bool HasAction (string action) { return actions.Contains (action); }
 	}
@@ -31,7 +30,6 @@ namespace Android.Content
 	public sealed partial class BroadcastReceiverAttribute : Attribute
 	{
 		public bool Enabled { get; set; }
-		public bool Exported { get; set; }
 		public string Name { get; set; }
 	}
 }

@@ -12,7 +12,6 @@ namespace Android.Content
 	public abstract partial class Context : Java.Lang.Object
 	{
 		public const string InputMethodService = "input_method";
-		public const string TelephonyService = "phone";
 		public const string NotificationService = "notification";
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string ActivityService = "activity";
@@ -27,7 +26,6 @@ namespace Android.Content
 		public virtual string PackageName { get { return ActivityThread.PackageName; } }
 		public virtual Resources Resources { get { return Resources.System; } }
 		public virtual ContentResolver ContentResolver { get { return ContentResolver.Instance; } }
-		public virtual Looper MainLooper { get { return Looper.MainLooper; } }
 		public virtual Android.Content.PM.ApplicationInfo ApplicationInfo { get { return new Android.Content.PM.ApplicationInfo { PackageName = PackageName }; } }
 		public virtual Android.Content.PM.PackageManager PackageManager { get { return new Android.Content.PM.PackageManager (); } }
 
@@ -54,7 +52,6 @@ namespace Android.Content
 			case ConnectivityService: return new Android.Net.ConnectivityManager ();
 			case PowerService: return new PowerManager ();
 			case NotificationService: return new NotificationManager ();
-			case TelephonyService: return new Android.Telephony.TelephonyManager ();
 			}
 			return null;
 		}

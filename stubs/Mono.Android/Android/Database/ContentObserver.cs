@@ -10,7 +10,5 @@ namespace Android.Database
 	{
 		protected ContentObserver (Handler handler) { Handler = handler; }
 		internal Handler Handler;
-
-		public virtual void OnChange (bool selfChange) { }
 	}
 }

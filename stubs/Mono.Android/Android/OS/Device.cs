@@ -16,11 +16,8 @@ namespace Android.OS
 		{
 			public const string Release = "4.4";
 			public const string Sdk = "19";
-			public const BuildVersionCodes SdkInt = BuildVersionCodes.Kitkat;
 		}
 	}
-
-	public enum BuildVersionCodes { IceCreamSandwich = 14, JellyBean = 16, Kitkat = 19, Lollipop = 21 }
 
 	[Register ("android/os/Environment", DoNotGenerateAcw = true)]
 	public partial class Environment : Java.Lang.Object

@@ -36,7 +36,6 @@ namespace Android.OS
 		public bool PostDelayed (IRunnable r, long delayMillis) { return Enqueue (Wrap (r.Run), delayMillis); }
 		public void RemoveCallbacks (Action action) { looper.Remove (m => m.Target == this && m.Obj is ActionToken t && t.Action == action); }
 		public void RemoveCallbacks (IRunnable r) { looper.Remove (m => m.Target == this && m.Obj is ActionToken t && t.Action.Target == r); }
-		public void RemoveCallbacksAndMessages (Java.Lang.Object token) { looper.Remove (m => m.Target == this); }
 
 		public Message ObtainMessage () { return Message.Obtain (this); }
 		public Message ObtainMessage (int what) { return Message.Obtain (this, what); }
@@ -45,7 +44,6 @@ namespace Android.OS
 		public bool SendMessageDelayed (Message msg, long delayMillis) { return Enqueue (msg, delayMillis); }
 		public bool SendEmptyMessage (int what) { return Enqueue (Message.Obtain (this, what), 0); }
 		public bool SendEmptyMessageDelayed (int what, long delayMillis) { return Enqueue (Message.Obtain (this, what), delayMillis); }
-		public void RemoveMessages (int what) { looper.Remove (m => m.Target == this && m.Callback == null && m.What == what); }
 
 		sealed class ActionToken : Java.Lang.Object
 		{

@@ -22,9 +22,6 @@ namespace Android.OS
 
 		public static Looper MainLooper { get { return main; } }
 		public static Looper MyLooper () { return pumping ? main : null; }
-		public static void Prepare () { }
-
-		public Java.Lang.Thread Thread { get { return null; } }
 
 		internal static long Now { get { return System.Environment.TickCount64; } }
 

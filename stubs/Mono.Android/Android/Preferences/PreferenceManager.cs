@@ -1,4 +1,4 @@
-// Stand-in for Android's android.preference.PreferenceManager: the app's default preferences file.
+// Stand-in for Android's android.preference.PreferenceManager.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -8,6 +8,5 @@ namespace Android.Preferences
 	[Register ("android/preference/PreferenceManager", DoNotGenerateAcw = true)]
 	public partial class PreferenceManager : Java.Lang.Object
 	{
-		public static ISharedPreferences GetDefaultSharedPreferences (Context context) { return context.GetSharedPreferences (context.PackageName + "_preferences", FileCreationMode.Private); }
 	}
 }

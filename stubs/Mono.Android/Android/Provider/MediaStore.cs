@@ -7,7 +7,6 @@ namespace Android.Provider
 	[Register ("android/provider/MediaStore", DoNotGenerateAcw = true)]
 	public sealed partial class MediaStore : Java.Lang.Object
 	{
-		public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";
 		public const string ExtraOutput = "output";
 
 		public sealed partial class Images : Java.Lang.Object

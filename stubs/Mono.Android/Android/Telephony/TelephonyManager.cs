@@ -1,5 +1,4 @@
-// Stand-in for Android's android.telephony.TelephonyManager: this phone has no SIM; its device id is all
-// zeros, as on an emulator.
+// Stand-in for Android's android.telephony.TelephonyManager (this phone has no SIM).
 using System;
 using Android.Runtime;
 
@@ -8,7 +7,5 @@ namespace Android.Telephony
 	[Register ("android/telephony/TelephonyManager", DoNotGenerateAcw = true)]
 	public partial class TelephonyManager : Java.Lang.Object
 	{
-		public string DeviceId { get { return "000000000000000"; } }
-		public string Line1Number { get { return null; } }
 	}
 }

@@ -10,9 +10,7 @@ namespace Android.Util
 		static int Write (string level, string tag, string msg) { Console.Error.WriteLine ("[{0}] {1}: {2}", level, tag, msg); return 0; }
 		public static int Debug (string tag, string msg) { return Write ("D", tag, msg); }
 		public static int Info (string tag, string msg) { return Write ("I", tag, msg); }
-		public static int Warn (string tag, string msg) { return Write ("W", tag, msg); }
 		public static int Error (string tag, string msg) { return Write ("E", tag, msg); }
-		public static int Verbose (string tag, string msg) { return Write ("V", tag, msg); }
 	}
 
 	[Register ("android/util/AttributeSet", "", "Android.Util.IAttributeSetInvoker")]

@@ -10,7 +10,5 @@ namespace Android.Views
 	{
 		public ContextThemeWrapper () { }
 		protected ContextThemeWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-
-		public virtual void SetTheme (int resid) { }
 	}
 }

@@ -24,11 +24,8 @@ namespace Android.Views
 		public virtual int Id { get; set; } = -1;
 		public virtual ViewStates Visibility { get; set; }
 		public virtual bool Enabled { get { return enabled; } set { enabled = value; } }
-		public bool Clickable { get; set; }
 		public bool Focusable { get; set; }
 		public bool FocusableInTouchMode { get; set; }
-		public virtual bool Selected { get; set; }
-		public bool Pressed { get; set; }
 		public bool DuplicateParentStateEnabled { get; set; }
 		public Java.Lang.Object Tag { get; set; }
 		public IViewParent Parent { get; internal set; }
@@ -36,13 +33,12 @@ namespace Android.Views
 		public int Width { get; protected set; }
 		public int Height { get; protected set; }
 		public IBinder WindowToken { get { return null; } }
-		public bool IsFocused { get { return Window.Of (this) != null && Window.Of (this).CurrentFocus == this; } }
 		public View RootView { get { var v = this; while (v.Parent is View) v = (View) v.Parent; return v; } }
 
 		public event EventHandler Click;
 		public event EventHandler<LongClickEventArgs> LongClick;
 
-		public void SetOnClickListener (IOnClickListener l) { clickListener = l; Clickable = true; }
+		public void SetOnClickListener (IOnClickListener l) { clickListener = l; }
 		public void SetOnLongClickListener (IOnLongClickListener l) { longClickListener = l; }
 
 		/// <summary>A tap: Click handlers and the click listener run, if the view is enabled.</summary>
@@ -78,9 +74,7 @@ namespace Android.Views
 
 		public View FindViewById (int id) { return FindViewTraversal (id); }
 		public T FindViewById<T> (int id) where T : View { return (T) FindViewById (id); }
-		public View FindViewWithTag (Java.Lang.Object tag) { return FindViewWithTagTraversal (tag); }
 		internal virtual View FindViewTraversal (int id) { return id == Id ? this : null; }
-		internal virtual View FindViewWithTagTraversal (Java.Lang.Object tag) { return Equals (tag, Tag) ? this : null; }
 
 		public Android.Graphics.Drawables.Drawable Background { get; set; }
 		public virtual void SetBackgroundResource (int resid) { }

@@ -36,7 +36,6 @@ namespace Android.Views
 		}
 
 		public virtual void RemoveView (View view) { if (children.Remove (view)) view.Parent = null; }
-		public virtual void RemoveViewAt (int index) { RemoveView (GetChildAt (index)); }
 		public virtual void RemoveAllViews () { foreach (var c in children) c.Parent = null; children.Clear (); }
 
 		internal override View FindViewTraversal (int id)
@@ -49,14 +48,6 @@ namespace Android.Views
 					return v;
 			}
 			return null;
-		}
-
-		internal override View FindViewWithTagTraversal (Java.Lang.Object tag)
-		{
-			var found = base.FindViewWithTagTraversal (tag);
-			foreach (var c in children.ToArray ())
-				found = found ?? c.FindViewWithTagTraversal (tag);
-			return found;
 		}
 
 		[Register ("android/view/ViewGroup$LayoutParams", DoNotGenerateAcw = true)]

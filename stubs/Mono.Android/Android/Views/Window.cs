@@ -23,14 +23,8 @@ namespace Android.Views
 		public void SetContentView (int layoutResID) { decor.RemoveAllViews (); LayoutInflater.From (Context).Inflate (layoutResID, decor, true); }
 		public void SetContentView (View view) { decor.RemoveAllViews (); decor.AddView (view); }
 		public View FindViewById (int id) { return decor.FindViewById (id); }
-		public void SetSoftInputMode (SoftInput mode) { }
-		public void AddFlags (WindowManagerFlags flags) { }
-		public void ClearFlags (WindowManagerFlags flags) { }
-		public void SetFlags (WindowManagerFlags flags, WindowManagerFlags mask) { }
 		public void SetWindowAnimations (int resId) { }
-		public void SetLayout (int width, int height) { }
 		public void SetGravity (GravityFlags gravity) { }
-		public bool RequestFeature (WindowFeatures featureId) { return true; }
 
 		/// <summary>The window whose decor view holds v, if v is on one.</summary>
 		internal static Window Of (View v)
@@ -57,11 +51,8 @@ namespace Android.Views
 		public WindowManagerLayoutParams () : base (MatchParent, MatchParent) { }
 		public GravityFlags Gravity { get; set; }
 		public float Alpha { get; set; } = 1;
-		public float DimAmount { get; set; }
 	}
 
 	[Flags] public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, AdjustResize = 16, AdjustPan = 32 }
-	[Flags] public enum WindowManagerFlags { KeepScreenOn = 128, Fullscreen = 1024, DimBehind = 2 }
-	public enum WindowFeatures { NoTitle = 1, Progress = 2 }
 	[Flags] public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterHorizontal = 1, CenterVertical = 16, Center = 17 }
 }

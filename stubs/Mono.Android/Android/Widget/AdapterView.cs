@@ -23,7 +23,6 @@ namespace Android.Widget
 		public abstract IAdapter RawAdapter { get; }
 
 		public int Count { get { return RawAdapter == null ? 0 : RawAdapter.Count; } }
-		public Java.Lang.Object GetItemAtPosition (int position) { return RawAdapter.GetItem (position); }
 
 		/// <summary>A tap on item position: its view is made by the adapter and ItemClick raised.</summary>
 		public bool PerformItemClick (View view, int position, long id)
@@ -33,15 +32,6 @@ namespace Android.Widget
 			if (OnItemClickListener != null)
 				OnItemClickListener.OnItemClick (this, view, position, id);
 			return ItemClick != null || OnItemClickListener != null;
-		}
-
-		public bool PerformItemLongClick (View view, int position, long id)
-		{
-			if (ItemLongClick == null)
-				return false;
-			var e = new ItemLongClickEventArgs (true, this, view, position, id);
-			ItemLongClick (this, e);
-			return e.Handled;
 		}
 
 		[Register ("android/widget/AdapterView$OnItemClickListener", "", "Android.Widget.AdapterView/IOnItemClickListenerInvoker")]
@@ -96,7 +86,6 @@ namespace Android.Widget
 
 		public int HeaderViewsCount { get { return headers.Count; } }
 		public void AddHeaderView (View v) { headers.Add (v); }
-		public bool RemoveHeaderView (View v) { return headers.Remove (v); }
 		public void SetSelection (int position) { }
 		public Android.Graphics.Drawables.Drawable Divider { get; set; }
 		public int DividerHeight { get; set; }
@@ -109,6 +98,5 @@ namespace Android.Widget
 		public GridView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected GridView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public int NumColumns { get; set; }
 	}
 }

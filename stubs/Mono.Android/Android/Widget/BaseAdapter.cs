@@ -2,7 +2,6 @@
 // made into a view on demand by GetView.
 using System;
 using System.Collections.Generic;
-using Android.Database;
 using Android.Runtime;
 using Android.Views;
 
@@ -26,8 +25,6 @@ namespace Android.Widget
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]
 	public abstract partial class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
 	{
-		readonly List<DataSetObserver> observers = new List<DataSetObserver> ();
-
 		protected BaseAdapter () { }
 		protected BaseAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
@@ -38,13 +35,10 @@ namespace Android.Widget
 
 		public virtual bool HasStableIds { get { return false; } }
 		public virtual bool IsEmpty { get { return Count == 0; } }
-		public virtual int ViewTypeCount { get { return 1; } }
-		public virtual int GetItemViewType (int position) { return 0; }
 
-		public void RegisterDataSetObserver (DataSetObserver observer) { observers.Add (observer); }
-		public void UnregisterDataSetObserver (DataSetObserver observer) { observers.Remove (observer); }
-		public virtual void NotifyDataSetChanged () { foreach (var o in observers.ToArray ()) o.OnChanged (); }
-		public virtual void NotifyDataSetInvalidated () { foreach (var o in observers.ToArray ()) o.OnInvalidated (); }
+		/// <summary>The lists read their adapter afresh each time they are shown, so a change needs no telling.</summary>
+		public virtual void NotifyDataSetChanged () { }
+		public virtual void NotifyDataSetInvalidated () { }
 	}
 
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]
@@ -55,15 +49,5 @@ namespace Android.Widget
 
 		public abstract T this [int position] { get; }
 		public override Java.Lang.Object GetItem (int position) { var item = this [position]; return item as Java.Lang.Object; }
-	}
-}
-
-namespace Android.Database
-{
-	[Register ("android/database/DataSetObserver", DoNotGenerateAcw = true)]
-	public abstract partial class DataSetObserver : Java.Lang.Object
-	{
-		public virtual void OnChanged () { }
-		public virtual void OnInvalidated () { }
 	}
 }

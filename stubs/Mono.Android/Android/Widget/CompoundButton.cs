@@ -87,8 +87,6 @@ namespace Android.Widget
 		public int CheckedRadioButtonId { get; private set; } = -1;
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
-		public void Check (int id) { var b = FindViewById<RadioButton> (id); if (b != null) b.Checked = true; }
-
 		internal void OnChildChecked (RadioButton button)
 		{
 			for (int i = 0; i < ChildCount; i++)

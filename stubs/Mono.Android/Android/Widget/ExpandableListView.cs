@@ -21,8 +21,6 @@ namespace Android.Widget
 		public IExpandableListAdapter ExpandableListAdapter { get; private set; }
 		public void SetAdapter (IExpandableListAdapter adapter) { ExpandableListAdapter = adapter; expanded.Clear (); }
 		public bool ExpandGroup (int groupPos) { return expanded.Add (groupPos); }
-		public bool CollapseGroup (int groupPos) { return expanded.Remove (groupPos); }
-		public bool IsGroupExpanded (int groupPosition) { return expanded.Contains (groupPosition); }
 	}
 
 	[Register ("android/widget/ExpandableListAdapter", "", "Android.Widget.IExpandableListAdapterInvoker")]

@@ -25,8 +25,8 @@ namespace Android.Widget
 	[Register ("android/widget/ImageButton", DoNotGenerateAcw = true)]
 	public partial class ImageButton : ImageView
 	{
-		public ImageButton (Context context) : base (context) { Clickable = true; }
-		public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) { Clickable = true; }
+		public ImageButton (Context context) : base (context) { }
+		public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected ImageButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 

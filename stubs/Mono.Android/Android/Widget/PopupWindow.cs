@@ -10,12 +10,12 @@ namespace Android.Widget
 	[Register ("android/widget/PopupWindow", DoNotGenerateAcw = true)]
 	public partial class PopupWindow : Java.Lang.Object
 	{
+		readonly View contentView;
 		Dialog shown;
 
 		public PopupWindow (View contentView, int width, int height) : this (contentView, width, height, false) { }
-		public PopupWindow (View contentView, int width, int height, bool focusable) { ContentView = contentView; Focusable = focusable; }
+		public PopupWindow (View contentView, int width, int height, bool focusable) { this.contentView = contentView; Focusable = focusable; }
 
-		public View ContentView { get; set; }
 		public bool Focusable { get; set; }
 		public int AnimationStyle { get; set; }
 		public bool IsShowing { get { return shown != null && shown.IsShowing; } }
@@ -29,7 +29,7 @@ namespace Android.Widget
 			if (IsShowing)
 				return;
 			shown = new Dialog (over.Context);
-			shown.SetContentView (ContentView);
+			shown.SetContentView (contentView);
 			shown.Show ();
 		}
 

@@ -60,9 +60,6 @@ namespace Android.Widget
 		public void SetText (int resid) { Text = Context.GetString (resid); }
 		public void SetTextSize (ComplexUnitType unit, float size) { }
 		public void SetTextColor (Android.Graphics.Color color) { }
-		public void SetSingleLine (bool singleLine) { }
-		public void SetMaxLines (int maxlines) { }
-		public void SetCompoundDrawablesWithIntrinsicBounds (int left, int top, int right, int bottom) { }
 	}
 
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
@@ -79,8 +76,8 @@ namespace Android.Widget
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
 	public partial class Button : TextView
 	{
-		public Button (Context context) : base (context) { Clickable = true; }
-		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { Clickable = true; }
+		public Button (Context context) : base (context) { }
+		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

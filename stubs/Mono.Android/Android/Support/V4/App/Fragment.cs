@@ -22,7 +22,6 @@ namespace Android.Support.V4.App
 		public bool IsAdded { get { return Activity != null; } }
 		public bool IsHidden { get; internal set; }
 		public bool IsVisible { get { return IsAdded && !IsHidden && View != null && View.Visibility == ViewStates.Visible; } }
-		public virtual bool UserVisibleHint { get; set; } = true;
 		public FragmentManager FragmentManager { get { return Activity is FragmentActivity ? ((FragmentActivity) Activity).SupportFragmentManager : null; } }
 		public Android.Content.Res.Resources Resources { get { return Activity.Resources; } }
 

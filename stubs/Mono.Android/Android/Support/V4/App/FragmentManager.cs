@@ -19,11 +19,9 @@ namespace Android.Support.V4.App
 
 		protected FragmentManager (Android.App.Activity activity) { this.activity = activity; }
 
-		public IList<Fragment> Fragments { get { return added.ToList (); } }
 		public int BackStackEntryCount { get { return backStack.Count; } }
 
 		public FragmentTransaction BeginTransaction () { return new FragmentTransaction (this); }
-		public Fragment FindFragmentByTag (string tag) { return added.FirstOrDefault (f => f.Tag == tag); }
 
 		public bool ExecutePendingTransactions ()
 		{
@@ -121,8 +119,6 @@ namespace Android.Support.V4.App
 		public FragmentTransaction Show (Fragment fragment) { ops.Add (() => manager.SetHidden (fragment, false)); undo.Insert (0, () => manager.SetHidden (fragment, true)); return this; }
 		public FragmentTransaction Hide (Fragment fragment) { ops.Add (() => manager.SetHidden (fragment, true)); undo.Insert (0, () => manager.SetHidden (fragment, false)); return this; }
 		public FragmentTransaction AddToBackStack (string name) { toBackStack = true; return this; }
-		public FragmentTransaction SetCustomAnimations (int enter, int exit) { return this; }
 		public int Commit () { manager.Commit (ops, undo, toBackStack); return 0; }
-		public int CommitAllowingStateLoss () { return Commit (); }
 	}
 }

@@ -26,7 +26,6 @@ namespace Android.Support.V4.View
 		}
 
 		public int CurrentItem { get { return current; } set { SetCurrentItem (value, true); } }
-		public int OffscreenPageLimit { get; set; }
 
 		public event EventHandler<PageSelectedEventArgs> PageSelected;
 		IOnPageChangeListener listener;
@@ -83,7 +82,6 @@ namespace Android.Support.V4.View
 		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) { throw new NotSupportedException ("the adapter must make its pages"); }
 		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { }
 		public virtual int GetItemPosition (Java.Lang.Object @object) { return -1; }
-		public virtual Java.Lang.ICharSequence GetPageTitleFormatted (int position) { return null; }
 		public virtual void NotifyDataSetChanged () { if (pager != null) pager.Populate (); }
 	}
 }
