@@ -10,5 +10,7 @@ namespace Android.Database
 	{
 		protected ContentObserver (Handler handler) { Handler = handler; }
 		internal Handler Handler;
+
+		public virtual void OnChange (bool selfChange) { }
 	}
 }
