@@ -46,13 +46,11 @@ namespace Android.App
 			StartActivity (null, new Intent (Intent.ActionMain) { Component = launcher }, -1);
 		}
 
-		/// <summary>Closes every activity, dialog, toast, service and receiver: the app's process ends.</summary>
+		/// <summary>The app's process is killed: its activities, dialogs, toasts, services, receivers and
+		/// queued work are dropped, without callbacks (the app's own static state stays, as in one process).</summary>
 		public static void Reset ()
 		{
-			for (int i = Activities.Count - 1; i >= 0; i--)
-				Destroy (Activities [i], false);
-			foreach (var s in services.Values)
-				s.OnDestroy ();
+			Activities.Clear ();
 			services.Clear ();
 			receivers.Clear ();
 			Dialogs.Clear ();
