@@ -1,5 +1,4 @@
 using System;
-using SQLite = JG.AppCore.SQLite;
 
 namespace SELVADEX.BL
 {

@@ -1,4 +1,3 @@
-using SQLite = JG.AppCore.SQLite;
 
 
 namespace SELVADEX.BL

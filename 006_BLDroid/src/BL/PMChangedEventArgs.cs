@@ -1,5 +1,4 @@
 using System;
-using VELDAZA.AppCore;
 
 namespace SELVADEX.BL
 {

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Net.Http;
 using System.Runtime.CompilerServices;
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 namespace SELVADEX.BL
 {

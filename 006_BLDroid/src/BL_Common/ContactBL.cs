@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SELVADEX.Config;
 using JG.AppCore;
 using SELVADEX;
 
 using System.Net.Http;
 
 using System.Net.Http.Headers;
-using SELVADEX.Lang;
 
 namespace SELVADEX.BL
 {
@@ -295,7 +293,7 @@ namespace SELVADEX.BL
                     InfoReceive infoReceverData = new InfoReceive()
                     {
                         CompanyID = contact.CompanyID,
-                        ReceiveTypeID = contact.RoleTypeID == (short)RoleTypeack.Student ? ContactGroupType.SchSingleStudent : ContactGroupType.SchSingleParent,
+                        ReceiveTypeID = contact.RoleTypeID == (short)RoleTypeIds.Student ? ContactGroupType.SchSingleStudent : ContactGroupType.SchSingleParent,
                         ReceiveID = contact.RoleID,
                         RoleTypeID = contact.RoleTypeID,
                         ReceiveName = contact.RoleName
@@ -320,7 +318,7 @@ namespace SELVADEX.BL
                 if (kvData.Value.GetDataType() == ContactSelectionType.Contact)
                 {
                     Contact contact = (Contact)kvData.Value;
-                    if (lstContact.FindIndex(n => n.AccountID == contact.AccountID) < 0)
+                    if (lstContact.FindIndex(n => n.UserID == contact.UserID) < 0)
                     {
                         lstContact.Add(contact);
                     }
@@ -334,7 +332,7 @@ namespace SELVADEX.BL
                     {
                         foreach (var contact in lstGroupContact)
                         {
-                            if (lstContact.FindIndex(item => item.AccountID == contact.AccountID) < 0)
+                            if (lstContact.FindIndex(item => item.UserID == contact.UserID) < 0)
                             {
                                 lstContact.Add(contact);
                             }
@@ -360,7 +358,7 @@ namespace SELVADEX.BL
                 {
                     Contact contact = (Contact)kvData.Value;
                     if (!String.IsNullOrEmpty(contact.MobileNo)
-                        && lstContact.FindIndex(n => n.AccountID == contact.AccountID) < 0)
+                        && lstContact.FindIndex(n => n.UserID == contact.UserID) < 0)
                     {
                         lstContact.Add(contact);
                     }
@@ -375,7 +373,7 @@ namespace SELVADEX.BL
                         foreach (var contact in lstGroupContact)
                         {
                             if (!String.IsNullOrEmpty(contact.MobileNo) 
-                                && lstContact.FindIndex(item => item.AccountID == contact.AccountID) < 0)
+                                && lstContact.FindIndex(item => item.UserID == contact.UserID) < 0)
                             {
                                 lstContact.Add(contact);
                             }
@@ -419,39 +417,9 @@ namespace SELVADEX.BL
             }
             return true;
         }
-        public async System.Threading.Tasks.Task<Boolean> GetContactGroupListAndContactsByCompanyIDAsync(Int64 companyID)
-        {
-            APITResult<List<ContactGroup>> apiContactGroupTResult = await BL.ContactBL.GetInstance().GetContactGroupListAsync(companyID);
-            if (apiContactGroupTResult == null || apiContactGroupTResult.data == null || apiContactGroupTResult.data.Count == 0) return false;
-            int count = apiContactGroupTResult.data.Count;
-            for (int i = 0; i < count; i++)
-            {
-                var contactGroup = apiContactGroupTResult.data[i];
-                APIResult apiContactTResult = await BL.ContactBL.GetInstance().GetContactGroupAndContact(companyID, (ContactGroupType)contactGroup.GroupType, contactGroup.GroupID);
-            }
-
-            return true;
-        }
         #endregion
 
         #region API Section
-        /// <summary>
-        /// Get contact grouplist
-        /// </summary>
-        /// <param name="companyID"></param>
-        /// <returns></returns>
-        public async System.Threading.Tasks.Task<APITResult<List<ContactGroup>>> GetContactGroupListAsync(Int64 companyID)
-        {
-            String apiURL = DBConfig.mBaseAPIURL + "/GetContactGroupList";
-            Domain.Contact.GetContactGroupListArgs args = new Domain.Contact.GetContactGroupListArgs
-            {
-                CompanyID = companyID,
-                AccountID = UserBL.GetInstance().UserAccountID,
-                SessionKey = UserBL.GetInstance().SessionKey
-            };
-            APITResult<List<ContactGroup>> apiResult = await Utils.APIInvoke<List<ContactGroup>>(apiURL, args);
-            return apiResult;
-        }
         /// <summary>
         /// Get contact group
         /// </summary>
@@ -474,55 +442,8 @@ namespace SELVADEX.BL
             APITResult<List<ContactGroup>> apiResult = await Utils.APIInvoke<List<ContactGroup>>(apiURL, args);
             return apiResult;
         }
-        /// <summary>
-        /// Get Contact List
-        /// </summary>
-        /// <param name="companyID"></param>
-        /// <param name="pageIndex"></param>
-        /// <returns></returns>
-        public async System.Threading.Tasks.Task<APITResult<PageView<Contact>>> GetContactListAsync(Int64 companyID, Int32 pageIndex)
-        {
-            String apiURL = DBConfig.mBaseAPIURL + "/GetContactList";
-            Domain.Contact.GetContactListArgs args = new Domain.Contact.GetContactListArgs
-            {
-                CompanyID = companyID,
-                AccountID = UserBL.GetInstance().UserAccountID,
-                SessionKey = UserBL.GetInstance().SessionKey,
-                PageSize = 40,
-                PageIndex = pageIndex
-            };
-            APITResult<PageView<Contact>> apiResult = await Utils.APIInvoke<PageView<Contact>>(apiURL, args);
-            return apiResult;
-        }
 
 
-        /// <summary>
-        /// Get contact list by group
-        /// </summary>
-        /// <param name="companyID"></param>
-        /// <param name="groupType"></param>
-        /// <param name="groupID"></param>
-        /// <param name="contactRoleTypeID"></param>
-        /// <param name="currRoleTypeID"></param>
-        /// <returns></returns>
-        public async System.Threading.Tasks.Task<APITResult<List<Contact>>> GetContactListByGroupAsync(Int64 companyID, ContactGroupType groupType, Int64 groupID, Int16 contactRoleTypeID, Int16 currRoleTypeID)
-        {
-            String apiURL = DBConfig.mBaseAPIURL + "/GetContactGroupContactList";
-            Domain.Contact.GetContactListByGroupArgs args = new Domain.Contact.GetContactListByGroupArgs
-            {
-                CompanyID = companyID,
-                AccountID = UserBL.GetInstance().UserAccountID,
-                SchoolID = UserBL.GetInstance().SchoolID,
-                SchoolType = UserBL.GetInstance().SchoolType,
-                SessionKey = UserBL.GetInstance().SessionKey,
-                GroupType = groupType,
-                GroupID = groupID,
-                ContactRoleTypeID = contactRoleTypeID,
-                CurrRoleTypeID = currRoleTypeID
-            };
-            APITResult<List<Contact>> apiResult = await Utils.APIInvoke<List<Contact>>(apiURL, args);
-            return apiResult;
-        }
 
         public async System.Threading.Tasks.Task<APIResult> GetContactGroupAndContact(Int64 companyID, ContactGroupType contactGroupType, Int64 groupID)
         {
@@ -540,27 +461,6 @@ namespace SELVADEX.BL
         }
 
 
-        /// <summary>
-        /// Get Contact
-        /// </summary>
-        /// <param name="companyID"></param>
-        /// <param name="contactRoleTypeID"></param>
-        /// <param name="contactRoleID"></param>
-        /// <returns></returns>
-        public async System.Threading.Tasks.Task<APITResult<List<Contact>>> GetContactAsync(Int64 companyID, Int16 contactRoleTypeID, Int64 contactRoleID)
-        {
-            String apiURL = DBConfig.mBaseAPIURL + "/GetContactList";
-            Domain.Contact.GetContactArgs args = new Domain.Contact.GetContactArgs
-            {
-                CompanyID = companyID,
-                AccountID = UserBL.GetInstance().UserAccountID,
-                SessionKey = UserBL.GetInstance().SessionKey,
-                ContactRoleTypeID = contactRoleTypeID,
-                ContactRoleID = contactRoleID
-            };
-            APITResult<List<Contact>> apiResult = await Utils.APIInvoke<List<Contact>>(apiURL, args);
-            return apiResult;
-        }
         #endregion
     }
 }

@@ -50,6 +50,7 @@ namespace SELVADEX.BL
         Info = 0,
         PM = 1,
         Web = 2,
+        InfoList = 3,
     }
 
     public enum DeviceType
@@ -306,6 +307,8 @@ namespace SELVADEX.BL
         SchGradeGroup = 12, //　年级
         SchClassGroup = 13, // 班级
         SchSingleParent = 14,
+        SchSingleStudent = 15,
+        Util = 21, // App Service创建的特有群
     }
 
     public enum ContactInfoViewType

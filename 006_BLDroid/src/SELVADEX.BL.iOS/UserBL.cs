@@ -279,80 +279,8 @@ namespace SELVADEX.BL
 
         #region 登录
 
-        /// <summary>
-        /// 获取AccessToken
-        /// </summary>
-        /// <param name="appID"></param>
-        /// <param name="appKey"></param>
-        /// <param name="userCode"></param>
-        /// <param name="password"></param>
-        /// <param name="devType"></param>
-        /// <param name="devSN"></param>
-        /// <param name="devModel"></param>
-        /// <param name="devName"></param>
-        /// <param name="devOSVer"></param>
-        /// <param name="appVer"></param>
-        /// <returns></returns>
-        public async Task<APITResult<UserAccessToken>> GetAccessTokenAsync(int appID, string appKey, string userCode, string password, DeviceType devType, string devSN, string devModel, string devName, string devOSVer, string appVer)
-        {
-            APITResult<UserAccessToken> ret = null;
-
-            string json = await AsyncPostStringAsync(this.GetAPIUrl(Constant.API_GetAccessToken,
-                                  Constant.Param_AppID, appID,
-                                  Constant.Param_AppKey, appKey),
-                  new Dictionary<string, object>()
-                    {
-                      {Constant.Param_UserCode,userCode},
-                      {Constant.Param_Password,password},
-                      {Constant.Param_DevType,(int)devType},
-                      {Constant.Param_DevSN,devSN},
-                      {Constant.Param_DevModel,devModel},
-                      {Constant.Param_DevName,devName},
-                      {Constant.Param_DevOSVer,devOSVer},
-                      {Constant.Param_AppVer,appVer}
-                    });
-
-            ret = this.Result<UserAccessToken>(json);
-            return ret;
-        }
 
 
-        /// <summary>
-        /// 获取AccessToken
-        /// </summary>
-        /// <param name="appID"></param>
-        /// <param name="appKey"></param>
-        /// <param name="userCode"></param>
-        /// <param name="password"></param>
-        /// <param name="devType"></param>
-        /// <param name="devSN"></param>
-        /// <param name="devModel"></param>
-        /// <param name="devName"></param>
-        /// <param name="devOSVer"></param>
-        /// <param name="appVer"></param>
-        /// <returns></returns>
-        public async Task<APITResult<UserAccessToken>> GetAccessTokenWithAppVerAsync(int appID, string appKey, string userCode, string password, DeviceType devType, string devSN, string devModel, string devName, string devOSVer, string appVer)
-        {
-            APITResult<UserAccessToken> ret = null;
-
-            string json = await AsyncPostStringAsync(this.GetAPIUrl(Constant.API_GetAccessToken,
-                                  Constant.Param_AppID, appID,
-                                  Constant.Param_AppKey, appKey),
-                  new Dictionary<string, object>()
-                    {
-                      {Constant.Param_UserCode,userCode},
-                      {Constant.Param_Password,password},
-                      {Constant.Param_DevType,(int)devType},
-                      {Constant.Param_DevSN,devSN},
-                      {Constant.Param_DevModel,devModel},
-                      {Constant.Param_DevName,devName},
-                      {Constant.Param_DevOSVer,devOSVer},
-                      {Constant.Param_AppVer,appVer}
-                    });
-
-            ret = this.Result<UserAccessToken>(json);
-            return ret;
-        }
 
         /// <summary>
         /// 异步 获取accesstoken
@@ -555,64 +483,12 @@ namespace SELVADEX.BL
             }
         }
 
-        public async Task<APITResult<User>> RegisterUserAsync(string mobileNo, string verifyCode, string userCode, string userName, Gender gender, string password, long regionID)
-        {
-            APITResult<User> ret = null;
-
-            string json = await AsyncPostStringAsync(
-                      this.GetAPIUrl(Constant.API_RegisterUser, Constant.Param_MobileNo, mobileNo),
-                      new Dictionary<string, object>()
-                      {
-                          {Constant.Param_VerifyCode,verifyCode},
-                          {Constant.Param_UserCode,userCode},
-                          {Constant.Param_UserName,userName},
-                          {Constant.Param_Gender,(int)gender},
-                          {Constant.Param_Password,Util.MD5Encode(password)},
-                          {Constant.Param_RegionID,regionID}
-                  });
-            ret = this.Result<User>(json);
-            return ret;
-        }
 
         #endregion
 
         #region "当前账号修改密码 重置密码 相关操作"
 
-        /// <summary>
-        /// 当前账号修改密码
-        /// </summary>
-        /// <param name="oldMD5Pwd"></param>
-        /// <param name="newPwd"></param>
-        /// <returns></returns>
-        public async Task<APIResult> ChangePasswordAsync(string oldMD5Pwd, string newPwd)
-        {
-            APIResult ret = null;
 
-            string json = await AsyncGetStringAsync(
-                      this.GetAPIUrl(Constant.API_ChangePassword, Constant.Param_OldMD5Pwd, Util.MD5Encode(oldMD5Pwd), Constant.Param_NewPwd, Util.MD5Encode(newPwd)));
-
-            ret = this.Result(json);
-            return ret;
-        }
-
-        /// <summary>
-        /// 重置密码 通过手机验证码
-        /// </summary>
-        /// <param name="mobileNo"></param>
-        /// <param name="newPwd"></param>
-        /// <param name="verifyCode"></param>
-        /// <returns></returns>
-        public async Task<APIResult> ResetPasswordAsync(string mobileNo, string newPwd, string verifyCode)
-        {
-            APIResult ret = null;
-
-            string json = await AsyncGetStringAsync(
-                      this.GetAPIUrl(Constant.API_ResetPassword, Constant.Param_MobileNo, mobileNo,
-                                       Constant.Param_NewPwd, Util.MD5Encode(newPwd), Constant.Param_VerifyCode, verifyCode));
-
-            ret = this.Result(json);
-            return ret;
-        }
 
 
 
@@ -659,64 +535,15 @@ namespace SELVADEX.BL
 
         #region "根据关键字获取用户列表"
 
-        public async Task<APITResult<User>> GetUserByKeywordAsync(string keyword)
-        {
-            var ret = new APITResult<User>();
-            string json = await AsyncGetStringAsync(
-                GetAPIUrl(Constant.API_GetUserByKeyword, "Keyword", keyword));
-            ret = Result<User>(json);
-            return ret;
-        }
 
         #endregion
 
         #region "操作或设置用户资料"
 
-        public async Task<APIResult> SetUserNameAsync(string userName)
-        {
-            APIResult ret = null;
-            string json = await AsyncGetStringAsync(
-                          this.GetAPIUrl(Constant.API_SetUserName,
-                                         Constant.Param_UserName, userName));
-            ret = Result(json);
-            return ret;
-        }
-
-        public async Task<APIResult> SetUserRegionAsync(long regionID, string regionName)
-        {
-            APIResult ret = null;
-            string json = await AsyncGetStringAsync(
-                          this.GetAPIUrl(Constant.API_SetUserRegion,
-                                         Constant.Param_RegionID, regionID));
-            ret = Result(json);
-            if (ret.MsgCode == MsgCode.Success)
-            {
-                AppData.Main.CurrUser.RegionID = regionID;
-                this.SaveUserInfo(AppData.Main.CurrUser);
-            }
-            return ret;
-        }
 
 
-        public async Task<APIResult> SetUserHeadPicAsync(string headPic)
-        {
-            APIResult ret = null;
-            string json = await AsyncGetStringAsync(
-                          this.GetAPIUrl(Constant.API_SetUserHeadPic,
-                                         Constant.Param_HeadPic, headPic));
-            ret = Result(json);
-            return ret;
-        }
 
-        public async Task<APITResult<bool>> SetUserDescAsync(string userDesc)
-        {
-            APITResult<bool> ret = null;
-            string json = await AsyncGetStringAsync(
-                          this.GetAPIUrl(Constant.API_SetUserDesc,
-                                         Constant.Param_UserDesc, userDesc));
-            ret = Result<bool>(json);
-            return ret;
-        }
+
         #endregion
     }
 }

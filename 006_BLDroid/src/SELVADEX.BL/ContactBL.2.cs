@@ -8,8 +8,6 @@ using System.Net.Http.Headers;
 using Android.App;
 using Android.OS;
 using Android.Content;
-using Android.Views;
-using Android.Widget;
 
 using JG.AppCore;
 using System.Threading;

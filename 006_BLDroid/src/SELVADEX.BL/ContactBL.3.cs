@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace SELVADEX.BL
 {
-    public class ContactBL : JG.AppCore.BLBase
+    public partial class ContactBL : JG.AppCore.BLBase
     {
         public async Task<APITResult<Contact>> AgreeUserRequest
             (long companyID, long userRequestID)

@@ -12,41 +12,6 @@ namespace SELVADEX.BL
     public partial class ContactBL : BLBase
     {
         #region 通讯录 服务器
-        /// <summary>
-        /// 获取节点的编号
-        /// </summary>
-        /// <param name="companyID"></param>
-        /// <param name="groupType"></param>
-        /// <param name="groupID"></param>
-        /// <param name="isRefresh"></param>
-        /// <returns></returns>
-        public async Task<APITResult<string>> GetGroupRandomCodeAsync(long companyID, ContactGroupType groupType, long groupID, bool isRefresh)
-        {
-            string url;
-            url = Util.GetFullPath(API.Contact.GetGroupRandomCode);
-            var fparam = new[]{
-                new KeyValuePair<string,string>("CompanyID",companyID.ToString()), 
-                new KeyValuePair<string,string>("GroupType",((int)groupType).ToString()), 
-                new KeyValuePair<string,string>("GroupID",groupID.ToString()), 
-                new KeyValuePair<string,string>("IsRefresh",isRefresh?"1":"0") 
-            };
-            var postContent = new FormUrlEncodedContent(fparam);
-            System.Diagnostics.Debug.WriteLine("Request Contact GetGroupRandomCode:" + url);
-            using (var hc = GetHttpClient())
-            {
-                var response = await hc.PostAsync(url, postContent);
-                var result = await response.Content.ReadAsStringAsync();
-                var data = Newtonsoft.Json.JsonConvert.DeserializeObject<APITResult<string>>(result);
-                if (data.success)
-                {
-                    return new APITResult<string>(data.result, data.data.ToString());
-                }
-                else
-                {
-                    return new APITResult<string>(data.result, data.msg);
-                }
-            }
-        }
 
         /// <summary>
         /// 保存节点联系人
@@ -844,7 +809,7 @@ namespace SELVADEX.BL
             {
                 foreach (var item in updateList)
                 {
-                    if (DB.Main.Query<Contact>("select * from Contact where ContactID = ?", item.ContactID).Count > 0) {
+                    if (DB.Main.Query<Contact>("select * from Contact where ID = ?", item.ID).Count > 0) {
                         DB.Main.Update(item);
                     }
                 }
@@ -855,28 +820,6 @@ namespace SELVADEX.BL
 
 #endregion
 
-        public async Task<APITResult<List<UserFriend>>> GetAllUserFriendsAsync()
-        {
-
-            var l = await DB.Main.QueryWithCacheAsync<UserFriend>("select * from UserFriend");
-
-            if (l != null && l.Count>0) {
-                return new  APITResult<List<UserFriend>> (EnumReqResult.Succ,l);
-            }
-  
-
-            var data = await APIBL.GetInstance().GetAllUserFriendsAsync();
-            if (data.success && !string.IsNullOrEmpty(data.data))
-            {
-                var userFriends = JsonConvert.DeserializeObject<List<UserFriend>>(data.data);
-
-                return new APITResult<List<UserFriend>>(data.result, userFriends);
-            }
-            else
-            {
-                return new  APITResult<List<UserFriend>>(data.result, data.msg);
-            }
-        }
 #endregion
     }
 }

@@ -287,9 +287,9 @@ namespace SELVADEX.BL
         {
             var path = string.Format("/Contact/AddGroup?companyID={0}&groupType={1}&groupName={2}&staffGrpTypeID={3}&isAllowJoin={4}&groupID={5}",
                 groupOwner.CompanyID,
-                contactGroup.Type,
-                contactGroup.Name,
-                contactGroup.StaffGrpTypeID,
+                contactGroup.GroupType,
+                contactGroup.GroupName,
+                contactGroup.GrpTypeID,
                 contactGroup.IsAllowJoin,
                 groupID == null ? "" : ((long)groupID).ToString());
             var ext = JsonHelper.GetJson(groupOwner);

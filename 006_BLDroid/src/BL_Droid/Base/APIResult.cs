@@ -6,7 +6,7 @@ namespace SELVADEX.BL
     /// <summary>
     /// APP接口返回结果
     /// </summary>
-    public class APIResult
+    public partial class APIResult
     {
 		private int? mRet;
 

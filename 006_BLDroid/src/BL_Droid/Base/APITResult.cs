@@ -5,7 +5,7 @@ namespace SELVADEX.BL
     /// <summary>
     /// APP接口返回结果
     /// </summary>
-    public class APITResult<T> : APIResult
+    public partial class APITResult<T> : APIResult
     {
         /// <summary>
         /// 数据对象

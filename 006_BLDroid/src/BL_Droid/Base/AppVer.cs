@@ -1,5 +1,4 @@
 using System.Security.Cryptography.X509Certificates;
-using JG.AppCore.Common;
 using JG.AppCore.SQLite;
 
 namespace SELVADEX.BL

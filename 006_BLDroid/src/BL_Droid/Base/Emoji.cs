@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JG.AppCore.Common;
 
 namespace SELVADEX.BL
 {

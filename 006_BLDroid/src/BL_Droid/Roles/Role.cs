@@ -5,7 +5,7 @@ namespace SELVADEX.BL
     /// <summary>
     /// 角色
     /// </summary>
-    public class Role
+    public partial class Role
     {
         /// <summary>
         /// 角色ID

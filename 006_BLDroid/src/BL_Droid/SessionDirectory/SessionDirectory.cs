@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using JG.AppCore.SQLite;
-using JG.AppCore.Common;
 
 namespace SELVADEX.BL
 {

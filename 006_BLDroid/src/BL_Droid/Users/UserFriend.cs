@@ -1,12 +1,11 @@
 using JG.AppCore.SQLite;
-using JG.AppCore.Common;
 
 namespace SELVADEX.BL
 {
     /// <summary>
     /// 用户好友
     /// </summary>
-    public class UserFriend : IContact, IContactSelection
+    public partial class UserFriend : IContact, IContactSelection
     {
         public UserFriend()
         {

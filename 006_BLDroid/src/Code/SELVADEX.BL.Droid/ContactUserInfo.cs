@@ -5,7 +5,7 @@ using JG.AppCore;
 
 namespace SELVADEX.BL
 {
-    public class ContactUserInfo
+    public partial class ContactUserInfo
     {
         private long userID;
         private long roleID;

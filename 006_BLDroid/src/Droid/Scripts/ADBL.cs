@@ -1,6 +1,5 @@
 using System;
 using JG.AppCore;
-using JG.Common;
 
 namespace SELVADEX.BL
 {

@@ -5,7 +5,7 @@ using JG.AppCore.SQLite;
 
 namespace SELVADEX.BL
 {
-    public class Contact : IContact,IContactSelection
+    public partial class Contact : IContact,IContactSelection
     {
         ContactAppStatus _appStatus;
         string _headPic;
@@ -183,7 +183,7 @@ namespace SELVADEX.BL
         {
             string title = "";
 
-			if(this.RoleTypeID == (short)RoleType.Child){
+			if(this.RoleTypeID == (short)RoleTypeIds.Child){
 				title = RoleName.Trim()+" "+RoleTitle;
 			}else{
 				title = RoleName.Trim();
@@ -202,7 +202,7 @@ namespace SELVADEX.BL
 			}
 			string remarkTitle = "";
 
-			if(this.RoleTypeID == (short)RoleType.Child){
+			if(this.RoleTypeID == (short)RoleTypeIds.Child){
 				remarkTitle = _remarkTitle;
 			}else{
 				remarkTitle = _remarkTitle+RoleTitle;

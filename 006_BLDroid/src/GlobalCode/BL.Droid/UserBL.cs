@@ -6,7 +6,6 @@ using System.IO;
 using System.Threading.Tasks;
 
 using JG.AppCore;
-using SELVADEX.Model;
 
 #endregion
 
@@ -268,7 +267,7 @@ namespace SELVADEX.BL
             else if (apiResult.Ret == 0)
             {
                 AppData.Main.CurrUser.UserCode = userCode;
-                UserToken userToken = AppData.Main.UserToken;
+                UserAccessToken userToken = AppData.Main.UserToken;
 
                 userToken.UserCode = userCode;
 

@@ -6,30 +6,11 @@ using System.Diagnostics;
 
 using SQLite;
 using JG.AppCore;
-using JG.AppCore.API;
 
 namespace SELVADEX.BL
 {
     public partial class ContactBL : BLBase
     {
-        /// <summary>
-        /// FriendUserID 不为0，则是查询具体的某个联系人。FriendUserID 为0，则查询该用户所拥有的所有联系人信息。
-        /// </summary>
-        /// <param name="friendUserID"></param>
-        /// <returns></returns>
-        public async Task<APITResult<UserFriend>> GetUserFriendAsync(long friendUserID)
-        {
-            var res = await APIHelper.GetUserFriendAsync(friendUserID);
-
-            if (res.ResultStatus == 1)
-            {
-                var userFriend = res.Result;
-
-                SaveUserFriendLocal(userFriend, 0);
-            }
-
-            return res;
-        }
 
         public async Task<APITResult<List<UserFriend>>> GetUserFriendsListAsync(UserFriendStatus status)
         {
@@ -45,105 +26,12 @@ namespace SELVADEX.BL
             return res;
         }
 
-        /// <param name="friendUserID"></param>
-        /// <param name="remarkName">备注名</param>
-        /// <param name="requestWords">请求验证信息</param>
-        /// <returns></returns>
-        public async Task<APITResult<UserFriend>> AddUserFriendAsync(long friendUserID, string remarkName, string requestWords)
-        {
-            var res = await APIHelper.AddUserFriendAsync(friendUserID, remarkName, requestWords);
 
-            if (res.ResultStatus == 1)
-            {
-                var userFriend = res.Result;
 
-                var obj = SaveUserFriendLocal(userFriend, 0);
-                if (obj != null)
-                {
-                    res.Result = obj;
-                }
-            }
-
-            return res;
-        }
-
-        public async Task<APITResult<UserFriend>> SetBlackListAsync(long friendUserID)
-        {
-            var res = await APIHelper.SetBlackListAsync(friendUserID);
-
-            if (res.ResultStatus == 1)
-            {
-                var userFriend = res.Result;
-
-                var obj = SaveUserFriendLocal(userFriend, friendUserID);
-                if (obj != null)
-                {
-                    res.Result = obj;
-                }
-            }
-
-            return res;
-        }
-
-        public async Task<APIResult> DeleteBlackListAsync(long friendUserID)
-        {
-            var res = await APIHelper.DeleteBlackListAsync(friendUserID);
-
-            if (res.ResultStatus == 1)
-            {
-                DelUserFriendLocal(friendUserID);
-            }
-
-            return res;
-        }
 
         //拒绝联系人请求
-        public async Task<APIResult> RejectUserFriendAsync(long friendUserID, string rejectWords)
-        {
-            var res = await APIHelper.RejectUserFriendAsync(friendUserID, rejectWords);
 
-            if (res.ResultStatus == 1)
-            {
-                DelUserFriendLocal(friendUserID);
-            }
 
-            return res;
-        }
-
-        public async Task<APITResult<UserFriend>> SetRemarkNameAsync(long friendUserID, string remarkName)
-        {
-            var res = await APIHelper.SetUserFriendRemarkNameAsync(friendUserID, remarkName);
-
-            if (res.ResultStatus == 1)
-            {
-                var userFriend = res.Result;
-
-                var obj = SaveUserFriendLocal(userFriend, friendUserID);
-                if (obj != null)
-                {
-                    res.Result = obj;
-                }
-            }
-
-            return res;
-        }
-
-        /// <summary>
-        /// 永久删除,FriendUserID 作为参数。
-        /// </summary>
-        /// <param name="friendUserID"></param>
-        /// <returns></returns>
-        public async Task<APIResult> DelUserFriendAsync(long friendUserID)
-        {
-            var res = await APIHelper.DelUserFriendAsync(friendUserID);
-
-            if (res.ResultStatus == 1)
-            {
-                DelUserFriendLocal(friendUserID);
-            }
-
-            return res;
-        }
 
         private void SaveUserFriendListLocal(List<UserFriend> userFriendList, UserFriendStatus status)
         {
@@ -379,7 +267,7 @@ namespace SELVADEX.BL
 
         public async Task<ContactUserInfo> GetUserInfoForContactUIAsync(ContactUserInfo contactUserInfo)
         {
-            var res = await APIHelper.GetUserInfoAsync(contactUserInfo.User.UserID, contactUserInfo.UserRole.UserRoleID, "");
+            var res = await APIHelper.GetUserInfoAsync(contactUserInfo.GetUserID(), contactUserInfo.GetRoleID(), "");
             if (res.ResultStatus == 1)
             {
                 UserInfoBL.GetInstance().SetUserInfo(res.Result);
@@ -389,31 +277,7 @@ namespace SELVADEX.BL
             return contactUserInfo;
         }
 
-        public async Task<APITResult<List<ContactParent>>> GetContactParentListAsync(long companyID, long roleID)
-        {
-            var res = await APIHelper.GetContactParentListAsync(companyID, roleID);
 
-            if (res.ResultStatus == 1)
-            {
-                var lstContactParent = res.Result;
-
-                SaveContactParentListLocal(companyID, roleID, lstContactParent);
-            }
-            return res;
-        }
-
-        public async Task<APITResult<ContactParent>> GetContactParentAsync(long companyID, long roleID, long userID)
-        {
-            var res = await APIHelper.GetContactParentAsync(companyID, roleID, userID);
-
-            if (res.ResultStatus == 1)
-            {
-                var contactParent = res.Result;
-
-                SaveContactParentLocal(companyID, roleID, userID, contactParent);
-            }
-            return res;
-        }
 
         private void SaveContactParentLocal(long companyID, long roleID, long userID, ContactParent contactParent)
         {
@@ -489,19 +353,6 @@ namespace SELVADEX.BL
             return true;
         }
 
-        public async Task<APITResult<List<TeachTask>>> GetTeachTaskListAsync(long companyID, long roleID)
-        {
-            var res = await APIHelper.GetTeachTaskListAsync(companyID, roleID);
-
-            if (res.ResultStatus == 1)
-            {
-                var lstTaskTeach = res.Result;
-
-                SaveTeachTaskListLocal(lstTaskTeach, companyID, roleID);
-            }
-
-            return res;
-        }
 
         private void SaveTeachTaskListLocal(List<TeachTask> teachTaskList, long companyID, long roleID)
         {
@@ -530,40 +381,8 @@ namespace SELVADEX.BL
             }
         }
 
-        public async Task<APITResult<GroupCard>> GetGroupAsync(string groupNo)
-        {
-            var res = await APIHelper.GetContactGroupAsync(groupNo);
 
-            return res;
-        }
 
-        public async Task<APIResult> JoinGroupAsync(Role grpMember, long companyID, long groupID, ContactGroupType groupType)
-        {
-            var res = await APIHelper.JoinGroupAsync(grpMember, companyID, groupID, groupType);
-
-            if (res.ResultStatus == 1)
-            {
-                Debug.WriteLine("加入群成功!");
-            }
-
-            return res;
-        }
-
-        /// <summary>
-        /// 新建群
-        /// </summary>
-        /// <param name="companyID"></param>
-        /// <param name="groupType"></param>
-        /// <param name="groupName"></param>
-        /// <param name="staffGrpTypeID">如果为员工群，则值不为0,传入员工群类型。</param>
-        /// <param name="isAllowJoin"></param>
-        /// <returns></returns>
-        public async Task<APITResult<ContactGroup>> AddGroupAsync(long companyID, ContactGroupType groupType, string groupName, long staffGrpTypeID, bool isAllowJoin)
-        {
-            var res = await APIHelper.AddContactGroupAsync(companyID, groupType, groupName, staffGrpTypeID, isAllowJoin);
-
-            return res;
-        }
 
         /// <summary>
         /// 编辑群
@@ -587,42 +406,8 @@ namespace SELVADEX.BL
             return res;
         }
 
-        /// <summary>
-        /// 添加联系人为群管理员。
-        /// </summary>
-        /// <param name="contactRoleID">联系人角色ID。</param>
-        /// <returns></returns>
-        public async Task<APITResult<Contact>> AddGroupAdminAsync(long companyID, long groupID, ContactGroupType groupType, long contactRoleID)
-        {
-            var res = await APIHelper.AddGroupAdminAsync(companyID, groupID, groupType, contactRoleID);
 
-            return res;
-        }
 
-        public async Task<APIResult> DeleteGroupAdminAsync(long companyID, long groupID, ContactGroupType groupType, long contactRoleID)
-        {
-            var res = await APIHelper.DeleteGroupAdminAsync(companyID, groupID, groupType, contactRoleID);
 
-            return res;
-        }
-
-        /// <summary>
-        /// 添加群成员。自己添加自己，或者 邀请其他人加自己为群成员
-        /// </summary>
-        /// <param name="groupMembers"></param>
-        /// <returns></returns>
-        public async Task<APITResult<List<Contact>>> AddGroupMemberAsync(GrpMember groupMembers)
-        {
-            var res = await APIHelper.AddGroupMemberAsync(groupMembers);
-
-            return res;
-        }
-
-        public async Task<APIResult> DeleteGroupMemberAsync(long companyID, long groupID, ContactGroupType groupType, long currRoleID, long contactRoleID, short contactRoleTypeID)
-        {
-            var res = await APIHelper.DeleteGroupMemberAsync(companyID, groupID, groupType, currRoleID, contactRoleID, contactRoleTypeID);
-
-            return res;
-        }
     }
 }

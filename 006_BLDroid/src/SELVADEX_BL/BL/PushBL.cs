@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using JG.AppCore;
-using JG.AppCore.XG;
 
 namespace SELVADEX.BL
 {

@@ -118,7 +118,7 @@ namespace SELVADEX.BL
     /// <summary>
     /// 图片消息类
     /// </summary>
-    public class ImageContent : BaseContent
+    public partial class ImageContent : BaseContent
     {
         /// <summary>
         /// 原图URL(从缩略图URL转换而来)

@@ -12,7 +12,7 @@ namespace SELVADEX.BL
         /// <summary>
         /// 主键，sqlite的标识
         /// </summary>
-        [JG.AppCore.SQLite.PrimaryKey, JG.AppCore.SQLite.AutoIncrement]
+        [PrimaryKey, AutoIncrement]
         public int ID { get; set; }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace SELVADEX.BL
         /// <summary>
         /// 家长ID
         /// </summary>
-        [JG.AppCore.SQLite.PrimaryKey]
+        [PrimaryKey]
         public long ParentID { get; set; }
 
         /// <summary>
@@ -538,7 +538,7 @@ namespace SELVADEX.BL
         /// <summary>
         /// 主键，sqlite的标识
         /// </summary>
-        [JG.AppCore.SQLite.PrimaryKey, JG.AppCore.SQLite.AutoIncrement]
+        [PrimaryKey, AutoIncrement]
         public int ID { get; set; }
 
         /// <summary>
@@ -670,7 +670,7 @@ namespace SELVADEX.BL
         /// <summary>
         /// 主键
         /// </summary>
-        [JG.AppCore.SQLite.PrimaryKey, JG.AppCore.SQLite.AutoIncrement]
+        [PrimaryKey, AutoIncrement]
         public int ID { get; set; }
 
         /// <summary>
@@ -711,12 +711,12 @@ namespace SELVADEX.BL
     /// <summary>
     /// 用户联系人本地详池表(非优信账户）（对应收藏）
     /// </summary>
-    public class UserAddressBook : IContact, IContactSelection
+    public partial class UserAddressBook : IContact, IContactSelection
     {
         /// <summary>
         /// 主键（SQLite）
         /// </summary>
-        [JG.AppCore.SQLite.AutoIncrement, JG.AppCore.SQLite.PrimaryKey]
+        [AutoIncrement, PrimaryKey]
         public int ID { get; set; }
         public long UserAddressBookID { get; set; }
         /// <summary>

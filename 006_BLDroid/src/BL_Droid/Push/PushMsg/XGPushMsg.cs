@@ -1,4 +1,3 @@
-using JG.AppCore.Common;
 
 namespace SELVADEX.BL
 {

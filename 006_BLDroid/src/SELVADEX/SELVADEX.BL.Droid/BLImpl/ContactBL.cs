@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using SELVADEX.Entity;
 
 namespace SELVADEX.BL
 {
@@ -37,7 +36,7 @@ namespace SELVADEX.BL
 			ContactGroup group = this.GetContactGroupLocal(groupID);
 
 			//添加化组管理员
-			if (group != null && group.GroupType == ContactGroupType.SchClassGroup && group.AdminStaffID > 0 && lstRoles != null && lstRoles.Count > 0 && lstRoles.FindIndex(n => n.StaffID == group.AdminStaffID) >= 0)
+			if (group != null && group.GroupType == ContactGroupType.SchClassGroup && group.AdminStaffID > 0 && lstRoles != null && lstRoles.Count > 0 && lstRoles.FindIndex(n => n.RoleID == group.AdminStaffID) >= 0)
 			{
 				lstRoleIDs.Add(group.AdminStaffID);
 			}
@@ -126,11 +125,6 @@ namespace SELVADEX.BL
 			return ret;
 		}
 
-		public async Task<APIResult> DeleteGroupMembersAsync(GrpMember grpMembers)
-		{
-			return await PBBL.GetInstance().DeleteGroupMembersAsync(grpMembers);
-
-		}
 
 		// 首次运行数据加载
 		public async Task<bool> LoadFirstRunDataAsync(float initProgress, float totalProgress)
@@ -274,18 +268,6 @@ namespace SELVADEX.BL
 
 		// 获取某公司通讯录成员列表(分页获取，pageIndex:from 1,但设置0以获取全部)
 		//Port: 获取某公司通讯录成员列表(分页获取，pageIndex:from 1,但设置0以获取全部)     API: /Contact/GetContactList
-		public async Task<APITResult<PageView<Contact>>> GetContactListAsync(long companyID, int pageIndex)
-		{
-			string url = string.Format("/Contact/GetContactList?AccessToken={0}&companyID={1}&pageIndex={2}", AppData.Main.UserToken.Token, companyID, pageIndex);
-			string json = await new HttpProc().GetAsync(url);
-
-			APITResult<PageView<Contact>> ret = JsonHelper.ParseFromJson<APITResult<PageView<Contact>>>(json);
-			if (ret.Ret == 3)
-			{
-				UserBL.GetInstance().SetAccessTokenDenied();
-			}
-			return ret;
-		}
 
 		// 确认或同意好友请求
 		//Port: 确认或同意好友请求     API: /Contact/AgreeUserRequest

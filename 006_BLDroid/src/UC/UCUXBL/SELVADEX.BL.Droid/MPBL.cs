@@ -3,16 +3,12 @@ using System.Linq;
 using System.Text;
 using System.Collections.Generic;
 using System.Net.Http;
-using System.Json;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Runtime.Serialization.Json;
 
 using JG.AppCore;
-using JG.AppCore.BL;
 
-using Android.Graphics;
-using Android.Graphics.Drawables;
 
 namespace SELVADEX.BL
 {

@@ -6,7 +6,7 @@ namespace SELVADEX.BL
 {
     public class Info
     {
-        [JG.AppCore.SQLite.PrimaryKey]
+        [PrimaryKey]
         [AutoIncrement]
         public int ID { get; set; }
         [Indexed]

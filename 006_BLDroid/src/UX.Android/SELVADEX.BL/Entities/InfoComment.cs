@@ -5,7 +5,7 @@ namespace SELVADEX.BL
 {
     public class InfoComment
     {
-        [JG.AppCore.SQLite.PrimaryKey]
+        [PrimaryKey]
         [AutoIncrement]
         public int ID { get; set; }
         /// <summary>

@@ -5,7 +5,7 @@ namespace SELVADEX.BL
 {
     public class InfoFavor
     {
-        [JG.AppCore.SQLite.PrimaryKey]
+        [PrimaryKey]
         public long InfoFavorID { get; set; }
         [Indexed]
         public long InfoID { get; set; }

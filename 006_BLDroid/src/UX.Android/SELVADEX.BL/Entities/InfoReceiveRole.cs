@@ -9,7 +9,7 @@ namespace SELVADEX.BL
     public class InfoReceiveRole
     {
         [AutoIncrement]
-        [JG.AppCore.SQLite.PrimaryKey]
+        [PrimaryKey]
         public int ID { get; set; }
         public long InfoReceiveID { get; set; }
         public long InfoID { get; set; }

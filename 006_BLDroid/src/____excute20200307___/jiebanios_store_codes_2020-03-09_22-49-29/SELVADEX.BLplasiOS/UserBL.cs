@@ -13,66 +13,7 @@ namespace SELVADEX.BL
     /// </summary>
     public partial class UserBL : JG.AppCore.BLBase
     {
-        /// <summary>
-        /// 更改优信号
-        /// </summary>
-        /// <param name="userCode"></param>
-        /// <returns></returns>
-        public async Task<APITResult<bool>> ChangeUserCodeAsync(string userCode)
-        {
-            string strUCToken = "";
-            try
-            {
-                if (!IsValidUserCode(userCode, out strUCToken))
-                {
-                    return APITResult<bool>.Eror(-1, "请输入正确的优信号", null);
-                }
-                string uri = GetInstance().ApiAddress + "/api/Person/ChangeUserCode?&zipFomat=gzip";
-                var param = new { OldUserCode = AppData.Main.CurrUser.UserCode, NewUserCode = userCode };
 
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                return JSONHelper.GetAPITResultByString<bool>(strResult);
-
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.ChangeUserCodeAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<bool>.Eror(-1, "网络异常", null);
-            }
-        }
-
-        /// <summary>
-        /// 更改手机号码
-        /// </summary>
-        /// <param name="mobileNo"></param>
-        /// <param name="verifyCode"></param>
-        /// <returns></returns>
-        public async Task<APITResult<bool>> ChangeMobileNoAsync(string mobileNo, string verifyCode)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/Person/ChangeMobileNo?&zipFomat=gzip";
-                string errMsg = "";
-                if (!IsMobileNo(mobileNo, out errMsg))
-                {
-                    return APITResult<bool>.Eror(-1, errMsg, null);
-                }
-                if (!IsVerifyCode(verifyCode, out errMsg))
-                {
-                    return APITResult<bool>.Eror(-1, errMsg, null);
-                }
-                var param = new { mobileNo = mobileNo, verifyCode = verifyCode };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                return JSONHelper.GetAPITResultByString<bool>(strResult);
-
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.ChangeMobileNoAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<bool>.Eror(-1, "网络异常", null);
-            }
-        }
 
         /// <summary>
         /// 上传头像
@@ -129,28 +70,6 @@ namespace SELVADEX.BL
             }
         }
 
-        /// <summary>
-        /// 变更位置
-        /// </summary>
-        /// <param name="userLocation"></param>
-        /// <returns></returns>
-        public async Task<APIResult> SetUserLocationAsync(UserLocation userLocation)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/Location/SetUserLocation";
-
-                var param = new { userLocation = userLocation };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                return JSONHelper.GetAPIResultByString(strResult);
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBl.SetUserLocationAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult.Eror(-1, "网络异常");
-            }
-        }
 
         /// <summary>
         /// 获取告警类型
@@ -204,105 +123,9 @@ namespace SELVADEX.BL
             return warnType;
         }
 
-        /// <summary>
-        /// 获取用户地址簿列表
-        /// </summary>
-        /// <returns></returns>
-        public async Task<APITResult<List<UserAddress>>> GetUserAddressListAsync()
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/UserAddress/GetUserAddressList?&zipFomat=gzip";
-                var param = new { MaxID = 0 };
 
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                return JSONHelper.GetAPITResultByString<List<UserAddress>>(strResult);
 
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.GetUserAddressListAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<List<UserAddress>>.Eror(-1, "网络异常", null);
-            }
-        }
 
-        /// <summary>
-        /// 新增用户地址
-        /// </summary>
-        /// <param name="model"></param>
-        /// <returns></returns>
-        public async Task<APITResult<UserAddress>> AddUserAddressAsync(UserAddress model)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/UserAddress/AddUserAddress";
-                var param = new { model = model };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                APITResult<UserAddress> apiResult = JSONHelper.GetAPITResultByString<UserAddress>(strResult);
-                this.SaveUserAddressLocal(apiResult.Result);
-                return apiResult;
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.AddUserAddressAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<UserAddress>.Eror(-1, "网络异常", null);
-            }
-        }
-
-        /// <summary>
-        /// 删除用户地址
-        /// </summary>
-        /// <param name="id"></param>
-        /// <returns></returns>
-        public async Task<APIResult> DelUserAddressAsync(long id)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/UserAddress/DelUserAddress";
-                var param = new { ID = id };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                APIResult apiResult = JSONHelper.GetAPIResultByString(strResult);
-                if (apiResult.Code >= 0)
-                {
-                    this.DelUserAddressLocal(id);
-                }
-                return apiResult;
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.DelUserAddressAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult.Eror(-1, "网络异常");
-            }
-        }
-
-        /// <summary>
-        /// 更新用户地址簿
-        /// </summary>
-        /// <param name="model"></param>
-        /// <returns></returns>
-        public async Task<APIResult> UpdateUserAddressAsync(UserAddress model)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/UserAddress/UpdateUserAddress";
-                var param = new { model = model };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                APITResult<UserAddress> apiResult = JSONHelper.GetAPITResultByString<UserAddress>(strResult);
-                if (apiResult.Code >= 0)
-                {
-                    this.SaveUserAddressLocal(apiResult.Result);
-                }
-                return apiResult;
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.UpdateUserAddressAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult.Eror(-1, "网络异常");
-            }
-        }
 
         private void DelUserAddressLocal(long userAddressID)
         {
@@ -371,84 +194,7 @@ namespace SELVADEX.BL
             return lstUserAddress;
         }
 
-        /// <summary>
-        /// 获取用户设置
-        /// </summary>
-        /// <returns></returns>
-        public async Task<APITResult<UserAppSetting>> GetUserSettingAsync(DeviceType devType)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/AppSetting/GetUserSetting?&zipFomat=gzip";
 
-                string strResult = await JSONHelper.GetHttpResultAsync(uri);
-                return JSONHelper.GetAPITResultByString<UserAppSetting>(strResult);
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.GetUserSetting:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<UserAppSetting>.Eror(-1, "网络异常", null);
-            }
-        }
-
-        /// <summary>
-        /// 设置用户设置
-        /// </summary>
-        /// <returns></returns>
-        public async Task<APIResult> SetUserSettingAsync(UserAppSetting appSettingModel)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/AppSetting/SetUserSetting?&zipFomat=gzip";
-                var param = new { appSetting = appSettingModel };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                APIResult apiResult = JSONHelper.GetAPIResultByString(strResult);
-
-                if (apiResult.Code >= 0)
-                {
-                    lock (DB.LockObject)
-                    {
-                        UserAppSetting userAppSetting = DB.Main.Query<UserAppSetting>("select * from UserAppSetting").FirstOrDefault();
-
-                        if (userAppSetting == null)
-                        {
-                            userAppSetting = this.CreateNewUserAppSetting();
-                            DB.Main.Insert(userAppSetting);
-                        }
-
-                        if (appSettingModel.UAppSettingKey != null)
-                        {
-                            userAppSetting.UAppSettingKey = appSettingModel.UAppSettingKey;
-                            userAppSetting.UAppSettingKey.RvMsgTimeFrom = this.GetFormattedTimeStr(userAppSetting.UAppSettingKey.RvMsgTimeFrom);
-                            userAppSetting.UAppSettingKey.RvMsgTimeTo = this.GetFormattedTimeStr(userAppSetting.UAppSettingKey.RvMsgTimeTo);
-                            userAppSetting.Content = JsonHelper.GetJson(userAppSetting.UAppSettingKey);
-                        } 
-                        
-                        if (appSettingModel.GAppSettingKey != null)
-                        {
-                            userAppSetting.GAppSettingKey = appSettingModel.GAppSettingKey;
-                            userAppSetting.GlobalContent = JsonHelper.GetJson(userAppSetting.GAppSettingKey);
-                        }
-
-                        DB.Main.Execute("delete from UserAppSetting");
-                        DB.Main.Insert(userAppSetting);
-
-                        this.ReloadGlobalSettingToCache();
-                    }
-
-
-                    this.SaveUserSettingLocal(appSettingModel);
-                }
-
-                return apiResult;
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.GetUserSetting:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult.Eror(-1, "网络异常");
-            }
-        }
 
         public UserAppSetting GetUserAppSettingLocal()
         {
@@ -586,78 +332,8 @@ namespace SELVADEX.BL
             }
         }
 
-        /// <summary>
-        /// 获取用户服务器配置
-        /// </summary>
-        /// <param name="keyType"></param>
-        /// <returns></returns>
-        public async Task<APITResult<UserSettingServer>> GetUserSeverSettingAsync(UserSettingKeyType keyType)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/AppSetting/GetUserSeverSetting?&zipFomat=gzip";
-                var param = new { key = keyType};
 
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                return JSONHelper.GetAPITResultByString<UserSettingServer>(strResult);
 
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.GetUserSeverSettingAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<UserSettingServer>.Eror(-1, "网络异常", null);
-            }
-        }
-
-        /// <summary>
-        /// 获取用户服务器配置列表
-        /// </summary>
-        /// <returns></returns>
-        public async Task<APITResult<List<UserSettingServer>>> GetUserSeverSettingListAsync()
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/AppSetting/GetUserSeverSettingList?&zipFomat=gzip";
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri);
-                return JSONHelper.GetAPITResultByString<List<UserSettingServer>>(strResult);
-
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.GetUserSeverSettingListAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<List<UserSettingServer>>.Eror(-1, "网络异常", null);
-            }
-        }
-
-        /// <summary>
-        /// 设置用户服务器设置
-        /// </summary>
-        /// <param name="model"></param>
-        /// <returns></returns>
-        public async Task<APIResult> SetUserSeverSettingAsync(UserSettingServer model)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/AppSetting/SetUserSeverSetting?&zipFomat=gzip";
-                var param = new { model = model };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                APIResult apiResult = JSONHelper.GetAPIResultByString(strResult);
-
-                if (apiResult.Code >= 0)
-                {
-                    SaveUserSeverSettingLocal(model);
-                }
-
-                return apiResult;
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.SetUserSeverSettingAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult.Eror(-1, "网络异常");
-            }
-        }
         private void SaveUserSeverSettingLocal(UserSettingServer uss)
         {
             if (uss == null)
@@ -767,7 +443,7 @@ namespace SELVADEX.BL
         public async Task<bool> RefreshDataAfterAddOrChangeRoleTitleContactParentAsync(Role role)
         {
             await ContactBL.GetInstance().UpdateContactNickNameByRole(role);
-            DyAppBL.GetInstance().UpdateDyAppBusiIDName(role.RoleID, role.ShowName);
+            DyAppBL.GetInstance().UpdateDyAppBusiIDName(role.RoleID, role.RoleName);
             return true;
         }
         #region 验证函数
@@ -962,76 +638,8 @@ namespace SELVADEX.BL
             return apiResult;
         }
 
-        private async Task<APITResult<List<UserAddressBook>>> GetUserAddressBookAsync(long maxID)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/UserAddress/GetUserAddressBook?&zipFomat=gzip";
-                var param = new { MaxID = maxID };
 
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                return JSONHelper.GetAPITResultByString<List<UserAddressBook>>(strResult);
 
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.GetUserAddressBookAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult<List<UserAddressBook>>.Eror(-1, "网络异常", null);
-            }
-        }
-
-        /// <summary>
-        /// 将用户通话簿批量上传到服务器
-        /// </summary>
-        /// <param name="modelList"></param>
-        /// <returns></returns>
-        public async Task<APIResult> AddUserAddressBookAsync(List<UserAddressBook> modelList)
-        {
-            try
-            {
-                string uri = GetInstance().ApiAddress + "/api/UserAddress/AddUserAddressBook";
-                var param = new { modelList = modelList };
-
-                string strResult = await JSONHelper.GetHttpResultAsync(uri, param);
-                APIResult apiResult = JSONHelper.GetAPIResultByString(strResult);
-
-                return apiResult;
-            }
-            catch (Exception ex)
-            {
-                LogUtility.SaveLog("UserBL.AddUserAddressBookAsync:" + ex.Message.ToString(), "UserBLEx");
-                return APITResult.Eror(-1, "网络异常");
-            }
-        }
-
-        /// <summary>
-        /// 更新用户通话地址簿
-        /// </summary>
-        /// <param name="modelList"></param>
-        /// <returns></returns>
-        public async Task<APIResult> UpdateUserAddressBookAsync(List<UserAddressBook> modelList)
-        {
-            if(modelList.Count <=200)
-            {
-                return await this.UpdateUserAddressBookBySizeAsync(modelList);
-            }
-            else
-            {
-                APIResult result = APIResult.Default;
-                for(int i=0;i<modelList.Count;i+=200)
-                {                   
-                    var ltttt = modelList.Skip(i).Take(200).ToList();
-                    result = await this.UpdateUserAddressBookBySizeAsync(ltttt);
-                    if(result != null && result.Code != 0)
-                    {
-                        LogUtility.SaveLog("UserBL.UpdateUserAddressBookAsync:" + "接口调用失败，code："+result.Code, "UserBLEx");
-                    }
-                    
-                }
-                return result;
-            }
-
-        }
 
         /// <summary>
         /// 更新用户通话地址簿

@@ -16,7 +16,7 @@ namespace SELVADEX.BL
     ///     2. 提供数据的访问，操作等
     ///     3. 触发数据更新事件
     /// </remarks>
-    public class PBBL : BLBase
+    public partial class PBBL : BLBase
     {
         #region 成员
         /// <summary>

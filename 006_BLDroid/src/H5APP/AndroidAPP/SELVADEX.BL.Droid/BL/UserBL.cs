@@ -1,10 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using JG.AppCore;
-using JG.AppCore.Log;
-using JG.Common;
-using SELVADEX.BL.Resx;
-using SELVADEX.Con;
 
 namespace SELVADEX.BL
 {

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace SELVADEX.BL
+{
+    public partial class PBBL
+    {
+        /// <summary>
+        /// 更新会话目录(按公司与关联ID)
+        /// </summary>
+        public bool UpdateSessionDirectory(long PID, long ID, DateTime date, bool isRemote)
+        {
+            return this.UpdateSessionDirectory(PID, ID, date, null, null, isRemote);
+        }
+
+        /// <summary>
+        /// 添加通讯录联系人
+        /// </summary>
+        public async Task<APITResult<List<UserAddressBook>>> AddUserAddressBook(long userID, long companyID, List<UserAddressBook> contactList)
+        {
+            string json = await new HttpProc().PostAsync(string.Format("/User/AddUserAddressBook?companyID={0}", companyID), JsonHelper.GetJson(contactList), AppData.Main.UserToken.Token);
+            var result = JsonHelper.ParseFromJson<APITResult<List<UserAddressBook>>>(json);
+            if (result.Ret == APIReturn.AccessTokenDenied)
+            {
+                UserBL.GetInstance().SetAccessTokenDenied();
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 把成员逐个加入群
+        /// </summary>
+        public async Task<APITResult<Contact>> UpdateContactAsync(MemGrpMembers grpMembers)
+        {
+            APITResult<Contact> ret = APITResult<Contact>.Default;
+            foreach (var member in grpMembers.Members)
+            {
+                ret = await ContactBL.GetInstance().NewGroupMemberAsync(grpMembers.CompanyID, grpMembers.GroupID, grpMembers.GroupType, grpMembers.CurrRoleID,
+                    member.ContactRoleTypeID, new Role() { CompanyID = grpMembers.CompanyID, RoleID = member.RoleID });
+                if (ret.Ret != APIReturn.Success)
+                {
+                    break;
+                }
+            }
+            return ret;
+        }
+
+        public Task<APITResult<List<GroupCard>>> GetGroupListAsync(long companyID)
+        {
+            return ContactBL.GetInstance().GetGroupList(companyID);
+        }
+
+        public Task<APITResult<Contact>> AgreeUserRequestAsync(long companyID, long userRequestID)
+        {
+            return ContactBL.GetInstance().AgreeUserRequest(companyID, userRequestID);
+        }
+
+        public Task<APIResult> RejectUserRequestAsync(long companyID, long userRequestID)
+        {
+            return ContactBL.GetInstance().RejectUserRequest(companyID, userRequestID);
+        }
+
+        public Task<APITResult<List<UserRequest>>> GetMyRequestAsync()
+        {
+            return ContactBL.GetInstance().GetMyRequest();
+        }
+
+        public Task<APITResult<List<UserRequest>>> GetConfirmUserRequestAsync()
+        {
+            return ContactBL.GetInstance().GetConfirmUserRequest();
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+
+namespace SELVADEX.BL
+{
+    /// <summary>
+    /// 未读数：菜单的(存系统数据)与会话目录的(存 SessionDirectory.UnReadCount)
+    /// </summary>
+    public class UnReadCountBL : BLBase
+    {
+        private const string MenuKeyPre = "MenuUnRead_";
+
+        private static UnReadCountBL mUnReadCountBL;
+
+        public static UnReadCountBL GetInstance()
+        {
+            if (mUnReadCountBL == null)
+            {
+                mUnReadCountBL = new UnReadCountBL();
+            }
+            return mUnReadCountBL;
+        }
+
+        /// <summary>
+        /// 菜单未读数变化
+        /// </summary>
+        public event EventHandler<MenuUnReadCountChangedEventArgs> OnMenuUnReadCountChanged;
+
+        public short GetMenuUnreadCount(string key)
+        {
+            short count;
+            return short.TryParse(AppData.Main.GetSysData(MenuKeyPre + key), out count) ? count : (short)0;
+        }
+
+        public void AddMenuUnReadCount(string key, short count)
+        {
+            this.SetMenuUnReadCount(key, (short)(this.GetMenuUnreadCount(key) + count));
+        }
+
+        public void ClearMenuUnReadCount(string key)
+        {
+            this.SetMenuUnReadCount(key, 0);
+        }
+
+        private void SetMenuUnReadCount(string key, short count)
+        {
+            AppData.Main.SetSysData(MenuKeyPre + key, count.ToString());
+            if (OnMenuUnReadCountChanged != null)
+            {
+                OnMenuUnReadCountChanged(this, new MenuUnReadCountChangedEventArgs(key, count));
+            }
+        }
+
+        /// <summary>
+        /// 会话目录的未读数加 count
+        /// </summary>
+        public void AddSDUnReadCount(long companyID, long relateID, short count)
+        {
+            lock (DB.LockObject)
+            {
+                DB.Main.Execute("update SessionDirectory set UnReadCount = UnReadCount + ? where CompanyID = ? and RelateID = ?", count, companyID, relateID);
+            }
+        }
+    }
+
+    public class MenuUnReadCountChangedEventArgs : EventArgs
+    {
+        public string Key { get; private set; }
+
+        public short UnReadCount { get; private set; }
+
+        public MenuUnReadCountChangedEventArgs(string key, short unReadCount)
+        {
+            this.Key = key;
+            this.UnReadCount = unReadCount;
+        }
+    }
+}

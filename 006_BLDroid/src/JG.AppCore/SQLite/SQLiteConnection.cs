@@ -1,0 +1,32 @@
+// JG.AppCore.SQLite builds on sqlite-net-pcl. Its ORM knows a primary key and auto increment only by
+// its own attribute types, so [PrimaryKey] and [AutoIncrement] name those; the other attributes derive from its ones.
+global using PrimaryKeyAttribute = SQLite.PrimaryKeyAttribute;
+global using AutoIncrementAttribute = SQLite.AutoIncrementAttribute;
+
+namespace JG.AppCore.SQLite
+{
+    /// <summary>
+    /// 本地数据库连接
+    /// </summary>
+    public class SQLiteConnection : global::SQLite.SQLiteConnection
+    {
+        public SQLiteConnection(string databasePath) : base(databasePath)
+        {
+        }
+    }
+
+    public class IgnoreAttribute : global::SQLite.IgnoreAttribute
+    {
+    }
+
+    public class IndexedAttribute : global::SQLite.IndexedAttribute
+    {
+    }
+
+    public class MaxLengthAttribute : global::SQLite.MaxLengthAttribute
+    {
+        public MaxLengthAttribute(int length) : base(length)
+        {
+        }
+    }
+}
