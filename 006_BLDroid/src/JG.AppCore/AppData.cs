@@ -94,10 +94,13 @@ namespace JG.AppCore
 
         public Role SelectdRole { get; set; }
 
+        /// <summary>
+        /// 设置当前令牌与用户；用户信息未取到时，当前用户只知道令牌里的 UserID
+        /// </summary>
         public void SetCurrAccessToken(UserAccessToken token, User user)
         {
             this.UserToken = token;
-            this.CurrUser = user;
+            this.CurrUser = user ?? new User() { UserID = token.UserID };
         }
 
         /// <summary>
