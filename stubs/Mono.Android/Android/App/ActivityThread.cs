@@ -26,9 +26,13 @@ namespace Android.App
 		static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>> ();
 		static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service> ();
 
-		/// <summary>The phone's storage for the app: $SELVADEX_DATA, or .selvadex-data in the working folder.</summary>
+		/// <summary>The phone's storage for the app, the data folder the business layer keeps too:
+		/// $SELVADEX_DATA_DIR, or ~/.selvadex.</summary>
 		public static string DataDir {
-			get { return Path.GetFullPath (System.Environment.GetEnvironmentVariable ("SELVADEX_DATA") ?? ".selvadex-data"); }
+			get {
+				var path = System.Environment.GetEnvironmentVariable ("SELVADEX_DATA_DIR");
+				return Path.GetFullPath (string.IsNullOrEmpty (path) ? Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.Personal), ".selvadex") : path);
+			}
 		}
 
 		internal static IEnumerable<Type> RunningServices { get { return services.Keys.ToList (); } }

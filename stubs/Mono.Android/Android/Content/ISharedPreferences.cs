@@ -1,5 +1,5 @@
 // Stand-in for Android's android.content.SharedPreferences: named key/value files, kept as JSON
-// under the data folder (ActivityThread.DataDir, i.e. $SELVADEX_DATA or ./.selvadex-data) in shared_prefs/NAME.json.
+// under the data folder (ActivityThread.DataDir: $SELVADEX_DATA_DIR or ~/.selvadex) in shared_prefs/NAME.json.
 using System;
 using System.Collections.Generic;
 using System.IO;
