@@ -7,6 +7,9 @@ namespace Android.Content
 	[Register ("android/content/ComponentName", DoNotGenerateAcw = true)]
 	public sealed partial class ComponentName : Java.Lang.Object
 	{
-		public ComponentName (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public ComponentName (string pkg, string cls) { PackageName = pkg; ClassName = cls; }
+
+		public string PackageName { get; private set; }
+		public string ClassName { get; private set; }
 	}
 }

@@ -1,0 +1,15 @@
+// Stand-in for Android's android.app.NotificationManager: keeps the notifications shown, by id.
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.App
+{
+	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
+	public partial class NotificationManager : Java.Lang.Object
+	{
+		internal static readonly Dictionary<int, Notification> Posted = new Dictionary<int, Notification> ();
+
+		public void Cancel (int id) { lock (Posted) Posted.Remove (id); }
+	}
+}
