@@ -192,8 +192,23 @@ namespace Android.Runtime
 		// Java method calls: logged, answered with the default value.
 		static T Call<T> (IntPtr method, string kind) { JniHandles.Log (method, kind); return default (T); }
 
+		// An SDK object that a Java call returns is a fresh instance handle of its class, so that the
+		// binding's peer (or Invoker) of it can be made and its own calls reach the log; strings and
+		// arrays come back as null.
+		static IntPtr CallObject (IntPtr method, string kind)
+		{
+			JniHandles.Log (method, kind);
+			var m = JniHandles.Get (method) as JniHandles.JMember;
+			if (m == null || m.Signature == null)
+				return IntPtr.Zero;
+			string type = m.Signature.Substring (m.Signature.IndexOf (')') + 1);
+			if (!type.StartsWith ("L") || type == "Ljava/lang/String;" || type == "Ljava/lang/CharSequence;")
+				return IntPtr.Zero;
+			return JniHandles.Add (new JniHandles.JInstance { Class = type.Substring (1, type.Length - 2) });
+		}
+
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call"); }
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
@@ -201,7 +216,7 @@ namespace Android.Runtime
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call"); }
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
@@ -209,7 +224,7 @@ namespace Android.Runtime
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
 
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call static"); }
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call static"); }
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call static"); }
 		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call static"); }
 		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call static"); }
 		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call static"); }
@@ -223,11 +238,11 @@ namespace Android.Runtime
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call static"); }
 
 		// Fields: read as default, writes logged.
-		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return Call<IntPtr> (jfieldID, "get"); }
+		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return CallObject (jfieldID, "get"); }
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return Call<int> (jfieldID, "get"); }
 		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) { return Call<long> (jfieldID, "get"); }
 		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return Call<bool> (jfieldID, "get"); }
-		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return Call<IntPtr> (jfieldID, "get static"); }
+		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return CallObject (jfieldID, "get static"); }
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return Call<int> (jfieldID, "get static"); }
 		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return Call<long> (jfieldID, "get static"); }
 		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) { return Call<bool> (jfieldID, "get static"); }
