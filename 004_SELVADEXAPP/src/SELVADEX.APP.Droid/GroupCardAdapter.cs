@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Content.Res;
 using Android.Graphics.Drawables;
-using Android.Support.V4.Widget;
 using Android.Support.V4.View;
 using Android.Graphics;
 using System.Threading.Tasks;

@@ -7,7 +7,6 @@ using Java.Lang;
 using Android.Graphics.Drawables;
 using Android.Util;
 using Android.Graphics;
-using Android.Animation;
 using Android.Views.Animations;
 using Android.Text;
 

@@ -75,6 +75,7 @@ namespace Android.Views
 			var group = view as ViewGroup;
 			if (group != null)
 				AddChildren (e, group);
+			view.OnFinishInflate ();
 			return view;
 		}
 

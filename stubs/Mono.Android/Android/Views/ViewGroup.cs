@@ -1,4 +1,4 @@
-// Stand-in for Android's android.view.ViewGroup: a view holding child views, in order.
+// Stand-in for Android's android.view.ViewGroup: a view holding child views, in order; touches go down to them.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -14,6 +14,7 @@ namespace Android.Views
 
 		protected ViewGroup (Context context) : base (context) { }
 		protected ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected ViewGroup (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int ChildCount { get { return children.Count; } }
@@ -33,6 +34,33 @@ namespace Android.Views
 				children.Add (child);
 			else
 				children.Insert (index, child);
+		}
+
+		/// <summary>A touch goes to the view group's own OnTouchEvent when it intercepts it, else to the
+		/// topmost child under it that handles it, else to its own.</summary>
+		public override bool DispatchTouchEvent (MotionEvent e)
+		{
+			if (!OnInterceptTouchEvent (e))
+				for (int i = children.Count - 1; i >= 0; i--) {
+					var c = children [i];
+					if (c.Visibility == ViewStates.Visible && (c.Width == 0 || (e.GetX () >= c.Left && e.GetX () < c.Right && e.GetY () >= c.Top && e.GetY () < c.Bottom)) && c.DispatchTouchEvent (e))
+						return true;
+				}
+			return base.DispatchTouchEvent (e);
+		}
+
+		public virtual bool OnInterceptTouchEvent (MotionEvent ev) { return false; }
+
+		/// <summary>The measure spec of a child of the given size (or MatchParent, WrapContent) under the parent's spec.</summary>
+		public static int GetChildMeasureSpec (int spec, int padding, int childDimension)
+		{
+			var mode = MeasureSpec.GetMode (spec);
+			int size = Math.Max (0, MeasureSpec.GetSize (spec) - padding);
+			if (childDimension >= 0)
+				return MeasureSpec.MakeMeasureSpec (childDimension, MeasureSpecMode.Exactly);
+			if (childDimension == LayoutParams.MatchParent)
+				return mode == MeasureSpecMode.Unspecified ? MeasureSpec.MakeMeasureSpec (0, mode) : MeasureSpec.MakeMeasureSpec (size, mode);
+			return mode == MeasureSpecMode.Unspecified ? MeasureSpec.MakeMeasureSpec (0, mode) : MeasureSpec.MakeMeasureSpec (size, MeasureSpecMode.AtMost);
 		}
 
 		public virtual void RemoveView (View view) { if (children.Remove (view)) view.Parent = null; }

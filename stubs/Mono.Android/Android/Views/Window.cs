@@ -16,7 +16,22 @@ namespace Android.Views
 
 		public Context Context { get; private set; }
 		public View DecorView { get { return decor; } }
-		public View CurrentFocus { get; internal set; }
+		View focus;
+		/// <summary>The focused view; the one losing and the one gaining focus are told (OnFocusChanged).</summary>
+		public View CurrentFocus
+		{
+			get { return focus; }
+			internal set {
+				var old = focus;
+				if (old == value)
+					return;
+				focus = value;
+				if (old != null)
+					old.FocusChanged (false);
+				if (value != null)
+					value.FocusChanged (true);
+			}
+		}
 		public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams ();
 
 		public View PeekDecorView () { return decor; }

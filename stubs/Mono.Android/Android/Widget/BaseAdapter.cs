@@ -36,8 +36,10 @@ namespace Android.Widget
 		public virtual bool HasStableIds { get { return false; } }
 		public virtual bool IsEmpty { get { return Count == 0; } }
 
-		/// <summary>The lists read their adapter afresh each time they are shown, so a change needs no telling.</summary>
-		public virtual void NotifyDataSetChanged () { }
+		/// <summary>The lists read their adapter afresh each time they are shown; they are told only to show
+		/// or hide their empty view.</summary>
+		public virtual void NotifyDataSetChanged () { if (Changed != null) Changed (); }
+		internal event Action Changed;
 		public virtual void NotifyDataSetInvalidated () { }
 	}
 

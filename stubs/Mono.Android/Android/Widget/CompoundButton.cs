@@ -12,9 +12,13 @@ namespace Android.Widget
 	public abstract partial class CompoundButton : Button
 	{
 		bool isChecked;
+		IOnCheckedChangeListener checkedChangeListener;
 
 		protected CompoundButton (Context context) : base (context) { }
 		protected CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		protected CompoundButton (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
+
+		public void SetOnCheckedChangeListener (IOnCheckedChangeListener listener) { checkedChangeListener = listener; }
 		protected CompoundButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public virtual bool Checked
@@ -26,6 +30,8 @@ namespace Android.Widget
 				isChecked = value;
 				if (CheckedChange != null)
 					CheckedChange (this, new CheckedChangeEventArgs (value));
+				if (checkedChangeListener != null)
+					checkedChangeListener.OnCheckedChanged (this, value);
 			}
 		}
 
@@ -41,6 +47,12 @@ namespace Android.Widget
 			return base.PerformClick ();
 		}
 
+		[Register ("android/widget/CompoundButton$OnCheckedChangeListener", "", "Android.Widget.CompoundButton/IOnCheckedChangeListenerInvoker")]
+		public partial interface IOnCheckedChangeListener : IJavaObject
+		{
+			void OnCheckedChanged (CompoundButton buttonView, bool isChecked);
+		}
+
 		public partial class CheckedChangeEventArgs : EventArgs
 		{
 			public CheckedChangeEventArgs (bool isChecked) { IsChecked = isChecked; }
@@ -53,6 +65,7 @@ namespace Android.Widget
 	{
 		public CheckBox (Context context) : base (context) { }
 		public CheckBox (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public CheckBox (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected CheckBox (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
@@ -61,6 +74,7 @@ namespace Android.Widget
 	{
 		public RadioButton (Context context) : base (context) { }
 		public RadioButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public RadioButton (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected RadioButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public override bool Checked

@@ -1,5 +1,7 @@
 // Stand-in for Android's android.widget.ExpandableListView and BaseExpandableListAdapter: groups of
-// child items; the list keeps which groups are expanded.
+// child items; the list keeps which groups are expanded. A tap on an item (a flat position: each
+// group, then its children while expanded) clicks the group (it expands or collapses unless the
+// group click listener handles it) or raises ChildClick.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -16,11 +18,70 @@ namespace Android.Widget
 
 		public ExpandableListView (Context context) : base (context) { }
 		public ExpandableListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ExpandableListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected ExpandableListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public IExpandableListAdapter ExpandableListAdapter { get; private set; }
 		public void SetAdapter (IExpandableListAdapter adapter) { ExpandableListAdapter = adapter; expanded.Clear (); }
 		public bool ExpandGroup (int groupPos) { return expanded.Add (groupPos); }
+		public bool CollapseGroup (int groupPos) { return expanded.Remove (groupPos); }
+		public bool IsGroupExpanded (int groupPosition) { return expanded.Contains (groupPosition); }
+
+		IOnGroupClickListener groupClickListener;
+		public void SetOnGroupClickListener (IOnGroupClickListener onGroupClickListener) { groupClickListener = onGroupClickListener; }
+		public event EventHandler<ChildClickEventArgs> ChildClick;
+
+		/// <summary>Scrolls the list so that the group is its first shown item.</summary>
+		public void SetSelectedGroup (int groupPosition)
+		{
+			int flat = 0;
+			for (int g = 0; g < groupPosition && ExpandableListAdapter != null; g++)
+				flat += 1 + (expanded.Contains (g) ? ExpandableListAdapter.GetChildrenCount (g) : 0);
+			FirstVisiblePosition = flat;
+		}
+
+		public override bool PerformItemClick (View view, int position, long id)
+		{
+			var adapter = ExpandableListAdapter;
+			for (int g = 0, flat = 0; adapter != null && g < adapter.GroupCount; g++, flat++) {
+				if (flat == position) {
+					if (groupClickListener != null && groupClickListener.OnGroupClick (this, view, g, id))
+						return true;
+					if (!expanded.Remove (g))
+						expanded.Add (g);
+					return true;
+				}
+				int children = expanded.Contains (g) ? adapter.GetChildrenCount (g) : 0;
+				if (position <= flat + children) {
+					var e = new ChildClickEventArgs (false, this, view, g, position - flat - 1, id);
+					if (ChildClick != null)
+						ChildClick (this, e);
+					return e.Handled || ChildClick != null;
+				}
+				flat += children;
+			}
+			return false;
+		}
+
+		[Register ("android/widget/ExpandableListView$OnGroupClickListener", "", "Android.Widget.ExpandableListView/IOnGroupClickListenerInvoker")]
+		public partial interface IOnGroupClickListener : IJavaObject
+		{
+			bool OnGroupClick (ExpandableListView parent, View clickedView, int groupPosition, long id);
+		}
+
+		public partial class ChildClickEventArgs : EventArgs
+		{
+			public ChildClickEventArgs (bool handled, ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
+			{
+				Handled = handled; Parent = parent; ClickedView = clickedView; GroupPosition = groupPosition; ChildPosition = childPosition; Id = id;
+			}
+			public bool Handled { get; set; }
+			public ExpandableListView Parent { get; private set; }
+			public View ClickedView { get; private set; }
+			public int GroupPosition { get; private set; }
+			public int ChildPosition { get; private set; }
+			public long Id { get; private set; }
+		}
 	}
 
 	[Register ("android/widget/ExpandableListAdapter", "", "Android.Widget.IExpandableListAdapterInvoker")]

@@ -1,4 +1,5 @@
-// Stand-in for Android's layout containers: android.widget.FrameLayout, LinearLayout, RelativeLayout, ScrollView.
+// Stand-in for Android's layout containers: android.widget.FrameLayout, LinearLayout, RelativeLayout, ScrollView,
+// HorizontalScrollView (a scroll view keeps its scroll position).
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -12,6 +13,7 @@ namespace Android.Widget
 	{
 		public FrameLayout (Context context) : base (context) { }
 		public FrameLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public FrameLayout (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
@@ -20,9 +22,12 @@ namespace Android.Widget
 	{
 		public LinearLayout (Context context) : base (context) { }
 		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public LinearLayout (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Orientation Orientation { get; set; }
+		public GravityFlags Gravity { get; private set; }
+		public void SetGravity (GravityFlags gravity) { Gravity = gravity; }
 
 		[Register ("android/widget/LinearLayout$LayoutParams", DoNotGenerateAcw = true)]
 		public new partial class LayoutParams : ViewGroup.MarginLayoutParams
@@ -30,6 +35,7 @@ namespace Android.Widget
 			public LayoutParams (int width, int height) : base (width, height) { }
 			public LayoutParams (int width, int height, float weight) : base (width, height) { Weight = weight; }
 			public float Weight { get; set; }
+			public GravityFlags Gravity { get; set; }
 		}
 	}
 
@@ -38,6 +44,7 @@ namespace Android.Widget
 	{
 		public RelativeLayout (Context context) : base (context) { }
 		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public RelativeLayout (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		[Register ("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]
@@ -50,7 +57,7 @@ namespace Android.Widget
 		}
 	}
 
-	public enum LayoutRules { LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15 }
+	public enum LayoutRules { LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignBaseline = 4, AlignLeft = 5, AlignTop = 6, AlignRight = 7, AlignBottom = 8, AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15 }
 
 	[Register ("android/widget/AbsoluteLayout", DoNotGenerateAcw = true)]
 	public partial class AbsoluteLayout : ViewGroup
@@ -65,7 +72,26 @@ namespace Android.Widget
 	{
 		public ScrollView (Context context) : base (context) { }
 		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public ScrollView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected ScrollView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		/// <summary>Scrolls to the top (Up) or to the bottom (Down) of the content.</summary>
+		public bool FullScroll (FocusSearchDirection direction)
+		{
+			var child = GetChildAt (0);
+			int bottom = child == null ? 0 : Math.Max (0, child.Height - Height);
+			ScrollTo (ScrollX, direction == FocusSearchDirection.Down ? bottom : 0);
+			return true;
+		}
+	}
+
+	[Register ("android/widget/HorizontalScrollView", DoNotGenerateAcw = true)]
+	public partial class HorizontalScrollView : FrameLayout
+	{
+		public HorizontalScrollView (Context context) : base (context) { }
+		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public HorizontalScrollView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
+		protected HorizontalScrollView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	public enum Orientation { Horizontal = 0, Vertical = 1 }

@@ -17,11 +17,16 @@ namespace Android.Widget
 		public PopupWindow (View contentView, int width, int height, bool focusable) { this.contentView = contentView; Focusable = focusable; }
 
 		public bool Focusable { get; set; }
+		public bool Touchable { get; set; } = true;
+		public bool OutsideTouchable { get; set; }
+		public Android.Graphics.Drawables.Drawable Background { get; private set; }
+		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable background) { Background = background; }
 		public int AnimationStyle { get; set; }
 		public bool IsShowing { get { return shown != null && shown.IsShowing; } }
 
 		public void ShowAtLocation (View parent, GravityFlags gravity, int x, int y) { Show (parent); }
-		public void ShowAsDropDown (View anchor) { Show (anchor); }
+		public virtual void ShowAsDropDown (View anchor) { Show (anchor); }
+		public virtual void ShowAsDropDown (View anchor, int xoff, int yoff) { Show (anchor); }
 		public void Update () { }
 
 		void Show (View over)
@@ -33,7 +38,7 @@ namespace Android.Widget
 			shown.Show ();
 		}
 
-		public void Dismiss ()
+		public virtual void Dismiss ()
 		{
 			if (shown != null)
 				shown.Dismiss ();

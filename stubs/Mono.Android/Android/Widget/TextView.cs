@@ -1,5 +1,6 @@
-// Stand-in for Android's android.widget.TextView, EditText and Button: keep their text and hint,
-// and raise BeforeTextChanged, TextChanged and AfterTextChanged when the text changes.
+// Stand-in for Android's android.widget.TextView, EditText and Button: keep their text (with its spans)
+// and hint, and raise BeforeTextChanged, TextChanged and AfterTextChanged (to handlers and text
+// watchers) when the text changes; a touch goes to the movement method (links).
 using System;
 using System.Linq;
 using Android.Content;
@@ -15,9 +16,12 @@ namespace Android.Widget
 	public partial class TextView : View
 	{
 		string text = "";
+		ICharSequence formatted;
+		readonly System.Collections.Generic.List<ITextWatcher> watchers = new System.Collections.Generic.List<ITextWatcher> ();
 
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public TextView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public string Text
@@ -28,9 +32,40 @@ namespace Android.Widget
 
 		public ICharSequence TextFormatted
 		{
-			get { return new Java.Lang.String (text); }
-			set { Text = value == null ? "" : value.ToString (); }
+			get { return formatted ?? new Java.Lang.String (text); }
+			set { SetText (value == null ? "" : value.ToString ()); formatted = value is ISpanned ? value : null; }
 		}
+
+		public void SetText (string text, BufferType type) { Text = text; }
+		public void AddTextChangedListener (ITextWatcher watcher) { watchers.Add (watcher); }
+		public void RemoveTextChangedListener (ITextWatcher watcher) { watchers.Remove (watcher); }
+
+		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
+		public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
+		public Android.Graphics.Paint Paint { get; } = new Android.Graphics.Paint ();
+		public new Android.Text.Layout Layout { get { return Android.Text.Layout.Of (text, Paint); } }
+		public int CompoundDrawablePadding { get; set; }
+		public int TotalPaddingLeft { get { return PaddingLeft + (drawables [0] == null ? 0 : Math.Max (0, drawables [0].IntrinsicWidth) + CompoundDrawablePadding); } }
+		public int TotalPaddingTop { get { return PaddingTop + (drawables [1] == null ? 0 : Math.Max (0, drawables [1].IntrinsicHeight) + CompoundDrawablePadding); } }
+
+		readonly Android.Graphics.Drawables.Drawable [] drawables = new Android.Graphics.Drawables.Drawable [4];
+		/// <summary>The drawables left, top, right and bottom of the text.</summary>
+		public Android.Graphics.Drawables.Drawable [] GetCompoundDrawables () { return (Android.Graphics.Drawables.Drawable []) drawables.Clone (); }
+		public void SetCompoundDrawables (Android.Graphics.Drawables.Drawable left, Android.Graphics.Drawables.Drawable top, Android.Graphics.Drawables.Drawable right, Android.Graphics.Drawables.Drawable bottom)
+		{
+			drawables [0] = left; drawables [1] = top; drawables [2] = right; drawables [3] = bottom;
+		}
+
+		/// <summary>A touch on spanned text goes to the movement method first (a link's click).</summary>
+		public override bool OnTouchEvent (MotionEvent e)
+		{
+			var spannable = formatted as ISpannable;
+			if (MovementMethod != null && spannable != null && MovementMethod.OnTouchEvent (this, spannable, e))
+				return true;
+			return base.OnTouchEvent (e);
+		}
+
+		public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
 
 		public string Hint { get; set; }
 		/// <summary>The error shown on the field (SetError), or null.</summary>
@@ -48,13 +83,20 @@ namespace Android.Widget
 		void SetText (string value)
 		{
 			var old = text;
+			formatted = null;
 			if (BeforeTextChanged != null)
 				BeforeTextChanged (this, new TextChangedEventArgs (old, 0, old.Length, value.Length));
+			foreach (var w in watchers.ToArray ())
+				w.BeforeTextChanged (new Java.Lang.String (old), 0, old.Length, value.Length);
 			text = value;
 			if (TextChanged != null)
 				TextChanged (this, new TextChangedEventArgs (value, 0, old.Length, value.Length));
+			foreach (var w in watchers.ToArray ())
+				w.OnTextChanged (new Java.Lang.String (value), 0, old.Length, value.Length);
 			if (AfterTextChanged != null)
 				AfterTextChanged (this, new AfterTextChangedEventArgs (null));
+			foreach (var w in watchers.ToArray ())
+				w.AfterTextChanged (null);
 		}
 
 		public void SetText (int resid) { Text = Context.GetString (resid); }
@@ -67,10 +109,18 @@ namespace Android.Widget
 	{
 		public EditText (Context context) : base (context) { Focusable = true; }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { Focusable = true; }
+		public EditText (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { Focusable = true; }
 		protected EditText (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int SelectionStart { get; private set; }
-		public void SetSelection (int index) { SelectionStart = index; }
+		public int SelectionEnd { get; private set; }
+		public void SetSelection (int index) { SetSelection (index, index); }
+		public void SetSelection (int start, int stop)
+		{
+			if (start < 0 || stop > Length ())
+				throw new IndexOutOfRangeException ("setSelection (" + start + ", " + stop + ") out of text length " + Length ());
+			SelectionStart = start; SelectionEnd = stop;
+		}
 	}
 
 	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
@@ -78,6 +128,7 @@ namespace Android.Widget
 	{
 		public Button (Context context) : base (context) { }
 		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public Button (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 }

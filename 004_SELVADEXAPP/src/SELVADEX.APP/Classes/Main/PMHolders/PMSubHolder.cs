@@ -10,7 +10,6 @@ namespace SELVADEX.APP
 	using Android.Media;
 	using Android.Content;
 	using Android.Util;
-	using Android.Animation;
 	using Android.Graphics;
 	using BasedComs.Droid.DialogToasts;
 	using JG.AppCore;

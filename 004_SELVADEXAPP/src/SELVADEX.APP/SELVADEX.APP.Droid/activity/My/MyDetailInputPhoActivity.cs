@@ -12,7 +12,6 @@ using SELVADEX.BL;
 using JG.AppCore;
 using BasedComs.Droid.ToolTips;
 using Android.Graphics;
-using Android.Animation;
 using Android.Content.PM;
 using Android.Text;
 using SELVADEX.APP.Droid.Entity;

@@ -24,7 +24,6 @@ using BasedComs.Droid.ToolTips;
 using ZXing.QrCode;
 using System.Collections;
 using Android.Support.V4.Content;
-using Android.Animation;
 using Android.Views.Animations;
 
 namespace SELVADEX.APP

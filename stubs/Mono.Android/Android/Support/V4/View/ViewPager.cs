@@ -79,8 +79,11 @@ namespace Android.Support.V4.View
 
 		public abstract int Count { get; }
 		public abstract bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object);
-		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) { throw new NotSupportedException ("the adapter must make its pages"); }
-		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { }
+		/// <summary>As on Android, the ViewGroup forms fall back on the older View forms, which the adapter must override.</summary>
+		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) { return InstantiateItem ((Android.Views.View) container, position); }
+		public virtual Java.Lang.Object InstantiateItem (Android.Views.View container, int position) { throw new NotSupportedException ("Required method instantiateItem was not overridden"); }
+		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { DestroyItem ((Android.Views.View) container, position, @object); }
+		public virtual void DestroyItem (Android.Views.View container, int position, Java.Lang.Object @object) { throw new NotSupportedException ("Required method destroyItem was not overridden"); }
 		public virtual int GetItemPosition (Java.Lang.Object @object) { return -1; }
 		public virtual void NotifyDataSetChanged () { if (pager != null) pager.Populate (); }
 	}
