@@ -194,6 +194,8 @@ namespace Android.Views
 
 		public Android.Content.Res.Resources Resources { get { return Context.Resources; } }
 
+		public bool RequestFocusFromTouch () { return RequestFocus (); }
+
 		public View FindViewById (int id) { return FindViewTraversal (id); }
 		public T FindViewById<T> (int id) where T : View { return (T) FindViewById (id); }
 		internal virtual View FindViewTraversal (int id) { return id == Id ? this : null; }

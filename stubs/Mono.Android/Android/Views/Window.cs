@@ -1,4 +1,5 @@
-// Stand-in for Android's android.view.Window: the content of an activity or dialog, under its decor view.
+// Stand-in for Android's android.view.Window: the content of an activity or dialog, under its decor view;
+// and its WindowManager, whose Display is the phone's screen.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -15,6 +16,7 @@ namespace Android.Views
 		internal static Window New (Context context) { return new PhoneWindow (context); }
 
 		public Context Context { get; private set; }
+		public IWindowManager WindowManager { get { return new PhoneWindowManager (Context); } }
 		public View DecorView { get { return decor; } }
 		View focus;
 		/// <summary>The focused view; the one losing and the one gaining focus are told (OnFocusChanged).</summary>
@@ -58,6 +60,28 @@ namespace Android.Views
 		{
 			public PhoneWindow (Context context) : base (context) { }
 		}
+
+		sealed class PhoneWindowManager : Java.Lang.Object, IWindowManager
+		{
+			public PhoneWindowManager (Context context) { DefaultDisplay = new Display (context.Resources.DisplayMetrics); }
+			public Display DefaultDisplay { get; private set; }
+		}
+	}
+
+	[Register ("android/view/WindowManager", "", "Android.Views.IWindowManagerInvoker")]
+	public partial interface IWindowManager : IJavaObject
+	{
+		Display DefaultDisplay { get; }
+	}
+
+	/// <summary>The phone's screen, as big as its display metrics say.</summary>
+	[Register ("android/view/Display", DoNotGenerateAcw = true)]
+	public sealed partial class Display : Java.Lang.Object
+	{
+		readonly Android.Util.DisplayMetrics metrics;
+		internal Display (Android.Util.DisplayMetrics metrics) { this.metrics = metrics; }
+		public int Width { get { return metrics.WidthPixels; } }
+		public int Height { get { return metrics.HeightPixels; } }
 	}
 
 	[Register ("android/view/WindowManager$LayoutParams", DoNotGenerateAcw = true)]

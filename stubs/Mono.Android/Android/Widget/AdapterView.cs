@@ -121,6 +121,8 @@ namespace Android.Widget
 		protected AbsListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected AbsListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		/// <summary>The list shows its items from FirstVisiblePosition to the end.</summary>
+		public int LastVisiblePosition { get { return Count - 1; } }
 		public Android.Graphics.Color CacheColorHint { get; set; }
 		public Android.Graphics.Drawables.Drawable Selector { get; set; }
 

@@ -37,6 +37,19 @@ namespace Android.Widget
 		}
 
 		public void SetText (string text, BufferType type) { Text = text; }
+
+		/// <summary>The text as an editable: an edit through it changes the view's text.</summary>
+		public IEditable EditableText { get { return new Editable (this); } }
+
+		sealed class Editable : Java.Lang.Object, IEditable
+		{
+			readonly TextView view;
+			public Editable (TextView view) { this.view = view; }
+			public char CharAt (int index) { return view.text [index]; }
+			public int Length () { return view.text.Length; }
+			public IEditable Insert (int where, ICharSequence text) { view.Text = view.text.Insert (where, text.ToString ()); return this; }
+			public override string ToString () { return view.text; }
+		}
 		public void AddTextChangedListener (ITextWatcher watcher) { watchers.Add (watcher); }
 		public void RemoveTextChangedListener (ITextWatcher watcher) { watchers.Remove (watcher); }
 
@@ -94,9 +107,9 @@ namespace Android.Widget
 			foreach (var w in watchers.ToArray ())
 				w.OnTextChanged (new Java.Lang.String (value), 0, old.Length, value.Length);
 			if (AfterTextChanged != null)
-				AfterTextChanged (this, new AfterTextChangedEventArgs (null));
+				AfterTextChanged (this, new AfterTextChangedEventArgs (EditableText));
 			foreach (var w in watchers.ToArray ())
-				w.AfterTextChanged (null);
+				w.AfterTextChanged (EditableText);
 		}
 
 		public void SetText (int resid) { Text = Context.GetString (resid); }
@@ -155,7 +168,10 @@ namespace Android.Text
 	}
 
 	[Register ("android/text/Editable", "", "Android.Text.IEditableInvoker")]
-	public partial interface IEditable : ICharSequence { }
+	public partial interface IEditable : ICharSequence
+	{
+		IEditable Insert (int where, ICharSequence text);
+	}
 
 	[Flags]
 	public enum InputTypes
