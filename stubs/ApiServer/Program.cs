@@ -1,0 +1,44 @@
+// Stand-in for the SELVADEX backend: starts its HTTP API on this machine's loopback, where AppData.Main.PreUrl points.
+using System;
+using System.IO;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Logging;
+
+namespace SELVADEX.ApiServer
+{
+    public static class ApiServerHost
+    {
+        public const string DefaultUrl = "http://127.0.0.1:5080";
+
+        /// <summary>
+        /// Starts the server at the url with a store fresh from seed.json and returns it running.
+        /// </summary>
+        public static WebApplication Start(string url)
+        {
+            var builder = WebApplication.CreateBuilder();
+            builder.WebHost.UseUrls(url);
+            builder.Logging.SetMinimumLevel(LogLevel.Warning);
+            var app = builder.Build();
+            // The app's PreUrl may end in /API; the same endpoints answer with and without it.
+            app.UsePathBase("/API");
+            app.UseRouting();
+            Endpoints.Map(app, Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")));
+            app.Start();
+            return app;
+        }
+
+        /// <summary>
+        /// dotnet run --project stubs/ApiServer -- --urls http://127.0.0.1:5080
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            var url = new ConfigurationBuilder().AddCommandLine(args).Build()["urls"] ?? DefaultUrl;
+            var app = Start(url);
+            Console.WriteLine("SELVADEX API stand-in listening on {0}", string.Join(", ", app.Urls));
+            app.WaitForShutdown();
+        }
+    }
+}
