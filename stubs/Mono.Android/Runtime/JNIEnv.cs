@@ -21,17 +21,19 @@ namespace Android.Runtime
 	public struct JValue
 	{
 		public static JValue Zero = new JValue ();
-		internal object Value;
-		public JValue (bool value) { Value = value; }
+		// The bits of the value (integers and handles as they are, floating point by their IEEE bits),
+		// so that generated bindings can also pass arguments as JValue* from stackalloc.
+		internal long Value;
+		public JValue (bool value) { Value = value ? 1 : 0; }
 		public JValue (sbyte value) { Value = value; }
 		public JValue (char value) { Value = value; }
 		public JValue (short value) { Value = value; }
 		public JValue (int value) { Value = value; }
 		public JValue (long value) { Value = value; }
-		public JValue (float value) { Value = value; }
-		public JValue (double value) { Value = value; }
-		public JValue (IntPtr value) { Value = value; }
-		public JValue (IJavaObject value) { Value = value == null ? IntPtr.Zero : value.Handle; }
+		public JValue (float value) { Value = BitConverter.DoubleToInt64Bits (value); }
+		public JValue (double value) { Value = BitConverter.DoubleToInt64Bits (value); }
+		public JValue (IntPtr value) { Value = value.ToInt64 (); }
+		public JValue (IJavaObject value) { Value = value == null ? 0 : value.Handle.ToInt64 (); }
 	}
 
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = false)]
@@ -190,8 +192,23 @@ namespace Android.Runtime
 		// Java method calls: logged, answered with the default value.
 		static T Call<T> (IntPtr method, string kind) { JniHandles.Log (method, kind); return default (T); }
 
+		// An SDK object that a Java call returns is a fresh instance handle of its class, so that the
+		// binding's peer (or Invoker) of it can be made and its own calls reach the log; strings and
+		// arrays come back as null.
+		static IntPtr CallObject (IntPtr method, string kind)
+		{
+			JniHandles.Log (method, kind);
+			var m = JniHandles.Get (method) as JniHandles.JMember;
+			if (m == null || m.Signature == null)
+				return IntPtr.Zero;
+			string type = m.Signature.Substring (m.Signature.IndexOf (')') + 1);
+			if (!type.StartsWith ("L") || type == "Ljava/lang/String;" || type == "Ljava/lang/CharSequence;")
+				return IntPtr.Zero;
+			return JniHandles.Add (new JniHandles.JInstance { Class = type.Substring (1, type.Length - 2) });
+		}
+
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call"); }
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
@@ -199,7 +216,7 @@ namespace Android.Runtime
 		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call"); }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call"); }
 		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
 		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
 		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
@@ -207,19 +224,25 @@ namespace Android.Runtime
 		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
 
 		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call static"); }
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<IntPtr> (jmethod, "call static"); }
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call static"); }
 		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call static"); }
 		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call static"); }
 		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call static"); }
 		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call static"); }
 		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call static"); }
 
+		// The same calls with the arguments as a JValue* (stackalloc in generated bindings).
+		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call"); }
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call"); }
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call"); }
+		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call static"); }
+
 		// Fields: read as default, writes logged.
-		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return Call<IntPtr> (jfieldID, "get"); }
+		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return CallObject (jfieldID, "get"); }
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return Call<int> (jfieldID, "get"); }
 		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) { return Call<long> (jfieldID, "get"); }
 		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return Call<bool> (jfieldID, "get"); }
-		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return Call<IntPtr> (jfieldID, "get static"); }
+		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return CallObject (jfieldID, "get static"); }
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return Call<int> (jfieldID, "get static"); }
 		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return Call<long> (jfieldID, "get static"); }
 		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) { return Call<bool> (jfieldID, "get static"); }
@@ -414,6 +437,20 @@ namespace Android.Runtime
 		public void RemoveAt (int index) { items.RemoveAt (index); }
 	}
 
+	/// <summary>java.util.List with typed items: the list is kept under its handle.</summary>
+	public class JavaList<T> : JavaList
+	{
+		public static IntPtr ToLocalJniHandle (IList<T> items)
+		{
+			return items == null ? IntPtr.Zero : JniHandles.Add (items);
+		}
+
+		public static new IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as IList<T>;
+		}
+	}
+
 	/// <summary>java.util.Map seen from C#: the dictionary is kept under its handle.</summary>
 	public class JavaDictionary : Java.Lang.Object
 	{
@@ -439,6 +476,43 @@ namespace Android.Runtime
 		public static new IDictionary<K, V> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return JniHandles.Get (handle) as IDictionary<K, V>;
+		}
+	}
+
+	/// <summary>A Java array seen as IList: the list is kept under its handle.</summary>
+	public static class JavaArray<T>
+	{
+		public static IList<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as IList<T>;
+		}
+
+		public static IntPtr ToLocalJniHandle (IList<T> value)
+		{
+			return value == null ? IntPtr.Zero : JniHandles.Add (value);
+		}
+	}
+
+	/// <summary>java.util.Set seen as ICollection: the collection is kept under its handle.</summary>
+	public static class JavaSet<T>
+	{
+		public static ICollection<T> FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return JniHandles.Get (handle) as ICollection<T>;
+		}
+
+		public static IntPtr ToLocalJniHandle (ICollection<T> value)
+		{
+			return value == null ? IntPtr.Zero : JniHandles.Add (value);
+		}
+	}
+
+	/// <summary>java.lang.CharSequence arguments: passed as the Java string of their text.</summary>
+	public static class CharSequence
+	{
+		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value)
+		{
+			return JNIEnv.NewString (value);
 		}
 	}
 
