@@ -11,7 +11,7 @@ namespace SELVADEX.ApiServer
 {
     public static class Endpoints
     {
-        // Ret: 0 success, 1 business error (ErrCode tells which), 3 access token denied.
+        // Ret (SELVADEX.BL.APIReturn): 0 success, 1 error (ErrCode tells which), 3 access token denied.
         private const int Success = 0;
         private const int Failed = 1;
 

@@ -14,9 +14,10 @@ namespace SELVADEX.ApiServer
         public const string DefaultUrl = "http://127.0.0.1:5080";
 
         /// <summary>
-        /// Starts the server at the url with a store fresh from seed.json and returns it running.
+        /// Starts the server at the url with a store fresh from seed.json, its SMS texts going to sms
+        /// (default the console), and returns it running.
         /// </summary>
-        public static WebApplication Start(string url)
+        public static WebApplication Start(string url, TextWriter sms = null)
         {
             var builder = WebApplication.CreateBuilder();
             builder.WebHost.UseUrls(url);
@@ -25,7 +26,9 @@ namespace SELVADEX.ApiServer
             // The app's PreUrl may end in /API; the same endpoints answer with and without it.
             app.UsePathBase("/API");
             app.UseRouting();
-            Endpoints.Map(app, Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json")));
+            var store = Store.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            store.Sms = sms ?? Console.Out;
+            Endpoints.Map(app, store);
             app.Start();
             return app;
         }

@@ -98,6 +98,11 @@ namespace SELVADEX.ApiServer
         public List<AppVer> AppVers { get; set; } = new List<AppVer>();
         public List<UserSettingServer> ServerSettings { get; set; } = new List<UserSettingServer>();
 
+        /// <summary>
+        /// Where the SMS gateway's texts go (ApiServerHost.Start: the console).
+        /// </summary>
+        public TextWriter Sms { get; set; }
+
         private readonly Dictionary<string, Account> tokens = new Dictionary<string, Account>();
         private readonly Dictionary<string, string> codes = new Dictionary<string, string>();
         private readonly object locker = new object();
@@ -200,7 +205,7 @@ namespace SELVADEX.ApiServer
             {
                 codes[mobileNo] = code;
             }
-            Console.WriteLine("[sms] to {0}: verify code {1} {2}", mobileNo, code, smsMsg);
+            Sms.WriteLine("[sms] to {0}: verify code {1} {2}", mobileNo, code, smsMsg);
             return code;
         }
 
