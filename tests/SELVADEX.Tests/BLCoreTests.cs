@@ -4,6 +4,7 @@ using Xunit;
 
 namespace SELVADEX.Tests
 {
+	[Collection ("AppData.Main")]
 	public class BLCoreTests
 	{
 		[Fact]
