@@ -202,12 +202,12 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync); the store holds no roles,
+        /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no roles,
         /// sessions, friends, followed public accounts or menus yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
-            foreach (var path in new[] { "/Role/GetRolesByUser", "/PB/GetRoleSessionDirectoryList", "/Contact/GetAllUserFriends", "/MP/FollowSysMPs", "/PB/GetDynamicMenuList" })
+            foreach (var path in new[] { "/Role/GetRolesByUser", "/PB/GetRoleSessionDirectoryList", "/Contact/GetAllUserFriends", "/MP/FollowSysMPs", "/MP/FollowCompanyMPs", "/MP/GetUserMPs", "/PB/GetDynamicMenuList" })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));
             }
