@@ -2,6 +2,7 @@
 // they hold an adapter, raise ItemClick for a tapped item, and show their empty view while the
 // adapter has no items.
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
@@ -33,7 +34,8 @@ namespace Android.Widget
 		{
 			if (emptyView == null)
 				return;
-			bool empty = RawAdapter == null || RawAdapter.Count == 0;
+			var adapter = RawAdapter is HeaderViewListAdapter ? ((HeaderViewListAdapter) RawAdapter).WrappedAdapter : RawAdapter;
+			bool empty = adapter == null || adapter.Count == 0;
 			emptyView.Visibility = empty ? ViewStates.Visible : ViewStates.Gone;
 			Visibility = empty ? ViewStates.Gone : ViewStates.Visible;
 		}
@@ -161,16 +163,43 @@ namespace Android.Widget
 		readonly System.Collections.Generic.List<View> headers = new System.Collections.Generic.List<View> ();
 		readonly System.Collections.Generic.List<View> footers = new System.Collections.Generic.List<View> ();
 
+		HeaderViewListAdapter wrapper;
+
 		public ListView (Context context) : base (context) { }
 		public ListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected ListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		/// <summary>With header or footer views, the adapter is wrapped (HeaderViewListAdapter) so that
+		/// positions count the headers first, as on Android.</summary>
+		public override IListAdapter Adapter
+		{
+			get {
+				var inner = base.Adapter;
+				if (headers.Count + footers.Count == 0)
+					return inner;
+				if (wrapper == null || wrapper.WrappedAdapter != inner)
+					wrapper = new HeaderViewListAdapter (headers, footers, inner);
+				return wrapper;
+			}
+			set { wrapper = null; base.Adapter = value; }
+		}
+
 		public int HeaderViewsCount { get { return headers.Count; } }
-		public void AddHeaderView (View v) { headers.Add (v); }
+		public void AddHeaderView (View v) { v.Parent = this; headers.Add (v); }
+		public void AddHeaderView (View v, Java.Lang.Object data, bool isSelectable) { AddHeaderView (v); }
 		public int FooterViewsCount { get { return footers.Count; } }
-		public void AddFooterView (View v) { footers.Add (v); }
-		public bool RemoveFooterView (View v) { return footers.Remove (v); }
+		public void AddFooterView (View v) { v.Parent = this; footers.Add (v); }
+		public bool RemoveFooterView (View v) { if (!footers.Remove (v)) return false; v.Parent = null; return true; }
+
+		/// <summary>The header and footer views are on the list, as its children are.</summary>
+		internal override View FindViewTraversal (int id)
+		{
+			var found = base.FindViewTraversal (id);
+			foreach (var v in headers.Concat (footers))
+				found = found ?? v.FindViewTraversal (id);
+			return found;
+		}
 		/// <summary>Scrolls the list so that position is its first shown item.</summary>
 		public void SetSelection (int position) { FirstVisiblePosition = Math.Max (0, Math.Min (position, Count - 1)); }
 		public Android.Graphics.Drawables.Drawable Divider { get; set; }

@@ -22,7 +22,13 @@ namespace Android.Widget
 		protected ExpandableListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public IExpandableListAdapter ExpandableListAdapter { get; private set; }
-		public void SetAdapter (IExpandableListAdapter adapter) { ExpandableListAdapter = adapter; expanded.Clear (); }
+		/// <summary>As on Android, the list's own adapter becomes a flat view of the groups and their shown children.</summary>
+		public void SetAdapter (IExpandableListAdapter adapter)
+		{
+			ExpandableListAdapter = adapter;
+			expanded.Clear ();
+			Adapter = adapter == null ? null : new ExpandableListConnector (this);
+		}
 		public bool ExpandGroup (int groupPos) { return expanded.Add (groupPos); }
 		public bool CollapseGroup (int groupPos) { return expanded.Remove (groupPos); }
 		public bool IsGroupExpanded (int groupPosition) { return expanded.Contains (groupPosition); }
@@ -40,27 +46,82 @@ namespace Android.Widget
 			FirstVisiblePosition = flat;
 		}
 
-		public override bool PerformItemClick (View view, int position, long id)
+		/// <summary>The group and child (-1 for the group itself) at a flat position of the groups and their shown children.</summary>
+		bool Unflatten (int position, out int group, out int child)
 		{
 			var adapter = ExpandableListAdapter;
 			for (int g = 0, flat = 0; adapter != null && g < adapter.GroupCount; g++, flat++) {
-				if (flat == position) {
-					if (groupClickListener != null && groupClickListener.OnGroupClick (this, view, g, id))
-						return true;
-					if (!expanded.Remove (g))
-						expanded.Add (g);
-					return true;
-				}
 				int children = expanded.Contains (g) ? adapter.GetChildrenCount (g) : 0;
 				if (position <= flat + children) {
-					var e = new ChildClickEventArgs (false, this, view, g, position - flat - 1, id);
-					if (ChildClick != null)
-						ChildClick (this, e);
-					return e.Handled || ChildClick != null;
+					group = g;
+					child = position - flat - 1;
+					return true;
 				}
 				flat += children;
 			}
+			group = child = -1;
 			return false;
+		}
+
+		public override bool PerformItemClick (View view, int position, long id)
+		{
+			int g, c;
+			if (!Unflatten (position - HeaderViewsCount, out g, out c))
+				return base.PerformItemClick (view, position, id);
+			if (c < 0) {
+				if (groupClickListener != null && groupClickListener.OnGroupClick (this, view, g, ExpandableListAdapter.GetGroupId (g)))
+					return true;
+				if (!expanded.Remove (g))
+					expanded.Add (g);
+				return true;
+			}
+			var e = new ChildClickEventArgs (false, this, view, g, c, ExpandableListAdapter.GetChildId (g, c));
+			if (ChildClick != null)
+				ChildClick (this, e);
+			return e.Handled || ChildClick != null;
+		}
+
+		sealed class ExpandableListConnector : BaseAdapter
+		{
+			readonly ExpandableListView list;
+			public ExpandableListConnector (ExpandableListView list) { this.list = list; }
+
+			IExpandableListAdapter Groups { get { return list.ExpandableListAdapter; } }
+
+			public override int Count
+			{
+				get {
+					int n = 0;
+					for (int g = 0; g < Groups.GroupCount; g++)
+						n += 1 + (list.expanded.Contains (g) ? Groups.GetChildrenCount (g) : 0);
+					return n;
+				}
+			}
+
+			public override Java.Lang.Object GetItem (int position)
+			{
+				int g, c;
+				list.Unflatten (position, out g, out c);
+				return c < 0 ? Groups.GetGroup (g) : Groups.GetChild (g, c);
+			}
+
+			/// <summary>The combined id of the group or child, as ExpandableListView packs them.</summary>
+			public override long GetItemId (int position)
+			{
+				int g, c;
+				list.Unflatten (position, out g, out c);
+				long groupId = Groups.GetGroupId (g) & 0x7FFFFFFF;
+				return c < 0 ? groupId << 32 : long.MinValue | (groupId << 32) | (Groups.GetChildId (g, c) & 0xFFFFFFFFL);
+			}
+
+			public override View GetView (int position, View convertView, ViewGroup parent)
+			{
+				int g, c;
+				list.Unflatten (position, out g, out c);
+				if (c < 0)
+					return Groups.GetGroupView (g, list.expanded.Contains (g), convertView, parent);
+				return Groups.GetChildView (g, c, c == Groups.GetChildrenCount (g) - 1, convertView, parent);
+			}
 		}
 
 		[Register ("android/widget/ExpandableListView$OnGroupClickListener", "", "Android.Widget.ExpandableListView/IOnGroupClickListenerInvoker")]
@@ -91,6 +152,8 @@ namespace Android.Widget
 		int GetChildrenCount (int groupPosition);
 		Java.Lang.Object GetGroup (int groupPosition);
 		Java.Lang.Object GetChild (int groupPosition, int childPosition);
+		long GetGroupId (int groupPosition);
+		long GetChildId (int groupPosition, int childPosition);
 		View GetGroupView (int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
 		View GetChildView (int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
 	}
