@@ -4,7 +4,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Text;
 using Android.Widget;
-using SELVADEX.APP.Common.Config;
 using Android.Runtime;
 using Android.Text.Style;
 using Android.Net;

@@ -1,7 +1,6 @@
 using Android.OS;
 using Android.Text;
 using Android.Widget;
-using SELVADEX.APP.Common.Config;
 
 
 namespace SELVADEX.APP

@@ -12,7 +12,6 @@ using Android.Views;
 using Android.Widget;
 using JG.AppCore;
 using SELVADEX.BL;
-using SELVADEX.APP.ImageCustomView;
 using BasedComs.Droid.GridMulImgLib;
 using Java.IO;
 using Android.Net;

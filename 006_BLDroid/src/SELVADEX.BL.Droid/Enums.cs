@@ -199,6 +199,12 @@ namespace SELVADEX.BL
         Voice = 2,
         Avatar = 3,
         Video = 4,
+        Temp = 5,
+        Logs = 6,
+        SysFile = 7,
+        图片 = Picture, Image = Picture, Focus = Picture, Fixed = Picture, Middle = Picture, Small = Picture,
+        Audio = Voice, AUDIO = Voice,
+        AVATAR = Avatar, User = Avatar, UserHeadPic = Avatar, RoleHeadPic = Avatar, GroupHeadPic = Avatar, Company = Avatar,
         Other = 99
     }
 
@@ -300,6 +306,7 @@ namespace SELVADEX.BL
 
     public enum ContactGroupType
     {
+        All = 0,
         AllStaff = 1,
         StaffGroup = 2, // 部门
         SingleStaff = 3,

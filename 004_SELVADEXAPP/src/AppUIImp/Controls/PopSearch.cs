@@ -3,12 +3,9 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using SELVADEX.BL.Resources;
 using SELVADEX.BL;
 using VelbeTo.AppCore.Utils;
-using SELVADEX.BL.Helps;
 using Android.Views.InputMethods;
-using SELVADEX.BL.External;
 using Android.Content.Res;
 namespace SELVADEX.APP
 {

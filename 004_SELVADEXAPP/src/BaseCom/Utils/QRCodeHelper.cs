@@ -1,6 +1,6 @@
 using Android.Widget;
 
-using SELVADEX.BL.Helps;
+using SELVADEX.BL;
 using Plugin.Qrcode;
 using ZXing.Common;
 using ZXing;

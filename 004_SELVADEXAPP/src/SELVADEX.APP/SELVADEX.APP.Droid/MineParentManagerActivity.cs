@@ -18,8 +18,6 @@ using JG.AppCore.Droid;
 
 using SELVADEX.BL;
 using Android.Content.PM;
-using SELVADEX.APP.Droid;
-using SELVADEX.DataAccess;
 
 namespace SELVADEX.APP
 {

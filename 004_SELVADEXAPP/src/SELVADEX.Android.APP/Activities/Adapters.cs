@@ -10,7 +10,6 @@ using Android.Graphics;
 using SELVADEX.BL;
 using Android.Text;
 using Android.Text.Style;
-using SELVADEX.BL.Helps;
 using Math = Java.Lang.Math;
 using Object = Java.Lang.Object;
 using Exception = System.Exception;

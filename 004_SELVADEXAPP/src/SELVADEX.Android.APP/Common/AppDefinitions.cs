@@ -18,12 +18,6 @@ namespace SELVADEX.APP
         ByIdentity
     }
 
-    public enum RoleManagerType
-    {
-        Associated,
-        Associatable
-    }
-
     public enum UserPutPhoNoType
     {
         Regist,

@@ -14,8 +14,6 @@ using Android.Views.Animations;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
 using VelbeTo.AppCore.Utils;
-using SELVADEX.BL.Helps;
-using SELVADEX.BL.Resources;
 using Object = Java.Lang.Object;
 using Environment = Android.OS.Environment;
 
@@ -23,7 +21,6 @@ namespace SELVADEX.APP
 {
     public delegate void CompanySelectEvent(IContact element, ContactSourceTypeDroid sourceType);
     public delegate void UnionCompanySelectEvent(IContact element, ContactSourceTypeDroid sourceType);
-    public delegate void ContactSubLevelSelectEvent(Company cpy, IContact element, ContactSourceTypeDroid sourceType, View clickView);
     public delegate void SelectedCountChangeHandler(object sender, SelectedCountChangedArgs e);
 
     public enum ContactSourceTypeDroid

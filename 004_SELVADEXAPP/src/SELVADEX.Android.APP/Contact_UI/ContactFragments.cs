@@ -7,14 +7,12 @@ using Android.Widget;
 using SELVADEX.BL;
 
 using Android.Graphics;
-using SELVADEX.BL.Helps;
 using Android.Graphics.Drawables;
 using VelbeTo.AppCore.Utils;
 
 using Com.Nostra13.Universalimageloader.Core;
 
 using Android.Support.V4.App;
-using SELVADEX.BL.Providers;
 
 namespace SELVADEX.APP
 {

@@ -12,8 +12,6 @@ using Android.Views.Animations;
 using Android.Widget;
 using Com.Nostra13.Universalimageloader.Core;
 using SELVADEX.BL;
-using SELVADEX.BL.Helps;
-using SELVADEX.BL.Resources;
 using Math = Java.Lang.Math;
 using VelbeTo.AppCore.Data;
 using VelbeTo.AppCore.Utils;

@@ -11,7 +11,6 @@ using Android.Util;
 using Android.Views;
 using Android.Views.Animations;
 using Android.Widget;
-using SELVADEX.FrameWork;
 
 using SELVADEX.BL;
 using BasedComs.Droid.Managers;

@@ -11,7 +11,6 @@ using Java.Lang;
 using Android.Views;
 using SELVADEX.BL;
 using JG.AppCore;
-using SELVADEX.Resouces;
 using BasedComs.Droid.ToolTips;
 
 namespace SELVADEX.APP

@@ -17,5 +17,7 @@ namespace SELVADEX.BL
         /// 头像
         /// </summary>
         Avatar = 3,
+        PostPhoto = Big, 朋友圈 = Big, MidRes = Big, MIDDLE = Big, Android = Big,
+        Thumb = Small, Tiny = Small,
     }
 }

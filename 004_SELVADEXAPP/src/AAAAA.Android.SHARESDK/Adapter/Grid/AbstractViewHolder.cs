@@ -12,7 +12,6 @@ using Object = Java.Lang.Object;
 using SELVADEX.BL;
 using VelbeTo.AppCore.Data;
 using Android.Views.Animations;
-using SELVADEX.BL.Helps;
 using Android.Graphics;
 
 

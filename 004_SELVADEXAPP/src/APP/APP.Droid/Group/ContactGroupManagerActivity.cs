@@ -14,7 +14,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using SELVADEX.BL;
-using SELVADEX.BL.Model;
 using JG.AppCore;
 using Uri = Android.Net.Uri;
 

@@ -11,7 +11,6 @@ using BasedComs.Droid.ControlEx;
 using BasedComs.Droid.ToolTips;
 
 using SELVADEX.BL;
-using SELVADEX.BL.Model;
 
 using JG.AppCore;
 using XDroid.Comm;

@@ -15,8 +15,6 @@ using SELVADEX.BL;
 using Java.Lang.Reflect;
 using Android.Content.PM;
 using Android.Util;
-using SELVADEX.APP.QRcode;
-using SELVADEX.BL.Helper;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 

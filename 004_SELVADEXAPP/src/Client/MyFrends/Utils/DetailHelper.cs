@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Views.Animations;
 using JG.AppCore;
 using JG.AppCore.Droid;
-using SELVADEX.BL.Droid;
 using Android.Graphics;
 
 namespace SELVADEX.APP

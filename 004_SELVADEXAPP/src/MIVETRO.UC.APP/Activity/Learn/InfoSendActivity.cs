@@ -9,15 +9,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELVADEX.BL;
-using SELVADEX.BL.InternalToolTips;
 
 using Android.Views;
 using JG.AppCore.Droid;
 using JG.AppCore;
-using SELVADEX.BL.PMDroid;
-using SELVADEX.BL.Bean;
-using SELVADEX.BL.Bean.Request;
-using SELVADEX.BL.PMDroid.ToolTips;
 using BasedComs.Droid.Managers;
 using BasedComs.Droid.Widgets;
 

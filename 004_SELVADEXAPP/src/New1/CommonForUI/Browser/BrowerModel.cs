@@ -8,7 +8,6 @@ namespace SELVADEX.APP
     using Android.Widget;
     using BasedComs.Droid.ToolTips;
     using SELVADEX.BL;
-    using SELVADEX.BINDLIBBDLOC.BL;
     using BasedComs.Droid.ui_Loading;
     public class BrowerModel
     {

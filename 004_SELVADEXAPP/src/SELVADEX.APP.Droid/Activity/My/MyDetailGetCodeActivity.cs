@@ -15,15 +15,10 @@ using Android.Graphics;
 using Android.Animation;
 using Android.Content.PM;
 using Android.Text;
-using SELVADEX.APP.Droid.Entity;
 using BasedComs.Droid.Widget.BottomMenu;
 using BasedComs.Droid.FactoryServices;
 using BasedComs.Droid.ExceptionHandle;
 using Android.App.Admin;
-using SELVADEX.BL.AttendanceModel;
-using SELVADEX.APP.Droid.Services;
-using SELVADEX.BL.Service;
-using SELVADEX.APP.IntentReceiver;
 using BasedComs.Droid.ImageSelect;
 
 namespace SELVADEX.APP

@@ -12,7 +12,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 
 using SELVADEX.BL;
-using SELVADEX.BL.Droid;
 
 namespace SELVADEX.APP
 {

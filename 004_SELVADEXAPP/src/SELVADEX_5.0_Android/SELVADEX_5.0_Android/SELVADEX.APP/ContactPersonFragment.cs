@@ -17,7 +17,6 @@ using Android.Support.V4.App;
 using BasedComs.Droid.ToolTips;
 using Android.Support.V4.View;
 using Android.Views.Animations;
-using SELVADEX.APP.Useritems;
 
 namespace SELVADEX.APP
 {

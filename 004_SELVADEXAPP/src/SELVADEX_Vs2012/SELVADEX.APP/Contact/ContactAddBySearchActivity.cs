@@ -10,8 +10,6 @@ using Android.OS;
 using Android.Content.PM;
 
 using JG.AppCore;
-using SELVADEX.Android.Widget;
-using SELVADEX.Android.App;
 using SELVADEX.BL;
 using BasedComs.Droid.ToolTips;
 

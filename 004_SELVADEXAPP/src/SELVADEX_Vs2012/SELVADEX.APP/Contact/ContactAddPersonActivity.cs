@@ -9,8 +9,6 @@ using Android.OS;
 using Android.Content.PM;
 
 using JG.AppCore;
-using SELVADEX.Android.Widget;
-using SELVADEX.Android.App;
 using SELVADEX.BL;
 using BasedComs.Droid.ToolTips;
 using BasedComs.Droid;

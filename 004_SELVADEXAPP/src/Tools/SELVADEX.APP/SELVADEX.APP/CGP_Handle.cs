@@ -15,11 +15,7 @@ using BasedComs.Droid;
 using BasedComs.Droid.LoadingButton;
 using BasedComs.Droid.ToolTips;
 using SELVADEX.BL;
-using SELVADEX.BL.BLCache;
 using JG.AppCore;
-using SELVADEX.BusServices.NetImpl;
-using SELVADEX.BusServices;
-using SELVADEX.UI.BaseAdapters;
 
 
 namespace SELVADEX.APP

@@ -9,8 +9,6 @@ using Android.Widget;
 using BasedComs.Droid;
 using BasedComs.Droid.ToolTips;
 using SELVADEX.BL;
-using SELVADEX.NKW;
-using SELVADEX.NKW.Helpers;
 
 namespace SELVADEX.APP
 {

@@ -11,7 +11,6 @@ using Android.Widget;
 
 using Android.Util;
 
-using SELVADEX.Android.Widget;
 using SELVADEX.BL;
 
 namespace SELVADEX.APP

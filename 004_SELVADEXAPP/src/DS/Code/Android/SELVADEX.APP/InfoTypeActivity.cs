@@ -12,7 +12,6 @@ using Android.Widget;
 using Android.Graphics;
 using SELVADEX.BL;
 using BasedComs.Droid.ImageLoader;
-using SELVADEX.APP.ActivityBuilder;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 

@@ -15,7 +15,6 @@ using Android.Graphics;
 using Android.Animation;
 using Android.Content.PM;
 using Android.Text;
-using SELVADEX.APP.Droid.Entity;
 using BasedComs.Droid.Widget.BottomMenu;
 using BasedComs.Droid.FactoryServices;
 using BasedComs.Droid.ExceptionHandle;

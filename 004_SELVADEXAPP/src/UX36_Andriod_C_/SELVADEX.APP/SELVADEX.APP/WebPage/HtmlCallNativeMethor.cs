@@ -14,7 +14,6 @@ using Android.Provider;
 using SELVADEX.BL;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
-using SELVADEX.BL.Droid;
 namespace SELVADEX.APP
 {
     public class HtmlCallNativeMethor

@@ -10,7 +10,6 @@ using Android.Content.PM;
 using BasedComs.Droid.ToolTips;
 using SELVADEX.BL;
 using JG.AppCore;
-using SELVADEX.BindLibBDLoc.Droid;
 using Android.Text;
 
 namespace SELVADEX.APP

@@ -10,13 +10,11 @@ using Android.Widget;
 using JG.AppCore;
 using SELVADEX.BL;
 
-using SELVADEX.APP.Managers;
 using BasedComs.Droid.ToolTips;
-using SELVADEX.APP.Dialogs;
 using BasedComs.Droid.Managers;
 using static SELVADEX.APP.CommonUtils;
 
-using PMEntryType = SELVADEX.BL.PMEntryType;
+using PMEntryType = SELVADEX.APP.PMEntryType;
 using Android.Graphics;
 using ZXing.Net.Mobile.Android;
 using Android.Graphics.Drawables;

@@ -18,12 +18,10 @@ using Android.Util;
 
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
-using SELVADEX.APP.Droid.JG.Component;
 using MonoDroid.UniversalImageLoader.Core;
 using Java.Net;
 using Java.IO;
 using JG.Component;
-using SELVADEX.APP.Model;
 using SELVADEX.BL;
 
 namespace SELVADEX.APP

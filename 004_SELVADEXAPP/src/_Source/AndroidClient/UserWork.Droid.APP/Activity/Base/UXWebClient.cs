@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Webkit;
 using BasedComs.Droid;
 using BasedComs.Droid.ToolTips;
-using SELVADEX.NKW.Helpers;
 
 namespace SELVADEX.APP
 {

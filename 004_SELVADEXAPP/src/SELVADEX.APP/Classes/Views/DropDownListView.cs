@@ -1,0 +1,130 @@
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+namespace SELVADEX.APP
+{
+    /// <summary>
+    /// 下拉刷新、上拉加载更多的ListView，顶部为DropDownListViewHeader，底部为DropDownListViewFooter
+    /// </summary>
+    public class DropDownListView : ListView
+    {
+        public interface IDropDownListViewListener
+        {
+            void OnRefresh();
+            void OnLoadMore();
+        }
+
+        public interface IDropDownListSizeChanged
+        {
+            void OnListSizeChanged();
+        }
+
+        public interface IDropDownListInterceptTouchListener
+        {
+            void OnListInterceptTouch();
+        }
+
+        private DropDownListViewHeader _header;
+        private DropDownListViewFooter _footer;
+        private View _netHeader;
+        private IDropDownListViewListener _listener;
+        private bool _pullLoadEnable;
+        private bool _isFooterAdded;
+        private bool _isLoading;
+
+        public DropDownListView(Context context) : base(context)
+        {
+            Init(context);
+        }
+
+        public DropDownListView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            Init(context);
+        }
+
+        protected DropDownListView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        private void Init(Context context)
+        {
+            DropRefreshEnable = true;
+            _header = new DropDownListViewHeader(context);
+            AddHeaderView(_header);
+            _netHeader = LayoutInflater.From(context).Inflate(Resource.Layout.drop_down_list_net_header, null);
+            _netHeader.Visibility = ViewStates.Gone;
+            AddHeaderView(_netHeader);
+            _footer = new DropDownListViewFooter(context);
+            _footer.Click += (sender, e) => StartLoadMore();
+        }
+
+        /// <summary>
+        /// 是否可下拉刷新
+        /// </summary>
+        public bool DropRefreshEnable { get; set; }
+
+        /// <summary>
+        /// 是否可上拉加载更多
+        /// </summary>
+        public bool PullLoadEnable
+        {
+            get { return _pullLoadEnable; }
+            set
+            {
+                _pullLoadEnable = value;
+                if (value)
+                {
+                    if (!_isFooterAdded)
+                    {
+                        AddFooterView(_footer);
+                        _isFooterAdded = true;
+                    }
+                    _isLoading = false;
+                    _footer.Show();
+                    _footer.SetState(DropDownListViewFooter.StateNormal);
+                }
+                else
+                {
+                    _footer.Hide();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 网络异常提示头的显示状态
+        /// </summary>
+        public ViewStates NetHearderViewState
+        {
+            get { return _netHeader.Visibility; }
+            set { _netHeader.Visibility = value; }
+        }
+
+        public void SetDropDownListViewListener(IDropDownListViewListener listener)
+        {
+            _listener = listener;
+        }
+
+        private void StartLoadMore()
+        {
+            if (!_pullLoadEnable || _isLoading) return;
+            _isLoading = true;
+            _footer.SetState(DropDownListViewFooter.StateLoading);
+            if (_listener != null) _listener.OnLoadMore();
+        }
+
+        public void OnRefreshComplete()
+        {
+            _header.SetState(DropDownListViewHeader.StateNormal);
+        }
+
+        public void OnLoadComplete()
+        {
+            _isLoading = false;
+            _footer.SetState(DropDownListViewFooter.StateNormal);
+        }
+    }
+}
