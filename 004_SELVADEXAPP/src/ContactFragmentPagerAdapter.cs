@@ -8,12 +8,12 @@ using Android.Widget;
 using Android.Content;
 
 namespace SELVADEX.APP {
-    public class ContactFragmentPagerAdapter : FragmentPagerAdapter
+    public class ContactViewPagerAdapter : FragmentPagerAdapter
     {
 
         private List<Fragment> fragList;
 
-        public ContactFragmentPagerAdapter (FragmentManager fm, List<Fragment> fragList ) : base (fm)
+        public ContactViewPagerAdapter (FragmentManager fm, List<Fragment> fragList ) : base (fm)
         {
             this.fragList = fragList;
         }
