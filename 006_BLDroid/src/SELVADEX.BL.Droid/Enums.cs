@@ -384,6 +384,7 @@ namespace SELVADEX.BL
         Discovery_DynaMenu = 3002,
         Mine = 4000,
         Mine_Comment = 4001,
+        微友通知 = Contact_NewFriend, 微友审请 = Contact_UnApproved, UnionApply = Contact_UnionSchool, WDLY = Mine_Comment,
     }
 
     public enum WarnType

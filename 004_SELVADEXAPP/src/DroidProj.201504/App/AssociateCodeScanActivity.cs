@@ -13,8 +13,6 @@ using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using JG.AppCore.Droid;
 using SELVADEX.BL;
-using SELVADEXAndroid;
-using SELVADEXAndroid.FrmMain;
 using ZXing;
 using ZXing.Common;
 using ZXing.Mobile;

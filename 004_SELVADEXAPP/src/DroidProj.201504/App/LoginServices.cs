@@ -7,8 +7,6 @@ using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using JG.AppCore.Droid;
 using SELVADEX.BL;
-using SELVADEXAndroid;
-using SELVADEXAndroid.FrmMain;
 
 namespace SELVADEX.APP
 {

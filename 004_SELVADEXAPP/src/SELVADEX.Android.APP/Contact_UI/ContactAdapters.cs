@@ -30,7 +30,9 @@ namespace SELVADEX.APP
         Company,
         UserFriend,
         LocalGroup,
-        Union
+        Union,
+        AddressListByCompany,
+        ContactListBySelect
     }
 
     public enum ContactAdapterType
@@ -47,7 +49,8 @@ namespace SELVADEX.APP
         CompanyAddPerson = 9,
         CompanyAddTeacher = 10,
         AddGroupMaster = 11,
-        MPList = 12
+        MPList = 12,
+        BuildUpGroup = 13
     }
 
 }

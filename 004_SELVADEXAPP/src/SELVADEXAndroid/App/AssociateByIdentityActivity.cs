@@ -11,8 +11,6 @@ using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using JG.AppCore.Droid;
 using SELVADEX.BL;
-using SELVADEXAndroid;
-using SELVADEXAndroid.FrmMain;
 using ZXing.Mobile;
 
 namespace SELVADEX.APP

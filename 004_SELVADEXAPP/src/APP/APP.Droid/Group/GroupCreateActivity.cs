@@ -13,7 +13,6 @@ using BasedComs.Droid.ToolTips;
 using SELVADEX.BL;
 
 using JG.AppCore;
-using XDroid.Comm;
 using TaskEx = System.Threading.Tasks.Task;
 
 namespace SELVADEX.APP
