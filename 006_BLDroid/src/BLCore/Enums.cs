@@ -5,6 +5,7 @@ namespace SELVADEX.BL
     /// </summary>
     public enum RoleTypeIds
     {
+        CourseTeacher = 11,
         Student = 12,
         Child = Student,
         Parent = 13,

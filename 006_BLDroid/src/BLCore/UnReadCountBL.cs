@@ -61,17 +61,43 @@ namespace SELVADEX.BL
                 DB.Main.Execute("update SessionDirectory set UnReadCount = UnReadCount + ? where CompanyID = ? and RelateID = ?", count, companyID, relateID);
             }
         }
+
+        /// <summary>
+        /// 会话目录的未读数清零
+        /// </summary>
+        public void ClearSDUnReadCount(long companyID, long relateID)
+        {
+            lock (DB.LockObject)
+            {
+                DB.Main.Execute("update SessionDirectory set UnReadCount = 0 where CompanyID = ? and RelateID = ?", companyID, relateID);
+            }
+        }
+
+        private static long currOperationRelateID;
+
+        /// <summary>
+        /// 当前正在查看的会话目录（以关联编号认），其新消息不再提示
+        /// </summary>
+        public static void SetCurrOperationSD(long companyID, long relateID)
+        {
+            currOperationRelateID = relateID;
+        }
+
+        public static long GetCurrOperationRelateID()
+        {
+            return currOperationRelateID;
+        }
     }
 
     public class MenuUnReadCountChangedEventArgs : EventArgs
     {
-        public string Key { get; private set; }
+        public string MenuKey { get; private set; }
 
         public short UnReadCount { get; private set; }
 
         public MenuUnReadCountChangedEventArgs(string key, short unReadCount)
         {
-            this.Key = key;
+            this.MenuKey = key;
             this.UnReadCount = unReadCount;
         }
     }

@@ -11,6 +11,7 @@ namespace SELVADEX.BL
 
     public enum VerifyCodeType
     {
+        UserRegister = 4, FindPassword = 5, modPhoneNo = 6,
         Public = 1,
         External = 2,
         Inner = 3,
@@ -26,6 +27,7 @@ namespace SELVADEX.BL
 
     public enum UXSceneType
     {
+        INFO = Info,
         None = 0,
         Info = 1,
         Comment = 2,
@@ -47,6 +49,7 @@ namespace SELVADEX.BL
 
     public enum ForwardSourceType
     {
+        Article = Web, H5 = Web, UXInnerBrowserShare = Web,
         Info = 0,
         PM = 1,
         Web = 2,
@@ -55,6 +58,7 @@ namespace SELVADEX.BL
 
     public enum DeviceType
     {
+        Noraml = Android,
         Web = 1,
         Ios = 2,
         Android = 3,
@@ -69,12 +73,14 @@ namespace SELVADEX.BL
 
     public enum DBState
     {
+        DeleteDB = Delete, InitDb = Insert, NoChange = 3,
         Delete = 0,
         Insert = 1,
         Update = 2,
     }
     public enum InfoChangeType
     {
+        Common = Favorite,
         Info = 0,
         Favorite = 1,
         Comment = 2,
@@ -90,6 +96,7 @@ namespace SELVADEX.BL
 
     public enum ContactSelectionType
     {
+        Null = 0,
         Company = 1,
         UserFriend = 2,
         ContactGroup = 3,
@@ -143,6 +150,7 @@ namespace SELVADEX.BL
 
     public enum SendType
     {
+        Information = Info, Feedback = Comment, Users = PM,
         Info = 0,
         Comment = 1,
         PM = 2,
@@ -210,6 +218,7 @@ namespace SELVADEX.BL
 
     public enum SendState
     {
+        Failure = Fail, None = Draft,
         Fail = -1,
         Draft = 0,
         Pending = 1,
@@ -219,6 +228,7 @@ namespace SELVADEX.BL
 
     public enum ContentType
     {
+        TEXT = Text, Content = Text, TextContentType = Text, ImageContentType = Image, VoiceContentType = Voice, VideoContentType = Video, WEBPAGE = Webpage, WebPage = Webpage, WebPageContentType = Webpage, MULTIWEBPAGE = MultiWebpage, MultiWebPage = MultiWebpage, MultiPageContentType = MultiWebpage, SINGLEWEBPAGE = SingleWebPage, SingleContextPageContentType = SingleWebPage, WebHTMLContentType = WebHtml, BusinessCard = VCard, InfoContent = Info, InfoContentType = Info, Information = Info, Think = Info, InformationCmt = InfoCmt, Undefined = Unknown, DefaultThumContentType = Unknown, RecomMessage = 15, AlertMessage = 16,
         Unknown = 0,
         Text = 1,
         Image = 2,
@@ -254,6 +264,7 @@ namespace SELVADEX.BL
 
     public enum ContactSourceType
     {
+        Cpy = Contact, Cpys = Contact, CompanyContactGroup = Contact, CheckCompanys = SmsInvite, Friends = UserFriend, Alliance = UnionSchool, PbGroup = PMGroup,
         Contact = 1,
         Info = 2,
         PMGroup = 3,
@@ -266,6 +277,7 @@ namespace SELVADEX.BL
 
     public enum SDType
     {
+        SD = MP,
         AD = 0,
         Info = 1,
         PM = 2,
@@ -280,6 +292,7 @@ namespace SELVADEX.BL
 
     public enum ContactAppStatus
     {
+        FullMember = App, NormalMember = Sms, UnFriend = None,
         App = 1,
         Sms = 2,
         None = 3,
@@ -287,6 +300,7 @@ namespace SELVADEX.BL
 
     public enum UserSourceType
     {
+        FrdUser = Friend, Recommand = Contact,
         None = 0,
         UCUXin = 1,
         Friend = 2,
@@ -296,6 +310,7 @@ namespace SELVADEX.BL
 
     public enum CompanyType
     {
+        All = None, Member = 22,
         None = -1,
         EduSchool = 11,
         EduBureau = 12,
@@ -306,6 +321,7 @@ namespace SELVADEX.BL
 
     public enum ContactGroupType
     {
+        Class = SchClassGroup, CLASS = SchClassGroup, ClassGroup = SchClassGroup, OtherCustomGroup = Util, RELATION = SchSingleParent, TeacherParentGroup = SchAllParent, 通讯录 = AllStaff,
         All = 0,
         AllStaff = 1,
         StaffGroup = 2, // 部门
@@ -332,6 +348,7 @@ namespace SELVADEX.BL
 
     public enum UserFriendStatus
     {
+        IsFriend = Friend, AddOut = SendForValidation, Pedding = SendForValidation, NonValid = RelationDeleted,
         None = 0,
         SendForValidation = 1,
         RvForValidation = 2,
@@ -341,6 +358,7 @@ namespace SELVADEX.BL
 
     public enum InfoReceiveTypeEnum
     {
+        Developer = APP, UnDeveloper = SMS, Developing = APPSMS,
         None = 0,
         APP = 1,
         SMS = 2,
@@ -349,6 +367,7 @@ namespace SELVADEX.BL
 
     public enum InfoReceiveStatusEnum
     {
+        Agreed = Received,
         All=0,
         Received=1,
         UnReceived=2
@@ -363,6 +382,7 @@ namespace SELVADEX.BL
 
     public enum UserSettingKeyType
     {
+        MobileMatchingEnable = 13, CanSearchToMe = 14, CanRecommendByFriends = 15,
         IsGetByAddressBook = 11,
         IsRecommendAddressBookFriend = 12,
     }
@@ -389,6 +409,7 @@ namespace SELVADEX.BL
 
     public enum WarnType
     {
+        NoticeBell = Bell, NoticeVibrate = Vibrate, NoticeBellAndVibrate = Both,
         Vibrate = 0,
         Bell = 1,
         Both = 2,

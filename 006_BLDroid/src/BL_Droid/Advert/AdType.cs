@@ -5,6 +5,7 @@ namespace SELVADEX.BL
     /// </summary>
     public enum AdType
     {
+        Page = HeadPage, Pop = Inserted, Recommend = HeadTop,
         /// <summary>
         /// 启动
         /// </summary>

@@ -1,6 +1,6 @@
 namespace SELVADEX.APP
 {
-    public class ActivityDataKey
+    public class KeyString
     {
         public const string BooleanKey = "BooleanKey";
         public const string BooleanKey2 = "BooleanKey2";
@@ -44,6 +44,9 @@ namespace SELVADEX.APP
         public const string UserNameKey = "UserNameKey";
         public const string PasswordKey = "PasswordKey";
         public const string PMSDIDKey = "PMSDIDKey";
+        public const string ContactChoiceKey = "ContactChoiceKey";
+        public const string HeaderNav = "HeaderNav";
+        public const string BottomNav = "BottomNav";
         public const string InfoIDKey = "InfoIDKey";
         public const string ReplyToIdKey = "ReplyToIdKey";
         public const string ContactIDKey = "ContactIDKey";

@@ -293,6 +293,7 @@ namespace SELVADEX.APP
         /// <summary>
         /// 未加入，可加入
         /// </summary>
-        Associatable
+        Associatable,
+        Common
     }
 }
