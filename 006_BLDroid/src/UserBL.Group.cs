@@ -50,5 +50,10 @@ namespace SELVADEX.BL
         /// 是加入请求
         /// </summary>
         public bool IsRequest { get; set; }
+
+        public string GetJson()
+        {
+            return JsonHelper.GetJson(this);
+        }
     }
 }

@@ -109,7 +109,7 @@ namespace SELVADEX.BL
         /// </summary>
         /// <param name="modelList"></param>
         /// <returns></returns>
-        private async Task<APIResult> UpdateUserAddressBookAsync (List<UserAddressBook> modelList)
+        public async Task<APIResult> UpdateUserAddressBookAsync (List<UserAddressBook> modelList)
         {
             var modelData = FilterUserAddressBook (modelList);
             var api = "/User/UpdateUserAddressBook";

@@ -297,7 +297,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                string value = popAdapter.GetItemContain(e.Position);
+                string value = popAdapter[e.Position];
                 switch (value)
                 {
                     case "同意加为好友":

@@ -3,6 +3,11 @@ namespace SELVADEX.BL
     public partial class APIResult
     {
         /// <summary>
+        /// 成功的返回码
+        /// </summary>
+        public const int ResultSuccess = APIReturn.Success;
+
+        /// <summary>
         /// 返回码：0 成功，小于 0 失败(-Ret)
         /// </summary>
         public int Code

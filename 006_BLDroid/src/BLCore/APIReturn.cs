@@ -20,6 +20,7 @@ namespace SELVADEX.BL
         /// </summary>
         public const int Success = 0;
         public const int SUCC = Success;
+        public const int Succ = Success;
         public const int OK = Success;
         public const int msgrcOK = Success;
 

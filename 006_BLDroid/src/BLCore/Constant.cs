@@ -10,5 +10,10 @@ namespace SELVADEX.BL
 
         public const string Param_UserID = "userID";
         public const string Param_Token = "AccessToken";
+
+        /// <summary>
+        /// 用户号的名称
+        /// </summary>
+        public const string XZHString = "优信号";
     }
 }

@@ -5,7 +5,7 @@ namespace SELVADEX.BL
     /// </summary>
     public enum RoleTypeIds
     {
-        CourseTeacher = 11,
+        Teacher = 11, CourseTeacher = Teacher, SafeWardUser = Parent,
         Student = 12,
         Child = Student,
         Parent = 13,

@@ -73,6 +73,23 @@ namespace SELVADEX.BL
             }
         }
 
+        private int lastSDTotalUnReadCount;
+
+        /// <summary>
+        /// 会话目录的未读总数是否比上次检查时变了
+        /// </summary>
+        public bool CheckOnSDTotalUnReadCountChanged()
+        {
+            int total;
+            lock (DB.LockObject)
+            {
+                total = DB.Main.ExecuteScalar<int>("select ifnull(sum(UnReadCount), 0) from SessionDirectory");
+            }
+            bool changed = total != lastSDTotalUnReadCount;
+            lastSDTotalUnReadCount = total;
+            return changed;
+        }
+
         private static long currOperationRelateID;
 
         /// <summary>

@@ -240,7 +240,7 @@ namespace SELVADEX.APP
                         this.jsName = this.xmInput.Text;
                         role.RoleName = this.jsName;
                         role.RelateTitle = this.subjectNameStr;
-                        role.RoleTypeID = (short)RoleType.Teacher;
+                        role.RoleTypeID = (short)RoleTypeIds.Teacher;
                     }
                     else
                     {
@@ -255,7 +255,7 @@ namespace SELVADEX.APP
                         this.xsName = this.xmInput.Text;
                         role.RoleName = this.xsName;
                         role.RelateTitle = this.relationShipStr;
-                        role.RoleTypeID = (short)RoleType.Parent;
+                        role.RoleTypeID = (short)RoleTypeIds.Parent;
                     }
                 }
                 else if (this.groupCard.IsCurCompanyRole == false)

@@ -25,6 +25,24 @@ namespace SELVADEX.APP
 
         public const int RequestcodMulti = 103;
 
+        /// <summary>
+        /// 浏览器转发、选图、拍照的请求码
+        /// </summary>
+        public enum ForwardStatus
+        {
+            UXBrowerForward = 104,
+            PickPictureForResult = 105,
+            TakePictureForResult = 106
+        }
+
+        /// <summary>
+        /// 加好友后对方的好友关系状态(UserFriend.Status)：已将其列入黑名单
+        /// </summary>
+        public enum DeleteFriendState
+        {
+            黑名单 = -2
+        }
+
         #region 扫描二维码
 
         public static void RunQRCodeActivity(Context context, string title,string backStr ,string qrStr, string headpic="", string qrTip="")

@@ -12,6 +12,7 @@ using Java.Interop;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using SELVADEX.BL;
+using static SELVADEX.APP.KeyString;
 
 namespace SELVADEX.APP
 {

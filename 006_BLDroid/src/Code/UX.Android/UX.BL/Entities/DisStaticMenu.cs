@@ -45,7 +45,8 @@ namespace SELVADEX.BL
             /// <summary>
             /// 二维码
             /// </summary>
-            TwoDimonCode
+            TwoDimonCode,
+            Scan9 = TwoDimonCode
         }
 
         /// <summary>
