@@ -6,6 +6,7 @@ using Android.Graphics;
 using Android.Widget;
 using Java.IO;
 using SELVADEX.BL;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

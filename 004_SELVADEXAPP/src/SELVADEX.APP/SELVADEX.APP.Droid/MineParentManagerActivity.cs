@@ -155,7 +155,7 @@ namespace SELVADEX.APP
                 clickPosition = position;
                 SELVADEX.BL.ContactParent parent = adapter.GetContactParentByPosition(position);
                 List<string> clickStrList = new List<string>(3);
-                if (role.IsRoleMaster || parent.UserID == SELVADEX.BL.AppData.Main.CurrUser.UserID)
+                if (role.IsRoleMaster || parent.UserID == JG.AppCore.AppData.Main.CurrUser.UserID)
                 {
                     clickStrList.Add("更改家属关系");
                 }

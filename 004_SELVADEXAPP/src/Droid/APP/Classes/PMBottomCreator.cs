@@ -9,6 +9,7 @@ using Android.Support.V4.View;
 using Android.Graphics;
 using Android.Content;
 using SELVADEX.BL;
+using JG.AppCore;
 
 
 namespace SELVADEX.APP

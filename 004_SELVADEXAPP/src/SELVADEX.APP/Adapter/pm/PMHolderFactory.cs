@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Util;
 
 using SELVADEX.BL;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

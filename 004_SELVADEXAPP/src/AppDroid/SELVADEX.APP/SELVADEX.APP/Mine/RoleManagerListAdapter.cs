@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Widget;
 
 using SELVADEX.BL;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

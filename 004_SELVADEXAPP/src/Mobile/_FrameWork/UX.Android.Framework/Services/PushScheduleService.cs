@@ -4,6 +4,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using SELVADEX.BL;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

@@ -10,6 +10,7 @@ using Android.Views.Animations;
 using Android.Widget;
 using Java.Lang;
 using SELVADEX.BL;
+using JG.AppCore;
 using BasedComs.Droid.ToolTips;
 
 namespace SELVADEX.APP
