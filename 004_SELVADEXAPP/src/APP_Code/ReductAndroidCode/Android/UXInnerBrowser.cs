@@ -528,7 +528,7 @@ namespace SELVADEX.APP
                             long userId = intent.GetLongExtra("UserIdKey", 0);
 
                             string targetUrl = string.IsNullOrEmpty(webView.Url) ? homeUrl : webView.Url;
-                            String contentTxt = PMEntityCreater.GetTextContent(targetUrl);
+                            var contentTxt = PMEntityCreater.GetTextContent(targetUrl);
 
                             PM pm = await PMUtil.CreateForwordPM(basecontent, userId);
 

@@ -161,7 +161,7 @@ namespace SELVADEX.APP
             {
                 if (string.IsNullOrEmpty(command) || !CommonUtils.IsWebUrl(command))
                     throw new OperationException("操作失败");
-                IntentUtil.RunToInnerBrowser(this, DiscoverUtil.GetRequestCommand(command),needHead:"1");
+                IntentUtil.RunToInnerBrowser(this, DiscoverUtil.GetRequestCommand(command),showHead:"1");
             }
             catch (Exception ex)
             {
@@ -456,7 +456,7 @@ namespace SELVADEX.APP
                 switch (qrResult.Type)
                 {
                     case QRType.URL:
-                        IntentUtil.RunToInnerBrowser(this, qrResult.Content,needHead:"1");
+                        IntentUtil.RunToInnerBrowser(this, qrResult.Content,showHead:"1");
                         break;
                     case QRType.TEL:
                         CommonUtils.CallPhone(this,qrResult.Content);

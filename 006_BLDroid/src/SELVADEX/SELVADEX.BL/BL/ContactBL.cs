@@ -187,7 +187,7 @@ namespace SELVADEX.BL
         /// <param name="remarkName"></param>
         /// <param name="requestWords"></param>
         /// <returns></returns>
-        public async Task<APITResult<UserFriend>> AddUserFriendAsync(long friendUserID,string remarkName,string requestWords)
+        public async Task<APITResult<UserFriend>> AddUserFriendAsync(long friendUserID,string remarkName,string requestWords = "")
         {
             var restUri =
                 string.Format(

@@ -67,7 +67,7 @@ namespace SELVADEX.APP
             this.headAndNameClickListener = listener;
         }
 
-        public virtual void SetImageBackground(string url, int defaultImg = 0, AttachmentTypeEnum type = AttachmentTypeEnum.RoleHeadPic)
+        public virtual void SetImageBackground(string url, int defaultImg = 0, AttachmentTypeEnum attachType = AttachmentTypeEnum.RoleHeadPic)
         {
             ImageLoaderManager.Instance().LoadAvatar(_headerImg, url, defaultImg);
         }
