@@ -1,6 +1,6 @@
 namespace SELVADEX.APP
 {
-    public class KeyString
+    public class ActivityDataKey
     {
         public const string BooleanKey = "BooleanKey";
         public const string BooleanKey2 = "BooleanKey2";

@@ -12,7 +12,7 @@ using Java.Interop;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using SELVADEX.BL;
-using static SELVADEX.APP.KeyString;
+using static SELVADEX.APP.ActivityDataKey;
 
 namespace SELVADEX.APP
 {
