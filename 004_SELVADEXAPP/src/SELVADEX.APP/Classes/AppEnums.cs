@@ -33,6 +33,14 @@ namespace SELVADEX.APP
         StartPageDetailClick = 1000004
     }
 
+    /// <summary>
+    /// 待发送内容的类型
+    /// </summary>
+    public enum DraftType
+    {
+        SendCard = 1
+    }
+
     public static class ConstDefine
     {
         /// <summary>

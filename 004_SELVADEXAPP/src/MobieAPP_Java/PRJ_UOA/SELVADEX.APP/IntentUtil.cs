@@ -498,6 +498,19 @@ namespace SELVADEX.APP
 
             ((Android.App.Activity)context).StartActivityForResult(intent, requestCode);
         }
+
+        /// <summary>
+        /// 发送名片：选择好友后把该用户的名片以私信发给他
+        /// </summary>
+        public static void RunInviteDractivity(Context context, DraftType draftType, string userName, string userPic, string userId)
+        {
+            Intent intent = new Intent(context, typeof(InviteDraftActivity));
+            intent.PutExtra(KeyString.TypeKey, (int)draftType);
+            intent.PutExtra(KeyString.UserIdKey, userId);
+            intent.PutExtra(InviteDraftActivity.UserNameKey, userName);
+            intent.PutExtra(InviteDraftActivity.UserPicKey, userPic);
+            context.StartActivity(intent);
+        }
         #endregion 
         #region 回复信息
         /// <summary>

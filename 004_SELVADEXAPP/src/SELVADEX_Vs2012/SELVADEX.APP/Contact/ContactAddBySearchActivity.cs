@@ -123,7 +123,7 @@ namespace SELVADEX.APP
             string mobileNo = "";
             string uccode = "";
             string errMsg = "";
-            if (UserBL.GetInstance().IsMobileNo(inputValue, ref errMsg))
+            if (UserBL.GetInstance().IsMobileNo(inputValue, out errMsg))
             {
                 mobileNo = inputValue;
             }
