@@ -84,7 +84,8 @@ namespace Android.Support.V4.View
 		public virtual Java.Lang.Object InstantiateItem (Android.Views.View container, int position) { throw new NotSupportedException ("Required method instantiateItem was not overridden"); }
 		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { DestroyItem ((Android.Views.View) container, position, @object); }
 		public virtual void DestroyItem (Android.Views.View container, int position, Java.Lang.Object @object) { throw new NotSupportedException ("Required method destroyItem was not overridden"); }
-		public virtual int GetItemPosition (Java.Lang.Object @object) { return -1; }
+		public const int PositionUnchanged = -1, PositionNone = -2;
+		public virtual int GetItemPosition (Java.Lang.Object @object) { return PositionUnchanged; }
 		public virtual void NotifyDataSetChanged () { if (pager != null) pager.Populate (); }
 	}
 }
