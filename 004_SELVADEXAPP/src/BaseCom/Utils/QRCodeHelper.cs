@@ -1,7 +1,6 @@
 using Android.Widget;
 
 using SELVADEX.BL.Helps;
-using Plugin.Qrcode;
 using ZXing.Common;
 using ZXing;
 using Android.Graphics;

@@ -14,7 +14,6 @@ using BasedComs.Droid.Views;
 using BasedComs.Droid;
 using Android.Content.PM;
 using JG.AppCore;
-using ZXing.Net.Mobile.Android;
 using ZXing;
 using Android.Runtime;
 using Java.Interop;

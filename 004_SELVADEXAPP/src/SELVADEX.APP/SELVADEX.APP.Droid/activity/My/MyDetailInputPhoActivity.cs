@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using ZXing;
 using BasedComs.Droid.Widget;
 using Android.Util;
 using SELVADEX.BL;

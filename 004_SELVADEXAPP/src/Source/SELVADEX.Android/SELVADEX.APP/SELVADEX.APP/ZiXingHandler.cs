@@ -16,7 +16,6 @@ using System.Text.RegularExpressions;
 using ZXing.QrCode.Internal;
 using ZXing.Common;
 using Android.Util;
-using Com.Google.ZXing.Client.Android;
 using Com.Tencent.Stat;
 using SELVADEX.APP.AL;
 using System.Reflection;

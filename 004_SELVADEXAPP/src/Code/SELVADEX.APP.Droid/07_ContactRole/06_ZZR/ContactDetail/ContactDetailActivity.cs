@@ -18,7 +18,6 @@ using static SELVADEX.APP.CommonUtils;
 
 using PMEntryType = SELVADEX.BL.PMEntryType;
 using Android.Graphics;
-using ZXing.Net.Mobile.Android;
 using Android.Graphics.Drawables;
 using BasedComs.Droid.HelperClass;
 
