@@ -20,5 +20,23 @@ namespace Com.Jalvabex.Talnenex.Sdk.Api.Share {
 		}
 
 		protected BaseRequest (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr transaction_jfieldId;
+		[Register ("transaction")]
+		public string Transaction {
+			get {
+				if (transaction_jfieldId == IntPtr.Zero)
+					transaction_jfieldId = JNIEnv.GetFieldID (class_ref, "transaction", "Ljava/lang/String;");
+				IntPtr __ret = JNIEnv.GetObjectField (Handle, transaction_jfieldId);
+				return JNIEnv.GetString (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+			set {
+				if (transaction_jfieldId == IntPtr.Zero)
+					transaction_jfieldId = JNIEnv.GetFieldID (class_ref, "transaction", "Ljava/lang/String;");
+				IntPtr native_value = JNIEnv.NewString (value);
+				JNIEnv.SetField (Handle, transaction_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
+			}
+		}
 	}
 }

@@ -43,5 +43,53 @@ namespace Com.Jalvabex.Talnenex.Sdk.Api {
 					JniHandleOwnership.TransferLocalRef);
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
+
+		static IntPtr textObject_jfieldId;
+		[Register ("textObject")]
+		public global::Com.Jalvabex.Talnenex.Sdk.Api.TextObject TextObject {
+			get {
+				if (textObject_jfieldId == IntPtr.Zero)
+					textObject_jfieldId = JNIEnv.GetFieldID (class_ref, "textObject", "Lcom/jalvabex/talnenex/sdk/api/TextObject;");
+				IntPtr __ret = JNIEnv.GetObjectField (Handle, textObject_jfieldId);
+				return global::Java.Lang.Object.GetObject<global::Com.Jalvabex.Talnenex.Sdk.Api.TextObject> (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+			set {
+				if (textObject_jfieldId == IntPtr.Zero)
+					textObject_jfieldId = JNIEnv.GetFieldID (class_ref, "textObject", "Lcom/jalvabex/talnenex/sdk/api/TextObject;");
+				JNIEnv.SetField (Handle, textObject_jfieldId, JNIEnv.ToLocalJniHandle (value));
+			}
+		}
+
+		static IntPtr imageObject_jfieldId;
+		[Register ("imageObject")]
+		public global::Com.Jalvabex.Talnenex.Sdk.Api.ImageObject ImageObject {
+			get {
+				if (imageObject_jfieldId == IntPtr.Zero)
+					imageObject_jfieldId = JNIEnv.GetFieldID (class_ref, "imageObject", "Lcom/jalvabex/talnenex/sdk/api/ImageObject;");
+				IntPtr __ret = JNIEnv.GetObjectField (Handle, imageObject_jfieldId);
+				return global::Java.Lang.Object.GetObject<global::Com.Jalvabex.Talnenex.Sdk.Api.ImageObject> (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+			set {
+				if (imageObject_jfieldId == IntPtr.Zero)
+					imageObject_jfieldId = JNIEnv.GetFieldID (class_ref, "imageObject", "Lcom/jalvabex/talnenex/sdk/api/ImageObject;");
+				JNIEnv.SetField (Handle, imageObject_jfieldId, JNIEnv.ToLocalJniHandle (value));
+			}
+		}
+
+		static IntPtr mediaObject_jfieldId;
+		[Register ("mediaObject")]
+		public global::Com.Jalvabex.Talnenex.Sdk.Api.BaseMediaObject MediaObject {
+			get {
+				if (mediaObject_jfieldId == IntPtr.Zero)
+					mediaObject_jfieldId = JNIEnv.GetFieldID (class_ref, "mediaObject", "Lcom/jalvabex/talnenex/sdk/api/BaseMediaObject;");
+				IntPtr __ret = JNIEnv.GetObjectField (Handle, mediaObject_jfieldId);
+				return global::Java.Lang.Object.GetObject<global::Com.Jalvabex.Talnenex.Sdk.Api.BaseMediaObject> (__ret, JniHandleOwnership.TransferLocalRef);
+			}
+			set {
+				if (mediaObject_jfieldId == IntPtr.Zero)
+					mediaObject_jfieldId = JNIEnv.GetFieldID (class_ref, "mediaObject", "Lcom/jalvabex/talnenex/sdk/api/BaseMediaObject;");
+				JNIEnv.SetField (Handle, mediaObject_jfieldId, JNIEnv.ToLocalJniHandle (value));
+			}
+		}
 	}
 }
