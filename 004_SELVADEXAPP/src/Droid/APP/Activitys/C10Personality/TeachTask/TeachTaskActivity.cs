@@ -18,7 +18,6 @@ using Android.Util;
 
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
-using MonoDroid.UniversalImageLoader.Core;
 using Java.Net;
 using Java.IO;
 using JG.Component;
