@@ -53,8 +53,11 @@ namespace ZXing.Mobile
 			int pos = 0;
 			string Next ()
 			{
-				while (pos < pgm.Length && (char.IsWhiteSpace ((char) pgm [pos]) || pgm [pos] == '#'))
-					if (pgm [pos] == '#') while (pos < pgm.Length && pgm [pos] != '\n') pos++; else pos++;
+				while (pos < pgm.Length && (char.IsWhiteSpace ((char) pgm [pos]) || pgm [pos] == '#')) {
+					if (pgm [pos] == '#')
+						pos = Array.IndexOf (pgm, (byte) '\n', pos);
+					pos = pos < 0 ? pgm.Length : pos + 1;
+				}
 				int start = pos;
 				while (pos < pgm.Length && !char.IsWhiteSpace ((char) pgm [pos])) pos++;
 				return Encoding.ASCII.GetString (pgm, start, pos - start);
