@@ -8,7 +8,6 @@ using Java.Interop;
 using System;
 using System.Runtime.CompilerServices;
 using SELVADEX.BL;
-using ZXing;
 using ZXing.Mobile;
 using ZXing.Rendering;
 using ZXing.QrCode;
