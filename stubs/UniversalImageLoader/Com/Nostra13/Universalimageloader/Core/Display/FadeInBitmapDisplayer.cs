@@ -16,9 +16,7 @@ namespace Com.Nostra13.Universalimageloader.Core.Display
 	[Register ("com/nostra13/universalimageloader/core/display/FadeInBitmapDisplayer", DoNotGenerateAcw = true)]
 	public partial class FadeInBitmapDisplayer : Java.Lang.Object, IBitmapDisplayer
 	{
-		public FadeInBitmapDisplayer (int durationMillis) { DurationMillis = durationMillis; }
-
-		public int DurationMillis { get; private set; }
+		public FadeInBitmapDisplayer (int durationMillis) { }
 
 		public Bitmap Display (Bitmap bitmap, ImageView imageView)
 		{
