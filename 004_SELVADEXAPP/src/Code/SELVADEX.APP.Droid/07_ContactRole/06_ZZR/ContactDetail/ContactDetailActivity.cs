@@ -16,7 +16,6 @@ using static SELVADEX.APP.CommonUtils;
 
 using PMEntryType = SELVADEX.APP.PMEntryType;
 using Android.Graphics;
-using ZXing.Net.Mobile.Android;
 using Android.Graphics.Drawables;
 using BasedComs.Droid.HelperClass;
 
