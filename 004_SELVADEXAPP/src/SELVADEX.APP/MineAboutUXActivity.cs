@@ -262,7 +262,7 @@ namespace SELVADEX.APP
         public override void Finish()
         {
             base.Finish();
-            this.OverridePendingTransition( Resource.Anim.activity_close_enter, Resource.Anim.activity_close_exit );
+            this.OverridePendingTransition( Resource.Animation.activity_close_enter, Resource.Animation.activity_close_exit );
         }
     }
 }

@@ -84,6 +84,210 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f040013
             public const int start_exit_anim = 2130968595;
             
+            // aapt resource value: 0x7f040014
+            public const int abc_slide_in_bottom = 2130968596;
+            
+            // aapt resource value: 0x7f040015
+            public const int activity_close_enter = 2130968597;
+            
+            // aapt resource value: 0x7f040016
+            public const int activity_close_exit = 2130968598;
+            
+            // aapt resource value: 0x7f040017
+            public const int activity_open_enter = 2130968599;
+            
+            // aapt resource value: 0x7f040018
+            public const int activity_open_exit = 2130968600;
+            
+            // aapt resource value: 0x7f040019
+            public const int anim_hold = 2130968601;
+            
+            // aapt resource value: 0x7f04001a
+            public const int anim_nothing = 2130968602;
+            
+            // aapt resource value: 0x7f04001b
+            public const int anim_pull_in_bottom = 2130968603;
+            
+            // aapt resource value: 0x7f04001c
+            public const int anim_right_in2 = 2130968604;
+            
+            // aapt resource value: 0x7f04001d
+            public const int anim_right_out2 = 2130968605;
+            
+            // aapt resource value: 0x7f04001e
+            public const int back_slide_right_in = 2130968606;
+            
+            // aapt resource value: 0x7f04001f
+            public const int back_slide_right_out = 2130968607;
+            
+            // aapt resource value: 0x7f040020
+            public const int base_anim_noanim = 2130968608;
+            
+            // aapt resource value: 0x7f040021
+            public const int base_in_down = 2130968609;
+            
+            // aapt resource value: 0x7f040022
+            public const int close_next = 2130968610;
+            
+            // aapt resource value: 0x7f040023
+            public const int dy_search_in = 2130968611;
+            
+            // aapt resource value: 0x7f040024
+            public const int dy_search_out = 2130968612;
+            
+            // aapt resource value: 0x7f040025
+            public const int dy_silde_right_out = 2130968613;
+            
+            // aapt resource value: 0x7f040026
+            public const int dy_slide_left_in = 2130968614;
+            
+            // aapt resource value: 0x7f040027
+            public const int hold = 2130968615;
+            
+            // aapt resource value: 0x7f040028
+            public const int HoldOn = 2130968616;
+            
+            // aapt resource value: 0x7f040029
+            public const int I_Left_Out_Anim = 2130968617;
+            
+            // aapt resource value: 0x7f04002a
+            public const int I_Right_Out_Anim = 2130968618;
+            
+            // aapt resource value: 0x7f04002b
+            public const int in_form_left_anim = 2130968619;
+            
+            // aapt resource value: 0x7f04002c
+            public const int left_from_middle_to_right_anim = 2130968620;
+            
+            // aapt resource value: 0x7f04002d
+            public const int left_in = 2130968621;
+            
+            // aapt resource value: 0x7f04002e
+            public const int left_out = 2130968622;
+            
+            // aapt resource value: 0x7f04002f
+            public const int move_out_left_enter = 2130968623;
+            
+            // aapt resource value: 0x7f040030
+            public const int move_out_left_exit = 2130968624;
+            
+            // aapt resource value: 0x7f040031
+            public const int MoveIn = 2130968625;
+            
+            // aapt resource value: 0x7f040032
+            public const int MoveOut = 2130968626;
+            
+            // aapt resource value: 0x7f040033
+            public const int my_push_down_out = 2130968627;
+            
+            // aapt resource value: 0x7f040034
+            public const int my_push_up_in = 2130968628;
+            
+            // aapt resource value: 0x7f040035
+            public const int new_hold = 2130968629;
+            
+            // aapt resource value: 0x7f040036
+            public const int new_slide_left_in = 2130968630;
+            
+            // aapt resource value: 0x7f040037
+            public const int new_slide_left_out = 2130968631;
+            
+            // aapt resource value: 0x7f040038
+            public const int new_slide_right_in = 2130968632;
+            
+            // aapt resource value: 0x7f040039
+            public const int no_change = 2130968633;
+            
+            // aapt resource value: 0x7f04003a
+            public const int open_enter = 2130968634;
+            
+            // aapt resource value: 0x7f04003b
+            public const int open_exit = 2130968635;
+            
+            // aapt resource value: 0x7f04003c
+            public const int open_main = 2130968636;
+            
+            // aapt resource value: 0x7f04003d
+            public const int out_from_right_anim = 2130968637;
+            
+            // aapt resource value: 0x7f04003e
+            public const int pm_push_left_in = 2130968638;
+            
+            // aapt resource value: 0x7f04003f
+            public const int pm_push_right_out = 2130968639;
+            
+            // aapt resource value: 0x7f040040
+            public const int right_from_left_to_middle_anim = 2130968640;
+            
+            // aapt resource value: 0x7f040041
+            public const int right_in = 2130968641;
+            
+            // aapt resource value: 0x7f040042
+            public const int right_in_fast = 2130968642;
+            
+            // aapt resource value: 0x7f040043
+            public const int right_in_slow = 2130968643;
+            
+            // aapt resource value: 0x7f040044
+            public const int right_out = 2130968644;
+            
+            // aapt resource value: 0x7f040045
+            public const int right_out_slow = 2130968645;
+            
+            // aapt resource value: 0x7f040046
+            public const int roll_down = 2130968646;
+            
+            // aapt resource value: 0x7f040047
+            public const int roll_up_close_anim = 2130968647;
+            
+            // aapt resource value: 0x7f040048
+            public const int roll_up_open_anim = 2130968648;
+            
+            // aapt resource value: 0x7f040049
+            public const int slide_in_left = 2130968649;
+            
+            // aapt resource value: 0x7f04004a
+            public const int slide_in_reverse = 2130968650;
+            
+            // aapt resource value: 0x7f04004b
+            public const int slide_in_right = 2130968651;
+            
+            // aapt resource value: 0x7f04004c
+            public const int slide_left_in = 2130968652;
+            
+            // aapt resource value: 0x7f04004d
+            public const int slide_left_out = 2130968653;
+            
+            // aapt resource value: 0x7f04004e
+            public const int slide_out_left = 2130968654;
+            
+            // aapt resource value: 0x7f04004f
+            public const int slide_out_reverse = 2130968655;
+            
+            // aapt resource value: 0x7f040050
+            public const int slide_out_right = 2130968656;
+            
+            // aapt resource value: 0x7f040051
+            public const int SlideOutToBottom = 2130968657;
+            
+            // aapt resource value: 0x7f040052
+            public const int uc_ux_push_down_out = 2130968658;
+            
+            // aapt resource value: 0x7f040053
+            public const int wechat_exit_enter = 2130968659;
+            
+            // aapt resource value: 0x7f040054
+            public const int wechat_exit_exit = 2130968660;
+            
+            // aapt resource value: 0x7f040055
+            public const int zhuansanchu = 2130968661;
+            
+            // aapt resource value: 0x7f040056
+            public const int zhuansanchu2 = 2130968662;
+            
+            // aapt resource value: 0x7f040057
+            public const int zhuansanjin = 2130968663;
+            
             static Animation() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -114,6 +318,18 @@ namespace SELVADEX.APP {
             
             // aapt resource value: 0x7f060003
             public const int pm_bottom_menuitem_names = 2131099651;
+            
+            // aapt resource value: 0x7f060006
+            public const int FamilyRelationItems = 2131099654;
+            
+            // aapt resource value: 0x7f060007
+            public const int PhoteScanActionMore = 2131099655;
+            
+            // aapt resource value: 0x7f060008
+            public const int RelationshipArray = 2131099656;
+            
+            // aapt resource value: 0x7f060009
+            public const int sys_discover_menu_names = 2131099657;
             
             static Array() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -172,6 +388,9 @@ namespace SELVADEX.APP {
             
             // aapt resource value: 0x7f01000e
             public const int type = 2130771982;
+            
+            // aapt resource value: 0x7f01000f
+            public const int canBeEdited = 2130771983;
             
             static Attribute() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -422,6 +641,30 @@ namespace SELVADEX.APP {
             
             // aapt resource value: 0x7f07001b
             public const int yellow_text = 2131165211;
+            
+            // aapt resource value: 0x7f07004f
+            public const int appThemeColor = 2131165263;
+            
+            // aapt resource value: 0x7f070050
+            public const int base_black = 2131165264;
+            
+            // aapt resource value: 0x7f070051
+            public const int buddy_role_font_color = 2131165265;
+            
+            // aapt resource value: 0x7f070052
+            public const int common_green = 2131165266;
+            
+            // aapt resource value: 0x7f070053
+            public const int good_wifi = 2131165267;
+            
+            // aapt resource value: 0x7f070054
+            public const int MyRed = 2131165268;
+            
+            // aapt resource value: 0x7f070055
+            public const int poor_wifi = 2131165269;
+            
+            // aapt resource value: 0x7f070056
+            public const int text_gray = 2131165270;
             
             static Color() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -708,6 +951,66 @@ namespace SELVADEX.APP {
             
             // aapt resource value: 0x7f08000c
             public const int xsmall_spacing_size = 2131230732;
+            
+            // aapt resource value: 0x7f08005b
+            public const int buddy_role_font_size = 2131230811;
+            
+            // aapt resource value: 0x7f08005c
+            public const int commonMargin = 2131230812;
+            
+            // aapt resource value: 0x7f08005d
+            public const int confirm_btn_paddingH = 2131230813;
+            
+            // aapt resource value: 0x7f08005e
+            public const int confirm_btn_paddingV = 2131230814;
+            
+            // aapt resource value: 0x7f08005f
+            public const int default_space_5 = 2131230815;
+            
+            // aapt resource value: 0x7f080060
+            public const int defaultItemHeight = 2131230816;
+            
+            // aapt resource value: 0x7f080061
+            public const int dp15 = 2131230817;
+            
+            // aapt resource value: 0x7f080062
+            public const int dp8 = 2131230818;
+            
+            // aapt resource value: 0x7f080063
+            public const int GroupContactGridItemSpace = 2131230819;
+            
+            // aapt resource value: 0x7f080064
+            public const int HeaderBarHeight = 2131230820;
+            
+            // aapt resource value: 0x7f080065
+            public const int hor_space_grid_size = 2131230821;
+            
+            // aapt resource value: 0x7f080066
+            public const int mis_item_distance = 2131230822;
+            
+            // aapt resource value: 0x7f080067
+            public const int pad_grid_size_new = 2131230823;
+            
+            // aapt resource value: 0x7f080068
+            public const int padding = 2131230824;
+            
+            // aapt resource value: 0x7f080069
+            public const int pmVoice11Width = 2131230825;
+            
+            // aapt resource value: 0x7f08006a
+            public const int pmVoice13Width = 2131230826;
+            
+            // aapt resource value: 0x7f08006b
+            public const int pmVoice15Width = 2131230827;
+            
+            // aapt resource value: 0x7f08006c
+            public const int pmVoice5Width = 2131230828;
+            
+            // aapt resource value: 0x7f08006d
+            public const int pmVoice7Width = 2131230829;
+            
+            // aapt resource value: 0x7f08006e
+            public const int pmVoice9Width = 2131230830;
             
             static Dimension() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3302,6 +3605,357 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f02035b
             public const int x_clear_icon = 2130838363;
             
+            // aapt resource value: 0x7f02035c
+            public const int add_jiahao = 2130838364;
+            
+            // aapt resource value: 0x7f02035d
+            public const int ADDFriendByPhone = 2130838365;
+            
+            // aapt resource value: 0x7f02035e
+            public const int addMemberInUI = 2130838366;
+            
+            // aapt resource value: 0x7f02035f
+            public const int arrow = 2130838367;
+            
+            // aapt resource value: 0x7f020360
+            public const int avatar_2 = 2130838368;
+            
+            // aapt resource value: 0x7f020361
+            public const int AvatarD = 2130838369;
+            
+            // aapt resource value: 0x7f020362
+            public const int batch_invite_people = 2130838370;
+            
+            // aapt resource value: 0x7f020363
+            public const int bg_btn_selector = 2130838371;
+            
+            // aapt resource value: 0x7f020364
+            public const int bg_btn_warn_selector = 2130838372;
+            
+            // aapt resource value: 0x7f020365
+            public const int bg_gray = 2130838373;
+            
+            // aapt resource value: 0x7f020366
+            public const int bg_list_item = 2130838374;
+            
+            // aapt resource value: 0x7f020367
+            public const int biaoqingdelete = 2130838375;
+            
+            // aapt resource value: 0x7f020368
+            public const int blue_btn_bg = 2130838376;
+            
+            // aapt resource value: 0x7f020369
+            public const int bottom_divider_no = 2130838377;
+            
+            // aapt resource value: 0x7f02036a
+            public const int bottom_divider_normal = 2130838378;
+            
+            // aapt resource value: 0x7f02036b
+            public const int btn_bottom = 2130838379;
+            
+            // aapt resource value: 0x7f02036c
+            public const int btn_red_bg = 2130838380;
+            
+            // aapt resource value: 0x7f02036d
+            public const int chatfrom_bg = 2130838381;
+            
+            // aapt resource value: 0x7f02036e
+            public const int chatfrom_bg_focused = 2130838382;
+            
+            // aapt resource value: 0x7f02036f
+            public const int clearcachee = 2130838383;
+            
+            // aapt resource value: 0x7f020370
+            public const int common_btn_selector_bg_bottom = 2130838384;
+            
+            // aapt resource value: 0x7f020371
+            public const int company_card_default = 2130838385;
+            
+            // aapt resource value: 0x7f020372
+            public const int company_card_group_normal = 2130838386;
+            
+            // aapt resource value: 0x7f020373
+            public const int copyhref = 2130838387;
+            
+            // aapt resource value: 0x7f020374
+            public const int corner_border_boderless = 2130838388;
+            
+            // aapt resource value: 0x7f020375
+            public const int CourseCompleteFail = 2130838389;
+            
+            // aapt resource value: 0x7f020376
+            public const int CourseCompleteSucc = 2130838390;
+            
+            // aapt resource value: 0x7f020377
+            public const int cpy_icon = 2130838391;
+            
+            // aapt resource value: 0x7f020378
+            public const int create_companny_click = 2130838392;
+            
+            // aapt resource value: 0x7f020379
+            public const int cursor = 2130838393;
+            
+            // aapt resource value: 0x7f02037a
+            public const int d2 = 2130838394;
+            
+            // aapt resource value: 0x7f02037b
+            public const int d3 = 2130838395;
+            
+            // aapt resource value: 0x7f02037c
+            public const int default_error = 2130838396;
+            
+            // aapt resource value: 0x7f02037d
+            public const int default_loadimg = 2130838397;
+            
+            // aapt resource value: 0x7f02037e
+            public const int default_pic_bg_2 = 2130838398;
+            
+            // aapt resource value: 0x7f02037f
+            public const int default_pic_bg_3 = 2130838399;
+            
+            // aapt resource value: 0x7f020380
+            public const int default_thumb = 2130838400;
+            
+            // aapt resource value: 0x7f020381
+            public const int defaultgroupimage = 2130838401;
+            
+            // aapt resource value: 0x7f020382
+            public const int defhead = 2130838402;
+            
+            // aapt resource value: 0x7f020383
+            public const int DialogBottomCorner = 2130838403;
+            
+            // aapt resource value: 0x7f020384
+            public const int DialogBottomLeftCorner = 2130838404;
+            
+            // aapt resource value: 0x7f020385
+            public const int DialogBottomRightCornerBg = 2130838405;
+            
+            // aapt resource value: 0x7f020386
+            public const int dilog_bg_left = 2130838406;
+            
+            // aapt resource value: 0x7f020387
+            public const int dilog_bg_right = 2130838407;
+            
+            // aapt resource value: 0x7f020388
+            public const int Dot_2x = 2130838408;
+            
+            // aapt resource value: 0x7f020389
+            public const int dropdown_menu_item_normal = 2130838409;
+            
+            // aapt resource value: 0x7f02038a
+            public const int dt_normal = 2130838410;
+            
+            // aapt resource value: 0x7f02038b
+            public const int dt_selected = 2130838411;
+            
+            // aapt resource value: 0x7f02038c
+            public const int dy_search_img = 2130838412;
+            
+            // aapt resource value: 0x7f02038d
+            public const int emphsize_icon = 2130838413;
+            
+            // aapt resource value: 0x7f02038e
+            public const int floating_button = 2130838414;
+            
+            // aapt resource value: 0x7f02038f
+            public const int floating_del_button = 2130838415;
+            
+            // aapt resource value: 0x7f020390
+            public const int forward_item_botton = 2130838416;
+            
+            // aapt resource value: 0x7f020391
+            public const int fullstatus = 2130838417;
+            
+            // aapt resource value: 0x7f020392
+            public const int global_company = 2130838418;
+            
+            // aapt resource value: 0x7f020393
+            public const int goback = 2130838419;
+            
+            // aapt resource value: 0x7f020394
+            public const int gonext = 2130838420;
+            
+            // aapt resource value: 0x7f020395
+            public const int gray_btn = 2130838421;
+            
+            // aapt resource value: 0x7f020396
+            public const int green_btn = 2130838422;
+            
+            // aapt resource value: 0x7f020397
+            public const int headpic = 2130838423;
+            
+            // aapt resource value: 0x7f020398
+            public const int ic_launcher = 2130838424;
+            
+            // aapt resource value: 0x7f020399
+            public const int ic_refresh_contact = 2130838425;
+            
+            // aapt resource value: 0x7f02039a
+            public const int ic_reminder_a = 2130838426;
+            
+            // aapt resource value: 0x7f02039b
+            public const int icon_add = 2130838427;
+            
+            // aapt resource value: 0x7f02039c
+            public const int icon_refresh = 2130838428;
+            
+            // aapt resource value: 0x7f02039d
+            public const int icon_tisiji = 2130838429;
+            
+            // aapt resource value: 0x7f02039e
+            public const int image_list_items1 = 2130838430;
+            
+            // aapt resource value: 0x7f02039f
+            public const int image_list_items2 = 2130838431;
+            
+            // aapt resource value: 0x7f0203a0
+            public const int INew_IMG_Default_Company_45 = 2130838432;
+            
+            // aapt resource value: 0x7f0203a1
+            public const int INew_IMG_Default_Small_Discuss = 2130838433;
+            
+            // aapt resource value: 0x7f0203a2
+            public const int inlist_btn_delete = 2130838434;
+            
+            // aapt resource value: 0x7f0203a3
+            public const int intenttofriend = 2130838435;
+            
+            // aapt resource value: 0x7f0203a4
+            public const int jg_common_item_chosebg = 2130838436;
+            
+            // aapt resource value: 0x7f0203a5
+            public const int join_companny_click = 2130838437;
+            
+            // aapt resource value: 0x7f0203a6
+            public const int list_item_left_tag_shape = 2130838438;
+            
+            // aapt resource value: 0x7f0203a7
+            public const int m_all_item_list_bg = 2130838439;
+            
+            // aapt resource value: 0x7f0203a8
+            public const int m_item_frist_bg = 2130838440;
+            
+            // aapt resource value: 0x7f0203a9
+            public const int m_item_last_bg = 2130838441;
+            
+            // aapt resource value: 0x7f0203aa
+            public const int m_item_middle_bg = 2130838442;
+            
+            // aapt resource value: 0x7f0203ab
+            public const int messagebg = 2130838443;
+            
+            // aapt resource value: 0x7f0203ac
+            public const int move_black_list = 2130838444;
+            
+            // aapt resource value: 0x7f0203ad
+            public const int normalstatus = 2130838445;
+            
+            // aapt resource value: 0x7f0203ae
+            public const int number_icon = 2130838446;
+            
+            // aapt resource value: 0x7f0203af
+            public const int opensysbrowser = 2130838447;
+            
+            // aapt resource value: 0x7f0203b0
+            public const int photo_default = 2130838448;
+            
+            // aapt resource value: 0x7f0203b1
+            public const int PhotoD = 2130838449;
+            
+            // aapt resource value: 0x7f0203b2
+            public const int PhotoD_FAIL = 2130838450;
+            
+            // aapt resource value: 0x7f0203b3
+            public const int play_left = 2130838451;
+            
+            // aapt resource value: 0x7f0203b4
+            public const int play_right = 2130838452;
+            
+            // aapt resource value: 0x7f0203b5
+            public const int pm_page_point_normal = 2130838453;
+            
+            // aapt resource value: 0x7f0203b6
+            public const int pm_page_point_select = 2130838454;
+            
+            // aapt resource value: 0x7f0203b7
+            public const int point_focused = 2130838455;
+            
+            // aapt resource value: 0x7f0203b8
+            public const int point_unfocused = 2130838456;
+            
+            // aapt resource value: 0x7f0203b9
+            public const int pop_menu_copy = 2130838457;
+            
+            // aapt resource value: 0x7f0203ba
+            public const int pop_menu_forword = 2130838458;
+            
+            // aapt resource value: 0x7f0203bb
+            public const int Recent_Icon = 2130838459;
+            
+            // aapt resource value: 0x7f0203bc
+            public const int refresh = 2130838460;
+            
+            // aapt resource value: 0x7f0203bd
+            public const int self_enter_menu_icon_material = 2130838461;
+            
+            // aapt resource value: 0x7f0203be
+            public const int shareforwardborder = 2130838462;
+            
+            // aapt resource value: 0x7f0203bf
+            public const int state_dev = 2130838463;
+            
+            // aapt resource value: 0x7f0203c0
+            public const int state_dev_ing = 2130838464;
+            
+            // aapt resource value: 0x7f0203c1
+            public const int state_dev_un = 2130838465;
+            
+            // aapt resource value: 0x7f0203c2
+            public const int svg_selector_btn_green2 = 2130838466;
+            
+            // aapt resource value: 0x7f0203c3
+            public const int SvgImages_add = 2130838467;
+            
+            // aapt resource value: 0x7f0203c4
+            public const int team_icon = 2130838468;
+            
+            // aapt resource value: 0x7f0203c5
+            public const int thumb = 2130838469;
+            
+            // aapt resource value: 0x7f0203c6
+            public const int ToolTip_Info = 2130838470;
+            
+            // aapt resource value: 0x7f0203c7
+            public const int ToolTip_Ok = 2130838471;
+            
+            // aapt resource value: 0x7f0203c8
+            public const int user_detail_alter_remark = 2130838472;
+            
+            // aapt resource value: 0x7f0203c9
+            public const int user_icon = 2130838473;
+            
+            // aapt resource value: 0x7f0203ca
+            public const int UX_Load_16_9 = 2130838474;
+            
+            // aapt resource value: 0x7f0203cb
+            public const int UX_MsgBoxItem_Guanxisearch = 2130838475;
+            
+            // aapt resource value: 0x7f0203cc
+            public const int UX_MsgBoxItem_PMSend = 2130838476;
+            
+            // aapt resource value: 0x7f0203cd
+            public const int UX_MsgBoxItem_Publish = 2130838477;
+            
+            // aapt resource value: 0x7f0203ce
+            public const int UX_MsgBoxItem_Scan = 2130838478;
+            
+            // aapt resource value: 0x7f0203cf
+            public const int voice_left1 = 2130838479;
+            
+            // aapt resource value: 0x7f0203d0
+            public const int voice_right1 = 2130838480;
+            
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -5298,6 +5952,1872 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f0b00f7
             public const int zumingText = 2131427575;
             
+            // aapt resource value: 0x7f0b0295
+            public const int ab_home = 2131427989;
+            
+            // aapt resource value: 0x7f0b0296
+            public const int active_info_detail_back = 2131427990;
+            
+            // aapt resource value: 0x7f0b0297
+            public const int activePhoneMatch = 2131427991;
+            
+            // aapt resource value: 0x7f0b0298
+            public const int activity_main_newinfo = 2131427992;
+            
+            // aapt resource value: 0x7f0b0299
+            public const int ad_viewpager = 2131427993;
+            
+            // aapt resource value: 0x7f0b029a
+            public const int add_orgBtn = 2131427994;
+            
+            // aapt resource value: 0x7f0b029b
+            public const int AddAndModifyBtn = 2131427995;
+            
+            // aapt resource value: 0x7f0b029c
+            public const int addFBtn = 2131427996;
+            
+            // aapt resource value: 0x7f0b029d
+            public const int AddFriendBtn = 2131427997;
+            
+            // aapt resource value: 0x7f0b029e
+            public const int AddPerson_GridView = 2131427998;
+            
+            // aapt resource value: 0x7f0b029f
+            public const int Address_et = 2131427999;
+            
+            // aapt resource value: 0x7f0b02a0
+            public const int AddToRegistBtn = 2131428000;
+            
+            // aapt resource value: 0x7f0b02a1
+            public const int agreee = 2131428001;
+            
+            // aapt resource value: 0x7f0b02a2
+            public const int app_base_head_ok = 2131428002;
+            
+            // aapt resource value: 0x7f0b02a3
+            public const int AppStatus = 2131428003;
+            
+            // aapt resource value: 0x7f0b02a4
+            public const int area_tv = 2131428004;
+            
+            // aapt resource value: 0x7f0b02a5
+            public const int areaLay = 2131428005;
+            
+            // aapt resource value: 0x7f0b02a6
+            public const int arrowUpIcon = 2131428006;
+            
+            // aapt resource value: 0x7f0b02a7
+            public const int AssociateActivity_label1 = 2131428007;
+            
+            // aapt resource value: 0x7f0b02a8
+            public const int associtate_layout2 = 2131428008;
+            
+            // aapt resource value: 0x7f0b02a9
+            public const int att_container = 2131428009;
+            
+            // aapt resource value: 0x7f0b02aa
+            public const int att_grid = 2131428010;
+            
+            // aapt resource value: 0x7f0b02ab
+            public const int AttachContainer = 2131428011;
+            
+            // aapt resource value: 0x7f0b02ac
+            public const int BackBtn = 2131428012;
+            
+            // aapt resource value: 0x7f0b02ad
+            public const int bluButton1 = 2131428013;
+            
+            // aapt resource value: 0x7f0b02ae
+            public const int bottom_dialog_cancel_btn = 2131428014;
+            
+            // aapt resource value: 0x7f0b02af
+            public const int bottom_dialog_choices_list = 2131428015;
+            
+            // aapt resource value: 0x7f0b02b0
+            public const int bottom_dialog_root = 2131428016;
+            
+            // aapt resource value: 0x7f0b02b1
+            public const int bottom_home_button = 2131428017;
+            
+            // aapt resource value: 0x7f0b02b2
+            public const int bottom_more_button = 2131428018;
+            
+            // aapt resource value: 0x7f0b02b3
+            public const int bottom_nextpage_button = 2131428019;
+            
+            // aapt resource value: 0x7f0b02b4
+            public const int bottom_prepage_button = 2131428020;
+            
+            // aapt resource value: 0x7f0b02b5
+            public const int bottom_refresh_button = 2131428021;
+            
+            // aapt resource value: 0x7f0b02b6
+            public const int bottomNav = 2131428022;
+            
+            // aapt resource value: 0x7f0b02b7
+            public const int btn_by_albums = 2131428023;
+            
+            // aapt resource value: 0x7f0b02b8
+            public const int btn_by_emoji = 2131428024;
+            
+            // aapt resource value: 0x7f0b02b9
+            public const int btn_by_take_pho = 2131428025;
+            
+            // aapt resource value: 0x7f0b02ba
+            public const int btn_ok = 2131428026;
+            
+            // aapt resource value: 0x7f0b02bb
+            public const int BtnAlbumSelectOk = 2131428027;
+            
+            // aapt resource value: 0x7f0b02bc
+            public const int btnBack = 2131428028;
+            
+            // aapt resource value: 0x7f0b02bd
+            public const int btnHome = 2131428029;
+            
+            // aapt resource value: 0x7f0b02be
+            public const int btnLayout = 2131428030;
+            
+            // aapt resource value: 0x7f0b02bf
+            public const int BtnScanQR = 2131428031;
+            
+            // aapt resource value: 0x7f0b02c0
+            public const int Buton_menu = 2131428032;
+            
+            // aapt resource value: 0x7f0b02c1
+            public const int Button_home = 2131428033;
+            
+            // aapt resource value: 0x7f0b02c2
+            public const int button_linear = 2131428034;
+            
+            // aapt resource value: 0x7f0b02c3
+            public const int button_right = 2131428035;
+            
+            // aapt resource value: 0x7f0b02c4
+            public const int buttonImgs = 2131428036;
+            
+            // aapt resource value: 0x7f0b02c5
+            public const int buttonSearch = 2131428037;
+            
+            // aapt resource value: 0x7f0b02c6
+            public const int ByGourpTxt = 2131428038;
+            
+            // aapt resource value: 0x7f0b02c7
+            public const int BySchool = 2131428039;
+            
+            // aapt resource value: 0x7f0b02c8
+            public const int CallPhoneBtn = 2131428040;
+            
+            // aapt resource value: 0x7f0b02c9
+            public const int CancelFollowBtn = 2131428041;
+            
+            // aapt resource value: 0x7f0b02ca
+            public const int cg_commonBtn = 2131428042;
+            
+            // aapt resource value: 0x7f0b02cb
+            public const int cg_fenleiRoot = 2131428043;
+            
+            // aapt resource value: 0x7f0b02cc
+            public const int cg_fenleiTextView = 2131428044;
+            
+            // aapt resource value: 0x7f0b02cd
+            public const int cg_glyContentRoot = 2131428045;
+            
+            // aapt resource value: 0x7f0b02ce
+            public const int cg_glyFooterRoot = 2131428046;
+            
+            // aapt resource value: 0x7f0b02cf
+            public const int cg_glyRoot = 2131428047;
+            
+            // aapt resource value: 0x7f0b02d0
+            public const int cg_glyscroll = 2131428048;
+            
+            // aapt resource value: 0x7f0b02d1
+            public const int cg_groupnameText = 2131428049;
+            
+            // aapt resource value: 0x7f0b02d2
+            public const int cg_jzRoot = 2131428050;
+            
+            // aapt resource value: 0x7f0b02d3
+            public const int cg_jzTextView = 2131428051;
+            
+            // aapt resource value: 0x7f0b02d4
+            public const int cg_qrcode = 2131428052;
+            
+            // aapt resource value: 0x7f0b02d5
+            public const int cg_xsRoot = 2131428053;
+            
+            // aapt resource value: 0x7f0b02d6
+            public const int cg_xsTextView = 2131428054;
+            
+            // aapt resource value: 0x7f0b02d7
+            public const int cg_yqmjr = 2131428055;
+            
+            // aapt resource value: 0x7f0b02d8
+            public const int cg_yqmjrCheck = 2131428056;
+            
+            // aapt resource value: 0x7f0b02d9
+            public const int cg_yqmRoot = 2131428057;
+            
+            // aapt resource value: 0x7f0b02da
+            public const int cg_yqmText = 2131428058;
+            
+            // aapt resource value: 0x7f0b02db
+            public const int cg_z2byzmjr = 2131428059;
+            
+            // aapt resource value: 0x7f0b02dc
+            public const int cg_z2byzmjrCheck = 2131428060;
+            
+            // aapt resource value: 0x7f0b02dd
+            public const int cg_z2byzmRoot = 2131428061;
+            
+            // aapt resource value: 0x7f0b02de
+            public const int cg_z2byzmTextView = 2131428062;
+            
+            // aapt resource value: 0x7f0b02df
+            public const int changeMainGuardianImg = 2131428063;
+            
+            // aapt resource value: 0x7f0b02e0
+            public const int ChooseSchoolLayout = 2131428064;
+            
+            // aapt resource value: 0x7f0b02e1
+            public const int ChooseSchoolResult = 2131428065;
+            
+            // aapt resource value: 0x7f0b02e2
+            public const int city_list_index = 2131428066;
+            
+            // aapt resource value: 0x7f0b02e3
+            public const int clear_button = 2131428067;
+            
+            // aapt resource value: 0x7f0b02e4
+            public const int clearable_edit_text = 2131428068;
+            
+            // aapt resource value: 0x7f0b02e5
+            public const int clickBtn = 2131428069;
+            
+            // aapt resource value: 0x7f0b02e6
+            public const int closeiv = 2131428070;
+            
+            // aapt resource value: 0x7f0b02e7
+            public const int cmtListBtn = 2131428071;
+            
+            // aapt resource value: 0x7f0b02e8
+            public const int com_code_layout = 2131428072;
+            
+            // aapt resource value: 0x7f0b02e9
+            public const int com_glr_layout = 2131428073;
+            
+            // aapt resource value: 0x7f0b02ea
+            public const int com_jgh_layout = 2131428074;
+            
+            // aapt resource value: 0x7f0b02eb
+            public const int com_name_layout = 2131428075;
+            
+            // aapt resource value: 0x7f0b02ec
+            public const int com_qy_layout = 2131428076;
+            
+            // aapt resource value: 0x7f0b02ed
+            public const int commonhead_btnHome = 2131428077;
+            
+            // aapt resource value: 0x7f0b02ee
+            public const int CommonheadRightButton = 2131428078;
+            
+            // aapt resource value: 0x7f0b02ef
+            public const int commonheadTitle = 2131428079;
+            
+            // aapt resource value: 0x7f0b02f0
+            public const int commonLoginBtn = 2131428080;
+            
+            // aapt resource value: 0x7f0b02f1
+            public const int companyName = 2131428081;
+            
+            // aapt resource value: 0x7f0b02f2
+            public const int contact_container = 2131428082;
+            
+            // aapt resource value: 0x7f0b02f3
+            public const int Contact_List_Layout = 2131428083;
+            
+            // aapt resource value: 0x7f0b02f4
+            public const int contact_progress = 2131428084;
+            
+            // aapt resource value: 0x7f0b02f5
+            public const int contact_rep_list = 2131428085;
+            
+            // aapt resource value: 0x7f0b02f6
+            public const int ContactChoceBottomScroll = 2131428086;
+            
+            // aapt resource value: 0x7f0b02f7
+            public const int contactCHomeBtn = 2131428087;
+            
+            // aapt resource value: 0x7f0b02f8
+            public const int contactListView = 2131428088;
+            
+            // aapt resource value: 0x7f0b02f9
+            public const int ContactPic = 2131428089;
+            
+            // aapt resource value: 0x7f0b02fa
+            public const int contacts_container = 2131428090;
+            
+            // aapt resource value: 0x7f0b02fb
+            public const int ContactSelectedBottom = 2131428091;
+            
+            // aapt resource value: 0x7f0b02fc
+            public const int ContactSelectedPager = 2131428092;
+            
+            // aapt resource value: 0x7f0b02fd
+            public const int ContactSelectOk = 2131428093;
+            
+            // aapt resource value: 0x7f0b02fe
+            public const int contactsviewPager = 2131428094;
+            
+            // aapt resource value: 0x7f0b02ff
+            public const int Content = 2131428095;
+            
+            // aapt resource value: 0x7f0b0300
+            public const int content_createdt = 2131428096;
+            
+            // aapt resource value: 0x7f0b0301
+            public const int content_desc = 2131428097;
+            
+            // aapt resource value: 0x7f0b0302
+            public const int content_div_img = 2131428098;
+            
+            // aapt resource value: 0x7f0b0303
+            public const int content_title = 2131428099;
+            
+            // aapt resource value: 0x7f0b0304
+            public const int ContentContainer = 2131428100;
+            
+            // aapt resource value: 0x7f0b0305
+            public const int CurCode = 2131428101;
+            
+            // aapt resource value: 0x7f0b0306
+            public const int current_list = 2131428102;
+            
+            // aapt resource value: 0x7f0b0307
+            public const int customForwarding = 2131428103;
+            
+            // aapt resource value: 0x7f0b0308
+            public const int customForwarding1 = 2131428104;
+            
+            // aapt resource value: 0x7f0b0309
+            public const int DataListView = 2131428105;
+            
+            // aapt resource value: 0x7f0b030a
+            public const int dataText = 2131428106;
+            
+            // aapt resource value: 0x7f0b030b
+            public const int delImg = 2131428107;
+            
+            // aapt resource value: 0x7f0b030c
+            public const int DescText = 2131428108;
+            
+            // aapt resource value: 0x7f0b030d
+            public const int DetailLayout = 2131428109;
+            
+            // aapt resource value: 0x7f0b030e
+            public const int DetailText = 2131428110;
+            
+            // aapt resource value: 0x7f0b030f
+            public const int detial = 2131428111;
+            
+            // aapt resource value: 0x7f0b0310
+            public const int DevState = 2131428112;
+            
+            // aapt resource value: 0x7f0b0311
+            public const int disc_list = 2131428113;
+            
+            // aapt resource value: 0x7f0b0312
+            public const int DMA = 2131428114;
+            
+            // aapt resource value: 0x7f0b0313
+            public const int draftList = 2131428115;
+            
+            // aapt resource value: 0x7f0b0314
+            public const int drop_down_list_header_arrow = 2131428116;
+            
+            // aapt resource value: 0x7f0b0315
+            public const int drop_down_list_header_hint_text_view = 2131428117;
+            
+            // aapt resource value: 0x7f0b0316
+            public const int dw_content = 2131428118;
+            
+            // aapt resource value: 0x7f0b0317
+            public const int edit_layout12_r = 2131428119;
+            
+            // aapt resource value: 0x7f0b0318
+            public const int editText1 = 2131428120;
+            
+            // aapt resource value: 0x7f0b0319
+            public const int element_header_pic = 2131428121;
+            
+            // aapt resource value: 0x7f0b031a
+            public const int element_user_name = 2131428122;
+            
+            // aapt resource value: 0x7f0b031b
+            public const int element_user_remarkname = 2131428123;
+            
+            // aapt resource value: 0x7f0b031c
+            public const int empty_item = 2131428124;
+            
+            // aapt resource value: 0x7f0b031d
+            public const int emptyText = 2131428125;
+            
+            // aapt resource value: 0x7f0b031e
+            public const int EmptyView = 2131428126;
+            
+            // aapt resource value: 0x7f0b031f
+            public const int emptyViewText = 2131428127;
+            
+            // aapt resource value: 0x7f0b0320
+            public const int error_up_button = 2131428128;
+            
+            // aapt resource value: 0x7f0b0321
+            public const int ErrorHomeBtn = 2131428129;
+            
+            // aapt resource value: 0x7f0b0322
+            public const int EwmLayout = 2131428130;
+            
+            // aapt resource value: 0x7f0b0323
+            public const int exlist_contact = 2131428131;
+            
+            // aapt resource value: 0x7f0b0324
+            public const int expandableListView = 2131428132;
+            
+            // aapt resource value: 0x7f0b0325
+            public const int faieldTipText = 2131428133;
+            
+            // aapt resource value: 0x7f0b0326
+            public const int FavBtn = 2131428134;
+            
+            // aapt resource value: 0x7f0b0327
+            public const int FinalNameText = 2131428135;
+            
+            // aapt resource value: 0x7f0b0328
+            public const int first = 2131428136;
+            
+            // aapt resource value: 0x7f0b0329
+            public const int fm_text = 2131428137;
+            
+            // aapt resource value: 0x7f0b032a
+            public const int FollowBtn = 2131428138;
+            
+            // aapt resource value: 0x7f0b032b
+            public const int FooterBtn = 2131428139;
+            
+            // aapt resource value: 0x7f0b032c
+            public const int forward_source_view = 2131428140;
+            
+            // aapt resource value: 0x7f0b032d
+            public const int forwardingViewStub = 2131428141;
+            
+            // aapt resource value: 0x7f0b032e
+            public const int forword_content = 2131428142;
+            
+            // aapt resource value: 0x7f0b032f
+            public const int forword_stub = 2131428143;
+            
+            // aapt resource value: 0x7f0b0330
+            public const int ForwordContainer = 2131428144;
+            
+            // aapt resource value: 0x7f0b0331
+            public const int forwordDesc = 2131428145;
+            
+            // aapt resource value: 0x7f0b0332
+            public const int forwordIcon = 2131428146;
+            
+            // aapt resource value: 0x7f0b0333
+            public const int forwordRoot = 2131428147;
+            
+            // aapt resource value: 0x7f0b0334
+            public const int forwordTitle = 2131428148;
+            
+            // aapt resource value: 0x7f0b0335
+            public const int fqr_layout = 2131428149;
+            
+            // aapt resource value: 0x7f0b0336
+            public const int framelayout = 2131428150;
+            
+            // aapt resource value: 0x7f0b0337
+            public const int frameLayout_Voice = 2131428151;
+            
+            // aapt resource value: 0x7f0b0338
+            public const int fresh_imgbtn = 2131428152;
+            
+            // aapt resource value: 0x7f0b0339
+            public const int GridPop_Cancle = 2131428153;
+            
+            // aapt resource value: 0x7f0b033a
+            public const int gridView1 = 2131428154;
+            
+            // aapt resource value: 0x7f0b033b
+            public const int group_details_businessClassArrow = 2131428155;
+            
+            // aapt resource value: 0x7f0b033c
+            public const int group_details_checkBox = 2131428156;
+            
+            // aapt resource value: 0x7f0b033d
+            public const int group_details_erweimaLayout = 2131428157;
+            
+            // aapt resource value: 0x7f0b033e
+            public const int group_details_ewmCodeLabel = 2131428158;
+            
+            // aapt resource value: 0x7f0b033f
+            public const int group_details_fenleiContent = 2131428159;
+            
+            // aapt resource value: 0x7f0b0340
+            public const int group_details_fenleiLayout = 2131428160;
+            
+            // aapt resource value: 0x7f0b0341
+            public const int group_details_headerTitle = 2131428161;
+            
+            // aapt resource value: 0x7f0b0342
+            public const int group_details_homeButton = 2131428162;
+            
+            // aapt resource value: 0x7f0b0343
+            public const int group_details_otherPerson = 2131428163;
+            
+            // aapt resource value: 0x7f0b0344
+            public const int group_details_yxjLayout = 2131428164;
+            
+            // aapt resource value: 0x7f0b0345
+            public const int group_details_yxjr = 2131428165;
+            
+            // aapt resource value: 0x7f0b0346
+            public const int group_details_zuhaoLabel = 2131428166;
+            
+            // aapt resource value: 0x7f0b0347
+            public const int group_details_zumingArrow = 2131428167;
+            
+            // aapt resource value: 0x7f0b0348
+            public const int group_details_zumingContent = 2131428168;
+            
+            // aapt resource value: 0x7f0b0349
+            public const int group_details_zumingLabel = 2131428169;
+            
+            // aapt resource value: 0x7f0b034a
+            public const int group_details_zumingLayout = 2131428170;
+            
+            // aapt resource value: 0x7f0b034b
+            public const int group_details_zuzhong = 2131428171;
+            
+            // aapt resource value: 0x7f0b034c
+            public const int group_details_zuzhongContent = 2131428172;
+            
+            // aapt resource value: 0x7f0b034d
+            public const int group_manager_line_arrow = 2131428173;
+            
+            // aapt resource value: 0x7f0b034e
+            public const int group_manager_line_content = 2131428174;
+            
+            // aapt resource value: 0x7f0b034f
+            public const int group_manager_line_label = 2131428175;
+            
+            // aapt resource value: 0x7f0b0350
+            public const int group_manager_line_root = 2131428176;
+            
+            // aapt resource value: 0x7f0b0351
+            public const int GroupName = 2131428177;
+            
+            // aapt resource value: 0x7f0b0352
+            public const int groupNameTxt = 2131428178;
+            
+            // aapt resource value: 0x7f0b0353
+            public const int GSGridItemImg = 2131428179;
+            
+            // aapt resource value: 0x7f0b0354
+            public const int half_layout = 2131428180;
+            
+            // aapt resource value: 0x7f0b0355
+            public const int HandlBtn = 2131428181;
+            
+            // aapt resource value: 0x7f0b0356
+            public const int handle = 2131428182;
+            
+            // aapt resource value: 0x7f0b0357
+            public const int handle_container = 2131428183;
+            
+            // aapt resource value: 0x7f0b0358
+            public const int head = 2131428184;
+            
+            // aapt resource value: 0x7f0b0359
+            public const int head_arrowImageView = 2131428185;
+            
+            // aapt resource value: 0x7f0b035a
+            public const int head_back_btn = 2131428186;
+            
+            // aapt resource value: 0x7f0b035b
+            public const int head_lastUpdatedTextView = 2131428187;
+            
+            // aapt resource value: 0x7f0b035c
+            public const int head_progressBar = 2131428188;
+            
+            // aapt resource value: 0x7f0b035d
+            public const int head_submit_btn = 2131428189;
+            
+            // aapt resource value: 0x7f0b035e
+            public const int head_tipsTextView = 2131428190;
+            
+            // aapt resource value: 0x7f0b035f
+            public const int head_title = 2131428191;
+            
+            // aapt resource value: 0x7f0b0360
+            public const int headEmptyView = 2131428192;
+            
+            // aapt resource value: 0x7f0b0361
+            public const int Header = 2131428193;
+            
+            // aapt resource value: 0x7f0b0362
+            public const int header_title = 2131428194;
+            
+            // aapt resource value: 0x7f0b0363
+            public const int Header_Txt_UserName = 2131428195;
+            
+            // aapt resource value: 0x7f0b0364
+            public const int headerBackBtn = 2131428196;
+            
+            // aapt resource value: 0x7f0b0365
+            public const int HeaderLayout = 2131428197;
+            
+            // aapt resource value: 0x7f0b0366
+            public const int headerNav = 2131428198;
+            
+            // aapt resource value: 0x7f0b0367
+            public const int headerText = 2131428199;
+            
+            // aapt resource value: 0x7f0b0368
+            public const int headerTextView = 2131428200;
+            
+            // aapt resource value: 0x7f0b0369
+            public const int headList = 2131428201;
+            
+            // aapt resource value: 0x7f0b036a
+            public const int HeadTitle = 2131428202;
+            
+            // aapt resource value: 0x7f0b036b
+            public const int home_btn = 2131428203;
+            
+            // aapt resource value: 0x7f0b036c
+            public const int home_btn_back_img = 2131428204;
+            
+            // aapt resource value: 0x7f0b036d
+            public const int home_btn_icon = 2131428205;
+            
+            // aapt resource value: 0x7f0b036e
+            public const int homeback = 2131428206;
+            
+            // aapt resource value: 0x7f0b036f
+            public const int homebar = 2131428207;
+            
+            // aapt resource value: 0x7f0b0370
+            public const int HomeBtn = 2131428208;
+            
+            // aapt resource value: 0x7f0b0371
+            public const int homebtn = 2131428209;
+            
+            // aapt resource value: 0x7f0b0372
+            public const int homeBttoun = 2131428210;
+            
+            // aapt resource value: 0x7f0b0373
+            public const int HomeButton = 2131428211;
+            
+            // aapt resource value: 0x7f0b0374
+            public const int hometitle = 2131428212;
+            
+            // aapt resource value: 0x7f0b0375
+            public const int ib_homeup = 2131428213;
+            
+            // aapt resource value: 0x7f0b0376
+            public const int image = 2131428214;
+            
+            // aapt resource value: 0x7f0b0377
+            public const int image_read_flag = 2131428215;
+            
+            // aapt resource value: 0x7f0b0378
+            public const int imageMore = 2131428216;
+            
+            // aapt resource value: 0x7f0b0379
+            public const int ImageView2 = 2131428217;
+            
+            // aapt resource value: 0x7f0b037a
+            public const int imageView_Voice = 2131428218;
+            
+            // aapt resource value: 0x7f0b037b
+            public const int imageViewFroward = 2131428219;
+            
+            // aapt resource value: 0x7f0b037c
+            public const int ImageViewHeadPic = 2131428220;
+            
+            // aapt resource value: 0x7f0b037d
+            public const int img_back = 2131428221;
+            
+            // aapt resource value: 0x7f0b037e
+            public const int img_cpyImg = 2131428222;
+            
+            // aapt resource value: 0x7f0b037f
+            public const int img_right_arrow = 2131428223;
+            
+            // aapt resource value: 0x7f0b0380
+            public const int ImgAttempGrid = 2131428224;
+            
+            // aapt resource value: 0x7f0b0381
+            public const int imgClose = 2131428225;
+            
+            // aapt resource value: 0x7f0b0382
+            public const int Index_Layout = 2131428226;
+            
+            // aapt resource value: 0x7f0b0383
+            public const int indexTip = 2131428227;
+            
+            // aapt resource value: 0x7f0b0384
+            public const int indicator_Btn = 2131428228;
+            
+            // aapt resource value: 0x7f0b0385
+            public const int indicator_datetime = 2131428229;
+            
+            // aapt resource value: 0x7f0b0386
+            public const int info_content = 2131428230;
+            
+            // aapt resource value: 0x7f0b0387
+            public const int info_content_desc = 2131428231;
+            
+            // aapt resource value: 0x7f0b0388
+            public const int info_content_title = 2131428232;
+            
+            // aapt resource value: 0x7f0b0389
+            public const int infoBtnRoot = 2131428233;
+            
+            // aapt resource value: 0x7f0b038a
+            public const int infocontent_Content = 2131428234;
+            
+            // aapt resource value: 0x7f0b038b
+            public const int informationAboutGetCode = 2131428235;
+            
+            // aapt resource value: 0x7f0b038c
+            public const int InfoTypeText = 2131428236;
+            
+            // aapt resource value: 0x7f0b038d
+            public const int inImgGridView = 2131428237;
+            
+            // aapt resource value: 0x7f0b038e
+            public const int input_layout1 = 2131428238;
+            
+            // aapt resource value: 0x7f0b038f
+            public const int input_layout2 = 2131428239;
+            
+            // aapt resource value: 0x7f0b0390
+            public const int input_text2 = 2131428240;
+            
+            // aapt resource value: 0x7f0b0391
+            public const int InputText = 2131428241;
+            
+            // aapt resource value: 0x7f0b0392
+            public const int item_image = 2131428242;
+            
+            // aapt resource value: 0x7f0b0393
+            public const int item_img = 2131428243;
+            
+            // aapt resource value: 0x7f0b0394
+            public const int item_name = 2131428244;
+            
+            // aapt resource value: 0x7f0b0395
+            public const int ItemViewActionBtn = 2131428245;
+            
+            // aapt resource value: 0x7f0b0396
+            public const int iv_code = 2131428246;
+            
+            // aapt resource value: 0x7f0b0397
+            public const int iv_com_head = 2131428247;
+            
+            // aapt resource value: 0x7f0b0398
+            public const int iv_com_name_click = 2131428248;
+            
+            // aapt resource value: 0x7f0b0399
+            public const int iv_fqr_click = 2131428249;
+            
+            // aapt resource value: 0x7f0b039a
+            public const int iv_jgh_click = 2131428250;
+            
+            // aapt resource value: 0x7f0b039b
+            public const int iv_my_collect_tp = 2131428251;
+            
+            // aapt resource value: 0x7f0b039c
+            public const int iv_qy_click = 2131428252;
+            
+            // aapt resource value: 0x7f0b039d
+            public const int joinunioncompany_emptyview = 2131428253;
+            
+            // aapt resource value: 0x7f0b039e
+            public const int joinunioncompany_home = 2131428254;
+            
+            // aapt resource value: 0x7f0b039f
+            public const int joinunioncompany_item_logo = 2131428255;
+            
+            // aapt resource value: 0x7f0b03a0
+            public const int joinunioncompany_item_Title1 = 2131428256;
+            
+            // aapt resource value: 0x7f0b03a1
+            public const int joinunioncompany_item_Title2 = 2131428257;
+            
+            // aapt resource value: 0x7f0b03a2
+            public const int joinunioncompany_list = 2131428258;
+            
+            // aapt resource value: 0x7f0b03a3
+            public const int joinunioncompany_loading = 2131428259;
+            
+            // aapt resource value: 0x7f0b03a4
+            public const int joinunioncompany_loadmore = 2131428260;
+            
+            // aapt resource value: 0x7f0b03a5
+            public const int label_2 = 2131428261;
+            
+            // aapt resource value: 0x7f0b03a6
+            public const int label_text2 = 2131428262;
+            
+            // aapt resource value: 0x7f0b03a7
+            public const int layout = 2131428263;
+            
+            // aapt resource value: 0x7f0b03a8
+            public const int Layout1_Title = 2131428264;
+            
+            // aapt resource value: 0x7f0b03a9
+            public const int Layout1_Util = 2131428265;
+            
+            // aapt resource value: 0x7f0b03aa
+            public const int LayoutFooterJoinSchoolBtn = 2131428266;
+            
+            // aapt resource value: 0x7f0b03ab
+            public const int lcell_pm_container = 2131428267;
+            
+            // aapt resource value: 0x7f0b03ac
+            public const int lcell_pm_date = 2131428268;
+            
+            // aapt resource value: 0x7f0b03ad
+            public const int lcell_pm_mt_content = 2131428269;
+            
+            // aapt resource value: 0x7f0b03ae
+            public const int lcell_pm_mt_date = 2131428270;
+            
+            // aapt resource value: 0x7f0b03af
+            public const int lcell_pm_mt_image = 2131428271;
+            
+            // aapt resource value: 0x7f0b03b0
+            public const int lcell_pm_mt_sublayout = 2131428272;
+            
+            // aapt resource value: 0x7f0b03b1
+            public const int lcell_pm_st_date = 2131428273;
+            
+            // aapt resource value: 0x7f0b03b2
+            public const int lcell_pm_st_htmlcontent = 2131428274;
+            
+            // aapt resource value: 0x7f0b03b3
+            public const int lcell_pm_user = 2131428275;
+            
+            // aapt resource value: 0x7f0b03b4
+            public const int lcell_pmmtsub_content = 2131428276;
+            
+            // aapt resource value: 0x7f0b03b5
+            public const int lcell_pmmtsub_image = 2131428277;
+            
+            // aapt resource value: 0x7f0b03b6
+            public const int lcell_pmmtsub_layout = 2131428278;
+            
+            // aapt resource value: 0x7f0b03b7
+            public const int leftBtn = 2131428279;
+            
+            // aapt resource value: 0x7f0b03b8
+            public const int lin_white = 2131428280;
+            
+            // aapt resource value: 0x7f0b03b9
+            public const int list_empty_view = 2131428281;
+            
+            // aapt resource value: 0x7f0b03ba
+            public const int list_header_progressbar = 2131428282;
+            
+            // aapt resource value: 0x7f0b03bb
+            public const int list_pop = 2131428283;
+            
+            // aapt resource value: 0x7f0b03bc
+            public const int list_pop_list_root = 2131428284;
+            
+            // aapt resource value: 0x7f0b03bd
+            public const int list_pop_root = 2131428285;
+            
+            // aapt resource value: 0x7f0b03be
+            public const int listview = 2131428286;
+            
+            // aapt resource value: 0x7f0b03bf
+            public const int listView1 = 2131428287;
+            
+            // aapt resource value: 0x7f0b03c0
+            public const int listview_footer_content = 2131428288;
+            
+            // aapt resource value: 0x7f0b03c1
+            public const int listview_footer_hint_textview = 2131428289;
+            
+            // aapt resource value: 0x7f0b03c2
+            public const int listview_footer_progressbar = 2131428290;
+            
+            // aapt resource value: 0x7f0b03c3
+            public const int ListView_main = 2131428291;
+            
+            // aapt resource value: 0x7f0b03c4
+            public const int ll_edit_linshi_wordnum = 2131428292;
+            
+            // aapt resource value: 0x7f0b03c5
+            public const int ll_edit_tonghzhi_detail = 2131428293;
+            
+            // aapt resource value: 0x7f0b03c6
+            public const int ll_edit_tonghzhi_select_people = 2131428294;
+            
+            // aapt resource value: 0x7f0b03c7
+            public const int ll_edit_tonghzhi_select_team = 2131428295;
+            
+            // aapt resource value: 0x7f0b03c8
+            public const int ll_edit_tonghzhi_select_team_bt = 2131428296;
+            
+            // aapt resource value: 0x7f0b03c9
+            public const int ll_point_group = 2131428297;
+            
+            // aapt resource value: 0x7f0b03ca
+            public const int load = 2131428298;
+            
+            // aapt resource value: 0x7f0b03cb
+            public const int loading_view_content = 2131428299;
+            
+            // aapt resource value: 0x7f0b03cc
+            public const int LoadingBar = 2131428300;
+            
+            // aapt resource value: 0x7f0b03cd
+            public const int LocalImage_Img = 2131428301;
+            
+            // aapt resource value: 0x7f0b03ce
+            public const int LocalImage_Tag = 2131428302;
+            
+            // aapt resource value: 0x7f0b03cf
+            public const int LocalImage_Text = 2131428303;
+            
+            // aapt resource value: 0x7f0b03d0
+            public const int m_btn_back = 2131428304;
+            
+            // aapt resource value: 0x7f0b03d1
+            public const int m_gly_layout = 2131428305;
+            
+            // aapt resource value: 0x7f0b03d2
+            public const int m_header_menu_view = 2131428306;
+            
+            // aapt resource value: 0x7f0b03d3
+            public const int menu_err_txt = 2131428307;
+            
+            // aapt resource value: 0x7f0b03d4
+            public const int menu_icon_img = 2131428308;
+            
+            // aapt resource value: 0x7f0b03d5
+            public const int menu_name_txt = 2131428309;
+            
+            // aapt resource value: 0x7f0b03d6
+            public const int menu_new_img = 2131428310;
+            
+            // aapt resource value: 0x7f0b03d7
+            public const int MenuButton = 2131428311;
+            
+            // aapt resource value: 0x7f0b03d8
+            public const int mine_draft = 2131428312;
+            
+            // aapt resource value: 0x7f0b03d9
+            public const int mine_logintv = 2131428313;
+            
+            // aapt resource value: 0x7f0b03da
+            public const int minea_appvers = 2131428314;
+            
+            // aapt resource value: 0x7f0b03db
+            public const int minea_clause = 2131428315;
+            
+            // aapt resource value: 0x7f0b03dc
+            public const int minea_cleamsglay = 2131428316;
+            
+            // aapt resource value: 0x7f0b03dd
+            public const int minea_clearalllay = 2131428317;
+            
+            // aapt resource value: 0x7f0b03de
+            public const int minea_clearpiclay = 2131428318;
+            
+            // aapt resource value: 0x7f0b03df
+            public const int minea_help = 2131428319;
+            
+            // aapt resource value: 0x7f0b03e0
+            public const int minea_icon = 2131428320;
+            
+            // aapt resource value: 0x7f0b03e1
+            public const int minea_insight_copyright = 2131428321;
+            
+            // aapt resource value: 0x7f0b03e2
+            public const int minea_leaveunretext = 2131428322;
+            
+            // aapt resource value: 0x7f0b03e3
+            public const int minea_name = 2131428323;
+            
+            // aapt resource value: 0x7f0b03e4
+            public const int minea_rl = 2131428324;
+            
+            // aapt resource value: 0x7f0b03e5
+            public const int minea_selvadex_cpogright = 2131428325;
+            
+            // aapt resource value: 0x7f0b03e6
+            public const int minea_share = 2131428326;
+            
+            // aapt resource value: 0x7f0b03e7
+            public const int minea_uxcode = 2131428327;
+            
+            // aapt resource value: 0x7f0b03e8
+            public const int minea_uxicon = 2131428328;
+            
+            // aapt resource value: 0x7f0b03e9
+            public const int minea_vc = 2131428329;
+            
+            // aapt resource value: 0x7f0b03ea
+            public const int minead_passwordtext = 2131428330;
+            
+            // aapt resource value: 0x7f0b03eb
+            public const int minead_ucodelayout = 2131428331;
+            
+            // aapt resource value: 0x7f0b03ec
+            public const int minead_ucodetext = 2131428332;
+            
+            // aapt resource value: 0x7f0b03ed
+            public const int minead_yinsitext = 2131428333;
+            
+            // aapt resource value: 0x7f0b03ee
+            public const int minedetailalterepsd = 2131428334;
+            
+            // aapt resource value: 0x7f0b03ef
+            public const int minedetailalterpsd_edit3 = 2131428335;
+            
+            // aapt resource value: 0x7f0b03f0
+            public const int minedetailalterpsd_homeBtn = 2131428336;
+            
+            // aapt resource value: 0x7f0b03f1
+            public const int minedetailalterpsd_newpsd = 2131428337;
+            
+            // aapt resource value: 0x7f0b03f2
+            public const int minedetailalterpsd_newpsd2 = 2131428338;
+            
+            // aapt resource value: 0x7f0b03f3
+            public const int minedetailalterpsd_okBtn = 2131428339;
+            
+            // aapt resource value: 0x7f0b03f4
+            public const int minedetailalterpsd_oldpsd = 2131428340;
+            
+            // aapt resource value: 0x7f0b03f5
+            public const int minedetailyinsi_Findme = 2131428341;
+            
+            // aapt resource value: 0x7f0b03f6
+            public const int minedetailyinsi_findme_layout = 2131428342;
+            
+            // aapt resource value: 0x7f0b03f7
+            public const int minedetailyinsi_homeBtn = 2131428343;
+            
+            // aapt resource value: 0x7f0b03f8
+            public const int minedetailyinsi_okBtn = 2131428344;
+            
+            // aapt resource value: 0x7f0b03f9
+            public const int minedetailyinsi_recommend = 2131428345;
+            
+            // aapt resource value: 0x7f0b03fa
+            public const int minedetailyinsi_recommend_layout = 2131428346;
+            
+            // aapt resource value: 0x7f0b03fb
+            public const int minehead_rl = 2131428347;
+            
+            // aapt resource value: 0x7f0b03fc
+            public const int MineMsgSetting_DndPromptFrame = 2131428348;
+            
+            // aapt resource value: 0x7f0b03fd
+            public const int MineMsgSetting_Home = 2131428349;
+            
+            // aapt resource value: 0x7f0b03fe
+            public const int MineMsgSetting_PushAllowCheck = 2131428350;
+            
+            // aapt resource value: 0x7f0b03ff
+            public const int MineMsgSetting_PushAllowFrame = 2131428351;
+            
+            // aapt resource value: 0x7f0b0400
+            public const int MineMsgSetting_PushTimeFrame = 2131428352;
+            
+            // aapt resource value: 0x7f0b0401
+            public const int MineMsgSetting_Save = 2131428353;
+            
+            // aapt resource value: 0x7f0b0402
+            public const int MineMsgSetting_ShareLocationCheck = 2131428354;
+            
+            // aapt resource value: 0x7f0b0403
+            public const int MineMsgSetting_ShareLocationFrame = 2131428355;
+            
+            // aapt resource value: 0x7f0b0404
+            public const int MineMsgSetting_VibrateAllowCheck = 2131428356;
+            
+            // aapt resource value: 0x7f0b0405
+            public const int MineMsgSetting_VibrateAllowFrame = 2131428357;
+            
+            // aapt resource value: 0x7f0b0406
+            public const int MineMsgSetting_VoiceAllowCheck = 2131428358;
+            
+            // aapt resource value: 0x7f0b0407
+            public const int MineMsgSetting_VoiceAllowFrame = 2131428359;
+            
+            // aapt resource value: 0x7f0b0408
+            public const int MineMsgSettingTime_AllDayCheck = 2131428360;
+            
+            // aapt resource value: 0x7f0b0409
+            public const int MineMsgSettingTime_AllDayFrame = 2131428361;
+            
+            // aapt resource value: 0x7f0b040a
+            public const int MineMsgSettingTime_EndTextView = 2131428362;
+            
+            // aapt resource value: 0x7f0b040b
+            public const int MineMsgSettingTime_EndTimeFrame = 2131428363;
+            
+            // aapt resource value: 0x7f0b040c
+            public const int MineMsgSettingTime_Home = 2131428364;
+            
+            // aapt resource value: 0x7f0b040d
+            public const int MineMsgSettingTime_StartTextView = 2131428365;
+            
+            // aapt resource value: 0x7f0b040e
+            public const int MineMsgSettingTime_StartTimeFrame = 2131428366;
+            
+            // aapt resource value: 0x7f0b040f
+            public const int mines_aboutlayout = 2131428367;
+            
+            // aapt resource value: 0x7f0b0410
+            public const int mines_clearalllayout = 2131428368;
+            
+            // aapt resource value: 0x7f0b0411
+            public const int mines_collectionlayout = 2131428369;
+            
+            // aapt resource value: 0x7f0b0412
+            public const int mines_jifenlayout = 2131428370;
+            
+            // aapt resource value: 0x7f0b0413
+            public const int mines_leaverlayout = 2131428371;
+            
+            // aapt resource value: 0x7f0b0414
+            public const int mines_push = 2131428372;
+            
+            // aapt resource value: 0x7f0b0415
+            public const int mines_rolelayout = 2131428373;
+            
+            // aapt resource value: 0x7f0b0416
+            public const int minesettingaccount_codebtn = 2131428374;
+            
+            // aapt resource value: 0x7f0b0417
+            public const int minesettingaccount_qrimg = 2131428375;
+            
+            // aapt resource value: 0x7f0b0418
+            public const int MIS_BackBtn = 2131428376;
+            
+            // aapt resource value: 0x7f0b0419
+            public const int MIS_LinearLayout = 2131428377;
+            
+            // aapt resource value: 0x7f0b041a
+            public const int MISBottomSelectedGridView = 2131428378;
+            
+            // aapt resource value: 0x7f0b041b
+            public const int MISContentLayout = 2131428379;
+            
+            // aapt resource value: 0x7f0b041c
+            public const int MISGridFragmentGridview = 2131428380;
+            
+            // aapt resource value: 0x7f0b041d
+            public const int mListView1 = 2131428381;
+            
+            // aapt resource value: 0x7f0b041e
+            public const int Mobile_et = 2131428382;
+            
+            // aapt resource value: 0x7f0b041f
+            public const int ModifyStringEdit = 2131428383;
+            
+            // aapt resource value: 0x7f0b0420
+            public const int ModifyStringTip = 2131428384;
+            
+            // aapt resource value: 0x7f0b0421
+            public const int More_Btn = 2131428385;
+            
+            // aapt resource value: 0x7f0b0422
+            public const int MoreBtn = 2131428386;
+            
+            // aapt resource value: 0x7f0b0423
+            public const int moreFooterLay = 2131428387;
+            
+            // aapt resource value: 0x7f0b0424
+            public const int MPDescText = 2131428388;
+            
+            // aapt resource value: 0x7f0b0425
+            public const int MpDetailLayout = 2131428389;
+            
+            // aapt resource value: 0x7f0b0426
+            public const int mpMenuRadioGroup = 2131428390;
+            
+            // aapt resource value: 0x7f0b0427
+            public const int my_more_category = 2131428391;
+            
+            // aapt resource value: 0x7f0b0428
+            public const int my_more_content = 2131428392;
+            
+            // aapt resource value: 0x7f0b0429
+            public const int my_more_faces = 2131428393;
+            
+            // aapt resource value: 0x7f0b042a
+            public const int my_more_faces1 = 2131428394;
+            
+            // aapt resource value: 0x7f0b042b
+            public const int my_more_file = 2131428395;
+            
+            // aapt resource value: 0x7f0b042c
+            public const int my_more_setting = 2131428396;
+            
+            // aapt resource value: 0x7f0b042d
+            public const int Name_et = 2131428397;
+            
+            // aapt resource value: 0x7f0b042e
+            public const int NameText = 2131428398;
+            
+            // aapt resource value: 0x7f0b042f
+            public const int NameTitle = 2131428399;
+            
+            // aapt resource value: 0x7f0b0430
+            public const int NewPerson_Tip3 = 2131428400;
+            
+            // aapt resource value: 0x7f0b0431
+            public const int NewPerson_title = 2131428401;
+            
+            // aapt resource value: 0x7f0b0432
+            public const int NewPerson_Value3 = 2131428402;
+            
+            // aapt resource value: 0x7f0b0433
+            public const int NextButton = 2131428403;
+            
+            // aapt resource value: 0x7f0b0434
+            public const int NF_FriendIcon = 2131428404;
+            
+            // aapt resource value: 0x7f0b0435
+            public const int NF_FriendName = 2131428405;
+            
+            // aapt resource value: 0x7f0b0436
+            public const int NF_Msg = 2131428406;
+            
+            // aapt resource value: 0x7f0b0437
+            public const int noSearchResult = 2131428407;
+            
+            // aapt resource value: 0x7f0b0438
+            public const int note_post_body_text = 2131428408;
+            
+            // aapt resource value: 0x7f0b0439
+            public const int note_talk_head_send_btn = 2131428409;
+            
+            // aapt resource value: 0x7f0b043a
+            public const int note_talk_head_username_text = 2131428410;
+            
+            // aapt resource value: 0x7f0b043b
+            public const int notify_ads_close = 2131428411;
+            
+            // aapt resource value: 0x7f0b043c
+            public const int notify_ads_icon = 2131428412;
+            
+            // aapt resource value: 0x7f0b043d
+            public const int notify_ads_text = 2131428413;
+            
+            // aapt resource value: 0x7f0b043e
+            public const int number = 2131428414;
+            
+            // aapt resource value: 0x7f0b043f
+            public const int of_mp_dropdown_list_view = 2131428415;
+            
+            // aapt resource value: 0x7f0b0440
+            public const int of_mp_empty = 2131428416;
+            
+            // aapt resource value: 0x7f0b0441
+            public const int OkBtn = 2131428417;
+            
+            // aapt resource value: 0x7f0b0442
+            public const int other_container = 2131428418;
+            
+            // aapt resource value: 0x7f0b0443
+            public const int otherBttoun = 2131428419;
+            
+            // aapt resource value: 0x7f0b0444
+            public const int otherinfo = 2131428420;
+            
+            // aapt resource value: 0x7f0b0445
+            public const int OtherRoleTag = 2131428421;
+            
+            // aapt resource value: 0x7f0b0446
+            public const int overlay = 2131428422;
+            
+            // aapt resource value: 0x7f0b0447
+            public const int PageListView = 2131428423;
+            
+            // aapt resource value: 0x7f0b0448
+            public const int pager = 2131428424;
+            
+            // aapt resource value: 0x7f0b0449
+            public const int phonefriend_list_loading = 2131428425;
+            
+            // aapt resource value: 0x7f0b044a
+            public const int PhoText = 2131428426;
+            
+            // aapt resource value: 0x7f0b044b
+            public const int photoScanContent = 2131428427;
+            
+            // aapt resource value: 0x7f0b044c
+            public const int pm_right_avata = 2131428428;
+            
+            // aapt resource value: 0x7f0b044d
+            public const int pm_right_container = 2131428429;
+            
+            // aapt resource value: 0x7f0b044e
+            public const int pm_right_sending_progress = 2131428430;
+            
+            // aapt resource value: 0x7f0b044f
+            public const int pm_right_status_indicator = 2131428431;
+            
+            // aapt resource value: 0x7f0b0450
+            public const int pm_right_warning_datetime = 2131428432;
+            
+            // aapt resource value: 0x7f0b0451
+            public const int pm_thum_base_icon = 2131428433;
+            
+            // aapt resource value: 0x7f0b0452
+            public const int pop_edit = 2131428434;
+            
+            // aapt resource value: 0x7f0b0453
+            public const int pop_edit_header_layout = 2131428435;
+            
+            // aapt resource value: 0x7f0b0454
+            public const int PostalCode_et = 2131428436;
+            
+            // aapt resource value: 0x7f0b0455
+            public const int qr_img = 2131428437;
+            
+            // aapt resource value: 0x7f0b0456
+            public const int qr_tip = 2131428438;
+            
+            // aapt resource value: 0x7f0b0457
+            public const int R_AttachGridView = 2131428439;
+            
+            // aapt resource value: 0x7f0b0458
+            public const int R_ContentExText = 2131428440;
+            
+            // aapt resource value: 0x7f0b0459
+            public const int R_DateText = 2131428441;
+            
+            // aapt resource value: 0x7f0b045a
+            public const int R_HeaderImg = 2131428442;
+            
+            // aapt resource value: 0x7f0b045b
+            public const int R_UserNameText = 2131428443;
+            
+            // aapt resource value: 0x7f0b045c
+            public const int RadioButton01 = 2131428444;
+            
+            // aapt resource value: 0x7f0b045d
+            public const int RadioButton02 = 2131428445;
+            
+            // aapt resource value: 0x7f0b045e
+            public const int RadioGroupAssociate = 2131428446;
+            
+            // aapt resource value: 0x7f0b045f
+            public const int raiseCpyName = 2131428447;
+            
+            // aapt resource value: 0x7f0b0460
+            public const int rbIdFemale = 2131428448;
+            
+            // aapt resource value: 0x7f0b0461
+            public const int rbIdMale = 2131428449;
+            
+            // aapt resource value: 0x7f0b0462
+            public const int rcd_content = 2131428450;
+            
+            // aapt resource value: 0x7f0b0463
+            public const int rcd_date = 2131428451;
+            
+            // aapt resource value: 0x7f0b0464
+            public const int rcd_head_pic = 2131428452;
+            
+            // aapt resource value: 0x7f0b0465
+            public const int rcd_tag = 2131428453;
+            
+            // aapt resource value: 0x7f0b0466
+            public const int rcd_title = 2131428454;
+            
+            // aapt resource value: 0x7f0b0467
+            public const int realnameTxt = 2131428455;
+            
+            // aapt resource value: 0x7f0b0468
+            public const int receiceListBtn = 2131428456;
+            
+            // aapt resource value: 0x7f0b0469
+            public const int ReceiveDscText = 2131428457;
+            
+            // aapt resource value: 0x7f0b046a
+            public const int recording_tip = 2131428458;
+            
+            // aapt resource value: 0x7f0b046b
+            public const int refuse = 2131428459;
+            
+            // aapt resource value: 0x7f0b046c
+            public const int RegionText = 2131428460;
+            
+            // aapt resource value: 0x7f0b046d
+            public const int RelatedParentList_PersonName = 2131428461;
+            
+            // aapt resource value: 0x7f0b046e
+            public const int RelatedParentList_RelatedTitle = 2131428462;
+            
+            // aapt resource value: 0x7f0b046f
+            public const int RelatedParentList_RoleName = 2131428463;
+            
+            // aapt resource value: 0x7f0b0470
+            public const int RelativeLayout1 = 2131428464;
+            
+            // aapt resource value: 0x7f0b0471
+            public const int RemarkName = 2131428465;
+            
+            // aapt resource value: 0x7f0b0472
+            public const int ReplyBtn = 2131428466;
+            
+            // aapt resource value: 0x7f0b0473
+            public const int ResetCodeBtn = 2131428467;
+            
+            // aapt resource value: 0x7f0b0474
+            public const int reviceDesc = 2131428468;
+            
+            // aapt resource value: 0x7f0b0475
+            public const int right_text = 2131428469;
+            
+            // aapt resource value: 0x7f0b0476
+            public const int rightarrow = 2131428470;
+            
+            // aapt resource value: 0x7f0b0477
+            public const int rightBtn = 2131428471;
+            
+            // aapt resource value: 0x7f0b0478
+            public const int rightll = 2131428472;
+            
+            // aapt resource value: 0x7f0b0479
+            public const int rightTxt = 2131428473;
+            
+            // aapt resource value: 0x7f0b047a
+            public const int rl_edit_parent_message = 2131428474;
+            
+            // aapt resource value: 0x7f0b047b
+            public const int rl_minor = 2131428475;
+            
+            // aapt resource value: 0x7f0b047c
+            public const int rl_my_collect_content_fxz = 2131428476;
+            
+            // aapt resource value: 0x7f0b047d
+            public const int rl_tongzhi_detail_con = 2131428477;
+            
+            // aapt resource value: 0x7f0b047e
+            public const int root_content = 2131428478;
+            
+            // aapt resource value: 0x7f0b047f
+            public const int roundAvatarItem = 2131428479;
+            
+            // aapt resource value: 0x7f0b0480
+            public const int scanFrame = 2131428480;
+            
+            // aapt resource value: 0x7f0b0481
+            public const int SeachAdd_Done = 2131428481;
+            
+            // aapt resource value: 0x7f0b0482
+            public const int SeachAdd_Layout1 = 2131428482;
+            
+            // aapt resource value: 0x7f0b0483
+            public const int SeachAdd_Layout2 = 2131428483;
+            
+            // aapt resource value: 0x7f0b0484
+            public const int SeachAdd_Layout3 = 2131428484;
+            
+            // aapt resource value: 0x7f0b0485
+            public const int SeachAdd_Tip1 = 2131428485;
+            
+            // aapt resource value: 0x7f0b0486
+            public const int SeachAdd_value1 = 2131428486;
+            
+            // aapt resource value: 0x7f0b0487
+            public const int search = 2131428487;
+            
+            // aapt resource value: 0x7f0b0488
+            public const int search_input = 2131428488;
+            
+            // aapt resource value: 0x7f0b0489
+            public const int search_list = 2131428489;
+            
+            // aapt resource value: 0x7f0b048a
+            public const int SearchBtn = 2131428490;
+            
+            // aapt resource value: 0x7f0b048b
+            public const int SearchBtnLayout = 2131428491;
+            
+            // aapt resource value: 0x7f0b048c
+            public const int searchfriendR = 2131428492;
+            
+            // aapt resource value: 0x7f0b048d
+            public const int searchOk = 2131428493;
+            
+            // aapt resource value: 0x7f0b048e
+            public const int see_detail = 2131428494;
+            
+            // aapt resource value: 0x7f0b048f
+            public const int SelectedCheck = 2131428495;
+            
+            // aapt resource value: 0x7f0b0490
+            public const int selectedChkBox = 2131428496;
+            
+            // aapt resource value: 0x7f0b0491
+            public const int selectRegion_homeBtn = 2131428497;
+            
+            // aapt resource value: 0x7f0b0492
+            public const int selectRegion_list = 2131428498;
+            
+            // aapt resource value: 0x7f0b0493
+            public const int selectRegion_txt = 2131428499;
+            
+            // aapt resource value: 0x7f0b0494
+            public const int selectServer_loading = 2131428500;
+            
+            // aapt resource value: 0x7f0b0495
+            public const int selectViewStub = 2131428501;
+            
+            // aapt resource value: 0x7f0b0496
+            public const int send_btn = 2131428502;
+            
+            // aapt resource value: 0x7f0b0497
+            public const int SendContentText = 2131428503;
+            
+            // aapt resource value: 0x7f0b0498
+            public const int SendPmBtn = 2131428504;
+            
+            // aapt resource value: 0x7f0b0499
+            public const int SendTimeText = 2131428505;
+            
+            // aapt resource value: 0x7f0b049a
+            public const int session_container = 2131428506;
+            
+            // aapt resource value: 0x7f0b049b
+            public const int session_directorys = 2131428507;
+            
+            // aapt resource value: 0x7f0b049c
+            public const int session_Header = 2131428508;
+            
+            // aapt resource value: 0x7f0b049d
+            public const int session_more = 2131428509;
+            
+            // aapt resource value: 0x7f0b049e
+            public const int session_MPTitle = 2131428510;
+            
+            // aapt resource value: 0x7f0b049f
+            public const int session_search = 2131428511;
+            
+            // aapt resource value: 0x7f0b04a0
+            public const int shareActionImage = 2131428512;
+            
+            // aapt resource value: 0x7f0b04a1
+            public const int shareActionText = 2131428513;
+            
+            // aapt resource value: 0x7f0b04a2
+            public const int sib_btnIcon = 2131428514;
+            
+            // aapt resource value: 0x7f0b04a3
+            public const int slide_img = 2131428515;
+            
+            // aapt resource value: 0x7f0b04a4
+            public const int srt_tView = 2131428516;
+            
+            // aapt resource value: 0x7f0b04a5
+            public const int subcontent = 2131428517;
+            
+            // aapt resource value: 0x7f0b04a6
+            public const int surfaceView = 2131428518;
+            
+            // aapt resource value: 0x7f0b04a7
+            public const int svContent = 2131428519;
+            
+            // aapt resource value: 0x7f0b04a8
+            public const int t_desc = 2131428520;
+            
+            // aapt resource value: 0x7f0b04a9
+            public const int t_root = 2131428521;
+            
+            // aapt resource value: 0x7f0b04aa
+            public const int t_thumimg = 2131428522;
+            
+            // aapt resource value: 0x7f0b04ab
+            public const int t_title = 2131428523;
+            
+            // aapt resource value: 0x7f0b04ac
+            public const int tag = 2131428524;
+            
+            // aapt resource value: 0x7f0b04ad
+            public const int tempWidthAckor = 2131428525;
+            
+            // aapt resource value: 0x7f0b04ae
+            public const int text_content = 2131428526;
+            
+            // aapt resource value: 0x7f0b04af
+            public const int TextView_empty = 2131428527;
+            
+            // aapt resource value: 0x7f0b04b0
+            public const int textview_mid = 2131428528;
+            
+            // aapt resource value: 0x7f0b04b1
+            public const int TextView_name = 2131428529;
+            
+            // aapt resource value: 0x7f0b04b2
+            public const int TextView_title = 2131428530;
+            
+            // aapt resource value: 0x7f0b04b3
+            public const int textView_Volume = 2131428531;
+            
+            // aapt resource value: 0x7f0b04b4
+            public const int textViewCenter = 2131428532;
+            
+            // aapt resource value: 0x7f0b04b5
+            public const int textViewDesc = 2131428533;
+            
+            // aapt resource value: 0x7f0b04b6
+            public const int textViewLeft = 2131428534;
+            
+            // aapt resource value: 0x7f0b04b7
+            public const int textViewLeft_ID = 2131428535;
+            
+            // aapt resource value: 0x7f0b04b8
+            public const int textViewMore = 2131428536;
+            
+            // aapt resource value: 0x7f0b04b9
+            public const int TextViewName = 2131428537;
+            
+            // aapt resource value: 0x7f0b04ba
+            public const int TextViewNickName = 2131428538;
+            
+            // aapt resource value: 0x7f0b04bb
+            public const int this_addBtn = 2131428539;
+            
+            // aapt resource value: 0x7f0b04bc
+            public const int thum_img = 2131428540;
+            
+            // aapt resource value: 0x7f0b04bd
+            public const int thumb_img = 2131428541;
+            
+            // aapt resource value: 0x7f0b04be
+            public const int thumbimg = 2131428542;
+            
+            // aapt resource value: 0x7f0b04bf
+            public const int tip_lv = 2131428543;
+            
+            // aapt resource value: 0x7f0b04c0
+            public const int Tip_Tv = 2131428544;
+            
+            // aapt resource value: 0x7f0b04c1
+            public const int tips_img = 2131428545;
+            
+            // aapt resource value: 0x7f0b04c2
+            public const int tips_root = 2131428546;
+            
+            // aapt resource value: 0x7f0b04c3
+            public const int tips_text = 2131428547;
+            
+            // aapt resource value: 0x7f0b04c4
+            public const int Title = 2131428548;
+            
+            // aapt resource value: 0x7f0b04c5
+            public const int title_text = 2131428549;
+            
+            // aapt resource value: 0x7f0b04c6
+            public const int TitleName = 2131428550;
+            
+            // aapt resource value: 0x7f0b04c7
+            public const int TitleTv = 2131428551;
+            
+            // aapt resource value: 0x7f0b04c8
+            public const int TitleTxt = 2131428552;
+            
+            // aapt resource value: 0x7f0b04c9
+            public const int titleTxt = 2131428553;
+            
+            // aapt resource value: 0x7f0b04ca
+            public const int tongzhi_add_people = 2131428554;
+            
+            // aapt resource value: 0x7f0b04cb
+            public const int Top_Title_MP = 2131428555;
+            
+            // aapt resource value: 0x7f0b04cc
+            public const int topRightBtn = 2131428556;
+            
+            // aapt resource value: 0x7f0b04cd
+            public const int tv_bottomText = 2131428557;
+            
+            // aapt resource value: 0x7f0b04ce
+            public const int tv_com_name = 2131428558;
+            
+            // aapt resource value: 0x7f0b04cf
+            public const int tv_conner_item = 2131428559;
+            
+            // aapt resource value: 0x7f0b04d0
+            public const int tv_fqr = 2131428560;
+            
+            // aapt resource value: 0x7f0b04d1
+            public const int tv_home_new = 2131428561;
+            
+            // aapt resource value: 0x7f0b04d2
+            public const int tv_home_title = 2131428562;
+            
+            // aapt resource value: 0x7f0b04d3
+            public const int tv_jgh = 2131428563;
+            
+            // aapt resource value: 0x7f0b04d4
+            public const int tv_list_item = 2131428564;
+            
+            // aapt resource value: 0x7f0b04d5
+            public const int tv_my_collect_ms = 2131428565;
+            
+            // aapt resource value: 0x7f0b04d6
+            public const int tv_my_collect_title = 2131428566;
+            
+            // aapt resource value: 0x7f0b04d7
+            public const int tv_qy = 2131428567;
+            
+            // aapt resource value: 0x7f0b04d8
+            public const int tv_title = 2131428568;
+            
+            // aapt resource value: 0x7f0b04d9
+            public const int tv_titleheader_text = 2131428569;
+            
+            // aapt resource value: 0x7f0b04da
+            public const int tvCode = 2131428570;
+            
+            // aapt resource value: 0x7f0b04db
+            public const int tvDevState = 2131428571;
+            
+            // aapt resource value: 0x7f0b04dc
+            public const int tvgroupname = 2131428572;
+            
+            // aapt resource value: 0x7f0b04dd
+            public const int tvInputCode = 2131428573;
+            
+            // aapt resource value: 0x7f0b04de
+            public const int tvname1 = 2131428574;
+            
+            // aapt resource value: 0x7f0b04df
+            public const int tvname2 = 2131428575;
+            
+            // aapt resource value: 0x7f0b04e0
+            public const int tvRemarkName = 2131428576;
+            
+            // aapt resource value: 0x7f0b04e1
+            public const int tvTopTitle = 2131428577;
+            
+            // aapt resource value: 0x7f0b04e2
+            public const int txt = 2131428578;
+            
+            // aapt resource value: 0x7f0b04e3
+            public const int txt_cpyname = 2131428579;
+            
+            // aapt resource value: 0x7f0b04e4
+            public const int txt_empty = 2131428580;
+            
+            // aapt resource value: 0x7f0b04e5
+            public const int txt_header_title = 2131428581;
+            
+            // aapt resource value: 0x7f0b04e6
+            public const int txt_list_index = 2131428582;
+            
+            // aapt resource value: 0x7f0b04e7
+            public const int txt_tagname = 2131428583;
+            
+            // aapt resource value: 0x7f0b04e8
+            public const int tz_layout2 = 2131428584;
+            
+            // aapt resource value: 0x7f0b04e9
+            public const int uc_btn_common = 2131428585;
+            
+            // aapt resource value: 0x7f0b04ea
+            public const int unionNameInput = 2131428586;
+            
+            // aapt resource value: 0x7f0b04eb
+            public const int upbutton = 2131428587;
+            
+            // aapt resource value: 0x7f0b04ec
+            public const int UserHeadImg = 2131428588;
+            
+            // aapt resource value: 0x7f0b04ed
+            public const int UXBrower_back_LinearLayout = 2131428589;
+            
+            // aapt resource value: 0x7f0b04ee
+            public const int UXBrower_Close_Btn = 2131428590;
+            
+            // aapt resource value: 0x7f0b04ef
+            public const int UXBrower_FreshPage_Btn = 2131428591;
+            
+            // aapt resource value: 0x7f0b04f0
+            public const int UXBrower_HomePage_Btn = 2131428592;
+            
+            // aapt resource value: 0x7f0b04f1
+            public const int UXBrower_Inner_View = 2131428593;
+            
+            // aapt resource value: 0x7f0b04f2
+            public const int UXBrower_More_LinearLayout = 2131428594;
+            
+            // aapt resource value: 0x7f0b04f3
+            public const int UXBrower_morePage_Btn = 2131428595;
+            
+            // aapt resource value: 0x7f0b04f4
+            public const int UxCodeText = 2131428596;
+            
+            // aapt resource value: 0x7f0b04f5
+            public const int uxGV = 2131428597;
+            
+            // aapt resource value: 0x7f0b04f6
+            public const int videolayout = 2131428598;
+            
+            // aapt resource value: 0x7f0b04f7
+            public const int videoView = 2131428599;
+            
+            // aapt resource value: 0x7f0b04f8
+            public const int viewPager = 2131428600;
+            
+            // aapt resource value: 0x7f0b04f9
+            public const int voice_loading = 2131428601;
+            
+            // aapt resource value: 0x7f0b04fa
+            public const int WriteTextView = 2131428602;
+            
+            // aapt resource value: 0x7f0b04fb
+            public const int xm_input = 2131428603;
+            
+            // aapt resource value: 0x7f0b04fc
+            public const int xm_label = 2131428604;
+            
+            // aapt resource value: 0x7f0b04fd
+            public const int ZanBtn = 2131428605;
+            
+            // aapt resource value: 0x7f0b04fe
+            public const int ZanRecord_HeaderImg = 2131428606;
+            
+            // aapt resource value: 0x7f0b04ff
+            public const int ZanRecord_ReceiveTime = 2131428607;
+            
+            // aapt resource value: 0x7f0b0500
+            public const int ZanRecord_UserName = 2131428608;
+            
+            // aapt resource value: 0x7f0b0501
+            public const int zj_input = 2131428609;
+            
+            // aapt resource value: 0x7f0b0502
+            public const int zj_label = 2131428610;
+            
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -5896,6 +8416,543 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f0300c2
             public const int zxingscannerfragmentlayout = 2130903234;
             
+            // aapt resource value: 0x7f0300c3
+            public const int A10BocForRechPanel = 2130903235;
+            
+            // aapt resource value: 0x7f0300c4
+            public const int account_item = 2130903236;
+            
+            // aapt resource value: 0x7f0300c5
+            public const int activity_mine_parent_manager = 2130903237;
+            
+            // aapt resource value: 0x7f0300c6
+            public const int activity_photo_browser = 2130903238;
+            
+            // aapt resource value: 0x7f0300c7
+            public const int AddByPhone = 2130903239;
+            
+            // aapt resource value: 0x7f0300c8
+            public const int AddFriendsList = 2130903240;
+            
+            // aapt resource value: 0x7f0300c9
+            public const int AddNewPerson2Group = 2130903241;
+            
+            // aapt resource value: 0x7f0300ca
+            public const int AddParent = 2130903242;
+            
+            // aapt resource value: 0x7f0300cb
+            public const int AFTypeSelect = 2130903243;
+            
+            // aapt resource value: 0x7f0300cc
+            public const int alertpage_nodata = 2130903244;
+            
+            // aapt resource value: 0x7f0300cd
+            public const int ApplyHeigerOrgFooter = 2130903245;
+            
+            // aapt resource value: 0x7f0300ce
+            public const int AssociateByCode = 2130903246;
+            
+            // aapt resource value: 0x7f0300cf
+            public const int AssociateByIdentity = 2130903247;
+            
+            // aapt resource value: 0x7f0300d0
+            public const int AssociateInputLayout = 2130903248;
+            
+            // aapt resource value: 0x7f0300d1
+            public const int AssociateLay = 2130903249;
+            
+            // aapt resource value: 0x7f0300d2
+            public const int AssociateListLay = 2130903250;
+            
+            // aapt resource value: 0x7f0300d3
+            public const int back_in = 2130903251;
+            
+            // aapt resource value: 0x7f0300d4
+            public const int back_out = 2130903252;
+            
+            // aapt resource value: 0x7f0300d5
+            public const int bottom_dialog_layout = 2130903253;
+            
+            // aapt resource value: 0x7f0300d6
+            public const int BottomMutiPage = 2130903254;
+            
+            // aapt resource value: 0x7f0300d7
+            public const int C10PNListItem = 2130903255;
+            
+            // aapt resource value: 0x7f0300d8
+            public const int C10PNListPage = 2130903256;
+            
+            // aapt resource value: 0x7f0300d9
+            public const int Car_Float_Img = 2130903257;
+            
+            // aapt resource value: 0x7f0300da
+            public const int carousel_ad_item = 2130903258;
+            
+            // aapt resource value: 0x7f0300db
+            public const int CheckBox_listitem = 2130903259;
+            
+            // aapt resource value: 0x7f0300dc
+            public const int circle_contactslayout = 2130903260;
+            
+            // aapt resource value: 0x7f0300dd
+            public const int city_contact_or_child_tab_frament = 2130903261;
+            
+            // aapt resource value: 0x7f0300de
+            public const int city_contact_or_group_child_item = 2130903262;
+            
+            // aapt resource value: 0x7f0300df
+            public const int city_contact_or_group_group_item = 2130903263;
+            
+            // aapt resource value: 0x7f0300e0
+            public const int ClearableEditText = 2130903264;
+            
+            // aapt resource value: 0x7f0300e1
+            public const int ClickLayout = 2130903265;
+            
+            // aapt resource value: 0x7f0300e2
+            public const int CodeBarcodeLayout = 2130903266;
+            
+            // aapt resource value: 0x7f0300e3
+            public const int CollectionLayout = 2130903267;
+            
+            // aapt resource value: 0x7f0300e4
+            public const int Common_list = 2130903268;
+            
+            // aapt resource value: 0x7f0300e5
+            public const int conner_text_item = 2130903269;
+            
+            // aapt resource value: 0x7f0300e6
+            public const int contact_group_item = 2130903270;
+            
+            // aapt resource value: 0x7f0300e7
+            public const int contact_ip_text_normal = 2130903271;
+            
+            // aapt resource value: 0x7f0300e8
+            public const int contact_list_item = 2130903272;
+            
+            // aapt resource value: 0x7f0300e9
+            public const int ContactAddBySearchActivity = 2130903273;
+            
+            // aapt resource value: 0x7f0300ea
+            public const int ContactAddMobileNo = 2130903274;
+            
+            // aapt resource value: 0x7f0300eb
+            public const int ContactAddPersonActivity = 2130903275;
+            
+            // aapt resource value: 0x7f0300ec
+            public const int ContactBottomControl_Image = 2130903276;
+            
+            // aapt resource value: 0x7f0300ed
+            public const int ContactCommonPage = 2130903277;
+            
+            // aapt resource value: 0x7f0300ee
+            public const int ContactGroup = 2130903278;
+            
+            // aapt resource value: 0x7f0300ef
+            public const int ContactGrpMemberActivity_ResultItem = 2130903279;
+            
+            // aapt resource value: 0x7f0300f0
+            public const int contactlist_layout = 2130903280;
+            
+            // aapt resource value: 0x7f0300f1
+            public const int ContactManager = 2130903281;
+            
+            // aapt resource value: 0x7f0300f2
+            public const int contactnormalgrp = 2130903282;
+            
+            // aapt resource value: 0x7f0300f3
+            public const int contactuserlay = 2130903283;
+            
+            // aapt resource value: 0x7f0300f4
+            public const int CreateUnionCompany = 2130903284;
+            
+            // aapt resource value: 0x7f0300f5
+            public const int DefaultListItem = 2130903285;
+            
+            // aapt resource value: 0x7f0300f6
+            public const int detail_activity = 2130903286;
+            
+            // aapt resource value: 0x7f0300f7
+            public const int DingYueContact = 2130903287;
+            
+            // aapt resource value: 0x7f0300f8
+            public const int DiscoverViews = 2130903288;
+            
+            // aapt resource value: 0x7f0300f9
+            public const int DiscoverViews_Item = 2130903289;
+            
+            // aapt resource value: 0x7f0300fa
+            public const int DraftBoxLayout = 2130903290;
+            
+            // aapt resource value: 0x7f0300fb
+            public const int dy_ser_list_view = 2130903291;
+            
+            // aapt resource value: 0x7f0300fc
+            public const int dy_ser_list_view_tag = 2130903292;
+            
+            // aapt resource value: 0x7f0300fd
+            public const int ela_scroview_head = 2130903293;
+            
+            // aapt resource value: 0x7f0300fe
+            public const int err_view = 2130903294;
+            
+            // aapt resource value: 0x7f0300ff
+            public const int ErrorLayout = 2130903295;
+            
+            // aapt resource value: 0x7f030100
+            public const int footer_simple_btn = 2130903296;
+            
+            // aapt resource value: 0x7f030101
+            public const int friend_to_find_list_item = 2130903297;
+            
+            // aapt resource value: 0x7f030102
+            public const int GeneralFooterView = 2130903298;
+            
+            // aapt resource value: 0x7f030103
+            public const int GetCode = 2130903299;
+            
+            // aapt resource value: 0x7f030104
+            public const int gridview_iterm = 2130903300;
+            
+            // aapt resource value: 0x7f030105
+            public const int GridViewActivity = 2130903301;
+            
+            // aapt resource value: 0x7f030106
+            public const int group_details = 2130903302;
+            
+            // aapt resource value: 0x7f030107
+            public const int group_manager_line = 2130903303;
+            
+            // aapt resource value: 0x7f030108
+            public const int group_self_defined = 2130903304;
+            
+            // aapt resource value: 0x7f030109
+            public const int HomeREButtom = 2130903305;
+            
+            // aapt resource value: 0x7f03010a
+            public const int info = 2130903306;
+            
+            // aapt resource value: 0x7f03010b
+            public const int info_detail = 2130903307;
+            
+            // aapt resource value: 0x7f03010c
+            public const int info_detail_content = 2130903308;
+            
+            // aapt resource value: 0x7f03010d
+            public const int inforeply = 2130903309;
+            
+            // aapt resource value: 0x7f03010e
+            public const int InfoSendLayout = 2130903310;
+            
+            // aapt resource value: 0x7f03010f
+            public const int JoinUnionCompanyLayout = 2130903311;
+            
+            // aapt resource value: 0x7f030110
+            public const int JoinUnionCompanyListItem = 2130903312;
+            
+            // aapt resource value: 0x7f030111
+            public const int layout_info_detail_contact_item = 2130903313;
+            
+            // aapt resource value: 0x7f030112
+            public const int layout_info_detail_reply_item = 2130903314;
+            
+            // aapt resource value: 0x7f030113
+            public const int LayoutFooters = 2130903315;
+            
+            // aapt resource value: 0x7f030114
+            public const int LayoutForUxInnerBrowse = 2130903316;
+            
+            // aapt resource value: 0x7f030115
+            public const int LCell_IconText = 2130903317;
+            
+            // aapt resource value: 0x7f030116
+            public const int LCell_PM_Left = 2130903318;
+            
+            // aapt resource value: 0x7f030117
+            public const int LCell_PM_Middle_Html = 2130903319;
+            
+            // aapt resource value: 0x7f030118
+            public const int LCell_PM_Middle_Multy = 2130903320;
+            
+            // aapt resource value: 0x7f030119
+            public const int LCell_PM_Middle_Multy_sub = 2130903321;
+            
+            // aapt resource value: 0x7f03011a
+            public const int LCell_PM_Middle_Single = 2130903322;
+            
+            // aapt resource value: 0x7f03011b
+            public const int LCell_PM_Right = 2130903323;
+            
+            // aapt resource value: 0x7f03011c
+            public const int Leave = 2130903324;
+            
+            // aapt resource value: 0x7f03011d
+            public const int ListFooterLayout = 2130903325;
+            
+            // aapt resource value: 0x7f03011e
+            public const int ListHeaderLayout = 2130903326;
+            
+            // aapt resource value: 0x7f03011f
+            public const int ListHeaderTextView = 2130903327;
+            
+            // aapt resource value: 0x7f030120
+            public const int ListItemXBao2 = 2130903328;
+            
+            // aapt resource value: 0x7f030121
+            public const int ListPopLayout = 2130903329;
+            
+            // aapt resource value: 0x7f030122
+            public const int loading_view = 2130903330;
+            
+            // aapt resource value: 0x7f030123
+            public const int mine_about_ux = 2130903331;
+            
+            // aapt resource value: 0x7f030124
+            public const int mine_activity_clearcache = 2130903332;
+            
+            // aapt resource value: 0x7f030125
+            public const int mine_address_list_item = 2130903333;
+            
+            // aapt resource value: 0x7f030126
+            public const int mine_detail_of_account_psd = 2130903334;
+            
+            // aapt resource value: 0x7f030127
+            public const int mine_layout = 2130903335;
+            
+            // aapt resource value: 0x7f030128
+            public const int mine_msg_setting = 2130903336;
+            
+            // aapt resource value: 0x7f030129
+            public const int mine_msg_setting_time = 2130903337;
+            
+            // aapt resource value: 0x7f03012a
+            public const int MineAdrAlter = 2130903338;
+            
+            // aapt resource value: 0x7f03012b
+            public const int MineAdrList = 2130903339;
+            
+            // aapt resource value: 0x7f03012c
+            public const int MineDetail = 2130903340;
+            
+            // aapt resource value: 0x7f03012d
+            public const int MineDetailAlterPsdFrom = 2130903341;
+            
+            // aapt resource value: 0x7f03012e
+            public const int MineDetailAlterPSFrom = 2130903342;
+            
+            // aapt resource value: 0x7f03012f
+            public const int MineDetailYinSi = 2130903343;
+            
+            // aapt resource value: 0x7f030130
+            public const int MineParentManagerItemView = 2130903344;
+            
+            // aapt resource value: 0x7f030131
+            public const int MineRoleManager = 2130903345;
+            
+            // aapt resource value: 0x7f030132
+            public const int MineRoleManagerItemView = 2130903346;
+            
+            // aapt resource value: 0x7f030133
+            public const int mis_gridview_item = 2130903347;
+            
+            // aapt resource value: 0x7f030134
+            public const int mis_list_item = 2130903348;
+            
+            // aapt resource value: 0x7f030135
+            public const int MISGridFragment = 2130903349;
+            
+            // aapt resource value: 0x7f030136
+            public const int MISSelectGridItem = 2130903350;
+            
+            // aapt resource value: 0x7f030137
+            public const int ModifyString = 2130903351;
+            
+            // aapt resource value: 0x7f030138
+            public const int MP_Search = 2130903352;
+            
+            // aapt resource value: 0x7f030139
+            public const int MPPanel = 2130903353;
+            
+            // aapt resource value: 0x7f03013a
+            public const int MultiImageItem = 2130903354;
+            
+            // aapt resource value: 0x7f03013b
+            public const int MyDetailGetCodeLayout = 2130903355;
+            
+            // aapt resource value: 0x7f03013c
+            public const int MyDetailInputPhoLayout = 2130903356;
+            
+            // aapt resource value: 0x7f03013d
+            public const int MyList = 2130903357;
+            
+            // aapt resource value: 0x7f03013e
+            public const int NewFriend = 2130903358;
+            
+            // aapt resource value: 0x7f03013f
+            public const int NewFriendItemView = 2130903359;
+            
+            // aapt resource value: 0x7f030140
+            public const int NotificationActivity = 2130903360;
+            
+            // aapt resource value: 0x7f030141
+            public const int notify_ads = 2130903361;
+            
+            // aapt resource value: 0x7f030142
+            public const int OperationFailedTipView = 2130903362;
+            
+            // aapt resource value: 0x7f030143
+            public const int PageErrorContentView = 2130903363;
+            
+            // aapt resource value: 0x7f030144
+            public const int PhoneContactList = 2130903364;
+            
+            // aapt resource value: 0x7f030145
+            public const int PhoneContractItem = 2130903365;
+            
+            // aapt resource value: 0x7f030146
+            public const int PhoNo = 2130903366;
+            
+            // aapt resource value: 0x7f030147
+            public const int pm_createview_botton = 2130903367;
+            
+            // aapt resource value: 0x7f030148
+            public const int pm_image_layout = 2130903368;
+            
+            // aapt resource value: 0x7f030149
+            public const int pm_listview_item_infocontent = 2130903369;
+            
+            // aapt resource value: 0x7f03014a
+            public const int pm_listview_item_textcontent = 2130903370;
+            
+            // aapt resource value: 0x7f03014b
+            public const int pm_listview_item_videocontent = 2130903371;
+            
+            // aapt resource value: 0x7f03014c
+            public const int pm_listview_item_voicecontent_left = 2130903372;
+            
+            // aapt resource value: 0x7f03014d
+            public const int pm_listview_item_voicecontent_right = 2130903373;
+            
+            // aapt resource value: 0x7f03014e
+            public const int PM_MPGridItem = 2130903374;
+            
+            // aapt resource value: 0x7f03014f
+            public const int pm_with_thum_pic = 2130903375;
+            
+            // aapt resource value: 0x7f030150
+            public const int QRCodeLayout = 2130903376;
+            
+            // aapt resource value: 0x7f030151
+            public const int QRResultHandlerViews = 2130903377;
+            
+            // aapt resource value: 0x7f030152
+            public const int rcd_mainlist_adapter = 2130903378;
+            
+            // aapt resource value: 0x7f030153
+            public const int recordvoice = 2130903379;
+            
+            // aapt resource value: 0x7f030154
+            public const int RelatedParentListItem = 2130903380;
+            
+            // aapt resource value: 0x7f030155
+            public const int Relationship_SearchSchoolLayout = 2130903381;
+            
+            // aapt resource value: 0x7f030156
+            public const int role_temp = 2130903382;
+            
+            // aapt resource value: 0x7f030157
+            public const int rolemanager_contact_adapter_single_img_btn = 2130903383;
+            
+            // aapt resource value: 0x7f030158
+            public const int SchoolItemLayout = 2130903384;
+            
+            // aapt resource value: 0x7f030159
+            public const int SearchFriend = 2130903385;
+            
+            // aapt resource value: 0x7f03015a
+            public const int SearchListBackLayout = 2130903386;
+            
+            // aapt resource value: 0x7f03015b
+            public const int select_region = 2130903387;
+            
+            // aapt resource value: 0x7f03015c
+            public const int select_region_item = 2130903388;
+            
+            // aapt resource value: 0x7f03015d
+            public const int SelectBankLayout = 2130903389;
+            
+            // aapt resource value: 0x7f03015e
+            public const int SelectCompanyRaiseLayout = 2130903390;
+            
+            // aapt resource value: 0x7f03015f
+            public const int Session_Activity = 2130903391;
+            
+            // aapt resource value: 0x7f030160
+            public const int SettingInfoItemView = 2130903392;
+            
+            // aapt resource value: 0x7f030161
+            public const int SimpleListItemLayout = 2130903393;
+            
+            // aapt resource value: 0x7f030162
+            public const int single_textview_item = 2130903394;
+            
+            // aapt resource value: 0x7f030163
+            public const int single_textview_item2 = 2130903395;
+            
+            // aapt resource value: 0x7f030164
+            public const int SingleIconButton = 2130903396;
+            
+            // aapt resource value: 0x7f030165
+            public const int SingleRowText = 2130903397;
+            
+            // aapt resource value: 0x7f030166
+            public const int SingleTextAdapter3 = 2130903398;
+            
+            // aapt resource value: 0x7f030167
+            public const int su_gridview_item = 2130903399;
+            
+            // aapt resource value: 0x7f030168
+            public const int su_layout_share_gridview = 2130903400;
+            
+            // aapt resource value: 0x7f030169
+            public const int su_share = 2130903401;
+            
+            // aapt resource value: 0x7f03016a
+            public const int TipDialog_Two = 2130903402;
+            
+            // aapt resource value: 0x7f03016b
+            public const int TipDialog_Two_Input = 2130903403;
+            
+            // aapt resource value: 0x7f03016c
+            public const int tips_view = 2130903404;
+            
+            // aapt resource value: 0x7f03016d
+            public const int ToolTip_Icon = 2130903405;
+            
+            // aapt resource value: 0x7f03016e
+            public const int ToolTip_Progress = 2130903406;
+            
+            // aapt resource value: 0x7f03016f
+            public const int ToolTip_Text = 2130903407;
+            
+            // aapt resource value: 0x7f030170
+            public const int UnionCompanyDetailLayout = 2130903408;
+            
+            // aapt resource value: 0x7f030171
+            public const int video_diaglog = 2130903409;
+            
+            // aapt resource value: 0x7f030172
+            public const int view_image_scan = 2130903410;
+            
+            // aapt resource value: 0x7f030173
+            public const int view_list_contact = 2130903411;
+            
+            // aapt resource value: 0x7f030174
+            public const int xReportTypeLayout = 2130903412;
+            
+            // aapt resource value: 0x7f030175
+            public const int zxing_overlay = 2130903413;
+            
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -5907,10 +8964,35 @@ namespace SELVADEX.APP {
         /// <summary>
         ///  Resource Designer 
         /// </summary>
+        public class Mipmap {
+            
+            // aapt resource value: 0x7f0c0000
+            public const int ContactCreateDelBtn = 2131492864;
+            
+            // aapt resource value: 0x7f0c0001
+            public const int ends_scan = 2131492865;
+            
+            // aapt resource value: 0x7f0c0002
+            public const int new_flag = 2131492866;
+            
+            static Mipmap() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Mipmap() {
+            }
+        }
+        
+        /// <summary>
+        ///  Resource Designer 
+        /// </summary>
         public class Raw {
             
             // aapt resource value: 0x7f050000
             public const int qrcode_found = 2131034112;
+            
+            // aapt resource value: 0x7f050001
+            public const int qrcode = 2131034113;
             
             static Raw() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -6474,6 +9556,144 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f09005b
             public const int zan_str = 2131296347;
             
+            // aapt resource value: 0x7f0900b7
+            public const int add = 2131296439;
+            
+            // aapt resource value: 0x7f0900b8
+            public const int add_to_blacklist_str = 2131296440;
+            
+            // aapt resource value: 0x7f0900b9
+            public const int AddressList = 2131296441;
+            
+            // aapt resource value: 0x7f0900ba
+            public const int alter_group_item_str = 2131296442;
+            
+            // aapt resource value: 0x7f0900bb
+            public const int alter_remark_name = 2131296443;
+            
+            // aapt resource value: 0x7f0900bc
+            public const int backto = 2131296444;
+            
+            // aapt resource value: 0x7f0900bd
+            public const int base_description = 2131296445;
+            
+            // aapt resource value: 0x7f0900be
+            public const int btnRegetCode = 2131296446;
+            
+            // aapt resource value: 0x7f0900bf
+            public const int Collection = 2131296447;
+            
+            // aapt resource value: 0x7f0900c0
+            public const int common_empty = 2131296448;
+            
+            // aapt resource value: 0x7f0900c1
+            public const int default_menu_addphonecontact = 2131296449;
+            
+            // aapt resource value: 0x7f0900c2
+            public const int default_menu_asynccontact = 2131296450;
+            
+            // aapt resource value: 0x7f0900c3
+            public const int DraftBox = 2131296451;
+            
+            // aapt resource value: 0x7f0900c4
+            public const int errorTipInitView = 2131296452;
+            
+            // aapt resource value: 0x7f0900c5
+            public const int getCodeInfomationFirstText = 2131296453;
+            
+            // aapt resource value: 0x7f0900c6
+            public const int getCodeInfomationLastText = 2131296454;
+            
+            // aapt resource value: 0x7f0900c7
+            public const int groupManager = 2131296455;
+            
+            // aapt resource value: 0x7f0900c8
+            public const int inputPhoNoLoginInfoText = 2131296456;
+            
+            // aapt resource value: 0x7f0900c9
+            public const int inputPhoNoRegistInfoText = 2131296457;
+            
+            // aapt resource value: 0x7f0900ca
+            public const int JoinUnion = 2131296458;
+            
+            // aapt resource value: 0x7f0900cb
+            public const int label_about = 2131296459;
+            
+            // aapt resource value: 0x7f0900cc
+            public const int LeaveTitle = 2131296460;
+            
+            // aapt resource value: 0x7f0900cd
+            public const int listview_header_hint_normal = 2131296461;
+            
+            // aapt resource value: 0x7f0900ce
+            public const int listview_header_hint_ready = 2131296462;
+            
+            // aapt resource value: 0x7f0900cf
+            public const int listview_header_hint_refreshing = 2131296463;
+            
+            // aapt resource value: 0x7f0900d0
+            public const int LoadListEmpty = 2131296464;
+            
+            // aapt resource value: 0x7f0900d1
+            public const int mine_user_relation = 2131296465;
+            
+            // aapt resource value: 0x7f0900d2
+            public const int NewUnion = 2131296466;
+            
+            // aapt resource value: 0x7f0900d3
+            public const int popItem_AddUnionCpy = 2131296467;
+            
+            // aapt resource value: 0x7f0900d4
+            public const int product_name = 2131296468;
+            
+            // aapt resource value: 0x7f0900d5
+            public const int pull_to_refresh_footer_pull_label = 2131296469;
+            
+            // aapt resource value: 0x7f0900d6
+            public const int pull_to_refresh_footer_release_label = 2131296470;
+            
+            // aapt resource value: 0x7f0900d7
+            public const int pull_to_refresh_footer_release_no_more = 2131296471;
+            
+            // aapt resource value: 0x7f0900d8
+            public const int remove_from_blacklist_str = 2131296472;
+            
+            // aapt resource value: 0x7f0900d9
+            public const int resendMsg = 2131296473;
+            
+            // aapt resource value: 0x7f0900da
+            public const int retryAfter = 2131296474;
+            
+            // aapt resource value: 0x7f0900db
+            public const int retryGet = 2131296475;
+            
+            // aapt resource value: 0x7f0900dc
+            public const int role_manage = 2131296476;
+            
+            // aapt resource value: 0x7f0900dd
+            public const int search_none_data = 2131296477;
+            
+            // aapt resource value: 0x7f0900de
+            public const int Setting_DndPromptStr = 2131296478;
+            
+            // aapt resource value: 0x7f0900df
+            public const int title_choice_group = 2131296479;
+            
+            // aapt resource value: 0x7f0900e0
+            public const int tvRetrieveUserPassword = 2131296480;
+            
+            // aapt resource value: 0x7f0900e1
+            public const int tvUserRegist = 2131296481;
+            
+            // aapt resource value: 0x7f0900e2
+            public const int UserSetPsdTitle = 2131296482;
+            
+            // aapt resource value: 0x7f0900e3
+            public const int vfcodeInputTip = 2131296483;
+            
+            // aapt resource value: 0x7f0900e4
+            public const int vfcodesend = 2131296484;
+            
             static String() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -6688,6 +9908,33 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f0a0040
             public const int wrap_tip_text_style = 2131361856;
             
+            // aapt resource value: 0x7f0a0043
+            public const int AnimBottom = 2131361859;
+            
+            // aapt resource value: 0x7f0a0044
+            public const int BottomDialog = 2131361860;
+            
+            // aapt resource value: 0x7f0a0045
+            public const int loadingDialog = 2131361861;
+            
+            // aapt resource value: 0x7f0a0046
+            public const int PopupAnimation = 2131361862;
+            
+            // aapt resource value: 0x7f0a0047
+            public const int PopupAnimationFadeInOut = 2131361863;
+            
+            // aapt resource value: 0x7f0a0048
+            public const int RecordVoiceDialog = 2131361864;
+            
+            // aapt resource value: 0x7f0a0049
+            public const int SelectAngleDialog = 2131361865;
+            
+            // aapt resource value: 0x7f0a004a
+            public const int toolTipAnimHold = 2131361866;
+            
+            // aapt resource value: 0x7f0a004b
+            public const int toolTipDialog = 2131361867;
+            
             static Style() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -6709,7 +9956,8 @@ namespace SELVADEX.APP {
                     16843087,
                     16843088,
                     16843100,
-                    16843296};
+                    16843296,
+                    2130771983};
 
             // aapt resource value: 3
             public const int ClearableEditText_android_background = 3;
@@ -6734,6 +9982,9 @@ namespace SELVADEX.APP {
 
             // aapt resource value: 1
             public const int ClearableEditText_android_textSize = 1;
+            
+            // aapt resource value: 8
+            public const int ClearableEditText_canBeEdited = 8;
 
             /// <summary>
             ///  Attributes that can be used with a RoundImageView.
@@ -6917,6 +10168,30 @@ namespace SELVADEX.APP {
 
             // aapt resource value: 1
             public const int homeBtnAttrs_titleTextColor = 1;
+            
+            // aapt resource value: 7
+            public const int homeBtnAttrs_hb_icon_visiable = 7;
+            
+            // aapt resource value: 5
+            public const int homeBtnAttrs_hb_new_hint_txt = 5;
+            
+            // aapt resource value: 4
+            public const int homeBtnAttrs_hb_new_text_color = 4;
+            
+            // aapt resource value: 3
+            public const int homeBtnAttrs_hb_new_textsize = 3;
+            
+            // aapt resource value: 6
+            public const int homeBtnAttrs_hb_new_txt_visiable = 6;
+            
+            // aapt resource value: 2
+            public const int homeBtnAttrs_hb_title = 2;
+            
+            // aapt resource value: 1
+            public const int homeBtnAttrs_hb_title_text_color = 1;
+            
+            // aapt resource value: 0
+            public const int homeBtnAttrs_hb_title_textsize = 0;
             
             static Styleable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();

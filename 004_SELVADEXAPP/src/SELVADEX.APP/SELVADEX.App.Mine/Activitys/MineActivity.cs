@@ -164,7 +164,7 @@ namespace SELVADEX.APP
                 {
                     Intent intent = new Intent( this, typeof( MineClearCacheActivity ) );
                     this.StartActivity( intent );
-                    this.OverridePendingTransition( Resource.Anim.activity_open_enter, Resource.Anim.activity_open_exit );
+                    this.OverridePendingTransition( Resource.Animation.activity_open_enter, Resource.Animation.activity_open_exit );
                 }
                 else if ( v.Id == Resource.Id.mines_aboutlayout )
                 {

@@ -81,19 +81,19 @@ namespace SELVADEX.APP
                 {
                     Intent intent = new Intent( this, typeof( MineDetailAlterPsdActivity ) );
                     this.StartActivity( intent );
-                    this.OverridePendingTransition( Resource.Anim.activity_open_enter, Resource.Anim.activity_open_exit );
+                    this.OverridePendingTransition( Resource.Animation.activity_open_enter, Resource.Animation.activity_open_exit );
                 }
                 else if ( v.Id == Resource.Id.minead_ucodelayout )
                 {
                     Intent intent = new Intent( this, typeof( MineDetailAlterCodeActivity ) );
                     StartActivityForResult( intent, AlterUserCode );
-                    this.OverridePendingTransition( Resource.Anim.activity_open_enter, Resource.Anim.activity_open_exit );
+                    this.OverridePendingTransition( Resource.Animation.activity_open_enter, Resource.Animation.activity_open_exit );
                 }
                 else if ( v.Id == Resource.Id.minead_yinsitext )
                 {
                     Intent intent = new Intent( this, typeof( MineDetailYinsiActivity ) );
                     this.StartActivity( intent );
-                    this.OverridePendingTransition( Resource.Anim.activity_open_enter, Resource.Anim.activity_open_exit );
+                    this.OverridePendingTransition( Resource.Animation.activity_open_enter, Resource.Animation.activity_open_exit );
                 }
             }
             catch ( Exception ex )
@@ -132,7 +132,7 @@ namespace SELVADEX.APP
         public override void Finish()
         {
             base.Finish();
-            this.OverridePendingTransition( Resource.Anim.activity_close_enter, Resource.Anim.activity_close_exit );
+            this.OverridePendingTransition( Resource.Animation.activity_close_enter, Resource.Animation.activity_close_exit );
         }
 
         #endregion

@@ -163,7 +163,7 @@ namespace SELVADEX.APP
 		public override void Finish ()
 		{
 			base.Finish ();
-			OverridePendingTransition(Resource.Anim.I_Left_Out_Anim,Resource.Anim.I_Right_Out_Anim);
+			OverridePendingTransition(Resource.Animation.I_Left_Out_Anim,Resource.Animation.I_Right_Out_Anim);
 		}
 	}     
 }
