@@ -7818,6 +7818,18 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f0b0502
             public const int zj_label = 2131428610;
             
+            // aapt resource value: 0x7f0b0503
+            public const int contactTab = 2131428611;
+            
+            // aapt resource value: 0x7f0b0504
+            public const int discoverTab = 2131428612;
+            
+            // aapt resource value: 0x7f0b0505
+            public const int mineTab = 2131428613;
+            
+            // aapt resource value: 0x7f0b0506
+            public const int sessionTab = 2131428614;
+            
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }

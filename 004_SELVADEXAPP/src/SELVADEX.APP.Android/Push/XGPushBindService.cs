@@ -1,0 +1,93 @@
+using System;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Com.Tencent.Android.Tpush;
+using JG.AppCore;
+using SELVADEX.BL;
+
+namespace SELVADEX.APP
+{
+    /// <summary>
+    /// 信鸽推送绑定服务：以当前用户注册信鸽推送，并把设备的推送 token 绑定到用户；解绑时注销推送
+    /// </summary>
+    [Service]
+    public class XGPushBindService : Service
+    {
+        private const string BindKey = "BindKey";
+
+        /// <summary>
+        /// 最近一次绑定推送的用户
+        /// </summary>
+        public static long UserID { get; private set; }
+
+        public XGPushBindService()
+        {
+        }
+
+        protected XGPushBindService(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public static void StartBindService(Context context)
+        {
+            UserID = AppData.Main.CurrUser.UserID;
+            Intent intent = new Intent(context, typeof(XGPushBindService));
+            intent.PutExtra(BindKey, true);
+            context.StartService(intent);
+        }
+
+        public static void StartUnBindService(Context context)
+        {
+            Intent intent = new Intent(context, typeof(XGPushBindService));
+            intent.PutExtra(BindKey, false);
+            context.StartService(intent);
+        }
+
+        public override IBinder OnBind(Intent intent)
+        {
+            return null;
+        }
+
+        public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
+        {
+            bool bind = intent.GetBooleanExtra(BindKey, true);
+            Context context = ApplicationContext;
+            Task.Run(async () =>
+            {
+                try
+                {
+                    if (!bind)
+                    {
+                        XGPushManager.UnregisterPush(context);
+                        return;
+                    }
+                    XGPushManager.RegisterPush(context, UserID.ToString());
+                    AppData.Main.APNSDeviceToken = XGPushConfig.GetToken(context);
+                    APITResult<PushBind> result = await PushBL.GetInstance().PushBindAsync(new PushBind
+                    {
+                        UserID = UserID,
+                        DeviceType = DeviceType.Android,
+                        PushUserID = AppData.Main.APNSDeviceToken,
+                        DeviceSN = Util.DeviceUUID(context)
+                    });
+                    if (result.Ret != 0)
+                    {
+                        throw new OperationException(result.Msg);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Util.LogException("信鸽推送绑定异常：", ex);
+                }
+                finally
+                {
+                    StopSelf();
+                }
+            });
+            return StartCommandResult.NotSticky;
+        }
+    }
+}
