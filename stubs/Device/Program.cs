@@ -3,6 +3,8 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.Loader;
 
 namespace Device
 {
@@ -12,6 +14,10 @@ namespace Device
 		{
 			var path = args.Length > 0 ? Path.GetFullPath (args [0]) : Path.Combine (AppContext.BaseDirectory, "004_SELVADEXAPP.dll");
 			var phone = new Phone ();
+			// The app's own packages (managed and native, e.g. SQLite's) are found as its deps.json says.
+			var deps = new AssemblyDependencyResolver (path);
+			AssemblyLoadContext.Default.Resolving += (context, name) => deps.ResolveAssemblyToPath (name) is string p ? context.LoadFromAssemblyPath (p) : null;
+			AssemblyLoadContext.Default.ResolvingUnmanagedDll += (asm, name) => deps.ResolveUnmanagedDllToPath (name) is string p ? NativeLibrary.Load (p) : IntPtr.Zero;
 			try {
 				phone.Start (Phone.Launcher (Assembly.LoadFrom (path)));
 			} catch (Exception e) {
