@@ -409,7 +409,7 @@ namespace SELVADEX.BL
         /// <param name="progress"></param>
         public void SetFirstRunDataProgress(float progress)
         {
-            OnGetFirstRunDataProgressChanged(this, progress/100);
+            OnGetFirstRunDataProgressChanged?.Invoke(this, progress/100);
         }
 
         public bool IsFirstRun()
