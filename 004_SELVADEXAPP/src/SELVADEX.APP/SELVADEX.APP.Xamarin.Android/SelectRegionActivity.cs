@@ -14,6 +14,10 @@ namespace SELVADEX.APP
     [Activity(Label = "My Activity", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class SelectRegionActivity : BaseActivity
     {
+        public const int RegionRequestCode = 11105;
+        public const string RegionIDKey = ActivityDataKey.RegionIDKey;
+        public const string RegionNameKey = ActivityDataKey.RegionNameKey;
+
         private const int OKWhat = 1;
         private const int FailedWhat = 2;
 

@@ -24,10 +24,10 @@ namespace SELVADEX.APP
         Associatable
     }
 
-    public enum UserPutPhoNoType
+    public enum InputPhoNoType
     {
-        Regist,
-        FindPsd
+        UserRegist,
+        User_RETRIEVE_PASSWORD
     }
 
     public interface ICountDownTimerListener
