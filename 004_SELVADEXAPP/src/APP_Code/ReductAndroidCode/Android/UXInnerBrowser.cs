@@ -15,8 +15,6 @@ using SELVADEX.BL;
 using Java.Lang.Reflect;
 using Android.Content.PM;
 using Android.Util;
-using SELVADEX.APP.QRcode;
-using SELVADEX.BL.Helper;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 
@@ -530,7 +528,7 @@ namespace SELVADEX.APP
                             long userId = intent.GetLongExtra("UserIdKey", 0);
 
                             string targetUrl = string.IsNullOrEmpty(webView.Url) ? homeUrl : webView.Url;
-                            String contentTxt = PMEntityCreater.GetTextContent(targetUrl);
+                            var contentTxt = PMEntityCreater.GetTextContent(targetUrl);
 
                             PM pm = await PMUtil.CreateForwordPM(basecontent, userId);
 

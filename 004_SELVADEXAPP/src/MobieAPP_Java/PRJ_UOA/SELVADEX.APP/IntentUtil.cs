@@ -25,6 +25,24 @@ namespace SELVADEX.APP
 
         public const int RequestcodMulti = 103;
 
+        /// <summary>
+        /// 浏览器转发、选图、拍照的请求码
+        /// </summary>
+        public enum ForwardStatus
+        {
+            UXBrowerForward = 104,
+            PickPictureForResult = 105,
+            TakePictureForResult = 106
+        }
+
+        /// <summary>
+        /// 加好友后对方的好友关系状态(UserFriend.Status)：已将其列入黑名单
+        /// </summary>
+        public enum DeleteFriendState
+        {
+            黑名单 = -2
+        }
+
         #region 扫描二维码
 
         public static void RunQRCodeActivity(Context context, string title,string backStr ,string qrStr, string headpic="", string qrTip="")
@@ -479,6 +497,19 @@ namespace SELVADEX.APP
 
 
             ((Android.App.Activity)context).StartActivityForResult(intent, requestCode);
+        }
+
+        /// <summary>
+        /// 发送名片：选择好友后把该用户的名片以私信发给他
+        /// </summary>
+        public static void RunInviteDractivity(Context context, DraftType draftType, string userName, string userPic, string userId)
+        {
+            Intent intent = new Intent(context, typeof(InviteDraftActivity));
+            intent.PutExtra(KeyString.TypeKey, (int)draftType);
+            intent.PutExtra(KeyString.UserIdKey, userId);
+            intent.PutExtra(InviteDraftActivity.UserNameKey, userName);
+            intent.PutExtra(InviteDraftActivity.UserPicKey, userPic);
+            context.StartActivity(intent);
         }
         #endregion 
         #region 回复信息
