@@ -466,8 +466,27 @@ namespace Android.Runtime
 	}
 
 	/// <summary>java.util.Map with typed keys and values: the dictionary is kept under its handle.</summary>
-	public class JavaDictionary<K, V> : JavaDictionary
+	public class JavaDictionary<K, V> : JavaDictionary, IDictionary<K, V>
 	{
+		readonly Dictionary<K, V> items = new Dictionary<K, V> ();
+
+		public V this [K key] { get { return items [key]; } set { items [key] = value; } }
+		public ICollection<K> Keys { get { return items.Keys; } }
+		public ICollection<V> Values { get { return items.Values; } }
+		public int Count { get { return items.Count; } }
+		public bool IsReadOnly { get { return false; } }
+		public void Add (K key, V value) { items.Add (key, value); }
+		public void Add (KeyValuePair<K, V> item) { items.Add (item.Key, item.Value); }
+		public void Clear () { items.Clear (); }
+		public bool Contains (KeyValuePair<K, V> item) { return ((ICollection<KeyValuePair<K, V>>) items).Contains (item); }
+		public bool ContainsKey (K key) { return items.ContainsKey (key); }
+		public void CopyTo (KeyValuePair<K, V> [] array, int arrayIndex) { ((ICollection<KeyValuePair<K, V>>) items).CopyTo (array, arrayIndex); }
+		public bool Remove (K key) { return items.Remove (key); }
+		public bool Remove (KeyValuePair<K, V> item) { return ((ICollection<KeyValuePair<K, V>>) items).Remove (item); }
+		public bool TryGetValue (K key, out V value) { return items.TryGetValue (key, out value); }
+		public IEnumerator<KeyValuePair<K, V>> GetEnumerator () { return items.GetEnumerator (); }
+		IEnumerator IEnumerable.GetEnumerator () { return items.GetEnumerator (); }
+
 		public static IntPtr ToLocalJniHandle (IDictionary<K, V> dictionary)
 		{
 			return dictionary == null ? IntPtr.Zero : JniHandles.Add (dictionary);

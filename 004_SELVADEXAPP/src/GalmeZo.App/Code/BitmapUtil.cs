@@ -7,7 +7,7 @@ using Android.Net;
 using Android.OS;
 using Android.Provider;
 using Android.Graphics;
-using Android.Media;
+using ExifInterface = Android.Media.ExifInterface;
 using Android.Util;
 
 namespace SELVADEX.APP

@@ -13,7 +13,6 @@ using Android.Content.PM;
 using Android.Graphics;
 using Android.OS;
 using Android.Widget;
-using ClipboardManager = Android.Content.ClipboardManager;
 using SELVADEX.BL;
 using BasedComs.Droid.ToolTips;
 

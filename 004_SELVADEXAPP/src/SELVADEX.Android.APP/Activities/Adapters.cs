@@ -11,7 +11,6 @@ using SELVADEX.BL;
 using Android.Text;
 using Android.Text.Style;
 using SELVADEX.BL.Helps;
-using Math = Java.Lang.Math;
 using Object = Java.Lang.Object;
 using Exception = System.Exception;
 using Android.Net;

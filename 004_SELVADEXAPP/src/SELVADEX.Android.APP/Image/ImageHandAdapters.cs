@@ -14,7 +14,6 @@ using Com.Nostra13.Universalimageloader.Core;
 using SELVADEX.BL;
 using SELVADEX.BL.Helps;
 using SELVADEX.BL.Resources;
-using Math = Java.Lang.Math;
 using VelbeTo.AppCore.Data;
 using VelbeTo.AppCore.Utils;
 using Android.Net;

@@ -6,7 +6,6 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Widget;
-using Java.Sql;
 using Java.Lang;
 using Android.Views;
 using SELVADEX.BL;

@@ -47,6 +47,8 @@ namespace Android.App
 		public virtual void OnBackPressed () { Finish (); }
 		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) { return false; }
 		public virtual bool DispatchTouchEvent (MotionEvent ev) { return false; }
+		/// <summary>The window gains focus once the activity is resumed and loses it when paused.</summary>
+		public virtual void OnWindowFocusChanged (bool hasFocus) { }
 
 		public virtual void Finish ()
 		{
@@ -64,6 +66,7 @@ namespace Android.App
 		public void SetResult ([GeneratedEnum] Result resultCode) { ResultCode = resultCode; }
 		public void SetResult ([GeneratedEnum] Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
 		public void OverridePendingTransition (int enterAnim, int exitAnim) { }
+		public Android.Database.ICursor ManagedQuery (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) { return ContentResolver.Query (uri, projection, selection, selectionArgs, sortOrder); }
 
 		public virtual void SetContentView (int layoutResID) { Window.SetContentView (layoutResID); }
 		public virtual void SetContentView (View view) { Window.SetContentView (view); }
@@ -86,6 +89,7 @@ namespace Android.App
 			OnStart ();
 			resumed = true;
 			OnResume ();
+			OnWindowFocusChanged (true);
 		}
 
 		internal void PerformRestart ()
@@ -99,9 +103,10 @@ namespace Android.App
 			}
 			resumed = true;
 			OnResume ();
+			OnWindowFocusChanged (true);
 		}
 
-		internal void PerformPause () { if (resumed) { resumed = false; OnPause (); } }
+		internal void PerformPause () { if (resumed) { resumed = false; OnWindowFocusChanged (false); OnPause (); } }
 		internal void PerformStop () { if (started) { started = false; OnSaveInstanceState (new Bundle ()); OnStop (); } }
 		internal void PerformDestroy () { IsDestroyed = true; OnDestroy (); }
 		internal void PerformActivityResult (int requestCode, Result resultCode, Intent data) { OnActivityResult (requestCode, resultCode, data); }

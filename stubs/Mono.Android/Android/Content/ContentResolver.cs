@@ -18,6 +18,17 @@ namespace Android.Content
 		/// <summary>No content provider runs on this phone: every query answers null, as Android does for an unknown authority.</summary>
 		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) { return null; }
 
+		/// <summary>No content provider runs on this phone: Android's answer for an unknown authority.</summary>
+		public Android.Net.Uri Insert (Android.Net.Uri url, ContentValues values) { throw new Java.Lang.IllegalArgumentException ("Unknown URL " + url); }
+
+		/// <summary>A file: uri opens the file; a content: uri has no provider here.</summary>
+		public System.IO.Stream OpenInputStream (Android.Net.Uri uri)
+		{
+			if (uri.Scheme == "file" && System.IO.File.Exists (uri.Path))
+				return System.IO.File.OpenRead (uri.Path);
+			throw new Java.IO.FileNotFoundException ("No content provider: " + uri);
+		}
+
 		sealed class Resolver : ContentResolver { }
 	}
 }

@@ -18,6 +18,10 @@ namespace Android.Content
 		public const string ClipboardService = "clipboard";
 		public const string ConnectivityService = "connectivity";
 		public const string PowerService = "power";
+		public const string AudioService = "audio";
+		public const string VibratorService = "vibrator";
+		public const string LocationService = "location";
+		public const string AlarmService = "alarm";
 
 		protected Context () { }
 		protected Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
@@ -31,6 +35,9 @@ namespace Android.Content
 
 		public string GetString (int resId) { return Resources.GetString (resId); }
 		public string GetString (int resId, params Java.Lang.Object [] formatArgs) { return string.Format (GetString (resId), Array.ConvertAll (formatArgs, a => (object) a)); }
+
+		/// <summary>The app's private files: files in the data folder.</summary>
+		public virtual Java.IO.File FilesDir { get { var f = new Java.IO.File (System.IO.Path.Combine (ActivityThread.DataDir, "files")); f.Mkdirs (); return f; } }
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) { return SharedPreferences.Open (name); }
 
@@ -52,6 +59,10 @@ namespace Android.Content
 			case ConnectivityService: return new Android.Net.ConnectivityManager ();
 			case PowerService: return new PowerManager ();
 			case NotificationService: return new NotificationManager ();
+			case AudioService: return new Android.Media.AudioManager ();
+			case VibratorService: return Vibrator.Instance;
+			case LocationService: return new Android.Locations.LocationManager ();
+			case AlarmService: return new AlarmManager ();
 			}
 			return null;
 		}

@@ -22,6 +22,18 @@ namespace Android.Content
 		public const string ExtraEmail = "android.intent.extra.EMAIL";
 		public const string ExtraIntent = "android.intent.extra.INTENT";
 		public const string ExtraTitle = "android.intent.extra.TITLE";
+		public const string ExtraText = "android.intent.extra.TEXT";
+		public const string ExtraStream = "android.intent.extra.STREAM";
+		public const string ActionGetContent = "android.intent.action.GET_CONTENT";
+		public const string ActionMediaMounted = "android.intent.action.MEDIA_MOUNTED";
+		public const string ActionMediaScannerScanFile = "android.intent.action.MEDIA_SCANNER_SCAN_FILE";
+		public const string ActionTimeTick = "android.intent.action.TIME_TICK";
+		public const string CategoryOpenable = "android.intent.category.OPENABLE";
+
+		readonly System.Collections.Generic.List<string> categories = new System.Collections.Generic.List<string> ();
+		public Intent AddCategory (string category) { if (!categories.Contains (category)) categories.Add (category); return this; }
+		/// <summary>Names the component: an activity, service or receiver of this app by its class name (another app's is not here: null).</summary>
+		public Intent SetComponent (ComponentName component) { return SetClassName (component.PackageName, component.ClassName); }
 
 		public string Type { get; set; }
 		public Intent SetData (Android.Net.Uri data) { Data = data; return this; }

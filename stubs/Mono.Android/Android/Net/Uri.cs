@@ -20,6 +20,25 @@ namespace Android.Net
 
 		public override string ToString () { return text; }
 
+		public static Uri WithAppendedPath (Uri baseUri, string pathSegment)
+		{
+			var b = baseUri.ToString ();
+			return Parse (b + (b.EndsWith ("/") ? "" : "/") + System.Uri.EscapeDataString (pathSegment));
+		}
+
+		public Builder BuildUpon () { return new Builder { scheme = Scheme, authority = Authority, path = Path }; }
+
+		[Register ("android/net/Uri$Builder", DoNotGenerateAcw = true)]
+		public sealed partial class Builder : Java.Lang.Object
+		{
+			internal string scheme, authority, path;
+
+			public Builder Scheme (string scheme) { this.scheme = scheme; return this; }
+			public Builder EncodedAuthority (string authority) { this.authority = authority; return this; }
+			public Builder EncodedPath (string path) { this.path = path; return this; }
+			public Uri Build () { return Parse ((scheme == null ? "" : scheme + ":") + (authority == null ? "" : "//" + authority) + (path ?? "")); }
+		}
+
 		sealed class StringUri : Uri { }
 	}
 }

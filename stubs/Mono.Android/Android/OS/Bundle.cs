@@ -38,6 +38,7 @@ namespace Android.OS
 		public void PutStringArray (string key, string [] value) { values [key] = value; }
 		public void PutParcelable (string key, IParcelable value) { values [key] = value; }
 		public void PutBoolean (string key, bool value) { values [key] = value; }
+		public Java.Lang.Object GetParcelable (string key) { return Get<IParcelable> (key, null) as Java.Lang.Object; }
 		public string GetString (string key) { return Get<string> (key, null); }
 		public string GetString (string key, string defaultValue) { return Get (key, defaultValue); }
 		public int GetInt (string key) { return Get (key, 0); }

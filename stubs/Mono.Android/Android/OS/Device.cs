@@ -23,6 +23,7 @@ namespace Android.OS
 	public partial class Environment : Java.Lang.Object
 	{
 		public const string MediaMounted = "mounted";
+		public static string DirectoryDcim { get { return "DCIM"; } }
 		public static string ExternalStorageState { get { return MediaMounted; } }
 		/// <summary>The phone's sd card: sdcard in the data folder.</summary>
 		public static Java.IO.File ExternalStorageDirectory { get { return new Java.IO.File (System.IO.Path.Combine (Android.App.ActivityThread.DataDir, "sdcard")); } }

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.provider.MediaStore: the names of its intents, extras and columns.
+// Stand-in for Android's android.provider.MediaStore: the names of its intents, extras, tables and columns.
 using System;
 using Android.Runtime;
 
@@ -13,11 +13,48 @@ namespace Android.Provider
 		{
 			public sealed partial class Media : Java.Lang.Object
 			{
+				public static Android.Net.Uri ExternalContentUri { get { return Android.Net.Uri.Parse ("content://media/external/images/media"); } }
+
 				public static class InterfaceConsts
 				{
+					public const string Id = "_id";
 					public const string Data = "_data";
+					public const string BucketDisplayName = "bucket_display_name";
+					public const string Size = "_size";
 				}
 			}
 		}
+
+		public sealed partial class Video : Java.Lang.Object
+		{
+			public static class VideoColumns
+			{
+				public const string Id = "_id";
+				public const string Data = "_data";
+				public const string Description = "description";
+				public const string MimeType = "mime_type";
+			}
+
+			public sealed partial class Media : Java.Lang.Object
+			{
+				public static Android.Net.Uri ExternalContentUri { get { return Android.Net.Uri.Parse ("content://media/external/video/media"); } }
+
+				public static class InterfaceConsts
+				{
+					public const string Id = "_id";
+					public const string Data = "_data";
+				}
+			}
+
+			public partial class Thumbnails : Java.Lang.Object
+			{
+				public const string VideoId = "video_id";
+				public const string Data = "_data";
+				public static Android.Net.Uri ExternalContentUri { get { return Android.Net.Uri.Parse ("content://media/external/video/thumbnails"); } }
+			}
+		}
 	}
+
+	public enum ThumbnailKind { MiniKind = 1, FullScreenKind = 2, MicroKind = 3 }
+	public enum VideoThumbnailKind { MiniKind = 1, FullScreenKind = 2, MicroKind = 3 }
 }

@@ -103,7 +103,16 @@ namespace Java.Lang
 	public sealed class Class : Object
 	{
 		public Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
-		public static Class FromType (Type type) { return new Class (JNIEnv.FindClass (type), JniHandleOwnership.DoNotTransfer); }
+		Type type;
+		public static Class FromType (Type type) { return new Class (JNIEnv.FindClass (type), JniHandleOwnership.DoNotTransfer) { type = type }; }
+		/// <summary>The public method of the class's C# peer named name (Java's camelCase matches its PascalCase) taking as many arguments.</summary>
+		public Java.Lang.Reflect.Method GetMethod (string name, params Class [] parameterTypes)
+		{
+			foreach (var m in type == null ? new System.Reflection.MethodInfo [0] : type.GetMethods ())
+				if (string.Equals (m.Name, name, StringComparison.OrdinalIgnoreCase) && m.GetParameters ().Length == parameterTypes.Length)
+					return new Java.Lang.Reflect.Method (m);
+			throw new NoSuchMethodException (Name + "." + name);
+		}
 		public string Name { get { return JNIEnv.GetClassNameFromInstance (Handle) ?? "java.lang.Class"; } }
 		public string SimpleName { get { var n = Name; return n.Substring (n.LastIndexOfAny (new [] { '/', '.' }) + 1); } }
 		public static Class ForName (string name) { return new Class (JNIEnv.FindClass (name.Replace ('.', '/')), JniHandleOwnership.DoNotTransfer); }
@@ -152,12 +161,22 @@ namespace Java.Lang
 	public class Thread : Object, IRunnable
 	{
 		readonly Action action;
+		System.Threading.Thread thread;
 		public Thread () { }
 		public Thread (Action action) { this.action = action; }
 		public Thread (IRunnable runnable) { action = runnable.Run; }
 		public virtual void Run () { if (action != null) action (); }
-		public void Start () { new System.Threading.Thread (Run) { IsBackground = true }.Start (); }
-		public static void Sleep (long millis) { System.Threading.Thread.Sleep ((int) millis); }
+		public void Start () { (thread = new System.Threading.Thread (Run) { IsBackground = true }).Start (); }
+		/// <summary>Wakes the thread from Sleep with an InterruptedException.</summary>
+		public void Interrupt () { if (thread != null) thread.Interrupt (); }
+		public static void Sleep (long millis)
+		{
+			try {
+				System.Threading.Thread.Sleep ((int) millis);
+			} catch (System.Threading.ThreadInterruptedException) {
+				throw new InterruptedException ();
+			}
+		}
 	}
 
 	[Register ("java/lang/System", DoNotGenerateAcw = true)]
@@ -199,6 +218,8 @@ namespace Java.IO
 		public bool CreateNewFile () { if (Exists ()) return false; System.IO.File.WriteAllBytes (Path, new byte [0]); return true; }
 		public bool Delete () { if (System.IO.File.Exists (Path)) { System.IO.File.Delete (Path); return true; } return false; }
 		public long Length () { return System.IO.File.Exists (Path) ? new System.IO.FileInfo (Path).Length : 0; }
+		public bool IsFile { get { return System.IO.File.Exists (Path); } }
+		public File [] ListFiles () { return IsDirectory ? Array.ConvertAll (System.IO.Directory.GetFileSystemEntries (Path), p => new File (p)) : null; }
 		public override string ToString () { return Path; }
 	}
 }

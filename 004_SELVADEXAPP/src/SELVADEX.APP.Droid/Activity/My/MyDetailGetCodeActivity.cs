@@ -19,7 +19,6 @@ using SELVADEX.APP.Droid.Entity;
 using BasedComs.Droid.Widget.BottomMenu;
 using BasedComs.Droid.FactoryServices;
 using BasedComs.Droid.ExceptionHandle;
-using Android.App.Admin;
 using SELVADEX.BL.AttendanceModel;
 using SELVADEX.APP.Droid.Services;
 using SELVADEX.BL.Service;

@@ -28,9 +28,22 @@ namespace Android.Content.Res
 		/// <summary>This phone's screen: 720 x 1280 pixels at 2 pixels a dip.</summary>
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { WidthPixels = 720, HeightPixels = 1280, Density = 2, DensityDpi = 320 };
 
-		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.Black; }
+		public Android.Graphics.Color GetColor (int id)
+		{
+			return id == Android.Resource.Color.White ? Android.Graphics.Color.White : id == Android.Resource.Color.Transparent ? Android.Graphics.Color.Transparent : Android.Graphics.Color.Black;
+		}
 		public float GetDimension (int id) { return 0; }
 		public int GetDimensionPixelOffset (int id) { return 0; }
+		/// <summary>The dimension resource id in whole pixels (rounded; at least 1 when it is not 0).</summary>
+		public int GetDimensionPixelSize (int id)
+		{
+			var name = ResourceTable.Name ("Dimension", id);
+			if (name == null)
+				throw new NotFoundException ("Dimension resource ID #0x" + id.ToString ("x"));
+			return PixelSize (ResourceTable.Pixels (ResourceTable.Dimen (name)));
+		}
+		internal static int PixelSize (float px) { int size = (int) (px + 0.5f); return size == 0 && px != 0 ? (px > 0 ? 1 : -1) : size; }
+		public AssetManager Assets { get; } = new AssetManager ();
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.ColorDrawable { ResourceId = id }; }
 		public string [] GetStringArray (int id) { return ResourceTable.StringArray (ResourceTable.Name ("Array", id)); }
 

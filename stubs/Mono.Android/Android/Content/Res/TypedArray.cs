@@ -35,6 +35,7 @@ namespace Android.Content.Res
 			return v == null ? defValue : float.Parse (v.TrimEnd ('p', 'x', 'd', 'i', 's'), CultureInfo.InvariantCulture);
 		}
 		public Android.Graphics.Color GetColor (int index, int defValue) { var v = Raw (index); return v == null || !v.StartsWith ("#") ? new Android.Graphics.Color (defValue) : Android.Graphics.Color.ParseColor (v); }
+		public int GetDimensionPixelSize (int index, int defValue) { var v = Raw (index); return v == null ? defValue : Resources.PixelSize (ResourceTable.Pixels (v)); }
 		public void Recycle () { }
 	}
 }

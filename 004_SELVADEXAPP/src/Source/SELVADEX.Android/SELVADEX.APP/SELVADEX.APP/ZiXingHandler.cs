@@ -23,7 +23,6 @@ using System.Reflection;
 using BasedComs.Droid.ToolTips;
 using ZXing.QrCode;
 using System.Collections;
-using Android.Support.V4.Content;
 using Android.Animation;
 using Android.Views.Animations;
 

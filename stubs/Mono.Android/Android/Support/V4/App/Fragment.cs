@@ -36,7 +36,8 @@ namespace Android.Support.V4.App
 		public virtual void OnDestroyView () { }
 		public virtual void OnDestroy () { }
 		public virtual void OnHiddenChanged (bool hidden) { }
-		public virtual void OnActivityResult (int requestCode, [GeneratedEnum] Android.App.Result resultCode, Intent data) { }
+		public virtual void OnDetach () { }
+		public virtual void OnActivityResult (int requestCode, int resultCode, Intent data) { }
 
 		public string GetString (int resId) { return Activity.GetString (resId); }
 		public void StartActivity (Intent intent) { Activity.StartActivity (intent); }
@@ -65,6 +66,7 @@ namespace Android.Support.V4.App
 			OnStop ();
 			OnDestroyView ();
 			OnDestroy ();
+			OnDetach ();
 			View = null;
 			Activity = null;
 		}

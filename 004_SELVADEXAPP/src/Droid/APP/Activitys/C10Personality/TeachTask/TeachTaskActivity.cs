@@ -8,7 +8,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Android.Utils;
 using Android.Net;
 using Android.Graphics;
 using Android.Text;

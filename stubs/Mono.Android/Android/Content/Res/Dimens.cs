@@ -1,0 +1,41 @@
+// Stand-in for Android's dimension resources: values/*.xml <dimen> entries, turned into pixels of this phone's screen.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Android.Content.Res
+{
+	static partial class ResourceTable
+	{
+		/// <summary>A dimension ("12dp", "14sp", "3px", "@dimen/name") in pixels.</summary>
+		internal static float Pixels (string value)
+		{
+			if (value.StartsWith ("@dimen/"))
+				return Pixels (Dimen (value.Substring (7)));
+			int i = value.Length;
+			while (i > 0 && char.IsLetter (value [i - 1]))
+				i--;
+			var unit = value.Substring (i);
+			var units = new [] { "px", "dp", "sp", "pt", "in", "mm" };
+			if (unit == "dip")
+				unit = "dp";
+			int kind = Array.IndexOf (units, unit);
+			if (kind < 0)
+				throw new Resources.NotFoundException ("Dimension " + value);
+			return Android.Util.TypedValue.ApplyDimension ((Android.Util.ComplexUnitType) kind, float.Parse (value.Substring (0, i), CultureInfo.InvariantCulture), Resources.System.DisplayMetrics);
+		}
+
+		internal static string Dimen (string name)
+		{
+			var values = Path.Combine (Dir, "values");
+			var e = Directory.Exists (values)
+				? Directory.GetFiles (values, "*.xml").SelectMany (f => XDocument.Load (f).Root.Elements ("dimen")).FirstOrDefault (x => (string) x.Attribute ("name") == name)
+				: null;
+			if (e == null)
+				throw new Resources.NotFoundException ("Dimension resource @dimen/" + name);
+			return e.Value.Trim ();
+		}
+	}
+}
