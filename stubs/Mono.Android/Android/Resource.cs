@@ -1,4 +1,4 @@
-// Stand-in for Android's android.R: the platform's own resource ids (their values on Android).
+// Stand-in for Android's platform resources (android.R): the ids of the colors and animations the app names.
 using System;
 
 namespace Android
@@ -12,9 +12,9 @@ namespace Android
 
 		public sealed partial class Color
 		{
-			public const int Transparent = 0x01060000;
 			public const int White = 0x0106000b;
 			public const int Black = 0x0106000c;
+			public const int Transparent = 0x0106000d;
 		}
 	}
 }
