@@ -20,6 +20,7 @@ namespace Android.App
 		public bool IsFinishing { get; private set; }
 		public bool IsDestroyed { get; private set; }
 		public Window Window { get { return window ?? (window = Window.New (this)); } }
+		public IWindowManager WindowManager { get { return Window.WindowManager; } }
 		public ComponentName ComponentName { get { return new ComponentName (PackageName, GetType ().FullName); } }
 		public virtual LayoutInflater LayoutInflater { get { return LayoutInflater.From (this); } }
 		public Application Application { get { return ActivityThread.Application; } }

@@ -39,6 +39,11 @@ namespace Android.Content
 		/// <summary>The app's private files: files in the data folder.</summary>
 		public virtual Java.IO.File FilesDir { get { var f = new Java.IO.File (System.IO.Path.Combine (ActivityThread.DataDir, "files")); f.Mkdirs (); return f; } }
 
+		/// <summary>The app's cache: cache in the data folder.</summary>
+		public virtual Java.IO.File CacheDir { get { var f = new Java.IO.File (System.IO.Path.Combine (ActivityThread.DataDir, "cache")); f.Mkdirs (); return f; } }
+		/// <summary>Deletes the app's database name (databases in the data folder); false when there is none.</summary>
+		public virtual bool DeleteDatabase (string name) { return new Java.IO.File (System.IO.Path.Combine (ActivityThread.DataDir, "databases", name)).Delete (); }
+
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) { return SharedPreferences.Open (name); }
 
 		public virtual void StartActivity (Intent intent) { ActivityThread.StartActivity (this as Activity, intent, -1); }

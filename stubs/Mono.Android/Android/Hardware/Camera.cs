@@ -27,6 +27,8 @@ namespace Android.Hardware
 		public void SetDisplayOrientation (int degrees) { DisplayOrientation = degrees; }
 		public void Unlock () { IsLocked = false; }
 		public void StartPreview () { IsPreviewing = true; }
+		public void SetPreviewDisplay (Android.Views.ISurfaceHolder holder) { PreviewDisplay = holder; }
+		public Android.Views.ISurfaceHolder PreviewDisplay { get; private set; }
 
 		public void Release ()
 		{

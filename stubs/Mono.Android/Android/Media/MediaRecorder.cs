@@ -24,6 +24,7 @@ namespace Android.Media
 		public int VideoWidth { get; private set; }
 		public int VideoHeight { get; private set; }
 		public Android.Hardware.Camera Camera { get; private set; }
+		public Android.Views.Surface PreviewDisplay { get; private set; }
 
 		public void SetAudioSource ([GeneratedEnum] AudioSource audioSource) { AudioSource = audioSource; }
 		public void SetVideoSource ([GeneratedEnum] VideoSource videoSource) { VideoSource = videoSource; }
@@ -36,6 +37,7 @@ namespace Android.Media
 		public void SetVideoSize (int width, int height) { VideoWidth = width; VideoHeight = height; }
 		public void SetCamera (Android.Hardware.Camera c) { Camera = c; }
 		public void SetOutputFile (string path) { output = path; }
+		public void SetPreviewDisplay (Android.Views.Surface sv) { PreviewDisplay = sv; }
 
 		public void Prepare ()
 		{

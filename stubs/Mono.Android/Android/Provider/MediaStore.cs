@@ -51,6 +51,9 @@ namespace Android.Provider
 				public const string VideoId = "video_id";
 				public const string Data = "_data";
 				public static Android.Net.Uri ExternalContentUri { get { return Android.Net.Uri.Parse ("content://media/external/video/thumbnails"); } }
+
+				/// <summary>No media store runs on this phone, so no video has a thumbnail: null, as Android answers for an unknown id.</summary>
+				public static Android.Graphics.Bitmap GetThumbnail (Android.Content.ContentResolver cr, long origId, [GeneratedEnum] VideoThumbnailKind kind, Android.Graphics.BitmapFactory.Options options) { return null; }
 			}
 		}
 	}

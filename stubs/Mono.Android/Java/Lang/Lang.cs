@@ -5,10 +5,21 @@ using Android.Runtime;
 namespace Java.Lang
 {
 	[Register ("java/lang/CharSequence", "", "Java.Lang.ICharSequenceInvoker")]
-	public interface ICharSequence : IJavaObject
+	public interface ICharSequence : IJavaObject, System.Collections.Generic.IEnumerable<char>
 	{
 		char CharAt (int index);
 		int Length ();
+
+		/// <summary>The characters start to end (exclusive) as a new sequence.</summary>
+		ICharSequence SubSequenceFormatted (int start, int end) { return new String (ToString ().Substring (start, end - start)); }
+
+		System.Collections.Generic.IEnumerator<char> System.Collections.Generic.IEnumerable<char>.GetEnumerator ()
+		{
+			for (int i = 0; i < Length (); i++)
+				yield return CharAt (i);
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () { return ((System.Collections.Generic.IEnumerable<char>) this).GetEnumerator (); }
 	}
 
 	[Register ("java/lang/Runnable", "", "Java.Lang.IRunnableInvoker")]

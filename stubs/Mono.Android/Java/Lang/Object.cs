@@ -93,6 +93,14 @@ namespace Java.Lang
 		public static implicit operator Object (int value) { return new Java.Lang.Integer (value); }
 		public static implicit operator Object (long value) { return new Java.Lang.Long (value); }
 		public static implicit operator Object (bool value) { return new Java.Lang.Boolean (value); }
+		/// <summary>An array passed where a Java object is taken: the Java array holding its items.</summary>
+		public static implicit operator Object (Object [] value) { return value == null ? null : new ObjectArray (value); }
+		sealed class ObjectArray : Object
+		{
+			internal readonly Object [] Items;
+			public ObjectArray (Object [] items) { Items = items; }
+		}
+
 		public static explicit operator string (Object value) { return value == null ? null : value.ToString (); }
 		public static explicit operator int (Object value) { return ((Java.Lang.Integer) value).IntValue (); }
 		public static explicit operator long (Object value) { return ((Java.Lang.Long) value).LongValue (); }
