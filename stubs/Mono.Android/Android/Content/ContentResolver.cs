@@ -1,5 +1,5 @@
-// Stand-in for Android's android.content.ContentResolver: keeps the content observers registered
-// (no content provider runs on this phone, so none is ever notified).
+// Stand-in for Android's android.content.ContentResolver: keeps the content observers registered (nothing
+// changes the phone's content, so none is ever notified) and answers queries from the phone's providers.
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -15,8 +15,43 @@ namespace Android.Content
 		public void RegisterContentObserver (Android.Net.Uri uri, bool notifyForDescendents, Android.Database.ContentObserver observer) { observers.Add (observer); }
 		public void UnregisterContentObserver (Android.Database.ContentObserver observer) { observers.Remove (observer); }
 
-		/// <summary>No content provider runs on this phone: every query answers null, as Android does for an unknown authority.</summary>
-		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) { return null; }
+		/// <summary>The phone's providers: its media store (the image and video files on the sd card) and its address
+		/// book (empty); any other authority answers null, as Android does for an unknown one. Selections are not applied.</summary>
+		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder)
+		{
+			var u = uri.ToString ();
+			if (u == Android.Provider.MediaStore.Images.Media.ExternalContentUri.ToString ())
+				return MediaFiles (projection, ".jpg", ".jpeg", ".png", ".gif", ".bmp");
+			if (u == Android.Provider.MediaStore.Video.Media.ExternalContentUri.ToString ())
+				return MediaFiles (projection, ".mp4", ".3gp");
+			if (u == Android.Provider.MediaStore.Video.Thumbnails.ExternalContentUri.ToString ())
+				return new Android.Database.MatrixCursor (projection ?? new [] { "_id", "video_id", "_data" });
+			if (u == Android.Provider.ContactsContract.CommonDataKinds.Phone.ContentUri.ToString ())
+				return new Android.Database.MatrixCursor (projection ?? new [] { "_id", "data1", "display_name" });
+			return null;
+		}
+
+		/// <summary>A row for each file of these extensions under the sd card: _id, _data (its path), title, bucket_display_name (its folder), _size.</summary>
+		static Android.Database.ICursor MediaFiles (string [] projection, params string [] extensions)
+		{
+			var columns = projection ?? new [] { "_id", "_data", "title", "bucket_display_name", "_size" };
+			var cursor = new Android.Database.MatrixCursor (columns);
+			var root = Android.OS.Environment.ExternalStorageDirectory.Path;
+			if (!System.IO.Directory.Exists (root))
+				return cursor;
+			int id = 0;
+			foreach (var path in System.IO.Directory.EnumerateFiles (root, "*", System.IO.SearchOption.AllDirectories)) {
+				if (Array.IndexOf (extensions, System.IO.Path.GetExtension (path).ToLowerInvariant ()) < 0)
+					continue;
+				id++;
+				var values = new Dictionary<string, object> {
+					{ "_id", id }, { "_data", path }, { "title", System.IO.Path.GetFileNameWithoutExtension (path) },
+					{ "bucket_display_name", System.IO.Path.GetFileName (System.IO.Path.GetDirectoryName (path)) }, { "_size", new System.IO.FileInfo (path).Length },
+				};
+				cursor.AddRow (Array.ConvertAll (columns, c => values.TryGetValue (c, out var v) ? v : null));
+			}
+			return cursor;
+		}
 
 		/// <summary>No content provider runs on this phone: Android's answer for an unknown authority.</summary>
 		public Android.Net.Uri Insert (Android.Net.Uri url, ContentValues values) { throw new Java.Lang.IllegalArgumentException ("Unknown URL " + url); }

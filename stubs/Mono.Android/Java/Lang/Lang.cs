@@ -122,7 +122,7 @@ namespace Java.Lang
 			foreach (var m in type == null ? new System.Reflection.MethodInfo [0] : type.GetMethods ())
 				if (string.Equals (m.Name, name, StringComparison.OrdinalIgnoreCase) && m.GetParameters ().Length == parameterTypes.Length)
 					return new Java.Lang.Reflect.Method (m);
-			throw new NoSuchMethodException (Name + "." + name);
+			throw new NoSuchMethodException ((type == null ? "" : type.FullName + ".") + name);
 		}
 		public string Name { get { return JNIEnv.GetClassNameFromInstance (Handle) ?? "java.lang.Class"; } }
 		public string SimpleName { get { var n = Name; return n.Substring (n.LastIndexOfAny (new [] { '/', '.' }) + 1); } }
