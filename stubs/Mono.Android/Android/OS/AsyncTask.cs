@@ -28,9 +28,19 @@ namespace Android.OS
 		{
 			OnPreExecute ();
 			var handler = new Handler (Looper.MainLooper);
+			// the UI counts the task as running work until its result is posted back
+			Looper.MainLooper.OperationStarted ();
 			System.Threading.Tasks.Task.Run (() => {
-				var result = work ();
-				handler.Post (() => { if (IsCancelled) OnCancelled (); else post (result); });
+				try {
+					var result = work ();
+					handler.Post (() => { if (IsCancelled) OnCancelled (); else post (result); });
+				} catch (System.Exception e) {
+					// as on Android, an error of the background work brings the app down, on its UI loop
+					var error = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e);
+					handler.Post (error.Throw);
+				} finally {
+					Looper.MainLooper.OperationCompleted ();
+				}
 			});
 		}
 	}
