@@ -52,7 +52,7 @@ namespace SELVADEX.APP
             {
                 if (e.Sender is AssociateListActivity)
                 {
-                    SetResult(Result.Ok);
+                    SetResult(Android.App.Result.Ok);
                     Finish();
                 }
             }
