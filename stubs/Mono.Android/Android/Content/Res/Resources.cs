@@ -32,16 +32,17 @@ namespace Android.Content.Res
 		{
 			return id == Android.Resource.Color.White ? Android.Graphics.Color.White : id == Android.Resource.Color.Transparent ? Android.Graphics.Color.Transparent : Android.Graphics.Color.Black;
 		}
-		public float GetDimension (int id) { return 0; }
-		public int GetDimensionPixelOffset (int id) { return 0; }
-		/// <summary>The dimension resource id in whole pixels (rounded; at least 1 when it is not 0).</summary>
-		public int GetDimensionPixelSize (int id)
+		/// <summary>The dimension resource id (values/*.xml &lt;dimen&gt;) in pixels of this screen.</summary>
+		public float GetDimension (int id)
 		{
 			var name = ResourceTable.Name ("Dimension", id);
 			if (name == null)
 				throw new NotFoundException ("Dimension resource ID #0x" + id.ToString ("x"));
-			return PixelSize (ResourceTable.Pixels (ResourceTable.Dimen (name)));
+			return ResourceTable.Pixels (ResourceTable.Dimen (name));
 		}
+		public int GetDimensionPixelOffset (int id) { return (int) GetDimension (id); }
+		/// <summary>The dimension in whole pixels (rounded; at least 1 when it is not 0).</summary>
+		public int GetDimensionPixelSize (int id) { return PixelSize (GetDimension (id)); }
 		internal static int PixelSize (float px) { int size = (int) (px + 0.5f); return size == 0 && px != 0 ? (px > 0 ? 1 : -1) : size; }
 		public AssetManager Assets { get; } = new AssetManager ();
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.ColorDrawable { ResourceId = id }; }

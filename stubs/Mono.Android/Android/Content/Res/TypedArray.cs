@@ -29,11 +29,8 @@ namespace Android.Content.Res
 		public string GetString (int index) { return ResourceTable.Text (Raw (index)); }
 		public bool GetBoolean (int index, bool defValue) { var v = Raw (index); return v == null ? defValue : bool.Parse (v); }
 		public int GetInt (int index, int defValue) { var v = Raw (index); return v == null ? defValue : int.Parse (v, CultureInfo.InvariantCulture); }
-		public float GetDimension (int index, float defValue)
-		{
-			var v = Raw (index);
-			return v == null ? defValue : float.Parse (v.TrimEnd ('p', 'x', 'd', 'i', 's'), CultureInfo.InvariantCulture);
-		}
+		/// <summary>The attribute's dimension ("14sp", "@dimen/name", ...) in pixels of this screen.</summary>
+		public float GetDimension (int index, float defValue) { var v = Raw (index); return v == null ? defValue : ResourceTable.Pixels (v); }
 		public Android.Graphics.Color GetColor (int index, int defValue) { var v = Raw (index); return v == null || !v.StartsWith ("#") ? new Android.Graphics.Color (defValue) : Android.Graphics.Color.ParseColor (v); }
 		public int GetDimensionPixelSize (int index, int defValue) { var v = Raw (index); return v == null ? defValue : Resources.PixelSize (ResourceTable.Pixels (v)); }
 		public void Recycle () { }
