@@ -28,9 +28,19 @@ namespace Android.Content.Res
 		/// <summary>This phone's screen: 720 x 1280 pixels at 2 pixels a dip.</summary>
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { WidthPixels = 720, HeightPixels = 1280, Density = 2, DensityDpi = 320 };
 
+		/// <summary>The platform's white, black and transparent, or the app's color id (values/*.xml &lt;color&gt;).</summary>
 		public Android.Graphics.Color GetColor (int id)
 		{
-			return id == Android.Resource.Color.White ? Android.Graphics.Color.White : id == Android.Resource.Color.Transparent ? Android.Graphics.Color.Transparent : Android.Graphics.Color.Black;
+			if (id == Android.Resource.Color.White)
+				return Android.Graphics.Color.White;
+			if (id == Android.Resource.Color.Black)
+				return Android.Graphics.Color.Black;
+			if (id == Android.Resource.Color.Transparent)
+				return Android.Graphics.Color.Transparent;
+			var name = ResourceTable.Name ("Color", id);
+			if (name == null)
+				throw new NotFoundException ("Color resource ID #0x" + id.ToString ("x"));
+			return new Android.Graphics.Color (ResourceTable.Argb (ResourceTable.Value ("color", name)));
 		}
 		/// <summary>The dimension resource id (values/*.xml &lt;dimen&gt;) in pixels of this screen.</summary>
 		public float GetDimension (int id)

@@ -1,4 +1,5 @@
-// Stand-in for Android's dimension resources: values/*.xml <dimen> entries, turned into pixels of this phone's screen.
+// Stand-in for Android's value resources: values/*.xml <dimen> entries, turned into pixels of this phone's
+// screen, and <color> entries.
 using System;
 using System.Globalization;
 using System.IO;
@@ -27,14 +28,28 @@ namespace Android.Content.Res
 			return Android.Util.TypedValue.ApplyDimension ((Android.Util.ComplexUnitType) kind, float.Parse (value.Substring (0, i), CultureInfo.InvariantCulture), Resources.System.DisplayMetrics);
 		}
 
-		internal static string Dimen (string name)
+		internal static string Dimen (string name) { return Value ("dimen", name); }
+
+		/// <summary>A color ("#RGB", "#ARGB", "#RRGGBB", "#AARRGGBB" or "@color/name") as ARGB.</summary>
+		internal static int Argb (string value)
+		{
+			if (value.StartsWith ("@color/"))
+				return Argb (Value ("color", value.Substring (7)));
+			var hex = value.TrimStart ('#');
+			if (hex.Length <= 4)
+				hex = string.Concat (hex.Select (c => new string (c, 2)));
+			uint argb = Convert.ToUInt32 (hex, 16);
+			return unchecked ((int) (hex.Length == 6 ? 0xff000000 | argb : argb));
+		}
+
+		internal static string Value (string element, string name)
 		{
 			var values = Path.Combine (Dir, "values");
 			var e = Directory.Exists (values)
-				? Directory.GetFiles (values, "*.xml").SelectMany (f => XDocument.Load (f).Root.Elements ("dimen")).FirstOrDefault (x => (string) x.Attribute ("name") == name)
+				? Directory.GetFiles (values, "*.xml").SelectMany (f => XDocument.Load (f).Root.Elements (element)).FirstOrDefault (x => (string) x.Attribute ("name") == name)
 				: null;
 			if (e == null)
-				throw new Resources.NotFoundException ("Dimension resource @dimen/" + name);
+				throw new Resources.NotFoundException ("Resource @" + element + "/" + name);
 			return e.Value.Trim ();
 		}
 	}
