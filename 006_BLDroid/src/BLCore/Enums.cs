@@ -5,6 +5,7 @@ namespace SELVADEX.BL
     /// </summary>
     public enum RoleTypeIds
     {
+        Teacher = 11, CourseTeacher = Teacher, SafeWardUser = Parent,
         Student = 12,
         Child = Student,
         Parent = 13,

@@ -14,8 +14,6 @@ using Android.Views.Animations;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
 using VelbeTo.AppCore.Utils;
-using SELVADEX.BL.Helps;
-using SELVADEX.BL.Resources;
 using Object = Java.Lang.Object;
 using Environment = Android.OS.Environment;
 
@@ -23,7 +21,6 @@ namespace SELVADEX.APP
 {
     public delegate void CompanySelectEvent(IContact element, ContactSourceTypeDroid sourceType);
     public delegate void UnionCompanySelectEvent(IContact element, ContactSourceTypeDroid sourceType);
-    public delegate void ContactSubLevelSelectEvent(Company cpy, IContact element, ContactSourceTypeDroid sourceType, View clickView);
     public delegate void SelectedCountChangeHandler(object sender, SelectedCountChangedArgs e);
 
     public enum ContactSourceTypeDroid
@@ -33,7 +30,9 @@ namespace SELVADEX.APP
         Company,
         UserFriend,
         LocalGroup,
-        Union
+        Union,
+        AddressListByCompany,
+        ContactListBySelect
     }
 
     public enum ContactAdapterType
@@ -50,7 +49,8 @@ namespace SELVADEX.APP
         CompanyAddPerson = 9,
         CompanyAddTeacher = 10,
         AddGroupMaster = 11,
-        MPList = 12
+        MPList = 12,
+        BuildUpGroup = 13
     }
 
 }

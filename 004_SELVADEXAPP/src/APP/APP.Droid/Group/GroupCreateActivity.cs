@@ -11,10 +11,8 @@ using BasedComs.Droid.ControlEx;
 using BasedComs.Droid.ToolTips;
 
 using SELVADEX.BL;
-using SELVADEX.BL.Model;
 
 using JG.AppCore;
-using XDroid.Comm;
 using TaskEx = System.Threading.Tasks.Task;
 
 namespace SELVADEX.APP

@@ -10,8 +10,6 @@ using Android.OS;
 using Android.Content.PM;
 
 using JG.AppCore;
-using SELVADEX.Android.Widget;
-using SELVADEX.Android.App;
 using SELVADEX.BL;
 using BasedComs.Droid.ToolTips;
 
@@ -125,7 +123,7 @@ namespace SELVADEX.APP
             string mobileNo = "";
             string uccode = "";
             string errMsg = "";
-            if (UserBL.GetInstance().IsMobileNo(inputValue, ref errMsg))
+            if (UserBL.GetInstance().IsMobileNo(inputValue, out errMsg))
             {
                 mobileNo = inputValue;
             }
