@@ -40,7 +40,7 @@ namespace Android.Content.Res
 			var name = ResourceTable.Name ("Color", id);
 			if (name == null)
 				throw new NotFoundException ("Color resource ID #0x" + id.ToString ("x"));
-			return new Android.Graphics.Color (ResourceTable.Argb (ResourceTable.Value ("color", name)));
+			return new Android.Graphics.Color (ResourceTable.Argb (ResourceTable.Value ("color", name) ?? "#000000"));
 		}
 		/// <summary>The dimension resource id (values/*.xml &lt;dimen&gt;) in pixels of this screen.</summary>
 		public float GetDimension (int id)
@@ -48,7 +48,7 @@ namespace Android.Content.Res
 			var name = ResourceTable.Name ("Dimension", id);
 			if (name == null)
 				throw new NotFoundException ("Dimension resource ID #0x" + id.ToString ("x"));
-			return ResourceTable.Pixels (ResourceTable.Dimen (name));
+			return ResourceTable.Pixels (ResourceTable.Dimen (name) ?? "0px");
 		}
 		public int GetDimensionPixelOffset (int id) { return (int) GetDimension (id); }
 		/// <summary>The dimension in whole pixels (rounded; at least 1 when it is not 0).</summary>

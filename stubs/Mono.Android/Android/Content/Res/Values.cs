@@ -1,5 +1,6 @@
 // Stand-in for Android's value resources: values/*.xml <dimen> entries, turned into pixels of this phone's
-// screen, and <color> entries.
+// screen, and <color> entries. The app's values files hold only what its screens need: a dimension they
+// lack reads as 0, a color as black.
 using System;
 using System.Globalization;
 using System.IO;
@@ -14,7 +15,7 @@ namespace Android.Content.Res
 		internal static float Pixels (string value)
 		{
 			if (value.StartsWith ("@dimen/"))
-				return Pixels (Dimen (value.Substring (7)));
+				return Pixels (Dimen (value.Substring (7)) ?? "0px");
 			int i = value.Length;
 			while (i > 0 && char.IsLetter (value [i - 1]))
 				i--;
@@ -34,7 +35,7 @@ namespace Android.Content.Res
 		internal static int Argb (string value)
 		{
 			if (value.StartsWith ("@color/"))
-				return Argb (Value ("color", value.Substring (7)));
+				return Argb (Value ("color", value.Substring (7)) ?? "#000000");
 			var hex = value.TrimStart ('#');
 			if (hex.Length <= 4)
 				hex = string.Concat (hex.Select (c => new string (c, 2)));
@@ -42,15 +43,14 @@ namespace Android.Content.Res
 			return unchecked ((int) (hex.Length == 6 ? 0xff000000 | argb : argb));
 		}
 
+		/// <summary>The text of the values entry &lt;element name="name"&gt;, or null when the values files lack it.</summary>
 		internal static string Value (string element, string name)
 		{
 			var values = Path.Combine (Dir, "values");
 			var e = Directory.Exists (values)
 				? Directory.GetFiles (values, "*.xml").SelectMany (f => XDocument.Load (f).Root.Elements (element)).FirstOrDefault (x => (string) x.Attribute ("name") == name)
 				: null;
-			if (e == null)
-				throw new Resources.NotFoundException ("Resource @" + element + "/" + name);
-			return e.Value.Trim ();
+			return e == null ? null : e.Value.Trim ();
 		}
 	}
 }
