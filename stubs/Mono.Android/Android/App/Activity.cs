@@ -20,6 +20,7 @@ namespace Android.App
 		public bool IsFinishing { get; private set; }
 		public bool IsDestroyed { get; private set; }
 		public Window Window { get { return window ?? (window = Window.New (this)); } }
+		public IWindowManager WindowManager { get { return Window.WindowManager; } }
 		public ComponentName ComponentName { get { return new ComponentName (PackageName, GetType ().FullName); } }
 		public virtual LayoutInflater LayoutInflater { get { return LayoutInflater.From (this); } }
 		public Application Application { get { return ActivityThread.Application; } }
@@ -47,6 +48,8 @@ namespace Android.App
 		public virtual void OnBackPressed () { Finish (); }
 		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) { return false; }
 		public virtual bool DispatchTouchEvent (MotionEvent ev) { return false; }
+		/// <summary>The window gains focus once the activity is resumed and loses it when paused.</summary>
+		public virtual void OnWindowFocusChanged (bool hasFocus) { }
 
 		public virtual void Finish ()
 		{
@@ -64,6 +67,7 @@ namespace Android.App
 		public void SetResult ([GeneratedEnum] Result resultCode) { ResultCode = resultCode; }
 		public void SetResult ([GeneratedEnum] Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
 		public void OverridePendingTransition (int enterAnim, int exitAnim) { }
+		public Android.Database.ICursor ManagedQuery (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder) { return ContentResolver.Query (uri, projection, selection, selectionArgs, sortOrder); }
 
 		public virtual void SetContentView (int layoutResID) { Window.SetContentView (layoutResID); }
 		public virtual void SetContentView (View view) { Window.SetContentView (view); }
@@ -86,6 +90,7 @@ namespace Android.App
 			OnStart ();
 			resumed = true;
 			OnResume ();
+			OnWindowFocusChanged (true);
 		}
 
 		internal void PerformRestart ()
@@ -99,9 +104,10 @@ namespace Android.App
 			}
 			resumed = true;
 			OnResume ();
+			OnWindowFocusChanged (true);
 		}
 
-		internal void PerformPause () { if (resumed) { resumed = false; OnPause (); } }
+		internal void PerformPause () { if (resumed) { resumed = false; OnWindowFocusChanged (false); OnPause (); } }
 		internal void PerformStop () { if (started) { started = false; OnSaveInstanceState (new Bundle ()); OnStop (); } }
 		internal void PerformDestroy () { IsDestroyed = true; OnDestroy (); }
 		internal void PerformActivityResult (int requestCode, Result resultCode, Intent data) { OnActivityResult (requestCode, resultCode, data); }

@@ -16,7 +16,6 @@ using Android.Text;
 using BasedComs.Droid.Widget.BottomMenu;
 using BasedComs.Droid.FactoryServices;
 using BasedComs.Droid.ExceptionHandle;
-using Android.App.Admin;
 using BasedComs.Droid.ImageSelect;
 
 namespace SELVADEX.APP

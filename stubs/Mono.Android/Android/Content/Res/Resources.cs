@@ -28,9 +28,33 @@ namespace Android.Content.Res
 		/// <summary>This phone's screen: 720 x 1280 pixels at 2 pixels a dip.</summary>
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics { WidthPixels = 720, HeightPixels = 1280, Density = 2, DensityDpi = 320 };
 
-		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.Black; }
-		public float GetDimension (int id) { return 0; }
-		public int GetDimensionPixelOffset (int id) { return 0; }
+		/// <summary>The platform's white, black and transparent, or the app's color id (values/*.xml &lt;color&gt;).</summary>
+		public Android.Graphics.Color GetColor (int id)
+		{
+			if (id == Android.Resource.Color.White)
+				return Android.Graphics.Color.White;
+			if (id == Android.Resource.Color.Black)
+				return Android.Graphics.Color.Black;
+			if (id == Android.Resource.Color.Transparent)
+				return Android.Graphics.Color.Transparent;
+			var name = ResourceTable.Name ("Color", id);
+			if (name == null)
+				throw new NotFoundException ("Color resource ID #0x" + id.ToString ("x"));
+			return new Android.Graphics.Color (ResourceTable.Argb (ResourceTable.Value ("color", name) ?? "#000000"));
+		}
+		/// <summary>The dimension resource id (values/*.xml &lt;dimen&gt;) in pixels of this screen.</summary>
+		public float GetDimension (int id)
+		{
+			var name = ResourceTable.Name ("Dimension", id);
+			if (name == null)
+				throw new NotFoundException ("Dimension resource ID #0x" + id.ToString ("x"));
+			return ResourceTable.Pixels (ResourceTable.Dimen (name) ?? "0px");
+		}
+		public int GetDimensionPixelOffset (int id) { return (int) GetDimension (id); }
+		/// <summary>The dimension in whole pixels (rounded; at least 1 when it is not 0).</summary>
+		public int GetDimensionPixelSize (int id) { return PixelSize (GetDimension (id)); }
+		internal static int PixelSize (float px) { int size = (int) (px + 0.5f); return size == 0 && px != 0 ? (px > 0 ? 1 : -1) : size; }
+		public AssetManager Assets { get; } = new AssetManager ();
 		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.ColorDrawable { ResourceId = id }; }
 		public string [] GetStringArray (int id) { return ResourceTable.StringArray (ResourceTable.Name ("Array", id)); }
 
