@@ -8,8 +8,6 @@ using Android.Widget;
 using Android.OS;
 
 using SELVADEX.BL;
-using BasedComs.Droid.Cache;
-using BasedComs.Droid.Net;
 using BasedComs.Droid.ToolTips;
 using Android.Content.PM;
 using Android.Database;

@@ -13,7 +13,7 @@ using Java.IO;
 using BasedComs.Droid.ToolTips;
 using Android.Widget;
 using ZXing.Mobile;
-using VELDAZA.AppCore;
+using JG.AppCore;
 using BasedComs.Droid;
 using SELVADEX.BL;
 using Android.Net;

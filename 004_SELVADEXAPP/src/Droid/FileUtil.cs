@@ -99,7 +99,7 @@ namespace SELVADEX.APP
         /// </param>
         public static string CreateSavePath(AttachmentTypeEnum typeEnum, string saveName = null)
         {
-            var rootDir = System.IO.Path.Combine(VELDAZA.AppCore.Util.SDCardPath, typeEnum.ToString());
+            var rootDir = System.IO.Path.Combine(JG.AppCore.Util.SDCardPath, typeEnum.ToString());
             if (!System.IO.Directory.Exists(rootDir))
             {
                 System.IO.Directory.CreateDirectory(rootDir);
@@ -156,7 +156,7 @@ namespace SELVADEX.APP
 
 
                 //AppEnv.xml
-                var sourcePath = System.IO.Path.Combine(VELDAZA.AppCore.Util.MyDocumentsPath, "AppEnv.xml");
+                var sourcePath = System.IO.Path.Combine(JG.AppCore.Util.MyDocumentsPath, "AppEnv.xml");
                 if (System.IO.File.Exists(sourcePath))
                 {
                     System.IO.File.Copy(sourcePath, System.IO.Path.Combine(saveFolder, "AppEnv.xml"));
@@ -164,7 +164,7 @@ namespace SELVADEX.APP
 
 
                 //UserAccessToken.xml
-                sourcePath = System.IO.Path.Combine(VELDAZA.AppCore.Util.MyDocumentsPath, "UserAccessToken.xml");
+                sourcePath = System.IO.Path.Combine(JG.AppCore.Util.MyDocumentsPath, "UserAccessToken.xml");
                 if (System.IO.File.Exists(sourcePath))
                 {
                     System.IO.File.Copy(sourcePath, System.IO.Path.Combine(saveFolder, "UserAccessToken.xml"));
@@ -172,7 +172,7 @@ namespace SELVADEX.APP
 
                 //本地sqlite db
 
-                sourcePath = System.IO.Path.Combine(VELDAZA.AppCore.Util.MyDocumentsPath, AppData.Main.SqliteDBName);
+                sourcePath = System.IO.Path.Combine(JG.AppCore.Util.MyDocumentsPath, AppData.Main.SqliteDBName);
                 if (System.IO.File.Exists(sourcePath))
                 {
                     System.IO.File.Copy(sourcePath, System.IO.Path.Combine(saveFolder, AppData.Main.SqliteDBName));
@@ -180,14 +180,14 @@ namespace SELVADEX.APP
 
 
                 //LogTime.log
-                sourcePath = System.IO.Path.Combine(VELDAZA.AppCore.Util.MyDocumentsPath, "LogTime.log");
+                sourcePath = System.IO.Path.Combine(JG.AppCore.Util.MyDocumentsPath, "LogTime.log");
                 if (System.IO.File.Exists(sourcePath))
                 {
                     System.IO.File.Copy(sourcePath, System.IO.Path.Combine(saveFolder, "LogTime.log"));
                 }
 
                 //Crash.log
-                sourcePath = System.IO.Path.Combine(VELDAZA.AppCore.Util.MyDocumentsPath, "Crash.log");
+                sourcePath = System.IO.Path.Combine(JG.AppCore.Util.MyDocumentsPath, "Crash.log");
                 if (System.IO.File.Exists(sourcePath))
                 {
                     System.IO.File.Copy(sourcePath, System.IO.Path.Combine(saveFolder, "Crash.log"));
@@ -198,7 +198,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                BasedComs.Droid.ToolTips.MsgToast.Builder(context).ShowIconToast(VELDAZA.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
+                BasedComs.Droid.ToolTips.MsgToast.Builder(context).ShowIconToast(JG.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
             }
         }
     }

@@ -7,8 +7,6 @@ using Android.Views;
 using Android.Widget;
 using SELVADEX.BL;
 using JG.AppCore;
-using JG.AppCore.Extensions;
-using JG.AppCore.Indroid.UI;
 
 namespace SELVADEX.APP {
     public class NotFirstHelper {

@@ -12,7 +12,7 @@ using Android.Support.V4.View;
 using Android.Graphics;
 using System.Threading.Tasks;
 using BasedComs.Droid.ToolTips;
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

@@ -9,10 +9,7 @@ using Android.Views;
 using Android.Widget;
 using SELVADEX.BL;
 using JG.AppCore;
-using BasedComs.Droid.ComText;
-using BasedComs.Droid.Menu1;
 using BasedComs.Droid.ToolTips;
-using JG.Common;
 
 namespace SELVADEX.APP
 {

@@ -4,7 +4,7 @@ using Android.App;
 using Android.Widget;
 using Android.Content.PM;
 using SELVADEX.BL;
-using VELDAZA.AppCore;
+using JG.AppCore;
 using Android.Views;
 using Android.Content;
 using Android.Text;

@@ -13,7 +13,6 @@ using Android.Widget;
 using JG.AppCore;
 using SELVADEX.BL;
 using SELVADEX.APP.ImageCustomView;
-using BasedComs.Droid.GridMulImgLib;
 using Java.IO;
 using Android.Net;
 using ZXing.Mobile;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using Android.Content;
 
 namespace JG.AppCore
 {
@@ -75,6 +76,60 @@ namespace JG.AppCore
         public static void LogException(string msg, Exception ex)
         {
             ReportMsg(msg + ex);
+        }
+
+        /// <summary>
+        /// SD卡目录(手机的外部存储)
+        /// </summary>
+        public static string SDCardPath
+        {
+            get { return Android.OS.Environment.ExternalStorageDirectory.AbsolutePath; }
+        }
+
+        /// <summary>
+        /// 设备唯一标识:首次取时生成,存于本机设置
+        /// </summary>
+        public static string DeviceUUID(Context context)
+        {
+            var prefs = context.GetSharedPreferences("JG.AppCore", FileCreationMode.Private);
+            string uuid = prefs.GetString("DeviceUUID", null);
+            if (string.IsNullOrEmpty(uuid))
+            {
+                uuid = Guid.NewGuid().ToString("N");
+                prefs.Edit().PutString("DeviceUUID", uuid).Commit();
+            }
+            return uuid;
+        }
+
+        public static string DeviceModel
+        {
+            get { return Android.OS.Build.Model; }
+        }
+
+        public static string DeviceName
+        {
+            get { return Android.OS.Build.Brand + " " + Android.OS.Build.Model; }
+        }
+
+        public static string DeviceOSVer
+        {
+            get { return "Android " + Android.OS.Build.VERSION.Release; }
+        }
+
+        /// <summary>
+        /// 应用版本号(包的VersionName)
+        /// </summary>
+        public static string AppVer(Context context)
+        {
+            return context.PackageManager.GetPackageInfo(context.PackageName, 0).VersionName;
+        }
+
+        /// <summary>
+        /// 记录带时刻的日志(用于计时)
+        /// </summary>
+        public static void ReportTime(string msg)
+        {
+            ReportMsg(DateTime.Now.ToString("HH:mm:ss.fff") + " " + msg);
         }
     }
 

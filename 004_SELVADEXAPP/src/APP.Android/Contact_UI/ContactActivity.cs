@@ -1,11 +1,9 @@
 using System.Collections.Generic;
-using VelbeTo.AppCore.Utils;
 using SELVADEX.BL;
 using SELVADEX.BL.Helps;
 using SELVADEX.BL.Providers;
 using SELVADEX.BL.Resources;
 using Android.Graphics;
-using VelbeTo.WheelView;
 using BasedComs.Droid.Views;
 
 namespace SELVADEX.APP

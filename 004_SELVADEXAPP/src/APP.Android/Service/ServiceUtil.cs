@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using VelbeTo.AppCore.Utils;
 using SELVADEX.BL;
 
 namespace SELVADEX.APP

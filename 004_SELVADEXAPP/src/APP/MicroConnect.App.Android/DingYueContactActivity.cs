@@ -13,7 +13,6 @@ using SELVADEX.BL;
 
 using JG.AppCore;
 using BasedComs.Droid.ToolTips;
-using BasedComs.Droid.SearchHelper;
 
 namespace SELVADEX.APP
 {

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using SELVADEX.BL.Resources;
 using SELVADEX.BL;
-using VelbeTo.AppCore.Utils;
 using SELVADEX.BL.Helps;
 using Android.Views.InputMethods;
 using SELVADEX.BL.External;

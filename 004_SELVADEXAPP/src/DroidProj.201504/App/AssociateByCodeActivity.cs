@@ -9,7 +9,6 @@ using Android.Webkit;
 using Android.Widget;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
-using JG.AppCore.Droid;
 using SELVADEX.BL;
 using SELVADEXAndroid;
 using SELVADEXAndroid.FrmMain;

@@ -5,7 +5,6 @@ using Android.Util;
 using Android.Webkit;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
-using JG.AppCore.Droid;
 using SELVADEX.BL;
 using SELVADEXAndroid;
 using SELVADEXAndroid.FrmMain;

@@ -11,7 +11,6 @@ using System.Drawing;
 using BasedComs.Droid.ToolTips;
 
 using JG.AppCore;
-using JG.AppCore.Android;
 using SELVADEX.BL;
 namespace SELVADEX.APP
 {

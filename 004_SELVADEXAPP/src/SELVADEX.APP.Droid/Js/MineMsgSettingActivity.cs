@@ -7,7 +7,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using BasedComs.Droid.ToolTips;
-using VELDAZA.AppCore;
+using JG.AppCore;
 using SELVADEX.BL;
 
 namespace SELVADEX.APP

@@ -7,7 +7,7 @@ using Android.Views;
 using Android.Widget;
 
 using BasedComs.Droid.ToolTips;
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

@@ -15,7 +15,6 @@ using SELVADEX.BL;
 using JG.AppCore;
 using BasedComs.Droid.ToolTips;
 using Android.Support.V4.App;
-using JG.AppCore.Droid;
 
 namespace SELVADEX.APP
 {

@@ -13,7 +13,7 @@ using Android.Widget;
 using Java.Util;
 
 using SELVADEX.BL;
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 using Com.Tencent.Stat;
 using Com.Baidu.Location;
@@ -113,7 +113,7 @@ namespace SELVADEX.APP
 
             var lat = location.Latitude;
             var lng = location.Longitude;
-            VELDAZA.AppCore.Util.ReportMsg("Latitude:{0},Longitude:{1},Address:{2}", lat.ToString(), lng.ToString(), location.AddrStr);
+            JG.AppCore.Util.ReportMsg("Latitude:{0},Longitude:{1},Address:{2}", lat.ToString(), lng.ToString(), location.AddrStr);
 
             UserBL.GetInstance().SetUserSetting("Latitude", lat.ToString());
             UserBL.GetInstance().SetUserSetting("Longitude", lng.ToString());

@@ -14,7 +14,6 @@ using BasedComs.Droid.ToolTips;
 
 
 using JG.AppCore;
-using JG.AppCore.Droid;
 
 using SELVADEX.BL;
 using Android.Content.PM;
@@ -157,7 +156,7 @@ namespace SELVADEX.APP
                 clickPosition = position;
                 SELVADEX.BL.ContactParent parent = adapter.GetContactParentByPosition(position);
                 List<string> clickStrList = new List<string>(3);
-                if (role.IsRoleMaster || parent.UserID == SELVADEX.BL.AppData.Main.CurrUser.UserID)
+                if (role.IsRoleMaster || parent.UserID == JG.AppCore.AppData.Main.CurrUser.UserID)
                 {
                     clickStrList.Add("更改家属关系");
                 }

@@ -1,6 +1,5 @@
 using System;
 using Android.Widget;
-using VelbeTo.AppCore.Data;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -16,9 +15,6 @@ using Object = Java.Lang.Object;
 using Exception = System.Exception;
 using Android.Net;
 using Java.Lang;
-using VelbeTo.AppCore.Addins;
-using VelbeTo.AppCore.Components;
-using VelbeTo.AppCore.Utils;
 
 namespace SELVADEX.APP
 {

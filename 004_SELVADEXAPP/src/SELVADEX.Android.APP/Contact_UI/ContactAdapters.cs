@@ -13,7 +13,6 @@ using Android.Graphics;
 using Android.Views.Animations;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
-using VelbeTo.AppCore.Utils;
 using SELVADEX.BL.Helps;
 using SELVADEX.BL.Resources;
 using Object = Java.Lang.Object;

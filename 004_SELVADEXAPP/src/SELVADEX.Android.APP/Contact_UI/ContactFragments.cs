@@ -9,7 +9,6 @@ using SELVADEX.BL;
 using Android.Graphics;
 using SELVADEX.BL.Helps;
 using Android.Graphics.Drawables;
-using VelbeTo.AppCore.Utils;
 
 using Com.Nostra13.Universalimageloader.Core;
 

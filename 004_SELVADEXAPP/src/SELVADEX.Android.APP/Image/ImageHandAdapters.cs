@@ -15,8 +15,6 @@ using SELVADEX.BL;
 using SELVADEX.BL.Helps;
 using SELVADEX.BL.Resources;
 using Math = Java.Lang.Math;
-using VelbeTo.AppCore.Data;
-using VelbeTo.AppCore.Utils;
 using Android.Net;
 namespace SELVADEX.APP
 {

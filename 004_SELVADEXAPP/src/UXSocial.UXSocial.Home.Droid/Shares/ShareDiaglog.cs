@@ -5,7 +5,6 @@ using Android.App;
 using Android.Widget;
 using SELVADEX.BL;
 using System.Collections.Generic;
-using BasedComs.Droid.Utils;
 using Android.Support.V4.View;
 using BasedComs.Droid;
 using Android.Views;

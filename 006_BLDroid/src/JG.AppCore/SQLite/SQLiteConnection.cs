@@ -15,6 +15,16 @@ namespace JG.AppCore.SQLite
         }
     }
 
+    /// <summary>
+    /// 本地数据库异常
+    /// </summary>
+    public class SQLiteException : global::SQLite.SQLiteException
+    {
+        protected SQLiteException(global::SQLite.SQLite3.Result r, string message) : base(r, message)
+        {
+        }
+    }
+
     public class IgnoreAttribute : global::SQLite.IgnoreAttribute
     {
     }

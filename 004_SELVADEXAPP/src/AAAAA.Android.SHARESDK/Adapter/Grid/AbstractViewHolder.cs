@@ -10,7 +10,6 @@ using Android.Widget;
 
 using Object = Java.Lang.Object;
 using SELVADEX.BL;
-using VelbeTo.AppCore.Data;
 using Android.Views.Animations;
 using SELVADEX.BL.Helps;
 using Android.Graphics;

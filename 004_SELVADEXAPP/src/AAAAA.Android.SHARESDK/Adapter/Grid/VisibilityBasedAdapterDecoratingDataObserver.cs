@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Content.Res;
 using Android.Views;
-using VelbeTo.AppCore.Utils;
 
 namespace SELVADEX.APP
 {

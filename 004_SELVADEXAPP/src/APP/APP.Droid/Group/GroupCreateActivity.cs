@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using BasedComs.Droid.ControlEx;
 using BasedComs.Droid.ToolTips;
 
 using SELVADEX.BL;

@@ -9,7 +9,6 @@ using SELVADEX.BL;
 using JG.AppCore;
 using Android.Views;
 using Android.Graphics;
-using BasedComs.Droid.Adapters;
 using BasedComs.Droid.ToolTips;
 
 namespace SELVADEX.APP

@@ -16,7 +16,6 @@ namespace SELVADEX.APP
     using Uri = Android.Net.Uri;
     using BasedComs.Droid.ViewHolders;
     using SELVADEX.BL;
-    using BasedComs.Droid.Unti.Http;
     using BasedComs.Droid.Managers;
     using Object = Java.Lang.Object;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Widget;
 using Android.Views;
-using JG.AppCore.Droid;
 using Android.Util;
 using SELVADEX.BL;
 

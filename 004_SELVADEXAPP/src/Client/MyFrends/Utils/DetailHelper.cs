@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using Android.Views;
 using Android.Views.Animations;
 using JG.AppCore;
-using JG.AppCore.Droid;
 using SELVADEX.BL.Droid;
 using Android.Graphics;
 

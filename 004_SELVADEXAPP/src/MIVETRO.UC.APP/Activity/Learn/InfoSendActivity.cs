@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Provider;
 using Android.Widget;
 using BasedComs.Droid.ToolTips;
-using BasedComs.Droid.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,14 +11,12 @@ using SELVADEX.BL;
 using SELVADEX.BL.InternalToolTips;
 
 using Android.Views;
-using JG.AppCore.Droid;
 using JG.AppCore;
 using SELVADEX.BL.PMDroid;
 using SELVADEX.BL.Bean;
 using SELVADEX.BL.Bean.Request;
 using SELVADEX.BL.PMDroid.ToolTips;
 using BasedComs.Droid.Managers;
-using BasedComs.Droid.Widgets;
 
 namespace SELVADEX.APP
 {

@@ -9,7 +9,6 @@ namespace SELVADEX.APP
     using BasedComs.Droid.ToolTips;
     using SELVADEX.BL;
     using SELVADEX.BINDLIBBDLOC.BL;
-    using BasedComs.Droid.ui_Loading;
     public class BrowerModel
     {
         public TextView _Title;

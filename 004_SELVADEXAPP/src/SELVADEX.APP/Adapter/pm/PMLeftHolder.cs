@@ -3,7 +3,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 using SELVADEX.BL;
 

@@ -5,7 +5,7 @@ using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 using SELVADEX.BL;
 

@@ -4,7 +4,7 @@ using Android.Content;
 using Android.Widget;
 using Android.Views;
 using SELVADEX.BL;
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

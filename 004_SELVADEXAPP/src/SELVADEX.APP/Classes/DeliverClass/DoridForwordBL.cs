@@ -1,6 +1,6 @@
 using System;
 
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 using SELVADEX.BL;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 
 using Android.Content;
-using VELDAZA.AppCore;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {

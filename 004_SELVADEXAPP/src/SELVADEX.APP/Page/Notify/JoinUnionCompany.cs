@@ -15,12 +15,9 @@ using Android.OS;
 using SELVADEX.BL;
 using JG.AppCore;
 using SELVADEX.APP;
-using JG.AppCore.Droid;
 using SELVADEX.APP.Droid;
 using BasedComs.Droid.ToolTips;
-using BasedComs.Droid.ToolTips.PopWindows;
 using SELVADEX.APP.Page.Comm;
-using BasedComs.Droid.Image;
 
 namespace SELVADEX.APP
 {

@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using SELVADEX.BL;
 using JG.AppCore;
-using BasedComs.Droid.Uis;
 using BasedComs.Droid.ToolTips;
 
 namespace SELVADEX.APP

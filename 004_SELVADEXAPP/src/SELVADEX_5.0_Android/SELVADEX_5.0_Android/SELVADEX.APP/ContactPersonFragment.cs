@@ -10,7 +10,6 @@ using Android.Runtime;
 using Android.Content;
 using Android.OS;
 using JG.AppCore;
-using BasedComs.Droid.Controls.PopupWindows;
 
 using V4App = Android.Support.V4.App;
 using Android.Support.V4.App;

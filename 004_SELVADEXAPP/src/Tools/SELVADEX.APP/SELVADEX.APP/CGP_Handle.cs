@@ -12,7 +12,6 @@ using Android.Util;
 using Android.Widget;
 using Android.Views;
 using BasedComs.Droid;
-using BasedComs.Droid.LoadingButton;
 using BasedComs.Droid.ToolTips;
 using SELVADEX.BL;
 using SELVADEX.BL.BLCache;

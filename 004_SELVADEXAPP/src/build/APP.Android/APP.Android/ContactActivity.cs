@@ -9,7 +9,6 @@ using Android.Views;
 using Android.Widget;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
-using JG.BL.Droid.Comm;
 using SELVADEX.BL;
 
 namespace SELVADEX.APP

@@ -62,6 +62,13 @@ namespace BasedComs.Droid.ToolTips
             text.Text = msg;
             ShowDialog(duration);
         }
+        public void ShowIconAlert(string title, string msg)
+        {
+            CreateIconLayout();
+            SetIcon(MessageType.Error);
+            text.Text = title + "\n" + msg;
+            ShowDialog(true);
+        }
         #endregion
 
         #region Progress

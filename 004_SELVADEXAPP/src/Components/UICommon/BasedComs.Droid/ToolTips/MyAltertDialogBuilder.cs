@@ -234,6 +234,15 @@ namespace BasedComs.Droid.ToolTips
             Create(cancelable).Show();
         }
 
+        public void ShowSingleChoices(string content, Action okAction, string title, string okStr)
+        {
+            setTitle(title);
+            setMessage(content);
+            setPositiveButton(okStr);
+            setPositiveClickAction(okAction);
+            Create(false).Show();
+        }
+
         public void Show(string title, string content, string okStr, string cancelStr,
             Action okAction = null, Action cancelAction = null, bool cancelable = true)
         {

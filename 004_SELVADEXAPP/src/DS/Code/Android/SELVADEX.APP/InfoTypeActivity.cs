@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Widget;
 using Android.Graphics;
 using SELVADEX.BL;
-using BasedComs.Droid.ImageLoader;
 using SELVADEX.APP.ActivityBuilder;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;

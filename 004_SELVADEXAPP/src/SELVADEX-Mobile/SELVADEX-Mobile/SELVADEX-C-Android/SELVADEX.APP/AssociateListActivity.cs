@@ -11,7 +11,6 @@ using Android.Views;
 using Android.Widget;
 using System.Json;
 using BasedComs.Droid.ToolTips;
-using BasedComs.Droid.Pickers;
 using SELVADEX.Core;
 using SELVADEX.Core.Widget;
 using SELVADEX.BL;

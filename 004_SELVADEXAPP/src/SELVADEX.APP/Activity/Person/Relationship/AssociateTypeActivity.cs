@@ -97,7 +97,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                MsgToast.Builder(this).ShowIconToast(VELDAZA.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(JG.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
             }
         }
 

@@ -99,13 +99,13 @@ namespace SELVADEX.APP
                 var result = await SELVADEX.BL.PBBL.GetInstance().QueryCompanyListByKeyWordAsync(this.input.Text);
                 if (result.Ret != 0)
                 {
-                    throw new VELDAZA.AppCore.OperationException(result.Message);
+                    throw new JG.AppCore.OperationException(result.Message);
                 }
                 this.adapter.ChangeDataList(result.Data ?? new List<SELVADEX.BL.Company>());
             }
             catch (Exception ex)
             {
-                BasedComs.Droid.ToolTips.MsgToast.Builder(this).ShowIconToast(VELDAZA.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
+                BasedComs.Droid.ToolTips.MsgToast.Builder(this).ShowIconToast(JG.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
             }
         }
 
@@ -125,7 +125,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                BasedComs.Droid.ToolTips.MsgToast.Builder(this).ShowIconToast(VELDAZA.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
+                BasedComs.Droid.ToolTips.MsgToast.Builder(this).ShowIconToast(JG.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
             }
         }
 
@@ -138,14 +138,14 @@ namespace SELVADEX.APP
             //主机构
             if (this.masterCompany.GetID() == cpy.GetID())
             {
-                throw new VELDAZA.AppCore.OperationException("该机构是发起机构，不能重复选择。");
+                throw new JG.AppCore.OperationException("该机构是发起机构，不能重复选择。");
             }
             //已选择机构
             if ((this.selectLst != null) && (this.selectLst.Any()))
             {
                 if (this.selectLst.Exists(n => n == cpy.GetID()))
                 {
-                    throw new VELDAZA.AppCore.OperationException("该机构已经在列表中，不能重复添加。");
+                    throw new JG.AppCore.OperationException("该机构已经在列表中，不能重复添加。");
                 }
             }
             

@@ -42,7 +42,7 @@ namespace SELVADEX.APP
         {
             SetImageBackground(comment.SendUserHeadPic, Resource.Drawable.avatar_2);
             replyUserName.Text = comment.SendRoleName;
-            replyDate.Text = VELDAZA.AppCore.DateTimeExtension.ToFriendlyDate2(comment.SendDate);
+            replyDate.Text = JG.AppCore.DateTimeExtension.ToFriendlyDate2(comment.SendDate);
             replyContent.TextFormatted = EmojiTools.TransEmoji(replyContent.Context, comment.InfoCmtContent.Desc);
 
             if (comment.InfoCmtContent.ImageList != null

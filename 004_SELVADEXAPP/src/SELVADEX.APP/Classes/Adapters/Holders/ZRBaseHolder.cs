@@ -7,7 +7,7 @@ using Android.Widget;
 
 using Java.Net;
 using SELVADEX.BL;
-using VELDAZA.AppCore;
+using JG.AppCore;
 using Android.Views;
 
 namespace SELVADEX.APP

@@ -3,7 +3,6 @@ namespace SELVADEX.APP
 	using System; 
 	using Android.Widget;
 	using Android.Views;
-	using BasedComs.Droid.DialogToasts;
 	using Android.Content;
 	using Android.Graphics;
 	using BasedComs.Droid.ToolTips;

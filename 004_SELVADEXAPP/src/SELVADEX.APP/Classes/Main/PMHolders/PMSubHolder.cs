@@ -12,7 +12,6 @@ namespace SELVADEX.APP
 	using Android.Util;
 	using Android.Animation;
 	using Android.Graphics;
-	using BasedComs.Droid.DialogToasts;
 	using JG.AppCore;
 	using SELVADEX.BL;
 

@@ -6,7 +6,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using ZXing;
-using BasedComs.Droid.Widget;
 using Android.Util;
 using SELVADEX.BL;
 using JG.AppCore;
@@ -16,9 +15,6 @@ using Android.Animation;
 using Android.Content.PM;
 using Android.Text;
 using SELVADEX.APP.Droid.Entity;
-using BasedComs.Droid.Widget.BottomMenu;
-using BasedComs.Droid.FactoryServices;
-using BasedComs.Droid.ExceptionHandle;
 using Android.Content.Res;
 
 namespace SELVADEX.APP

@@ -1,8 +1,6 @@
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using BasedComs.Droid.Image;
-using JG.BL.Droid.Comm;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using SELVADEX.BL;
-using JG.AppCore.Interface;
 using System.IO;
 using SELVADEX.APP;
 using Android.OS;

@@ -1,7 +1,5 @@
 using System;
 using SELVADEX.BL;
-using JG.AppCore.Interface;
-using EvvoNo.JG.Mobile.Plugins;
 using Android.Content;
 using Android.OS;
 using Android.Media;

@@ -20,7 +20,6 @@ using PMEntryType = SELVADEX.BL.PMEntryType;
 using Android.Graphics;
 using ZXing.Net.Mobile.Android;
 using Android.Graphics.Drawables;
-using BasedComs.Droid.HelperClass;
 
 namespace SELVADEX.APP
 {

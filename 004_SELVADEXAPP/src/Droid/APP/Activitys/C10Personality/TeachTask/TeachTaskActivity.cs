@@ -22,7 +22,6 @@ using SELVADEX.APP.Droid.JG.Component;
 using MonoDroid.UniversalImageLoader.Core;
 using Java.Net;
 using Java.IO;
-using JG.Component;
 using SELVADEX.APP.Model;
 using SELVADEX.BL;
 

@@ -1,9 +1,7 @@
 using System;
 using Android.Content;
-using BasedComs.Common.Tools;
-using BasedComs.Droid.Tools;
 using SELVADEX.BL;
-using VELDAZA.AppCore;
+using JG.AppCore;
 using System.IO;
 using System.Threading.Tasks;
 

@@ -7,7 +7,7 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using VELDAZA.AppCore;
+using JG.AppCore;
 using BasedComs.Droid.ToolTips;
 
 namespace SELVADEX.APP

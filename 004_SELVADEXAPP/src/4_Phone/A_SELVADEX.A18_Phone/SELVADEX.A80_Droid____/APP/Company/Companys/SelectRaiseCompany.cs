@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using SELVADEX.BL;
-using BasedComs.Droid.Components;
 using JG.AppCore;
 using BasedComs.Droid.ToolTips;
 using System.Collections.Generic;

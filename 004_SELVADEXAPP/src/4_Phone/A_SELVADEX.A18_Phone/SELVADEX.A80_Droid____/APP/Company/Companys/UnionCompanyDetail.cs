@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Android.Views.InputMethods;
-using BasedComs.Droid.Components;
 using SELVADEX.BL;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;

@@ -2,7 +2,6 @@ using System;
 using Android.Views;
 using Android.Widget;
 using Android.Graphics;
-using BasedComs.Managers;
 using BasedComs.Droid.Managers;
 using Android.Content;
 
@@ -21,7 +20,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                BasedComs.Droid.ToolTips.MsgToast.Builder(Activity).ShowIconToast(VELDAZA.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
+                BasedComs.Droid.ToolTips.MsgToast.Builder(Activity).ShowIconToast(JG.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
             }
         }
     }

@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Widget;
 using Android.Views;
 
-using BasedComs.Droid.Components;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using SELVADEX.BL;
