@@ -112,7 +112,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
         }
 
@@ -176,7 +176,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
             finally
             {
@@ -383,7 +383,7 @@ namespace SELVADEX.APP
                 }
                 catch (Exception ex)
                 {
-                    MsgToast.Builder(v.Context).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                    MsgToast.Builder(v.Context).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
                 }
                 finally
                 {

@@ -129,7 +129,7 @@ namespace SELVADEX.APP
             catch (Exception ex)
             {
 
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
 
         }
@@ -151,7 +151,7 @@ namespace SELVADEX.APP
             catch (Exception ex)
             {
 
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
 
         }
@@ -175,7 +175,7 @@ namespace SELVADEX.APP
             catch (Exception ex)
             {
 
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
 
         }

@@ -36,6 +36,11 @@ namespace BasedComs.Droid.ToolTips
             InitView();
         }
 
+        public static MyAltertDialogBuilder Builder(Context context)
+        {
+            return new MyAltertDialogBuilder(context);
+        }
+
         void InitView()
         {
             view = LayoutInflater.From(context).Inflate(Resource.Layout.TipDialog_Two, null);
