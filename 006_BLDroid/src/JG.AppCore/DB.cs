@@ -45,7 +45,14 @@ namespace JG.AppCore
                 {
                     if (mMain == null)
                     {
-                        mMain = new DB(Path.Combine(Util.MyDocumentsPath, AppData.Main.SqliteDBName));
+                        try
+                        {
+                            mMain = new DB(Path.Combine(Util.MyDocumentsPath, AppData.Main.SqliteDBName));
+                        }
+                        catch (global::SQLite.SQLiteException ex)
+                        {
+                            throw new JG.AppCore.SQLite.SQLiteException(ex.Result, ex.Message);
+                        }
                     }
                     return mMain;
                 }

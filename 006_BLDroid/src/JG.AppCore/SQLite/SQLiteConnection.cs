@@ -16,11 +16,11 @@ namespace JG.AppCore.SQLite
     }
 
     /// <summary>
-    /// 本地数据库异常
+    /// 本地数据库异常(打开数据库失败时)
     /// </summary>
     public class SQLiteException : global::SQLite.SQLiteException
     {
-        protected SQLiteException(global::SQLite.SQLite3.Result r, string message) : base(r, message)
+        public SQLiteException(global::SQLite.SQLite3.Result r, string message) : base(r, message)
         {
         }
     }
