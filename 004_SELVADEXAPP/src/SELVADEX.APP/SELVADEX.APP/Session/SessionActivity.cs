@@ -135,7 +135,7 @@ namespace SELVADEX.APP
             if (lst != null && lst.Count > 0)
             {
                 crlAds = new CarouselRelativeLayout(this);
-                var ll = new AbsListView.LayoutParams(ViewGroup.LayoutParams.MatchParent, Commons.Utils.Dip2Px(this, 140));
+                var ll = new AbsListView.LayoutParams(ViewGroup.LayoutParams.MatchParent, BasedComs.Droid.Commons.Utils.Dip2Px(this, 140));
                 crlAds.LayoutParameters = ll;
 
                 var adapter = new UXCarouselAdapter(this, lst, Resource.Drawable.UX_Load_16_9, Resource.Drawable.UX_Load_16_9);
