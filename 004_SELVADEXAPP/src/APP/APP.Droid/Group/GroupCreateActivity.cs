@@ -13,7 +13,6 @@ using SELVADEX.BL;
 using SELVADEX.BL.Model;
 
 using JG.AppCore;
-using XDroid.Comm;
 using TaskEx = System.Threading.Tasks.Task;
 
 namespace SELVADEX.APP
