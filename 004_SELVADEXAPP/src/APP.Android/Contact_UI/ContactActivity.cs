@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using SELVADEX.BL;
-using SELVADEX.BL.Helps;
-using SELVADEX.BL.Providers;
-using SELVADEX.BL.Resources;
 using Android.Graphics;
 using BasedComs.Droid.Views;
 

@@ -10,8 +10,6 @@ using Android.Widget;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using SELVADEX.BL;
-using SELVADEXAndroid;
-using SELVADEXAndroid.FrmMain;
 using ZXing.Mobile;
 
 namespace SELVADEX.APP

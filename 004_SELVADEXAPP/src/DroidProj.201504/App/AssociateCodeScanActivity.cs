@@ -12,8 +12,6 @@ using Android.Widget;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using SELVADEX.BL;
-using SELVADEXAndroid;
-using SELVADEXAndroid.FrmMain;
 using ZXing;
 using ZXing.Common;
 using ZXing.Mobile;

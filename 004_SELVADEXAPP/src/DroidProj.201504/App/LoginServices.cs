@@ -6,8 +6,6 @@ using Android.Webkit;
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using SELVADEX.BL;
-using SELVADEXAndroid;
-using SELVADEXAndroid.FrmMain;
 
 namespace SELVADEX.APP
 {

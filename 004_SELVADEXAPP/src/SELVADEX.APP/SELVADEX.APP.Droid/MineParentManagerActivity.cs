@@ -17,8 +17,6 @@ using JG.AppCore;
 
 using SELVADEX.BL;
 using Android.Content.PM;
-using SELVADEX.APP.Droid;
-using SELVADEX.DataAccess;
 
 namespace SELVADEX.APP
 {

@@ -13,8 +13,6 @@ using Android.Graphics;
 using Android.Views.Animations;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
-using SELVADEX.BL.Helps;
-using SELVADEX.BL.Resources;
 using Object = Java.Lang.Object;
 using Environment = Android.OS.Environment;
 
@@ -22,7 +20,6 @@ namespace SELVADEX.APP
 {
     public delegate void CompanySelectEvent(IContact element, ContactSourceTypeDroid sourceType);
     public delegate void UnionCompanySelectEvent(IContact element, ContactSourceTypeDroid sourceType);
-    public delegate void ContactSubLevelSelectEvent(Company cpy, IContact element, ContactSourceTypeDroid sourceType, View clickView);
     public delegate void SelectedCountChangeHandler(object sender, SelectedCountChangedArgs e);
 
     public enum ContactSourceTypeDroid
@@ -32,7 +29,9 @@ namespace SELVADEX.APP
         Company,
         UserFriend,
         LocalGroup,
-        Union
+        Union,
+        AddressListByCompany,
+        ContactListBySelect
     }
 
     public enum ContactAdapterType
@@ -49,7 +48,8 @@ namespace SELVADEX.APP
         CompanyAddPerson = 9,
         CompanyAddTeacher = 10,
         AddGroupMaster = 11,
-        MPList = 12
+        MPList = 12,
+        BuildUpGroup = 13
     }
 
 }

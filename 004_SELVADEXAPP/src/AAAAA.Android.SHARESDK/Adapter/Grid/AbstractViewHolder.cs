@@ -11,7 +11,6 @@ using Android.Widget;
 using Object = Java.Lang.Object;
 using SELVADEX.BL;
 using Android.Views.Animations;
-using SELVADEX.BL.Helps;
 using Android.Graphics;
 
 

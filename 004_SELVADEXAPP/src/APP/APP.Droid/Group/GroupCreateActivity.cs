@@ -10,7 +10,6 @@ using Android.Widget;
 using BasedComs.Droid.ToolTips;
 
 using SELVADEX.BL;
-using SELVADEX.BL.Model;
 
 using JG.AppCore;
 using TaskEx = System.Threading.Tasks.Task;

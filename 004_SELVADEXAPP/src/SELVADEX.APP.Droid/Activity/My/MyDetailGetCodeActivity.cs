@@ -14,12 +14,7 @@ using Android.Graphics;
 using Android.Animation;
 using Android.Content.PM;
 using Android.Text;
-using SELVADEX.APP.Droid.Entity;
 using Android.App.Admin;
-using SELVADEX.BL.AttendanceModel;
-using SELVADEX.APP.Droid.Services;
-using SELVADEX.BL.Service;
-using SELVADEX.APP.IntentReceiver;
 
 namespace SELVADEX.APP
 {

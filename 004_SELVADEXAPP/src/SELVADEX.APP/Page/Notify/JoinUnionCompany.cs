@@ -15,9 +15,7 @@ using Android.OS;
 using SELVADEX.BL;
 using JG.AppCore;
 using SELVADEX.APP;
-using SELVADEX.APP.Droid;
 using BasedComs.Droid.ToolTips;
-using SELVADEX.APP.Page.Comm;
 
 namespace SELVADEX.APP
 {

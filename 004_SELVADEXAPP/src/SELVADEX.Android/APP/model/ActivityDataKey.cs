@@ -44,6 +44,9 @@ namespace SELVADEX.APP
         public const string UserNameKey = "UserNameKey";
         public const string PasswordKey = "PasswordKey";
         public const string PMSDIDKey = "PMSDIDKey";
+        public const string ContactChoiceKey = "ContactChoiceKey";
+        public const string HeaderNav = "HeaderNav";
+        public const string BottomNav = "BottomNav";
         public const string InfoIDKey = "InfoIDKey";
         public const string ReplyToIdKey = "ReplyToIdKey";
         public const string ContactIDKey = "ContactIDKey";

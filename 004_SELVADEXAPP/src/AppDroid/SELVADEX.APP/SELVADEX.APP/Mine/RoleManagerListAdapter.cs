@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Widget;
 
 using SELVADEX.BL;
+using JG.AppCore;
 
 namespace SELVADEX.APP
 {
@@ -293,6 +294,7 @@ namespace SELVADEX.APP
         /// <summary>
         /// 未加入，可加入
         /// </summary>
-        Associatable
+        Associatable,
+        Common
     }
 }
