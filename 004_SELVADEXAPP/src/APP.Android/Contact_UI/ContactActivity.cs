@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using VelbeTo.AppCore.Utils;
 using SELVADEX.BL;
 using Android.Graphics;
-using VelbeTo.WheelView;
 using BasedComs.Droid.Views;
 
 namespace SELVADEX.APP

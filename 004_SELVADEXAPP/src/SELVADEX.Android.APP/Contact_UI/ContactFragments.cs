@@ -8,7 +8,6 @@ using SELVADEX.BL;
 
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using VelbeTo.AppCore.Utils;
 
 using Com.Nostra13.Universalimageloader.Core;
 

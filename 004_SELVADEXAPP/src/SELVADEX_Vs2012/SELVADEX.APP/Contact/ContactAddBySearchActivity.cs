@@ -110,7 +110,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
         }
 
@@ -174,7 +174,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
             finally
             {
@@ -381,7 +381,7 @@ namespace SELVADEX.APP
                 }
                 catch (Exception ex)
                 {
-                    MsgToast.Builder(v.Context).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                    MsgToast.Builder(v.Context).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
                 }
                 finally
                 {

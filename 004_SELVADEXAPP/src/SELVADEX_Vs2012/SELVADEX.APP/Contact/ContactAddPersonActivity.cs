@@ -127,7 +127,7 @@ namespace SELVADEX.APP
             catch (Exception ex)
             {
 
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
 
         }
@@ -149,7 +149,7 @@ namespace SELVADEX.APP
             catch (Exception ex)
             {
 
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
 
         }
@@ -173,7 +173,7 @@ namespace SELVADEX.APP
             catch (Exception ex)
             {
 
-                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MsgToast.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
             }
 
         }

@@ -11,7 +11,6 @@ namespace SELVADEX.APP
 	using Android.Content;
 	using Android.Util;
 	using Android.Graphics;
-	using BasedComs.Droid.DialogToasts;
 	using JG.AppCore;
 	using SELVADEX.BL;
 

@@ -17,7 +17,6 @@ using static SELVADEX.APP.CommonUtils;
 using PMEntryType = SELVADEX.APP.PMEntryType;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using BasedComs.Droid.HelperClass;
 
 namespace SELVADEX.APP
 {

@@ -19,7 +19,6 @@ using BasedComs.Droid.ToolTips;
 using JG.AppCore;
 using Java.Net;
 using Java.IO;
-using JG.Component;
 using SELVADEX.BL;
 
 namespace SELVADEX.APP
