@@ -82,5 +82,60 @@ namespace Com.Tencent.Android.Tpush {
 				id_onActivityStoped_Landroid_app_Activity_ = JNIEnv.GetStaticMethodID (class_ref, "onActivityStoped", "(Landroid/app/Activity;)V");
 			JNIEnv.CallStaticVoidMethod  (class_ref, id_onActivityStoped_Landroid_app_Activity_, new JValue (p0));
 		}
+
+		static IntPtr id_registerPush_Landroid_content_Context_Ljava_lang_String_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushManager']/method[@name='registerPush' and count(parameter)=2]"
+		[Register ("registerPush", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
+		public static unsafe void RegisterPush (global::Android.Content.Context p0, string p1)
+		{
+			if (id_registerPush_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
+				id_registerPush_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "registerPush", "(Landroid/content/Context;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			JNIEnv.CallStaticVoidMethod (class_ref, id_registerPush_Landroid_content_Context_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
+			JNIEnv.DeleteLocalRef (native_p1);
+		}
+
+		static IntPtr id_unregisterPush_Landroid_content_Context_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushManager']/method[@name='unregisterPush' and count(parameter)=1]"
+		[Register ("unregisterPush", "(Landroid/content/Context;)V", "")]
+		public static unsafe void UnregisterPush (global::Android.Content.Context p0)
+		{
+			if (id_unregisterPush_Landroid_content_Context_ == IntPtr.Zero)
+				id_unregisterPush_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "unregisterPush", "(Landroid/content/Context;)V");
+			JNIEnv.CallStaticVoidMethod (class_ref, id_unregisterPush_Landroid_content_Context_, new JValue (p0));
+		}
+	}
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushConfig']"
+	[global::Android.Runtime.Register ("com/tencent/android/tpush/XGPushConfig", DoNotGenerateAcw=true)]
+	public partial class XGPushConfig : global::Java.Lang.Object {
+		internal static new IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/tencent/android/tpush/XGPushConfig", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (XGPushConfig); }
+		}
+
+		protected XGPushConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_getToken_Landroid_content_Context_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushConfig']/method[@name='getToken' and count(parameter)=1]"
+		[Register ("getToken", "(Landroid/content/Context;)Ljava/lang/String;", "")]
+		public static unsafe string GetToken (global::Android.Content.Context p0)
+		{
+			if (id_getToken_Landroid_content_Context_ == IntPtr.Zero)
+				id_getToken_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getToken", "(Landroid/content/Context;)Ljava/lang/String;");
+			string __ret;
+			__ret = JNIEnv.GetString (JNIEnv.CallStaticObjectMethod (class_ref, id_getToken_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			return __ret;
+		}
 	}
 }

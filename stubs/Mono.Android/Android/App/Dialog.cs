@@ -16,6 +16,7 @@ namespace Android.App
 
 		public Context Context { get; private set; }
 		public Window Window { get { return window ?? (window = Window.New (Context)); } }
+		public LayoutInflater LayoutInflater { get { return LayoutInflater.From (Context); } }
 		public bool IsShowing { get { return ActivityThread.Dialogs.Contains (this); } }
 		public bool Cancelable { get; private set; } = true;
 		public string Title { get; private set; }

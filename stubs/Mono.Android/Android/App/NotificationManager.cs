@@ -10,6 +10,7 @@ namespace Android.App
 	{
 		internal static readonly Dictionary<int, Notification> Posted = new Dictionary<int, Notification> ();
 
+		public void Notify (int id, Notification notification) { lock (Posted) Posted [id] = notification; }
 		public void Cancel (int id) { lock (Posted) Posted.Remove (id); }
 	}
 }

@@ -25,6 +25,8 @@ namespace SELVADEX.APP
 
         public const int RequestcodMulti = 103;
 
+        public const int RequestCodeSetItemGroup = 107;
+
         /// <summary>
         /// 浏览器转发、选图、拍照的请求码
         /// </summary>
@@ -510,6 +512,14 @@ namespace SELVADEX.APP
             intent.PutExtra(InviteDraftActivity.UserNameKey, userName);
             intent.PutExtra(InviteDraftActivity.UserPicKey, userPic);
             context.StartActivity(intent);
+        }
+
+        /// <summary>
+        /// 设置好友圈分组：输入该好友所在的分组名
+        /// </summary>
+        public static void RunToSetItemGroup(Android.App.Activity context, string name, SELVADEX.BL.ContactUserInfo contactUserInfo)
+        {
+            RunToAddStringActivity(context, "设置好友圈分组", name, RequestCodeSetItemGroup, false, "", "请输入分组名称");
         }
         #endregion 
         #region 回复信息

@@ -36,7 +36,7 @@ namespace SELVADEX.APP
             if (oldh>0)
             {
                 //此处用于 安卓软键盘
-              var bol=  CommonUtils.PutSoftKeyBordHeight(this.Context, Math.Abs(oldh - h));
+              CommonUtils.PutSoftKeyBordHeight(this.Context, Math.Abs(oldh - h));
             }
           
             
