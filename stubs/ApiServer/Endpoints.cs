@@ -203,11 +203,11 @@ namespace SELVADEX.ApiServer
 
         /// <summary>
         /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no roles,
-        /// sessions, friends, followed public accounts or menus yet, so each user has none of them.
+        /// sessions, friends, followed public accounts, menus or pushes yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
-            foreach (var path in new[] { "/Role/GetRolesByUser", "/PB/GetRoleSessionDirectoryList", "/Contact/GetAllUserFriends", "/MP/FollowSysMPs", "/MP/FollowCompanyMPs", "/MP/GetUserMPs", "/PB/GetDynamicMenuList" })
+            foreach (var path in new[] { "/Role/GetRolesByUser", "/PB/GetRoleSessionDirectoryList", "/Contact/GetAllUserFriends", "/MP/FollowSysMPs", "/MP/FollowCompanyMPs", "/MP/GetUserMPs", "/PB/GetDynamicMenuList", "/PB/GetPushConfirmList" })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));
             }

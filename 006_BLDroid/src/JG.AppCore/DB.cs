@@ -23,7 +23,7 @@ namespace JG.AppCore
             typeof(Contact), typeof(ContactGroup), typeof(ContactParent), typeof(GroupAdmin), typeof(TeachTask),
             typeof(SessionDirectory), typeof(PM), typeof(PMSession), typeof(PMSMember), typeof(SendContent), typeof(BasePushMsg),
             typeof(Info), typeof(InfoType), typeof(InfoSubject), typeof(InfoComment), typeof(InfoFavor), typeof(InfoReceiveRole),
-            typeof(Favorite), typeof(MP), typeof(MPApiMenu), typeof(DynamicMenu),
+            typeof(Favorite), typeof(MP), typeof(MPApiMenu), typeof(DynamicMenu), typeof(AdContent),
         };
 
         /// <summary>
