@@ -64,8 +64,8 @@ namespace Android.Graphics
 			return CreateBitmap (src, 0, 0, src.Width, src.Height, m, filter);
 		}
 
-		public int GetPixel (int x, int y) { return Pixels [y * Width + x]; }
-		public void SetPixel (int x, int y, int color) { Pixels [y * Width + x] = color; }
+		internal int GetPixel (int x, int y) { return Pixels [y * Width + x]; }
+		internal void SetPixel (int x, int y, int color) { Pixels [y * Width + x] = color; }
 
 		public void SetPixels (int [] pixels, int offset, int stride, int x, int y, int width, int height)
 		{

@@ -12,8 +12,6 @@ namespace Android.Graphics
 
 		public Matrix () { }
 
-		public bool IsIdentity { get { return a == 1 && b == 0 && c == 0 && d == 0 && e == 1 && f == 0; } }
-
 		void Post (float na, float nb, float nc, float nd, float ne, float nf)
 		{
 			float a2 = na * a + nb * d, b2 = na * b + nb * e, c2 = na * c + nb * f + nc;
@@ -32,8 +30,6 @@ namespace Android.Graphics
 		}
 		internal void PostConcatInverse (Matrix m) { Post (m.a, m.b, m.c, m.d, m.e, m.f); }
 		public void SetScale (float sx, float sy) { a = sx; b = 0; c = 0; d = 0; e = sy; f = 0; }
-		public void SetTranslate (float dx, float dy) { a = 1; b = 0; c = dx; d = 0; e = 1; f = dy; }
-		public void Reset () { SetScale (1, 1); }
 
 		/// <summary>Maps the points (x0, y0, x1, y1, ...) in place.</summary>
 		public void MapPoints (float [] pts)

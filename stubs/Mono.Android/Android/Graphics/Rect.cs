@@ -15,7 +15,6 @@ namespace Android.Graphics
 		public int Bottom { get; set; }
 		public int Width () { return Right - Left; }
 		public int Height () { return Bottom - Top; }
-		public bool Contains (int x, int y) { return x >= Left && x < Right && y >= Top && y < Bottom; }
 	}
 
 	[Register ("android/graphics/RectF", DoNotGenerateAcw = true)]
@@ -30,6 +29,5 @@ namespace Android.Graphics
 		public float Width () { return Right - Left; }
 		public float Height () { return Bottom - Top; }
 		public void Set (float left, float top, float right, float bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-		public bool Contains (float x, float y) { return x >= Left && x < Right && y >= Top && y < Bottom; }
 	}
 }

@@ -25,7 +25,7 @@ namespace Android.Text
 
 		internal static Layout Of (string text, Paint paint) { return new BoringLayout (text, paint); }
 
-		public int LineCount { get { return starts.Count; } }
+		int LineCount { get { return starts.Count; } }
 		int LineHeight { get { return (int) Math.Ceiling (paint.TextSize * 1.2f); } }
 
 		public int GetLineForVertical (int vertical) { return Math.Max (0, Math.Min (LineCount - 1, vertical / LineHeight)); }

@@ -112,9 +112,6 @@ namespace Android.Text
 			text.RemoveSpan (SelectionStart);
 			text.RemoveSpan (SelectionEnd);
 		}
-
-		public static int GetSelectionStart (ICharSequence text) { var s = text as ISpanned; return s == null ? -1 : s.GetSpanStart (SelectionStart); }
-		public static int GetSelectionEnd (ICharSequence text) { var s = text as ISpanned; return s == null ? -1 : s.GetSpanStart (SelectionEnd); }
 	}
 
 	[Register ("android/text/TextWatcher", "", "Android.Text.ITextWatcherInvoker")]

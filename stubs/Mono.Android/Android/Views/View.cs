@@ -74,7 +74,6 @@ namespace Android.Views
 			return true;
 		}
 
-		public bool IsFocused { get { var w = Window.Of (this); return w != null && w.CurrentFocus == this; } }
 		public event EventHandler<FocusChangeEventArgs> FocusChange;
 		protected virtual void OnFocusChanged (bool gainFocus, FocusSearchDirection direction, Android.Graphics.Rect previouslyFocusedRect)
 		{
@@ -124,8 +123,6 @@ namespace Android.Views
 		public int Bottom { get { return Top + Height; } }
 		public int PaddingLeft { get; private set; }
 		public int PaddingTop { get; private set; }
-		public int PaddingRight { get; private set; }
-		public int PaddingBottom { get; private set; }
 
 		public void Measure (int widthMeasureSpec, int heightMeasureSpec) { OnMeasure (widthMeasureSpec, heightMeasureSpec); }
 		protected virtual void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
@@ -133,19 +130,11 @@ namespace Android.Views
 			SetMeasuredDimension (GetDefaultSize (0, widthMeasureSpec), GetDefaultSize (0, heightMeasureSpec));
 		}
 		protected void SetMeasuredDimension (int measuredWidth, int measuredHeight) { MeasuredWidth = measuredWidth; MeasuredHeight = measuredHeight; }
-		public static int GetDefaultSize (int size, int measureSpec)
+		static int GetDefaultSize (int size, int measureSpec)
 		{
 			return MeasureSpec.GetMode (measureSpec) == MeasureSpecMode.Unspecified ? size : MeasureSpec.GetSize (measureSpec);
 		}
 
-		/// <summary>Places the view (View.layout); a new size is told to OnSizeChanged.</summary>
-		internal void SetFrame (int l, int t, int r, int b)
-		{
-			int oldw = Width, oldh = Height;
-			Left = l; Top = t; Width = r - l; Height = b - t;
-			if (Width != oldw || Height != oldh)
-				OnSizeChanged (Width, Height, oldw, oldh);
-		}
 		protected virtual void OnSizeChanged (int w, int h, int oldw, int oldh) { }
 		protected virtual void OnDraw (Android.Graphics.Canvas canvas) { }
 		/// <summary>Called by LayoutInflater once the view's children from the layout are added.</summary>
@@ -176,7 +165,7 @@ namespace Android.Views
 			OnOverScrolled (x, y, clampedX, clampedY);
 			return clampedX || clampedY;
 		}
-		protected virtual void OnOverScrolled (int scrollX, int scrollY, bool clampedX, bool clampedY) { ScrollTo (scrollX, scrollY); }
+		void OnOverScrolled (int scrollX, int scrollY, bool clampedX, bool clampedY) { ScrollTo (scrollX, scrollY); }
 
 		/// <summary>The animation running on the view: it starts now and ends after its duration, on the UI loop.</summary>
 		public Android.Views.Animations.Animation Animation { get; set; }
@@ -204,7 +193,7 @@ namespace Android.Views
 		public virtual void SetBackgroundResource (int resid) { }
 		public virtual void SetBackgroundColor (Android.Graphics.Color color) { }
 		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable d) { Background = d; }
-		public void SetPadding (int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
+		public void SetPadding (int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; }
 		public void GetLocationInWindow (int [] location) { location [0] = 0; location [1] = 0; }
 		public void Invalidate () { }
 		public void RequestLayout () { }

@@ -30,8 +30,6 @@ namespace Android.Widget
 			Adapter = adapter == null ? null : new ExpandableListConnector (this);
 		}
 		public bool ExpandGroup (int groupPos) { return expanded.Add (groupPos); }
-		public bool CollapseGroup (int groupPos) { return expanded.Remove (groupPos); }
-		public bool IsGroupExpanded (int groupPosition) { return expanded.Contains (groupPosition); }
 
 		IOnGroupClickListener groupClickListener;
 		public void SetOnGroupClickListener (IOnGroupClickListener onGroupClickListener) { groupClickListener = onGroupClickListener; }

@@ -51,7 +51,6 @@ namespace Android.Widget
 			public override string ToString () { return view.text; }
 		}
 		public void AddTextChangedListener (ITextWatcher watcher) { watchers.Add (watcher); }
-		public void RemoveTextChangedListener (ITextWatcher watcher) { watchers.Remove (watcher); }
 
 		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 		public Android.Text.Method.ITransformationMethod TransformationMethod { get; set; }
@@ -64,10 +63,6 @@ namespace Android.Widget
 		readonly Android.Graphics.Drawables.Drawable [] drawables = new Android.Graphics.Drawables.Drawable [4];
 		/// <summary>The drawables left, top, right and bottom of the text.</summary>
 		public Android.Graphics.Drawables.Drawable [] GetCompoundDrawables () { return (Android.Graphics.Drawables.Drawable []) drawables.Clone (); }
-		public void SetCompoundDrawables (Android.Graphics.Drawables.Drawable left, Android.Graphics.Drawables.Drawable top, Android.Graphics.Drawables.Drawable right, Android.Graphics.Drawables.Drawable bottom)
-		{
-			drawables [0] = left; drawables [1] = top; drawables [2] = right; drawables [3] = bottom;
-		}
 
 		/// <summary>A touch on spanned text goes to the movement method first (a link's click).</summary>
 		public override bool OnTouchEvent (MotionEvent e)
@@ -126,13 +121,13 @@ namespace Android.Widget
 		protected EditText (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int SelectionStart { get; private set; }
-		public int SelectionEnd { get; private set; }
+		int selectionEnd;
 		public void SetSelection (int index) { SetSelection (index, index); }
 		public void SetSelection (int start, int stop)
 		{
 			if (start < 0 || stop > Length ())
 				throw new IndexOutOfRangeException ("setSelection (" + start + ", " + stop + ") out of text length " + Length ());
-			SelectionStart = start; SelectionEnd = stop;
+			SelectionStart = start; selectionEnd = stop;
 		}
 	}
 

@@ -16,7 +16,7 @@ namespace Android.Graphics.Drawables
 		/// <summary>The drawable's own size, or -1 when it has none (a color).</summary>
 		public virtual int IntrinsicWidth { get { return -1; } }
 		public virtual int IntrinsicHeight { get { return -1; } }
-		public Rect Bounds { get; private set; } = new Rect ();
+		internal Rect Bounds { get; private set; } = new Rect ();
 		public void SetBounds (int left, int top, int right, int bottom) { Bounds = new Rect (left, top, right, bottom); }
 		public virtual void Draw (Canvas canvas) { }
 	}

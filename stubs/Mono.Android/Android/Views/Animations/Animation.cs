@@ -22,8 +22,6 @@ namespace Android.Views.Animations
 		public int RepeatCount { get; set; }
 		public RepeatMode RepeatMode { get; set; } = RepeatMode.Restart;
 		public IInterpolator Interpolator { get; set; }
-		public bool HasStarted { get; private set; }
-		public bool HasEnded { get; private set; }
 
 		public event EventHandler<AnimationStartEventArgs> AnimationStart;
 		public event EventHandler<AnimationEndEventArgs> AnimationEnd;
@@ -32,23 +30,16 @@ namespace Android.Views.Animations
 		public void Start ()
 		{
 			Cancel ();
-			HasStarted = true;
-			HasEnded = false;
 			if (AnimationStart != null)
 				AnimationStart (this, new AnimationStartEventArgs (this));
 			if (RepeatCount < 0)
 				return;
 			handler = new Handler ();
-			end = () => { handler = null; HasEnded = true; if (AnimationEnd != null) AnimationEnd (this, new AnimationEndEventArgs (this)); };
+			end = () => { handler = null; if (AnimationEnd != null) AnimationEnd (this, new AnimationEndEventArgs (this)); };
 			handler.PostDelayed (end, Duration * (RepeatCount + 1));
 		}
 
-		public void Reset ()
-		{
-			Cancel ();
-			HasStarted = false;
-			HasEnded = false;
-		}
+		public void Reset () { Cancel (); }
 
 		public void Cancel ()
 		{
