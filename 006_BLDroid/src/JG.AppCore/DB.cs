@@ -23,7 +23,7 @@ namespace JG.AppCore
             typeof(Contact), typeof(ContactGroup), typeof(ContactParent), typeof(GroupAdmin), typeof(TeachTask),
             typeof(SessionDirectory), typeof(PM), typeof(PMSession), typeof(PMSMember), typeof(SendContent), typeof(BasePushMsg),
             typeof(Info), typeof(InfoType), typeof(InfoSubject), typeof(InfoComment), typeof(InfoFavor), typeof(InfoReceiveRole),
-            typeof(Favorite), typeof(MP), typeof(MPApiMenu), typeof(DynamicMenu),
+            typeof(Favorite), typeof(MP), typeof(MPApiMenu), typeof(DynamicMenu), typeof(AdContent),
         };
 
         /// <summary>
@@ -45,7 +45,14 @@ namespace JG.AppCore
                 {
                     if (mMain == null)
                     {
-                        mMain = new DB(Path.Combine(Util.MyDocumentsPath, AppData.Main.SqliteDBName));
+                        try
+                        {
+                            mMain = new DB(Path.Combine(Util.MyDocumentsPath, AppData.Main.SqliteDBName));
+                        }
+                        catch (global::SQLite.SQLiteException ex)
+                        {
+                            throw new JG.AppCore.SQLite.SQLiteException(ex.Result, ex.Message);
+                        }
                     }
                     return mMain;
                 }

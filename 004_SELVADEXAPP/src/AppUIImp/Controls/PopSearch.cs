@@ -4,7 +4,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using SELVADEX.BL;
-using VelbeTo.AppCore.Utils;
 using Android.Views.InputMethods;
 using Android.Content.Res;
 namespace SELVADEX.APP

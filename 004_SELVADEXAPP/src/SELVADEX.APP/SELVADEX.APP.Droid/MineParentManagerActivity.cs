@@ -14,7 +14,6 @@ using BasedComs.Droid.ToolTips;
 
 
 using JG.AppCore;
-using JG.AppCore.Droid;
 
 using SELVADEX.BL;
 using Android.Content.PM;

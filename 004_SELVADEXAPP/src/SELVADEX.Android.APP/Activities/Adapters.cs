@@ -1,6 +1,5 @@
 using System;
 using Android.Widget;
-using VelbeTo.AppCore.Data;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
@@ -10,14 +9,10 @@ using Android.Graphics;
 using SELVADEX.BL;
 using Android.Text;
 using Android.Text.Style;
-using Math = Java.Lang.Math;
 using Object = Java.Lang.Object;
 using Exception = System.Exception;
 using Android.Net;
 using Java.Lang;
-using VelbeTo.AppCore.Addins;
-using VelbeTo.AppCore.Components;
-using VelbeTo.AppCore.Utils;
 
 namespace SELVADEX.APP
 {

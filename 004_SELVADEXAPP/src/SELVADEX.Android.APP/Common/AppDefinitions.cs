@@ -18,10 +18,10 @@ namespace SELVADEX.APP
         ByIdentity
     }
 
-    public enum UserPutPhoNoType
+    public enum InputPhoNoType
     {
-        Regist,
-        FindPsd
+        UserRegist,
+        User_RETRIEVE_PASSWORD
     }
 
     public interface ICountDownTimerListener

@@ -13,7 +13,6 @@ using Android.Graphics;
 using Android.Views.Animations;
 using Android.Graphics.Drawables;
 using Android.Content.PM;
-using VelbeTo.AppCore.Utils;
 using Object = Java.Lang.Object;
 using Environment = Android.OS.Environment;
 

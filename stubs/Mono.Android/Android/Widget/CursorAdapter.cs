@@ -1,5 +1,4 @@
-// Stand-in for Android's android.widget.CursorAdapter: the rows of a cursor as list items; a row's
-// view is made by NewView and filled by BindView, with the cursor moved to that row.
+// Stand-in for Android's android.widget.CursorAdapter: a list adapter over the rows of a cursor.
 using System;
 using Android.Content;
 using Android.Database;
@@ -13,54 +12,51 @@ namespace Android.Widget
 	{
 		readonly Context context;
 
-		protected CursorAdapter (Context context, ICursor c) { this.context = context; Cursor = c; }
+		protected CursorAdapter (Context context, ICursor c)
+		{
+			this.context = context;
+			Cursor = c;
+		}
 
 		public ICursor Cursor { get; private set; }
 
-		/// <summary>Moves the cursor to row position (counted from its first row); false past its end.</summary>
-		bool MoveTo (int position)
-		{
-			if (Cursor == null || Cursor.IsClosed || !Cursor.MoveToFirst ())
-				return false;
-			for (int i = 0; i < position; i++)
-				if (!Cursor.MoveToNext ())
-					return false;
-			return !Cursor.IsAfterLast;
-		}
-
-		public override int Count
-		{
+		public override int Count {
 			get {
+				if (Cursor == null)
+					return 0;
 				int n = 0;
-				while (MoveTo (n))
+				for (bool more = Cursor.MoveToFirst (); more; more = Cursor.MoveToNext ())
 					n++;
 				return n;
 			}
 		}
 
-		public override Java.Lang.Object GetItem (int position) { return MoveTo (position) ? (Java.Lang.Object) Cursor : null; }
-		/// <summary>The row's _id, as on Android.</summary>
-		public override long GetItemId (int position)
+		bool MoveTo (int position)
 		{
-			if (!MoveTo (position))
-				return 0;
-			int column = Cursor.GetColumnIndex ("_id");
-			return column < 0 ? 0 : Cursor.GetLong (column);
+			if (Cursor == null || !Cursor.MoveToFirst ())
+				return false;
+			for (int i = 0; i < position; i++)
+				if (!Cursor.MoveToNext ())
+					return false;
+			return true;
 		}
+
+		public override Java.Lang.Object GetItem (int position) { return MoveTo (position) ? (Java.Lang.Object) Cursor : null; }
+		public override long GetItemId (int position) { return position; }
 
 		public override View GetView (int position, View convertView, ViewGroup parent)
 		{
 			if (!MoveTo (position))
-				throw new InvalidOperationException ("couldn't move cursor to position " + position);
-			var v = convertView ?? NewView (context, Cursor, parent);
+				return null;
+			View v = convertView ?? NewView (context, Cursor, parent);
 			BindView (v, context, Cursor);
 			return v;
 		}
 
-		/// <summary>The rows for a filter's constraint: by default the adapter's own cursor.</summary>
+		/// <summary>A filter's query; with no query provider the cursor stays as it is.</summary>
 		public virtual ICursor RunQueryOnBackgroundThread (Java.Lang.ICharSequence constraint) { return Cursor; }
 
-		public abstract View NewView (Context context, ICursor cursor, ViewGroup parent);
 		public abstract void BindView (View view, Context context, ICursor cursor);
+		public abstract View NewView (Context context, ICursor cursor, ViewGroup parent);
 	}
 }

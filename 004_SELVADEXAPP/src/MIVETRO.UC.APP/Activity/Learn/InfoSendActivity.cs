@@ -4,17 +4,14 @@ using Android.OS;
 using Android.Provider;
 using Android.Widget;
 using BasedComs.Droid.ToolTips;
-using BasedComs.Droid.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using SELVADEX.BL;
 
 using Android.Views;
-using JG.AppCore.Droid;
 using JG.AppCore;
 using BasedComs.Droid.Managers;
-using BasedComs.Droid.Widgets;
 
 namespace SELVADEX.APP
 {

@@ -15,10 +15,7 @@ using Android.OS;
 using SELVADEX.BL;
 using JG.AppCore;
 using SELVADEX.APP;
-using JG.AppCore.Droid;
 using BasedComs.Droid.ToolTips;
-using BasedComs.Droid.ToolTips.PopWindows;
-using BasedComs.Droid.Image;
 
 namespace SELVADEX.APP
 {

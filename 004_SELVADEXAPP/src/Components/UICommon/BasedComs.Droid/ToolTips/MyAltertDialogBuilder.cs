@@ -36,6 +36,11 @@ namespace BasedComs.Droid.ToolTips
             InitView();
         }
 
+        public static MyAltertDialogBuilder Builder(Context context)
+        {
+            return new MyAltertDialogBuilder(context);
+        }
+
         void InitView()
         {
             view = LayoutInflater.From(context).Inflate(Resource.Layout.TipDialog_Two, null);
@@ -232,6 +237,15 @@ namespace BasedComs.Droid.ToolTips
             setPositiveButton("确定");
             setPositiveClickAction(okAction);
             Create(cancelable).Show();
+        }
+
+        public void ShowSingleChoices(string content, Action okAction, string title, string okStr)
+        {
+            setTitle(title);
+            setMessage(content);
+            setPositiveButton(okStr);
+            setPositiveClickAction(okAction);
+            Create(false).Show();
         }
 
         public void Show(string title, string content, string okStr, string cancelStr,

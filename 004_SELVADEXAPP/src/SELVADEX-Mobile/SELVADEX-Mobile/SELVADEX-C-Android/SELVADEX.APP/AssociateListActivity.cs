@@ -10,7 +10,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using BasedComs.Droid.ToolTips;
-using BasedComs.Droid.Pickers;
 using SELVADEX.BL;
 using JG.AppCore;
 using System.Threading.Tasks;

@@ -8,7 +8,6 @@ using Java.Interop;
 using System;
 using System.Runtime.CompilerServices;
 using SELVADEX.BL;
-using ZXing;
 using ZXing.Mobile;
 using ZXing.Rendering;
 using ZXing.QrCode;
@@ -52,7 +51,7 @@ namespace SELVADEX.APP
             {
                 if (e.Sender is AssociateListActivity)
                 {
-                    SetResult(Result.Ok);
+                    SetResult(Android.App.Result.Ok);
                     Finish();
                 }
             }
@@ -97,7 +96,7 @@ namespace SELVADEX.APP
             }
             catch (Exception ex)
             {
-                MsgToast.Builder(this).ShowIconToast(VELDAZA.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
+                MsgToast.Builder(this).ShowIconToast(JG.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
             }
         }
 

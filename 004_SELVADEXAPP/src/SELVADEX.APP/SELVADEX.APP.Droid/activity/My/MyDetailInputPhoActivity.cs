@@ -5,8 +5,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using ZXing;
-using BasedComs.Droid.Widget;
 using Android.Util;
 using SELVADEX.BL;
 using JG.AppCore;
@@ -14,9 +12,6 @@ using BasedComs.Droid.ToolTips;
 using Android.Graphics;
 using Android.Content.PM;
 using Android.Text;
-using BasedComs.Droid.Widget.BottomMenu;
-using BasedComs.Droid.FactoryServices;
-using BasedComs.Droid.ExceptionHandle;
 using Android.Content.Res;
 
 namespace SELVADEX.APP

@@ -16,14 +16,12 @@ using System.Text.RegularExpressions;
 using ZXing.QrCode.Internal;
 using ZXing.Common;
 using Android.Util;
-using Com.Google.ZXing.Client.Android;
 using Com.Tencent.Stat;
 using SELVADEX.APP.AL;
 using System.Reflection;
 using BasedComs.Droid.ToolTips;
 using ZXing.QrCode;
 using System.Collections;
-using Android.Support.V4.Content;
 using Android.Views.Animations;
 
 namespace SELVADEX.APP

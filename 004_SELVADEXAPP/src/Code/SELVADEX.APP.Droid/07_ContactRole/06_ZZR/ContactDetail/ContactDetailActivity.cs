@@ -16,9 +16,7 @@ using static SELVADEX.APP.CommonUtils;
 
 using PMEntryType = SELVADEX.APP.PMEntryType;
 using Android.Graphics;
-using ZXing.Net.Mobile.Android;
 using Android.Graphics.Drawables;
-using BasedComs.Droid.HelperClass;
 
 namespace SELVADEX.APP
 {

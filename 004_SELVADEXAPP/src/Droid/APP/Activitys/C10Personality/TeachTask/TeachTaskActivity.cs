@@ -8,7 +8,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Android.Utils;
 using Android.Net;
 using Android.Graphics;
 using Android.Text;
@@ -18,10 +17,8 @@ using Android.Util;
 
 using BasedComs.Droid.ToolTips;
 using JG.AppCore;
-using MonoDroid.UniversalImageLoader.Core;
 using Java.Net;
 using Java.IO;
-using JG.Component;
 using SELVADEX.BL;
 
 namespace SELVADEX.APP
