@@ -38,17 +38,19 @@ namespace Android.Content.Res
 			if (id == Android.Resource.Color.Transparent)
 				return Android.Graphics.Color.Transparent;
 			var name = ResourceTable.Name ("Color", id);
-			if (name == null)
-				throw new NotFoundException ("Color resource ID #0x" + id.ToString ("x"));
-			return new Android.Graphics.Color (ResourceTable.Argb (ResourceTable.Value ("color", name) ?? "#000000"));
+			var value = name == null ? null : ResourceTable.Value ("color", name);
+			if (value == null)
+				throw new NotFoundException ("Color resource ID #0x" + id.ToString ("x") + " (" + name + ")");
+			return new Android.Graphics.Color (ResourceTable.Argb (value));
 		}
 		/// <summary>The dimension resource id (values/*.xml &lt;dimen&gt;) in pixels of this screen.</summary>
 		public float GetDimension (int id)
 		{
 			var name = ResourceTable.Name ("Dimension", id);
-			if (name == null)
-				throw new NotFoundException ("Dimension resource ID #0x" + id.ToString ("x"));
-			return ResourceTable.Pixels (ResourceTable.Dimen (name) ?? "0px");
+			var value = name == null ? null : ResourceTable.Dimen (name);
+			if (value == null)
+				throw new NotFoundException ("Dimension resource ID #0x" + id.ToString ("x") + " (" + name + ")");
+			return ResourceTable.Pixels (value);
 		}
 		public int GetDimensionPixelOffset (int id) { return (int) GetDimension (id); }
 		/// <summary>The dimension in whole pixels (rounded; at least 1 when it is not 0).</summary>
