@@ -72,11 +72,27 @@ namespace Android.Views
 			var ctor = type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) });
 			var view = (View) (ctor != null ? ctor.Invoke (new object [] { Context, attrs }) : Activator.CreateInstance (type, Context));
 			Apply (view, e);
+			var onClick = (string) e.Attribute (android + "onClick");
+			if (onClick != null)
+				view.Click += (s, ev) => CallOnClick (view, onClick);
 			var group = view as ViewGroup;
 			if (group != null)
 				AddChildren (e, group);
 			view.OnFinishInflate ();
 			return view;
+		}
+
+		/// <summary>android:onClick: the public method NAME(View) of the context that inflated the view.</summary>
+		void CallOnClick (View view, string name)
+		{
+			var m = Context.GetType ().GetMethod (name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, new [] { typeof (View) }, null);
+			if (m == null)
+				throw new Java.Lang.IllegalStateException ("Could not find method " + name + "(View) in the activity class " + Context.GetType ().Name);
+			try {
+				m.Invoke (Context, new object [] { view });
+			} catch (System.Reflection.TargetInvocationException ex) {
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (ex.InnerException).Throw ();
+			}
 		}
 
 		static void Apply (View view, XElement e)
