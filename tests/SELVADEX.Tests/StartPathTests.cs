@@ -22,6 +22,7 @@ namespace SELVADEX.Tests
 		private readonly WebApplication server;
 		private readonly string dataDir = Path.Combine (Path.GetTempPath (), "selvadex-start-" + Guid.NewGuid ().ToString ("N"));
 		private readonly Phone phone = new Phone ();
+		private readonly string testsDataDir = Environment.GetEnvironmentVariable ("SELVADEX_DATA_DIR");
 
 		public StartPathTests ()
 		{
@@ -34,7 +35,7 @@ namespace SELVADEX.Tests
 		public void Dispose ()
 		{
 			server.StopAsync ().Wait ();
-			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", null);
+			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", testsDataDir);
 		}
 
 		private void PassTheGuide ()
