@@ -9,7 +9,7 @@ using Newtonsoft.Json;
 
 namespace SELVADEX.ApiServer
 {
-    public static class Endpoints
+    public static partial class Endpoints
     {
         // Ret (SELVADEX.BL.APIReturn): 0 success, 1 error (ErrCode tells which), 3 access token denied.
         private const int Success = 0;
@@ -76,6 +76,7 @@ namespace SELVADEX.ApiServer
             MapUser(app, store);
             MapSystemAndPB(app, store);
             MapHome(app, store);
+            // Each area of the app maps its endpoints from its own file beside this one.
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -207,7 +208,16 @@ namespace SELVADEX.ApiServer
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
-            foreach (var path in new[] { "/Role/GetRolesByUser", "/PB/GetRoleSessionDirectoryList", "/Contact/GetAllUserFriends", "/MP/FollowSysMPs", "/MP/FollowCompanyMPs", "/MP/GetUserMPs", "/PB/GetDynamicMenuList", "/PB/GetPushConfirmList" })
+            foreach (var path in new[] {
+                "/Role/GetRolesByUser",
+                "/PB/GetRoleSessionDirectoryList",
+                "/Contact/GetAllUserFriends",
+                "/MP/FollowSysMPs",
+                "/MP/FollowCompanyMPs",
+                "/MP/GetUserMPs",
+                "/PB/GetDynamicMenuList",
+                "/PB/GetPushConfirmList",
+            })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));
             }

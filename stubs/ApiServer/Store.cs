@@ -82,7 +82,7 @@ namespace SELVADEX.ApiServer
     /// <summary>
     /// A user with what the server keeps for him; Password is the MD5 the app sends.
     /// </summary>
-    public class Account
+    public partial class Account
     {
         public User User { get; set; }
         public string Password { get; set; }
@@ -91,7 +91,7 @@ namespace SELVADEX.ApiServer
         public List<PushBind> PushBinds { get; set; } = new List<PushBind>();
     }
 
-    public class Store
+    public partial class Store
     {
         public List<Account> Accounts { get; set; } = new List<Account>();
         public List<Region> Regions { get; set; } = new List<Region>();
