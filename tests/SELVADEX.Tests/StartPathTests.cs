@@ -16,37 +16,8 @@ namespace SELVADEX.Tests
 	/// backend's stand-in started in-process on a free loopback port, with a fresh phone data folder.
 	/// </summary>
 	[Collection ("AppData.Main")]
-	public class StartPathTests : IDisposable
+	public class StartPathTests : PhoneOnServer
 	{
-		private readonly StringWriter sms = new StringWriter ();
-		private readonly WebApplication server;
-		private readonly string dataDir = Path.Combine (Path.GetTempPath (), "selvadex-start-" + Guid.NewGuid ().ToString ("N"));
-		private readonly Phone phone = new Phone ();
-		private readonly string testsDataDir = Environment.GetEnvironmentVariable ("SELVADEX_DATA_DIR");
-
-		public StartPathTests ()
-		{
-			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", dataDir);
-			server = SELVADEX.ApiServer.ApiServerHost.Start ("http://127.0.0.1:0", sms);
-			AppData.Main.PreUrl = AppData.Main.MPPreUrl = server.Urls.First ();
-			AppData.Main.UserToken = new UserAccessToken ();
-		}
-
-		public void Dispose ()
-		{
-			server.StopAsync ().Wait ();
-			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", testsDataDir);
-		}
-
-		private void PassTheGuide ()
-		{
-			phone.Start (typeof (GuidActivity));
-			phone.Tap ("guidImg");
-			phone.Tap ("guidImg");
-			phone.Tap ("beginBtn");
-			Assert.IsType<LoginActivity> (phone.Activity);
-		}
-
 		[Fact]
 		public void ANewUserSignsUpLogsInAndSeesTheHomeScreenAndItsSections ()
 		{
@@ -54,7 +25,7 @@ namespace SELVADEX.Tests
 			phone.Tap ("registAccText");
 			phone.Type ("phoNoEdit", "13900000021");
 			phone.Tap ("nextBtn");
-			phone.Type ("tvCode", Regex.Match (sms.ToString (), "to 13900000021: verify code (\\d+)").Groups[1].Value);
+			phone.Type ("tvCode", SentCode ("13900000021"));
 			phone.Tap ("nextBtn");
 			phone.Type ("nameEdit", "李雷");
 			phone.Type ("psdEdit", "secret1");

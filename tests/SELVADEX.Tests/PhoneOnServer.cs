@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Device;
+using JG.AppCore;
+using Microsoft.AspNetCore.Builder;
+using SELVADEX.APP;
+using SELVADEX.BL;
+using Xunit;
+
+namespace SELVADEX.Tests
+{
+	/// <summary>
+	/// The app on the Device against the backend's stand-in, started in-process on a free loopback port,
+	/// with a fresh phone data folder: what each screen test starts from (each test class keeps [Collection ("AppData.Main")], as the app's state is one).
+	/// </summary>
+	[Collection ("AppData.Main")]
+	public abstract class PhoneOnServer : IDisposable
+	{
+		protected readonly StringWriter sms = new StringWriter ();
+		protected readonly WebApplication server;
+		protected readonly string dataDir = Path.Combine (Path.GetTempPath (), "selvadex-phone-" + Guid.NewGuid ().ToString ("N"));
+		protected readonly Phone phone = new Phone ();
+		private readonly string testsDataDir = Environment.GetEnvironmentVariable ("SELVADEX_DATA_DIR");
+
+		protected PhoneOnServer ()
+		{
+			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", dataDir);
+			server = SELVADEX.ApiServer.ApiServerHost.Start ("http://127.0.0.1:0", sms);
+			AppData.Main.PreUrl = AppData.Main.MPPreUrl = server.Urls.First ();
+			AppData.Main.UserToken = new UserAccessToken ();
+		}
+
+		public void Dispose ()
+		{
+			server.StopAsync ().Wait ();
+			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", testsDataDir);
+		}
+
+		/// <summary>The last verify code the backend texted to the number.</summary>
+		protected string SentCode (string mobileNo)
+		{
+			return Regex.Matches (sms.ToString (), "to " + mobileNo + ": verify code (\\d+)").Last ().Groups[1].Value;
+		}
+
+		/// <summary>Starts the app on a first start and passes the guide to the log-in screen.</summary>
+		protected void PassTheGuide ()
+		{
+			phone.Start (typeof (GuidActivity));
+			phone.Tap ("guidImg");
+			phone.Tap ("guidImg");
+			phone.Tap ("beginBtn");
+			Assert.IsType<LoginActivity> (phone.Activity);
+		}
+
+		/// <summary>From the program's start, logs in with the user code or mobile number and lands on the home screen.</summary>
+		protected HomeActivity LogIn (string userCode, string password = "abc123")
+		{
+			PassTheGuide ();
+			phone.Type ("userNameEdit", userCode);
+			phone.Type ("passordEdit", password);
+			phone.Tap ("loginBtn");
+			return Assert.IsType<HomeActivity> (phone.Activity);
+		}
+	}
+}
