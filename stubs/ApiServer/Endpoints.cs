@@ -77,6 +77,8 @@ namespace SELVADEX.ApiServer
             MapSystemAndPB(app, store);
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
+            MapContacts(app, store);
+            MapPush(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -203,20 +205,17 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no roles,
-        /// sessions, friends, followed public accounts, menus or pushes yet, so each user has none of them.
+        /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no
+        /// sessions, followed public accounts or menus yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
             foreach (var path in new[] {
-                "/Role/GetRolesByUser",
                 "/PB/GetRoleSessionDirectoryList",
-                "/Contact/GetAllUserFriends",
                 "/MP/FollowSysMPs",
                 "/MP/FollowCompanyMPs",
                 "/MP/GetUserMPs",
                 "/PB/GetDynamicMenuList",
-                "/PB/GetPushConfirmList",
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

@@ -55,18 +55,36 @@ namespace SELVADEX.APP
             return fragList;
         }
 
+        /// <summary>
+        /// 机构进入其联系人；联谊机构节点进入联谊机构列表，再选一个进入其联系人
+        /// </summary>
         private void CompanyFragment_OnCompanyClick(IContact element, ContactSourceTypeDroid sourceType)
+        {
+            Forward(companyFragment, element, () => sourceType == ContactSourceTypeDroid.AddressListByCompany ? CreateUnionFragment() : CreatePersonFragment(element.GetID()));
+        }
+
+        private ContactUnionFragment CreateUnionFragment()
+        {
+            var unionFragment = new ContactUnionFragment(entryType);
+            unionFragment.OnUnionCompanySelect += (element, sourceType) => Forward(unionFragment, element, () => CreatePersonFragment(element.GetID()));
+            return unionFragment;
+        }
+
+        /// <summary>
+        /// 在from之后换上新的一页并翻过去
+        /// </summary>
+        private void Forward(Fragment from, IContact element, Func<Fragment> createNext)
         {
             try
             {
-                var personFragment = CreatePersonFragment(element.GetID());
-                if (personFragment == null)
+                var next = createNext();
+                if (next == null)
                 {
                     return;
                 }
-                int index = fragList.IndexOf(companyFragment);
+                int index = fragList.IndexOf(from);
                 fragList = fragList.Take(index + 1).ToList();
-                fragList.Add(personFragment);
+                fragList.Add(next);
                 contactActivity.ForwordChangeData(fragList, element.GetID());
             }
             catch (Exception ex)

@@ -8,10 +8,11 @@ using SELVADEX.BL;
 namespace SELVADEX.APP
 {
     /// <summary>
-    /// 通讯录首页：本地节点（微友通知、微友申请、群聊、订阅号）、机构、好友与订阅号的字母分组
+    /// 通讯录首页：本地节点（微友通知、微友申请、群聊、订阅号）、机构（联谊机构合为一个节点）、好友与订阅号的字母分组
     /// </summary>
     public class CompanySelectAdapter : BaseExpandableListAdapter
     {
+        public const long NodeUnion = 4043;
         public const long NodeGroupChat = 4044;
         public const long NodeDingYue = 4045;
         public const long NodeFriendNotice = 4046;
@@ -60,9 +61,15 @@ namespace SELVADEX.APP
             {
                 companies = companies.FindAll(n => cpyIdList.Contains(n.CompanyID));
             }
-            if (companies.Any())
+            var companyNodes = companies.Cast<IContact>().ToList();
+            if (editType == ContactAdapterType.AddressList && companies.Any(n => n.IsUnionCompany))
             {
-                dataList.Add(new ContactGroupElement<IContact>() { GroupName = "机构", ElementList = companies.Cast<IContact>().ToList(), SourceType = ContactSourceTypeDroid.Company });
+                companyNodes = companies.FindAll(n => !n.IsUnionCompany).Cast<IContact>().ToList();
+                companyNodes.Add(new ContactCellModel(ContactSelectionType.Company, NodeUnion, "", "", "联谊机构", "", ""));
+            }
+            if (companyNodes.Any())
+            {
+                dataList.Add(new ContactGroupElement<IContact>() { GroupName = "机构", ElementList = companyNodes, SourceType = ContactSourceTypeDroid.Company });
             }
             if (editType == ContactAdapterType.AddressList || editType == ContactAdapterType.SendPM || editType == ContactAdapterType.ForwordToPm)
             {
