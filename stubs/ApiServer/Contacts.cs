@@ -162,7 +162,7 @@ namespace SELVADEX.ApiServer
                 var theirs = Relation(friendUserID, me);
                 if (theirs != null && theirs.Status == FriendStatus.RelationDeleted)
                 {
-                    mine = new Friendship { UserID = me, FriendUserID = friendUserID, Status = FriendStatus.BlackListed, RemarkName = remarkName };
+                    mine = new Friendship { UserFriendID = NewContactsID(), UserID = me, FriendUserID = friendUserID, Status = FriendStatus.BlackListed, RemarkName = remarkName };
                     return ApiErr.None;
                 }
                 bool agree = theirs != null && (theirs.Status == FriendStatus.SendForValidation || theirs.Status == FriendStatus.Friend);

@@ -56,14 +56,17 @@ namespace Device
 				if (n < 0 || n >= list.Count)
 					throw new InvalidOperationException (listId + " has no item " + n);
 				var adapter = list.RawAdapter;
-				list.PerformItemClick (adapter.GetView (n, null, list), n, adapter.GetItemId (n));
+				var row = adapter.GetView (n, null, list);
+				// A row that takes its own taps (a header with a click handler), as on Android, gets the tap; else the list's item click runs.
+				if (!row.PerformClick ())
+					list.PerformItemClick (row, n, adapter.GetItemId (n));
 			});
 		}
 
 		public void Back ()
 		{
 			Do (() => {
-				var dialog = ActivityThread.Dialogs.LastOrDefault ();
+				var dialog = Dialogs ().LastOrDefault ();
 				var key = new KeyEvent (KeyEventActions.Down, Keycode.Back);
 				var child = Activity is ActivityGroup ? ((ActivityGroup) Activity).CurrentActivity : null;
 				if (dialog != null)
@@ -118,9 +121,15 @@ namespace Device
 			throw new InvalidOperationException ("no view " + id + " on the screen");
 		}
 
+		/// <summary>The dialogs over the top activity (or its section): an activity started over another hides the other's.</summary>
+		List<Dialog> Dialogs ()
+		{
+			return ActivityThread.Dialogs.Where (d => d.Context == Activity || (d.Context is Activity && ((Activity) d.Context).Parent == Activity)).ToList ();
+		}
+
 		IEnumerable<View> Roots ()
 		{
-			var dialog = ActivityThread.Dialogs.LastOrDefault ();
+			var dialog = Dialogs ().LastOrDefault ();
 			if (dialog != null)
 				yield return dialog.Window.DecorView;
 			else if (Activity != null)
@@ -154,7 +163,7 @@ namespace Device
 				+ (child == null ? "" : " / " + child.GetType ().FullName));
 			if (Activity != null)
 				Write (sb, Activity.Window.DecorView, "  ");
-			foreach (var d in ActivityThread.Dialogs.ToList ()) {
+			foreach (var d in Dialogs ()) {
 				sb.AppendLine ("-- dialog" + (d.Title == null ? "" : " \"" + d.Title + "\""));
 				Write (sb, d.Window.DecorView, "  ");
 			}

@@ -16,9 +16,12 @@ namespace SELVADEX.BL
         private EventHandler<CompanyChangedArgs> kp;
 
         /// <summary>
-        /// 我的好友(联系人)变动
+        /// 我的好友(联系人)变动：即 OnUserFriendChanged
         /// </summary>
-        public event EventHandler<UserFriendChangedArgs> MyContactsChanged;
+        private EventHandler<UserFriendChangedArgs> MyContactsChanged
+        {
+            get { return this.kj; }
+        }
 
         /// <summary>
         /// 家长关系变动

@@ -20,22 +20,28 @@ namespace SELVADEX.APP
         }
 
         /// <summary>
-        /// 待验证：收到的好友请求，与已开通但还不是好友的手机联系人
+        /// 添加好友页的分组（AddFriendsList 按组名给出操作）：收到的请求、发出的请求、黑名单，与已开通但还没有关系的手机联系人
         /// </summary>
         public static List<ContactGroupElement<IContact>> GetNeedVerifyLocalList()
         {
             var list = new List<ContactGroupElement<IContact>>();
-            var requests = ContactBL.GetInstance().GetUserFriendListLocal(UserFriendStatus.RvForValidation) ?? new List<UserFriend>();
-            if (requests.Any())
+            var friends = ContactBL.GetInstance().GetUserFriendListNeedVerifyLocal() ?? new List<UserFriend>();
+            var groups = new Dictionary<UserFriendStatus, string> { { UserFriendStatus.RvForValidation, "待验证请求" }, { UserFriendStatus.SendForValidation, "等待对方验证" }, { UserFriendStatus.RelationDeleted, "黑名单" } };
+            foreach (var group in groups)
             {
-                list.Add(new ContactGroupElement<IContact>() { GroupName = "好友请求", ElementList = requests.Cast<IContact>().ToList(), SourceType = ContactSourceTypeDroid.UserFriend });
+                AddGroup(list, group.Value, friends.FindAll(n => n.Status == group.Key).Cast<IContact>().ToList(), ContactSourceTypeDroid.UserFriend);
             }
             var books = (UserBL.GetInstance().GetUserAddressBookListLocal() ?? new List<UserAddressBook>()).FindAll(n => n.CUserID > 0 && !n.IsFriend);
-            if (books.Any())
-            {
-                list.Add(new ContactGroupElement<IContact>() { GroupName = "手机通讯录", ElementList = books.Cast<IContact>().ToList(), SourceType = ContactSourceTypeDroid.Contact });
-            }
+            AddGroup(list, "手机通讯录", books.Cast<IContact>().ToList(), ContactSourceTypeDroid.Contact);
             return list;
+        }
+
+        private static void AddGroup(List<ContactGroupElement<IContact>> list, string name, List<IContact> elements, ContactSourceTypeDroid sourceType)
+        {
+            if (elements.Any())
+            {
+                list.Add(new ContactGroupElement<IContact>() { GroupName = name, ElementList = elements, SourceType = sourceType });
+            }
         }
     }
 }

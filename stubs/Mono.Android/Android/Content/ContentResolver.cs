@@ -16,7 +16,8 @@ namespace Android.Content
 		public void UnregisterContentObserver (Android.Database.ContentObserver observer) { observers.Remove (observer); }
 
 		/// <summary>The phone's providers: its media store (the image and video files on the sd card) and its address
-		/// book (empty); any other authority answers null, as Android does for an unknown one. Selections are not applied.</summary>
+		/// book (contacts.txt of the data folder); any other authority answers null, as Android does for an unknown one.
+		/// Selections are not applied.</summary>
 		public Android.Database.ICursor Query (Android.Net.Uri uri, string [] projection, string selection, string [] selectionArgs, string sortOrder)
 		{
 			var u = uri.ToString ();
@@ -27,7 +28,7 @@ namespace Android.Content
 			if (u == Android.Provider.MediaStore.Video.Thumbnails.ExternalContentUri.ToString ())
 				return new Android.Database.MatrixCursor (projection ?? new [] { "_id", "video_id", "_data" });
 			if (u == Android.Provider.ContactsContract.CommonDataKinds.Phone.ContentUri.ToString ())
-				return new Android.Database.MatrixCursor (projection ?? new [] { "_id", "data1", "display_name" });
+				return AddressBook (projection);
 			return null;
 		}
 
@@ -48,6 +49,23 @@ namespace Android.Content
 					{ "_id", id }, { "_data", path }, { "title", System.IO.Path.GetFileNameWithoutExtension (path) },
 					{ "bucket_display_name", System.IO.Path.GetFileName (System.IO.Path.GetDirectoryName (path)) }, { "_size", new System.IO.FileInfo (path).Length },
 				};
+				cursor.AddRow (Array.ConvertAll (columns, c => values.TryGetValue (c, out var v) ? v : null));
+			}
+			return cursor;
+		}
+
+		/// <summary>A row (_id, data1: the number, display_name) for each line "name,number" of contacts.txt in the data folder.</summary>
+		static Android.Database.ICursor AddressBook (string [] projection)
+		{
+			var columns = projection ?? new [] { "_id", "data1", "display_name" };
+			var cursor = new Android.Database.MatrixCursor (columns);
+			var path = System.IO.Path.Combine (Android.App.ActivityThread.DataDir, "contacts.txt");
+			int id = 0;
+			foreach (var line in System.IO.File.Exists (path) ? System.IO.File.ReadAllLines (path) : new string [0]) {
+				int comma = line.IndexOf (',');
+				if (comma < 0)
+					continue;
+				var values = new Dictionary<string, object> { { "_id", ++id }, { "display_name", line.Substring (0, comma).Trim () }, { "data1", line.Substring (comma + 1).Trim () } };
 				cursor.AddRow (Array.ConvertAll (columns, c => values.TryGetValue (c, out var v) ? v : null));
 			}
 			return cursor;

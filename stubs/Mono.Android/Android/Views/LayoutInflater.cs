@@ -1,6 +1,7 @@
 // Stand-in for Android's android.view.LayoutInflater: reads the app's layout file (layout/NAME.axml,
 // plain Android layout XML) and makes its views, with ids (@+id/NAME), text (@string/NAME or literal),
-// hint, visibility, enabled and checked set from the attributes; <include> and <merge> as on Android.
+// hint, visibility, enabled and checked set from the attributes, and layout params its parent makes from its
+// size and weight; <include> and <merge> as on Android.
 // Tags name Android views (TextView, android.support.v4.view.ViewPager) or the app's own view
 // classes by full name, in any letter case.
 using System;
@@ -58,8 +59,21 @@ namespace Android.Views
 						included.Id = ResourceTable.Id ("Id", id.Substring (id.IndexOf ('/') + 1));
 					group.AddView (included);
 				} else
-					group.AddView (Make (e));
+					group.AddView (Make (e), Params (group, e));
 			}
+		}
+
+		/// <summary>The layout params the group makes from the child's layout_width, layout_height and layout_weight.</summary>
+		static ViewGroup.LayoutParams Params (ViewGroup group, XElement e)
+		{
+			Func<string, int> size = name => {
+				var v = (string) e.Attribute (android + name);
+				return v == null || v == "match_parent" || v == "fill_parent" ? ViewGroup.LayoutParams.MatchParent : v == "wrap_content" ? ViewGroup.LayoutParams.WrapContent : (int) ResourceTable.Pixels (v);
+			};
+			int w = size ("layout_width"), h = size ("layout_height");
+			if (group is LinearLayout)
+				return new LinearLayout.LayoutParams (w, h, float.Parse ((string) e.Attribute (android + "layout_weight") ?? "0", System.Globalization.CultureInfo.InvariantCulture));
+			return group is RelativeLayout ? new RelativeLayout.LayoutParams (w, h) : new ViewGroup.MarginLayoutParams (w, h);
 		}
 
 		View Make (XElement e)

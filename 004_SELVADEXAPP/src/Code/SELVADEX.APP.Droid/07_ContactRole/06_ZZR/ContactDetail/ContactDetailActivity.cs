@@ -815,6 +815,8 @@ namespace SELVADEX.APP
                 nameList.Add(GetString(Resource.String.alter_remark_name));
                 iconList.Add(Resource.Drawable.move_black_list);
                 nameList.Add(GetString(Resource.String.add_to_blacklist_str));
+                iconList.Add(Resource.Drawable.personal_more_delfriend);
+                nameList.Add(GetString(Resource.String.contact_detail_del_friend_str));
             }
 
             if (contactUserInfo.GetUserSourceType() == UserSourceType.FrdUser
