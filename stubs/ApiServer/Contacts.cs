@@ -117,13 +117,12 @@ namespace SELVADEX.ApiServer
         private long lastContactsID;
 
         /// <summary>
-        /// A new id for a relation, an address book entry or a role, above those of the seed.
+        /// A new id for a relation or a role, above those of the seed.
         /// </summary>
         private long NewContactsID()
         {
             if (lastContactsID == 0)
-                lastContactsID = new[] { 90000L }.Concat(Friendships.Select(n => n.UserFriendID)).Concat(Members.Select(n => n.RoleID))
-                    .Concat(Accounts.SelectMany(n => n.AddressBook).Select(n => n.UserAddressBookID)).Max();
+                lastContactsID = new[] { 90000L }.Concat(Friendships.Select(n => n.UserFriendID)).Concat(Members.Select(n => n.RoleID)).Max();
             return ++lastContactsID;
         }
 
@@ -222,8 +221,8 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// Keeps entries as the user's address book (replace: instead of the old ones), each with a new id and the user
-        /// who has its mobile number.
+        /// Keeps entries as the user's address book (replace: instead of the old ones), each with a new id (the phone asks
+        /// for the entries after the last it has) and the user who has its mobile number.
         /// </summary>
         public void SaveAddressBook(Account acc, IEnumerable<AddressBookEntry> entries, bool replace)
         {
@@ -233,7 +232,7 @@ namespace SELVADEX.ApiServer
                     acc.AddressBook.Clear();
                 foreach (var e in entries ?? new AddressBookEntry[0])
                 {
-                    e.UserAddressBookID = NewContactsID();
+                    e.UserAddressBookID = NewTimeID();
                     var user = Accounts.FirstOrDefault(n => n.User.MobileNo == e.MobileNo)?.User;
                     e.CUserID = user == null ? 0 : user.UserID;
                     e.CUserName = user?.UserName;

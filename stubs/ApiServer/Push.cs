@@ -26,18 +26,29 @@ namespace SELVADEX.ApiServer
 
     public partial class Store
     {
-        private static long lastPushID;
+        private static long lastTimeID;
+        private static readonly object timeIDLocker = new object();
 
         /// <summary>
-        /// Queues the command for the user. Push ids grow with time, so that a phone that keeps the last id it got
-        /// from an earlier server still gets the pushes of a new one.
+        /// An id above all given before, also by an earlier server: it grows with time, so that a phone that keeps the
+        /// last id it got (of a push, of an address book entry) still gets what a new server adds.
+        /// </summary>
+        public static long NewTimeID()
+        {
+            lock (timeIDLocker)
+            {
+                return lastTimeID = Math.Max(lastTimeID + 1, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+            }
+        }
+
+        /// <summary>
+        /// Queues the command for the user.
         /// </summary>
         public PushMsg Push(Account to, string cmd, object msg)
         {
             lock (locker)
             {
-                lastPushID = Math.Max(lastPushID + 1, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
-                var push = new PushMsg { PID = lastPushID, UID = to.User.UserID, CMD = cmd, MSG = JsonConvert.SerializeObject(msg) };
+                var push = new PushMsg { PID = NewTimeID(), UID = to.User.UserID, CMD = cmd, MSG = JsonConvert.SerializeObject(msg) };
                 to.Pushes.Add(push);
                 return push;
             }

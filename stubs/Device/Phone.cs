@@ -38,7 +38,17 @@ namespace Device
 
 		public Activity Activity { get { return ActivityThread.Top; } }
 
-		public void Tap (string id) { Do (() => Find (id).PerformClick ()); }
+		/// <summary>Taps the view; one in a list's row that takes no taps itself passes the tap to its row.</summary>
+		public void Tap (string id)
+		{
+			Do (() => {
+				AdapterView list;
+				int row;
+				var v = Find (id, out list, out row);
+				if (!v.PerformClick () && list != null)
+					TapRow (list, row);
+			});
+		}
 
 		public void Type (string id, string text)
 		{
@@ -55,12 +65,17 @@ namespace Device
 				var list = Find (listId) as AdapterView ?? throw new InvalidOperationException (listId + " is not a list");
 				if (n < 0 || n >= list.Count)
 					throw new InvalidOperationException (listId + " has no item " + n);
-				var adapter = list.RawAdapter;
-				var row = adapter.GetView (n, null, list);
-				// A row that takes its own taps (a header with a click handler), as on Android, gets the tap; else the list's item click runs.
-				if (!row.PerformClick ())
-					list.PerformItemClick (row, n, adapter.GetItemId (n));
+				TapRow (list, n);
 			});
+		}
+
+		/// <summary>A row that takes its own taps (a header with a click handler), as on Android, gets the tap; else the list's item click runs.</summary>
+		static void TapRow (AdapterView list, int n)
+		{
+			var adapter = list.RawAdapter;
+			var row = adapter.GetView (n, null, list);
+			if (!row.PerformClick ())
+				list.PerformItemClick (row, n, adapter.GetItemId (n));
 		}
 
 		public void Back ()
@@ -110,15 +125,40 @@ namespace Device
 				throw error;
 		}
 
-		/// <summary>The view with the id name (or, failing that, the shown text) on the top dialog or activity.</summary>
+		/// <summary>The view with the id name (or, failing that, the shown text) on the top dialog or activity;
+		/// else the first in a list's rows (a button in a row).</summary>
 		public View Find (string id)
 		{
+			AdapterView list;
+			int row;
+			return Find (id, out list, out row);
+		}
+
+		View Find (string id, out AdapterView list, out int row)
+		{
 			foreach (var root in Roots ()) {
-				var v = Shown (root).FirstOrDefault (x => IdName (x) == id) ?? Shown (root).FirstOrDefault (x => x is TextView && ((TextView) x).Text == id);
-				if (v != null)
+				var shown = Shown (root).ToList ();
+				var v = Match (shown, id);
+				foreach (var l in shown.OfType<AdapterView> ().Where (x => x.RawAdapter != null))
+					for (int i = 0; v == null && i < l.Count; i++)
+						if ((v = Match (Shown (l.RawAdapter.GetView (i, null, l)), id)) != null) {
+							list = l;
+							row = i;
+							return v;
+						}
+				if (v != null) {
+					list = null;
+					row = -1;
 					return v;
+				}
 			}
 			throw new InvalidOperationException ("no view " + id + " on the screen");
+		}
+
+		static View Match (IEnumerable<View> views, string id)
+		{
+			var list = views.ToList ();
+			return list.FirstOrDefault (x => IdName (x) == id) ?? list.FirstOrDefault (x => x is TextView && ((TextView) x).Text == id);
 		}
 
 		/// <summary>The dialogs over the top activity (or its section): an activity started over another hides the other's.</summary>

@@ -44,6 +44,18 @@ namespace SELVADEX.Tests
 			return Regex.Matches (sms.ToString (), "to " + mobileNo + ": verify code (\\d+)").Last ().Groups[1].Value;
 		}
 
+		/// <summary>
+		/// From the program's start on another phone, logs in as a second user, with no log-out: the phone's data folder
+		/// is a new one (its preferences are empty, so the guide shows and leads to the log-in). The local database is
+		/// opened once in a process (DB.Main), so the phones share it, as one phone shared by two users; the log-in
+		/// reloads the user's roles, contacts and friends into it.
+		/// </summary>
+		protected HomeActivity LogInOnAnotherPhone (string userCode, string password = "abc123")
+		{
+			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", dataDir + "-" + Guid.NewGuid ().ToString ("N"));
+			return LogIn (userCode, password);
+		}
+
 		/// <summary>Starts the app on a first start and passes the guide to the log-in screen.</summary>
 		protected void PassTheGuide ()
 		{

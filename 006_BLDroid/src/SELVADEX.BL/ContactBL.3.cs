@@ -22,7 +22,7 @@ namespace SELVADEX.BL
             }
             else if (0 == rtn.Ret)
             {
-                new Thread(async delegate() { await this.GetGroupList(AppData.Main.SelectedCompany.CompanyID); }).Start();
+                new Thread(async delegate() { await this.GetGroupList(companyID); }).Start();
             }
             return rtn;
         }

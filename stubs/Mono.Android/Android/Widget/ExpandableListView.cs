@@ -22,12 +22,19 @@ namespace Android.Widget
 		protected ExpandableListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public IExpandableListAdapter ExpandableListAdapter { get; private set; }
-		/// <summary>As on Android, the list's own adapter becomes a flat view of the groups and their shown children.</summary>
+		ExpandableListConnector connector;
+		/// <summary>As on Android, the list's own adapter becomes a flat view of the groups and their shown children,
+		/// told of each change of the groups' data.</summary>
 		public void SetAdapter (IExpandableListAdapter adapter)
 		{
+			if (ExpandableListAdapter is BaseExpandableListAdapter)
+				((BaseExpandableListAdapter) ExpandableListAdapter).Changed -= connector.NotifyDataSetChanged;
 			ExpandableListAdapter = adapter;
 			expanded.Clear ();
-			Adapter = adapter == null ? null : new ExpandableListConnector (this);
+			connector = adapter == null ? null : new ExpandableListConnector (this);
+			if (adapter is BaseExpandableListAdapter)
+				((BaseExpandableListAdapter) adapter).Changed += connector.NotifyDataSetChanged;
+			Adapter = connector;
 		}
 		public bool ExpandGroup (int groupPos) { return expanded.Add (groupPos); }
 
@@ -172,6 +179,7 @@ namespace Android.Widget
 		public abstract View GetGroupView (int groupPosition, bool isExpanded, View convertView, ViewGroup parent);
 		public abstract View GetChildView (int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent);
 		public abstract bool IsChildSelectable (int groupPosition, int childPosition);
-		public virtual void NotifyDataSetChanged () { }
+		public virtual void NotifyDataSetChanged () { if (Changed != null) Changed (); }
+		internal event Action Changed;
 	}
 }
