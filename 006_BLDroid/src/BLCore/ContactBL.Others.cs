@@ -142,7 +142,7 @@ namespace SELVADEX.BL
             public string data { get; set; }
         }
 
-        private class GetUserAPPStatusResult2
+        public class GetUserAPPStatusResult2
         {
             public long UserID { get; set; }
             public int AppStatus { get; set; }
