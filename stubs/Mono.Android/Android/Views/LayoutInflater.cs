@@ -1,6 +1,8 @@
 // Stand-in for Android's android.view.LayoutInflater: reads the app's layout file (layout/NAME.axml,
 // plain Android layout XML) and makes its views, with ids (@+id/NAME), text (@string/NAME or literal),
 // hint, visibility, enabled and checked set from the attributes; <include> and <merge> as on Android.
+// A view made inside a parent (or for a root) gets the parent's kind of LayoutParams, sized by
+// layout_width and layout_height.
 // Tags name Android views (TextView, android.support.v4.view.ViewPager) or the app's own view
 // classes by full name, in any letter case.
 using System;
@@ -39,7 +41,7 @@ namespace Android.Views
 				AddChildren (top, root);
 				return root;
 			}
-			var view = Make (top);
+			var view = Make (top, root);
 			if (root != null && attachToRoot) {
 				root.AddView (view);
 				return root;
@@ -58,11 +60,11 @@ namespace Android.Views
 						included.Id = ResourceTable.Id ("Id", id.Substring (id.IndexOf ('/') + 1));
 					group.AddView (included);
 				} else
-					group.AddView (Make (e));
+					group.AddView (Make (e, group));
 			}
 		}
 
-		View Make (XElement e)
+		View Make (XElement e, ViewGroup parent)
 		{
 			var tag = e.Name.LocalName == "view" ? (string) e.Attribute ("class") : e.Name.LocalName;
 			var type = Find (tag);
@@ -72,6 +74,8 @@ namespace Android.Views
 			var ctor = type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) });
 			var view = (View) (ctor != null ? ctor.Invoke (new object [] { Context, attrs }) : Activator.CreateInstance (type, Context));
 			Apply (view, e);
+			if (parent != null)
+				view.LayoutParameters = Params (parent, e);
 			var onClick = (string) e.Attribute (android + "onClick");
 			if (onClick != null)
 				view.Click += (s, ev) => CallOnClick (view, onClick);
@@ -114,6 +118,21 @@ namespace Android.Views
 			var check = view as CompoundButton;
 			if (check != null && a ("checked") != null)
 				check.Checked = a ("checked") == "true";
+		}
+
+		static ViewGroup.LayoutParams Params (ViewGroup parent, XElement e)
+		{
+			Func<string, int> size = name => {
+				var v = (string) e.Attribute (android + name);
+				return v == null || v == "wrap_content" ? ViewGroup.LayoutParams.WrapContent
+					: v == "match_parent" || v == "fill_parent" ? ViewGroup.LayoutParams.MatchParent : (int) ResourceTable.Pixels (v);
+			};
+			int w = size ("layout_width"), h = size ("layout_height");
+			if (parent is LinearLayout)
+				return new LinearLayout.LayoutParams (w, h);
+			if (parent is RelativeLayout)
+				return new RelativeLayout.LayoutParams (w, h);
+			return new ViewGroup.MarginLayoutParams (w, h);
 		}
 
 		static Type Find (string tag)
