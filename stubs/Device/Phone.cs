@@ -60,6 +60,15 @@ namespace Device
 			});
 		}
 
+		/// <summary>Runs script on the page of the WebView on the screen, as the page's own script would.</summary>
+		public void Js (string script)
+		{
+			Do (() => {
+				var web = Roots ().SelectMany (Shown).OfType<Android.Webkit.WebView> ().FirstOrDefault () ?? throw new InvalidOperationException ("no web page on the screen");
+				web.LoadUrl ("javascript:" + script);
+			});
+		}
+
 		public void Back ()
 		{
 			Do (() => {
@@ -192,6 +201,9 @@ namespace Device
 			var check = v as CompoundButton;
 			if (check != null)
 				sb.Append (check.Checked ? " [x]" : " [ ]");
+			var web = v as Android.Webkit.WebView;
+			if (web != null && web.Url != null)
+				sb.Append (" <").Append (web.Url).Append ('>');
 			if (text != null && text.Text.Length > 0)
 				sb.Append (" \"").Append (text.Text).Append ('"');
 			else if (text != null && !string.IsNullOrEmpty (text.Hint))
