@@ -2,12 +2,15 @@
 // No Java VM runs on these machines and the Java SDKs behind the bindings cannot be had:
 // JNIEnv hands out handles, keeps strings, arrays and managed peers under them, returns
 // default values for Java calls, and writes one line to stderr for each Java method that
-// a binding calls (class, name, signature), so a run shows what reached the SDK.
+// a binding calls (class, name, signature, and the arguments: an SDK object shown with its
+// constructor's arguments and the fields set on it, which it keeps), so a run shows what
+// reached the SDK; JNIEnv.JavaLog keeps those lines.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 
 namespace Android.Runtime
 {
@@ -125,13 +128,100 @@ namespace Android.Runtime
 			return JNIEnv.GetClassNameFromInstance (handle);
 		}
 
-		internal static void Log (IntPtr member, string kind)
+		internal static void Log (IntPtr member, string kind, string detail = "")
 		{
 			var m = Get (member) as JMember;
-			if (m == null)
-				Console.Error.WriteLine ("[java] {0} <unknown method>", kind);
-			else
-				Console.Error.WriteLine ("[java] {0} {1}.{2}{3}", kind, m.Class.Replace ('/', '.'), m.Name, m.Signature);
+			Write (m == null ? string.Format ("[java] {0} <unknown method>", kind)
+				: string.Format ("[java] {0} {1}.{2}{3}{4}", kind, m.Class.Replace ('/', '.'), m.Name, m.Signature, detail));
+		}
+
+		internal static void Write (string line)
+		{
+			Console.Error.WriteLine (line);
+			lock (JNIEnv.JavaLog)
+				JNIEnv.JavaLog.Add (line);
+		}
+
+		// What an SDK object holds on the Java side: its constructor's arguments and the fields set on it.
+		static readonly Dictionary<IntPtr, object []> args = new Dictionary<IntPtr, object []> ();
+		static readonly Dictionary<IntPtr, Dictionary<string, object>> fields = new Dictionary<IntPtr, Dictionary<string, object>> ();
+
+		internal static Dictionary<string, object> Fields (IntPtr handle)
+		{
+			lock (table) {
+				Dictionary<string, object> f;
+				if (!fields.TryGetValue (handle, out f))
+					fields [handle] = f = new Dictionary<string, object> ();
+				return f;
+			}
+		}
+
+		internal static string Member (IntPtr member) { var m = Get (member) as JMember; return m == null ? "?" : m.Name; }
+
+		/// <summary>The arguments of a call by the member's signature: primitives as values, strings and
+		/// arrays as they are, objects as their handles (shown as they stand when logged).</summary>
+		internal static object [] Arguments (IntPtr member, JValue [] values)
+		{
+			var m = Get (member) as JMember;
+			var sig = m == null || m.Signature == null ? "()" : m.Signature;
+			var types = Regex.Matches (sig.Substring (1, sig.IndexOf (')') - 1), @"\[*(L[^;]*;|.)").Select (x => x.Value).ToList ();
+			var r = new object [Math.Min (types.Count, values == null ? 0 : values.Length)];
+			for (int i = 0; i < r.Length; i++) {
+				long v = values [i].Value;
+				switch (types [i]) {
+				case "Z": r [i] = v != 0; break;
+				case "F": case "D": r [i] = BitConverter.Int64BitsToDouble (v); break;
+				case "B": case "C": case "S": case "I": case "J": r [i] = v; break;
+				default:
+					var o = Get (new IntPtr (v));
+					r [i] = o is string || o is Array || o == null ? o : (object) new IntPtr (v);
+					break;
+				}
+			}
+			return r;
+		}
+
+		internal static void Construct (IntPtr handle, IntPtr member, JValue [] values)
+		{
+			lock (table)
+				args [handle] = Arguments (member, values);
+		}
+
+		/// <summary>A value as a line of the log shows it; an SDK object as Class{arguments, field=value}.</summary>
+		internal static string Show (object v, int depth = 0)
+		{
+			if (v == null)
+				return "null";
+			if (v is string)
+				return "\"" + v + "\"";
+			if (v is byte [])
+				return "byte[" + ((byte []) v).Length + "]";
+			if (v is Array)
+				return "[" + string.Join (", ", ((Array) v).Cast<object> ().Select (x => Show (x, depth + 1))) + "]";
+			if (!(v is IntPtr))
+				return Convert.ToString (v, System.Globalization.CultureInfo.InvariantCulture);
+			var h = (IntPtr) v;
+			var o = Get (h);
+			if (o is string || o is Array)
+				return Show (o, depth);
+			var bundle = o as Android.OS.Bundle;
+			if (bundle != null)
+				return "Bundle{" + string.Join (", ", bundle.KeySet ().Select (k => k + "=" + Show (bundle.Get (k), depth + 1))) + "}";
+			var name = o is Java.Lang.Object ? o.GetType ().Name : JNIEnv.GetClassNameFromInstance (h) ?? "?";
+			name = name.Substring (name.LastIndexOf ('/') + 1);
+			object [] a;
+			Dictionary<string, object> f;
+			lock (table) {
+				args.TryGetValue (h, out a);
+				fields.TryGetValue (h, out f);
+			}
+			if ((a == null || a.Length == 0) && (f == null || f.Count == 0))
+				return name;
+			if (depth > 3)
+				return name + "{...}";
+			var parts = (a ?? new object [0]).Select (x => Show (x, depth + 1))
+				.Concat ((f ?? new Dictionary<string, object> ()).Select (x => x.Key + "=" + Show (x.Value, depth + 1)));
+			return name + "{" + string.Join (", ", parts) + "}";
 		}
 	}
 
@@ -168,6 +258,9 @@ namespace Android.Runtime
 
 		public static string GetJniName (Type type) { return TypeManager.GetJniName (type); }
 
+		/// <summary>The lines written for the Java calls, in order.</summary>
+		public static readonly List<string> JavaLog = new List<string> ();
+
 		// Creating Java instances: the SDK class is absent, so the instance is a fresh handle.
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, params JValue [] constructorParameters)
 		{
@@ -176,28 +269,35 @@ namespace Android.Runtime
 
 		public static IntPtr StartCreateInstance (string jniClassName, string jniCtorSignature, params JValue [] constructorParameters)
 		{
-			Console.Error.WriteLine ("[java] new {0}{1}", jniClassName.Replace ('/', '.'), jniCtorSignature);
-			return JniHandles.Add (new JniHandles.JInstance { Class = jniClassName });
+			return StartCreateInstance (FindClass (jniClassName), GetMethodID (FindClass (jniClassName), "<init>", jniCtorSignature), constructorParameters);
 		}
 
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, params JValue [] constructorParameters)
 		{
-			JniHandles.Log (constructorId, "new");
-			return JniHandles.Add (new JniHandles.JInstance { Class = JniHandles.ClassName (jclass) });
+			var h = JniHandles.Add (new JniHandles.JInstance { Class = JniHandles.ClassName (jclass) });
+			JniHandles.Construct (h, constructorId, constructorParameters);
+			JniHandles.Log (constructorId, "new", Detail (constructorId, constructorParameters));
+			return h;
 		}
 
 		public static void FinishCreateInstance (IntPtr instance, string jniCtorSignature, params JValue [] constructorParameters) { }
 		public static void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue [] constructorParameters) { }
 
-		// Java method calls: logged, answered with the default value.
-		static T Call<T> (IntPtr method, string kind) { JniHandles.Log (method, kind); return default (T); }
+		static string Detail (IntPtr method, JValue [] parms)
+		{
+			var a = JniHandles.Arguments (method, parms);
+			return a.Length == 0 ? "" : " (" + string.Join (", ", a.Select (x => JniHandles.Show (x))) + ")";
+		}
+
+		// Java method calls: logged with their arguments, answered with the default value.
+		static T Call<T> (IntPtr method, string kind, JValue [] parms = null) { JniHandles.Log (method, kind, Detail (method, parms)); return default (T); }
 
 		// An SDK object that a Java call returns is a fresh instance handle of its class, so that the
 		// binding's peer (or Invoker) of it can be made and its own calls reach the log; strings and
 		// arrays come back as null.
-		static IntPtr CallObject (IntPtr method, string kind)
+		static IntPtr CallObject (IntPtr method, string kind, JValue [] parms = null)
 		{
-			JniHandles.Log (method, kind);
+			JniHandles.Log (method, kind, Detail (method, parms));
 			var m = JniHandles.Get (method) as JniHandles.JMember;
 			if (m == null || m.Signature == null)
 				return IntPtr.Zero;
@@ -207,49 +307,75 @@ namespace Android.Runtime
 			return JniHandles.Add (new JniHandles.JInstance { Class = type.Substring (1, type.Length - 2) });
 		}
 
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call"); }
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
-		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call"); }
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call", parms); }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call", parms); }
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call", parms); }
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call", parms); }
+		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call", parms); }
+		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call", parms); }
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call", parms); }
 
-		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call"); }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call"); }
-		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call"); }
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call"); }
-		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call"); }
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call"); }
-		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call"); }
+		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call", parms); }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call", parms); }
+		public static bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call", parms); }
+		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call", parms); }
+		public static long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call", parms); }
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call", parms); }
+		public static double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call", parms); }
 
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call static"); }
-		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call static"); }
-		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call static"); }
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call static"); }
-		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call static"); }
-		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call static"); }
-		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call static"); }
+		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call static", parms); }
+		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call static", parms); }
+		public static bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call static", parms); }
+		public static int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call static", parms); }
+		public static long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call static", parms); }
+		public static float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call static", parms); }
+		public static double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call static", parms); }
 
-		// The same calls with the arguments as a JValue* (stackalloc in generated bindings).
-		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call"); }
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call"); }
-		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call"); }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call static"); }
+		// The same calls with the arguments as a JValue* (stackalloc in generated bindings), as many as the signature names.
+		static unsafe JValue [] Values (IntPtr method, JValue* parms)
+		{
+			var a = new JValue [parms == null ? 0 : JniHandles.Arguments (method, new JValue [64]).Length];
+			for (int i = 0; i < a.Length; i++)
+				a [i] = parms [i];
+			return a;
+		}
+		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call", Values (jmethod, parms)); }
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call", Values (jmethod, parms)); }
+		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call", Values (jmethod, parms)); }
+		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call static", Values (jmethod, parms)); }
 
-		// Fields: read as default, writes logged.
-		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) { return CallObject (jfieldID, "get"); }
-		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return Call<int> (jfieldID, "get"); }
-		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) { return Call<long> (jfieldID, "get"); }
-		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return Call<bool> (jfieldID, "get"); }
+		// Fields: an SDK object keeps what is set on it and reads it back; others read as default.
+		static T Get<T> (IntPtr jobject, IntPtr jfieldID)
+		{
+			JniHandles.Log (jfieldID, "get");
+			object v;
+			return JniHandles.Fields (jobject).TryGetValue (JniHandles.Member (jfieldID), out v) && v is T ? (T) v : default (T);
+		}
+		static void Set (IntPtr jobject, IntPtr jfieldID, object val)
+		{
+			var o = val is IntPtr ? JniHandles.Get ((IntPtr) val) : null;
+			JniHandles.Fields (jobject) [JniHandles.Member (jfieldID)] = o is string || o is System.Array ? o : val;
+			JniHandles.Log (jfieldID, "set", " = " + JniHandles.Show (val));
+		}
+		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID)
+		{
+			object v;
+			if (!JniHandles.Fields (jobject).TryGetValue (JniHandles.Member (jfieldID), out v))
+				return CallObject (jfieldID, "get");
+			JniHandles.Log (jfieldID, "get");
+			return v is IntPtr ? (IntPtr) v : JniHandles.Add (v);
+		}
+		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) { return Get<int> (jobject, jfieldID); }
+		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) { return Get<long> (jobject, jfieldID); }
+		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) { return Get<bool> (jobject, jfieldID); }
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) { return CallObject (jfieldID, "get static"); }
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) { return Call<int> (jfieldID, "get static"); }
 		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) { return Call<long> (jfieldID, "get static"); }
 		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) { return Call<bool> (jfieldID, "get static"); }
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) { Call<object> (jfieldID, "set"); }
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) { Call<object> (jfieldID, "set"); }
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, long val) { Call<object> (jfieldID, "set"); }
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) { Call<object> (jfieldID, "set"); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) { Set (jobject, jfieldID, val); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) { Set (jobject, jfieldID, val); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, long val) { Set (jobject, jfieldID, val); }
+		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) { Set (jobject, jfieldID, val); }
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) { Call<object> (jfieldID, "set static"); }
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) { Call<object> (jfieldID, "set static"); }
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, long val) { Call<object> (jfieldID, "set static"); }
