@@ -77,6 +77,7 @@ namespace SELVADEX.ApiServer
             MapSystemAndPB(app, store);
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
+            MapWeb(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
