@@ -17,7 +17,7 @@ namespace SELVADEX.APP
         /// <summary>
         /// 微信APIkey
         /// </summary>
-        private static readonly string WX_App_ID = "YOUR_WX_APP_ID";
+        internal static readonly string WX_App_ID = "YOUR_WX_APP_ID";
 
         /// <summary>
         /// 微博APPKey

@@ -26,6 +26,7 @@ namespace SELVADEX.APP
         protected override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
+            api = WXAPIFactory.CreateWXAPI(this, ShareUtil.WX_App_ID, true);
             api.HandleIntent(Intent, this);
 
             

@@ -62,6 +62,9 @@ namespace SELVADEX.APP
                     Java.Lang.Thread thread = new Java.Lang.Thread(GetGPS);
                     thread.Start();
                     break;
+                case "GETQRCODE":
+                    UXAppApiManager.Instacne(_context).Init(url);
+                    break;
                 default:
                     return true;
             }
