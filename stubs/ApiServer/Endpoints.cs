@@ -78,6 +78,8 @@ namespace SELVADEX.ApiServer
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
             MapWeb(app, store);
+            MapPush(app, store);
+            MapLeave(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -205,7 +207,7 @@ namespace SELVADEX.ApiServer
 
         /// <summary>
         /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no roles,
-        /// sessions, friends, followed public accounts, menus or pushes yet, so each user has none of them.
+        /// sessions, friends, followed public accounts or menus yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
@@ -217,7 +219,6 @@ namespace SELVADEX.ApiServer
                 "/MP/FollowCompanyMPs",
                 "/MP/GetUserMPs",
                 "/PB/GetDynamicMenuList",
-                "/PB/GetPushConfirmList",
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

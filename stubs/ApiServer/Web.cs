@@ -60,7 +60,7 @@ namespace SELVADEX.ApiServer
                 return null;
             var acc = store.ByToken(token);
             if (acc == null)
-                return Page("积分商城", "", "<p>登录已失效，请重新登录</p>");
+                return Page("登录已失效", "", "<p>登录已失效，请重新登录</p>");
             return Page("积分商城", "用积分兑换礼品", string.Format("<img src=\"logo.png\"><p>{0}的积分：{1}</p><a href=\"rules.htm\">积分规则</a>",
                 WebUtility.HtmlEncode(acc.User.UserName), acc.Points));
         }

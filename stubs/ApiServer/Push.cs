@@ -1,0 +1,70 @@
+// Stand-in for the SELVADEX backend: each user's push-confirm list (/PB/GetPushConfirmList), the pushes
+// that the backend keeps for him until his app pulls them. Other areas put a push in a user's list with
+// Store.Push; seed.json may hold pushes already queued.
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Newtonsoft.Json;
+
+namespace SELVADEX.ApiServer
+{
+    /// <summary>
+    /// A push as PushBL parses it (SELVADEX.BL.BasePushMsg): its ID, receiver, command and message (JSON).
+    /// </summary>
+    public class PushMsg
+    {
+        public long PID { get; set; }
+        public long UID { get; set; }
+        public string CMD { get; set; }
+        public string MSG { get; set; }
+        public string Title { get; set; }
+    }
+
+    public partial class Account
+    {
+        public List<PushMsg> Pushes { get; set; } = new List<PushMsg>();
+    }
+
+    public partial class Store
+    {
+        /// <summary>
+        /// Puts a push with the command and message into the user's push-confirm list.
+        /// </summary>
+        public PushMsg Push(Account to, string cmd, object msg, string title = "")
+        {
+            lock (locker)
+            {
+                var push = new PushMsg
+                {
+                    PID = Accounts.SelectMany(n => n.Pushes).Select(n => n.PID).DefaultIfEmpty(0).Max() + 1,
+                    UID = to.User.UserID,
+                    CMD = cmd,
+                    MSG = JsonConvert.SerializeObject(msg),
+                    Title = title,
+                };
+                to.Pushes.Add(push);
+                return push;
+            }
+        }
+
+        /// <summary>
+        /// The user's pushes after the one he pulled last, oldest first, at most a page.
+        /// </summary>
+        public List<PushMsg> PushesAfter(Account acc, long lastMaxPushID, int pageSize)
+        {
+            lock (locker)
+            {
+                return acc.Pushes.Where(n => n.PID > lastMaxPushID).OrderBy(n => n.PID).Take(pageSize > 0 ? pageSize : 100).ToList();
+            }
+        }
+    }
+
+    public static partial class Endpoints
+    {
+        private static void MapPush(WebApplication app, Store store)
+        {
+            app.Map("/PB/GetPushConfirmList", Authed(store, (req, acc) =>
+                Ok(store.PushesAfter(acc, QLong(req, "lastMaxPushID"), (int)QLong(req, "pageSize")))));
+        }
+    }
+}
