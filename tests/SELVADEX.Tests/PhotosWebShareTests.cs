@@ -1,0 +1,141 @@
+using System;
+using System.Linq;
+using Android.Runtime;
+using JG.AppCore;
+using SELVADEX.APP;
+using SELVADEX.BL;
+using Xunit;
+
+namespace SELVADEX.Tests
+{
+	/// <summary>
+	/// Photos, the inner browser and its bridge, sharing, my messages and teach tasks, from the program's
+	/// start on the Device against the backend's stand-in.
+	/// </summary>
+	[Collection ("AppData.Main")]
+	public class PhotosWebShareTests : PhoneOnServer
+	{
+		public PhotosWebShareTests ()
+		{
+			// As the app's setting names it: the points shop's address is the part before /API.
+			AppData.Main.PreUrl += "/API";
+		}
+
+		UXInnerBrowser OpenPointsShop ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("mineTab");
+			phone.Tap ("mines_jifenlayout");
+			return Assert.IsType<UXInnerBrowser> (phone.Activity);
+		}
+
+		/// <summary>The Java calls logged since mark, one string.</summary>
+		static string JavaCallsSince (int mark)
+		{
+			lock (JNIEnv.JavaLog)
+				return string.Join ("\n", JNIEnv.JavaLog.Skip (mark));
+		}
+
+		[Fact]
+		public void ThePointsShopOpensWithTheTokenAndItsPageCallsTheAppThroughTheBridge ()
+		{
+			var browser = OpenPointsShop ();
+			Assert.EndsWith ("/exthtml5/points/index.htm?AccessToken=" + AppData.Main.UserToken.Token, browser.webView.Url);
+			Assert.Contains ("headerTitle TextView \"积分商城\"", phone.Screen ());
+
+			phone.Js ("location.href = 'rules.htm'");
+			Assert.Contains ("headerTitle TextView \"积分规则\"", phone.Screen ());
+			phone.Back ();
+			Assert.Contains ("headerTitle TextView \"积分商城\"", phone.Screen ());
+
+			phone.Js ("location.href = 'selvadex://webview?action=settitle&title=我的积分'");
+			Assert.Contains ("headerTitle TextView \"我的积分\"", phone.Screen ());
+			phone.Js ("location.href = 'selvadex://getgps?callback=showPos'");
+			Assert.Contains ("showPos('','')", browser.webView.Scripts);
+
+			phone.Back ();
+			Assert.IsType<HomeActivity> (phone.Activity);
+		}
+
+		[Fact]
+		public void ThePointsPagesAnswerTheUserOfTheTokenAndTheSharedPageIsReadByTheBackend ()
+		{
+			var browser = OpenPointsShop ();
+			var home = browser.webView.Url.Substring (0, browser.webView.Url.IndexOf ('?'));
+			var page = PBBL.GetInstance ().GetUrlWebPageAsync (browser.webView.Url).Result;
+			Assert.Equal (0, page.Ret);
+			Assert.Equal ("积分商城", page.Data.Title);
+			Assert.EndsWith ("/exthtml5/points/logo.png", page.Data.ThumbImg);
+
+			// Without a valid token the page asks for a new log-in; an address that cannot be opened fails.
+			phone.Js ("location.href = '" + home + "?AccessToken=wrong'");
+			Assert.Contains ("headerTitle TextView \"登录已失效\"", phone.Screen ());
+			Assert.NotEqual (0, PBBL.GetInstance ().GetUrlWebPageAsync ("http://127.0.0.1:1/none.htm").Result.Ret);
+		}
+
+		[Fact]
+		public void APageSharedToWeChatReachesTheSdkAsAWebPageMessage ()
+		{
+			OpenPointsShop ();
+			int mark = JNIEnv.JavaLog.Count;
+			phone.Js ("insight.ShareWebPageContent('{\"Title\":\"积分规则\",\"Desc\":\"积分怎样得来\",\"ThumbImg\":\"http://127.0.0.1:1/logo.png\"}')");
+			Assert.Contains ("textViewDesc TextView \"积分怎样得来\"", phone.Screen ());
+			phone.Item ("gridView1", 0);
+
+			var sent = JavaCallsSince (mark).Split ('\n').Single (l => l.Contains ("IWXAPI.sendReq"));
+			Assert.Contains ("title=\"积分规则\", description=\"积分怎样得来\"", sent);
+			Assert.Contains ("WXWebpageObject{webpageUrl=\"http", sent);
+			Assert.Contains ("scene=0", sent);
+			Assert.Empty (Android.App.ActivityThread.Dialogs);
+		}
+
+		[Fact]
+		public void ThePageOffersNoContentSoTheShareTakesTheBackendsSummaryOfTheAddress ()
+		{
+			OpenPointsShop ();
+			int mark = JNIEnv.JavaLog.Count;
+			phone.Js ("location.href = 'selvadex://webview?action=forward'");
+			Assert.Contains ("textViewCenter TextView \"积分商城", phone.Screen ());
+			phone.Item ("gridView1", 1);
+			Assert.Contains ("title=\"积分商城\", description=\"用积分兑换礼品\"", JavaCallsSince (mark));
+			Assert.Contains ("scene=1", JavaCallsSince (mark));
+
+			// WeChat answers by starting WXEntryActivity, which hands the answer to the SDK.
+			mark = JNIEnv.JavaLog.Count;
+			phone.Start (typeof (WXEntryActivity));
+			Assert.IsType<WXEntryActivity> (phone.Activity);
+			Assert.Contains ("IWXAPI.handleIntent", JavaCallsSince (mark));
+		}
+
+		[Fact]
+		public void MyMessagesListTheCommentsLeftToMeWithTheirUnreadCount ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("mineTab");
+			Assert.Contains ("minea_leaveunretext TextView \"2\"", phone.Screen ());
+			phone.Tap ("mines_leaverlayout");
+			Assert.IsType<LeaveActivity> (phone.Activity);
+			var screen = phone.Screen ();
+			Assert.Contains ("[2] 陈刚 | 03-02 | 请假一次，谢谢老师 | 周五下午开家长会", screen);
+			Assert.Contains ("[3] 王芳 | 03-02 | 收到，周五准时到 | 周五下午开家长会", screen);
+
+			phone.Item ("listView", 2);
+			phone.Item ("bottom_dialog_choices_list", 1);
+			Assert.Contains ("删除成功!", phone.Screen ());
+			Assert.DoesNotContain ("陈刚", phone.Screen ());
+			phone.Back ();
+			Assert.DoesNotContain ("minea_leaveunretext", phone.Screen ());
+			Assert.Single (InfoBL.GetInstance ().GetCommentListByReceiverUserAsync (AppData.Main.CurrUser.UserID, 0).Result.Data);
+		}
+
+		[Fact]
+		public void OnlyTheReceiverReadsHisMessagesAndACommentIsDeletedOnce ()
+		{
+			LogIn ("linmei01");
+			Assert.NotEqual (0, InfoBL.GetInstance ().GetCommentListByReceiverUserAsync (10002, 0).Result.Ret);
+			Assert.Empty (InfoBL.GetInstance ().GetCommentListByReceiverUserAsync (AppData.Main.CurrUser.UserID, 1).Result.Data);
+			Assert.Equal (1, InfoBL.GetInstance ().DelInfoCommentAsync (null, 1, 1, 2).Result.Data);
+			Assert.NotEqual (0, InfoBL.GetInstance ().DelInfoCommentAsync (null, 1, 1, 2).Result.Ret);
+		}
+	}
+}
