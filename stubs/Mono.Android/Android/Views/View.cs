@@ -190,7 +190,7 @@ namespace Android.Views
 		internal virtual View FindViewTraversal (int id) { return id == Id ? this : null; }
 
 		public Android.Graphics.Drawables.Drawable Background { get; set; }
-		public virtual void SetBackgroundResource (int resid) { }
+		public virtual void SetBackgroundResource (int resid) { Background = resid == 0 ? null : Context.Resources.GetDrawable (resid); }
 		public virtual void SetBackgroundColor (Android.Graphics.Color color) { }
 		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable d) { Background = d; }
 		public void SetPadding (int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; }
