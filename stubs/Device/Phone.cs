@@ -60,6 +60,15 @@ namespace Device
 			});
 		}
 
+		/// <summary>Swipes the pager at or inside the view: left shows the next page, right the one before.</summary>
+		public void Swipe (string id, bool left)
+		{
+			Do (() => {
+				var pager = Shown (Find (id)).OfType<Android.Support.V4.View.ViewPager> ().FirstOrDefault () ?? throw new InvalidOperationException ("no pages to swipe at " + id);
+				pager.SetCurrentItem (pager.CurrentItem + (left ? 1 : -1), true);
+			});
+		}
+
 		/// <summary>Runs script on the page of the WebView on the screen, as the page's own script would.</summary>
 		public void Js (string script)
 		{
@@ -116,11 +125,12 @@ namespace Device
 				throw error;
 		}
 
-		/// <summary>The view with the id name (or, failing that, the shown text) on the top dialog or activity.</summary>
+		/// <summary>The view with the id name (or, failing that, the shown text, or else the type of a view without an id) on the top dialog or activity.</summary>
 		public View Find (string id)
 		{
 			foreach (var root in Roots ()) {
-				var v = Shown (root).FirstOrDefault (x => IdName (x) == id) ?? Shown (root).FirstOrDefault (x => x is TextView && ((TextView) x).Text == id);
+				var v = Shown (root).FirstOrDefault (x => IdName (x) == id) ?? Shown (root).FirstOrDefault (x => x is TextView && ((TextView) x).Text == id)
+					?? Shown (root).FirstOrDefault (x => x.Id == -1 && x.GetType ().Name == id);
 				if (v != null)
 					return v;
 			}
