@@ -29,6 +29,21 @@ namespace SELVADEX.APP
         int supportCount;
         MISBottomGridAdapter adapterBottomGridSelect;//底部被选中的adapter
         LinearLayout hsView;//底部LinearLayout
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.MISelectLayout);
+            supportCount = MISBL.GetInstance().MaxCount;
+            FindViews();
+            InitBottomGridView();
+            MISBL.GetInstance().SelectedListCachesItems = MISBL.GetInstance().SelectedListItems.ToList();
+            MISBL.GetInstance().imageSelectItems = MISBL.GetImagePath(this, MISBL.GetInstance().SelectedListItems);
+            MISBL.GetInstance().OnChangeHandler += new SelectedCountChangeHandler(MISActivity_OnChangeHandler);
+            RefreshOkBtnText(MISBL.GetInstance().SelectedListItems.Count);
+            ShowListFragment();
+        }
+
         protected override void OnDestroy()
         {
             MISBL.GetInstance().OnChangeHandler -= new SelectedCountChangeHandler(MISActivity_OnChangeHandler);

@@ -11,6 +11,17 @@ namespace SELVADEX.APP
     {
         MultiImgFragListAdapter adapter;
         ListView MultiImgSelectList;
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
+        {
+            View view = inflater.Inflate(Resource.Layout.MISListFragmentLayout, container, false);
+            MultiImgSelectList = view.FindViewById<ListView>(Resource.Id.MultiImgSelectList);
+            adapter = new MultiImgFragListAdapter(Activity);
+            MultiImgSelectList.Adapter = adapter;
+            MultiImgSelectList.ItemClick += (sender, e) => OnListItemClick(MultiImgSelectList, e.View, e.Position, e.Id);
+            return view;
+        }
+
         public override void OnListItemClick(ListView l, View v, int position, long id)
         {
             try
