@@ -108,6 +108,43 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
+		public void PicturesPickedFromTheAlbumsGoBackToTheReplyAndPageInThePhotoBrowser ()
+		{
+			var camera = System.IO.Path.Combine (dataDir, "sdcard", "DCIM", "Camera");
+			System.IO.Directory.CreateDirectory (camera);
+			foreach (var name in new [] { "a.png", "b.png", "c.png", "d.png", "e.png" })
+				System.IO.File.WriteAllBytes (System.IO.Path.Combine (camera, name), Convert.FromBase64String (
+					"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
+			var home = LogIn ("linmei01");
+			// The reply to a notice, as my messages and the notice's detail open it.
+			var info = new Info { CompanyID = 1, InfoID = 1, InfoContent = new InfoContent { Desc = "周五下午开家长会" } };
+			new Android.OS.Handler ().Post (() => IntentUtil.RunToReply (home, info, 1, 0, "王芳"));
+			phone.Wait ();
+			phone.Tap ("btn_by_albums");
+			Assert.Contains ("[0] Camera | (5)", phone.Screen ());
+			phone.Item ("MultiImgSelectList", 0);
+			for (int i = 0; i < 5; i++)
+				phone.Item ("MISGridFragmentGridview", i);
+			Assert.Contains ("-- toast \"最多只能选择4张！\"", phone.Screen ());
+			Assert.Contains ("BtnAlbumSelectOk Button \"确定\n4/4\"", phone.Screen ());
+			phone.Tap ("BtnAlbumSelectOk");
+
+			Assert.IsType<InfoReplyActivity> (phone.Activity);
+			Assert.Equal (4, MISBL.GetInstance ().SelectedListItems.Select (n => n.Path).Where (n => n.StartsWith (camera)).Distinct ().Count ());
+			phone.Item ("uxGV", 0);
+			Assert.IsType<PhotoBrowserActivity> (phone.Activity);
+			Assert.Contains ("indicator TextView \"1/4\"", phone.Screen ());
+			phone.Swipe ("photoScanContent", true);
+			Assert.Contains ("indicator TextView \"2/4\"", phone.Screen ());
+			phone.Tap ("delImg");
+			phone.Tap ("确定");
+			Assert.Contains ("indicator TextView \"2/3\"", phone.Screen ());
+			phone.Tap ("PhotoView");
+			Assert.IsType<InfoReplyActivity> (phone.Activity);
+			Assert.Equal (3, MISBL.GetInstance ().SelectedListItems.Count);
+		}
+
+		[Fact]
 		public void MyMessagesListTheCommentsLeftToMeWithTheirUnreadCount ()
 		{
 			LogIn ("linmei01");
@@ -136,6 +173,27 @@ namespace SELVADEX.Tests
 			Assert.Empty (InfoBL.GetInstance ().GetCommentListByReceiverUserAsync (AppData.Main.CurrUser.UserID, 1).Result.Data);
 			Assert.Equal (1, InfoBL.GetInstance ().DelInfoCommentAsync (null, 1, 1, 2).Result.Data);
 			Assert.NotEqual (0, InfoBL.GetInstance ().DelInfoCommentAsync (null, 1, 1, 2).Result.Ret);
+		}
+	
+		[Fact]
+		public void TheTeachTaskScreenListsTheKeptSubjectsAndHandsThePickedOneBack ()
+		{
+			var home = LogIn ("linmei01");
+			new Android.OS.Handler ().Post (() => InfoUtil.RunToSelectTeachTask (home, 11101));
+			phone.Wait ();
+			Assert.Contains ("emptyView TextView \"未查找到相关科目信息,通过右上角按钮添加吧\"", phone.Screen ());
+			phone.Back ();
+
+			// A notice sent with a subject keeps it; the screen offers the subjects kept, the latest first.
+			InfoBL.GetInstance ().SaveInfoSubject ("语文");
+			InfoBL.GetInstance ().SaveInfoSubject ("数学");
+			new Android.OS.Handler ().Post (() => InfoUtil.RunToSelectTeachTask (home, 11101));
+			phone.Wait ();
+			Assert.IsType<TeachTaskActivity> (phone.Activity);
+			Assert.Contains ("[0] 数学", phone.Screen ());
+			Assert.Contains ("[1] 语文", phone.Screen ());
+			phone.Item ("list", 1);
+			Assert.IsType<HomeActivity> (phone.Activity);
 		}
 	}
 }
