@@ -1,6 +1,7 @@
 // Stand-in for Android's android.view.LayoutInflater: reads the app's layout file (layout/NAME.axml,
 // plain Android layout XML) and makes its views, with ids (@+id/NAME), text (@string/NAME or literal),
-// hint, visibility, enabled and checked set from the attributes; <include> and <merge> as on Android.
+// hint, visibility, enabled and checked set from the attributes, layout params of the parent's kind from layout_width
+// and layout_height; <include> and <merge> as on Android.
 // Tags name Android views (TextView, android.support.v4.view.ViewPager) or the app's own view
 // classes by full name, in any letter case.
 using System;
@@ -57,9 +58,29 @@ namespace Android.Views
 					if (id != null)
 						included.Id = ResourceTable.Id ("Id", id.Substring (id.IndexOf ('/') + 1));
 					group.AddView (included);
-				} else
-					group.AddView (Make (e));
+				} else {
+					var child = Make (e);
+					child.LayoutParameters = child.LayoutParameters ?? ParamsFor (group, e);
+					group.AddView (child);
+				}
 			}
+		}
+
+		/// <summary>A child's layout params, of its parent's kind (as the parent's generateLayoutParams makes them), sized by
+		/// layout_width and layout_height.</summary>
+		static ViewGroup.LayoutParams ParamsFor (ViewGroup group, XElement e)
+		{
+			Func<string, int> size = name => {
+				var v = (string) e.Attribute (android + name);
+				return v == null || v == "wrap_content" ? ViewGroup.LayoutParams.WrapContent
+					: v == "match_parent" || v == "fill_parent" ? ViewGroup.LayoutParams.MatchParent : (int) ResourceTable.Pixels (v);
+			};
+			int w = size ("layout_width"), h = size ("layout_height");
+			if (group is LinearLayout)
+				return new LinearLayout.LayoutParams (w, h);
+			if (group is RelativeLayout)
+				return new RelativeLayout.LayoutParams (w, h);
+			return new ViewGroup.MarginLayoutParams (w, h);
 		}
 
 		View Make (XElement e)
