@@ -77,6 +77,7 @@ namespace SELVADEX.ApiServer
             MapSystemAndPB(app, store);
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
+            MapPublicAccounts(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -212,10 +213,6 @@ namespace SELVADEX.ApiServer
                 "/Role/GetRolesByUser",
                 "/PB/GetRoleSessionDirectoryList",
                 "/Contact/GetAllUserFriends",
-                "/MP/FollowSysMPs",
-                "/MP/FollowCompanyMPs",
-                "/MP/GetUserMPs",
-                "/PB/GetDynamicMenuList",
                 "/PB/GetPushConfirmList",
             })
             {
