@@ -27,6 +27,9 @@ namespace SELVADEX.Tests
 		protected PhoneOnServer ()
 		{
 			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", dataDir);
+			// A fresh phone: the local database (DB.Main, opened once a process) opens again in the new folder.
+			typeof (DB).GetField ("mMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue (null, null);
+			AppData.Main.ClearDataCache ();
 			server = SELVADEX.ApiServer.ApiServerHost.Start ("http://127.0.0.1:0", sms);
 			AppData.Main.PreUrl = AppData.Main.MPPreUrl = server.Urls.First ();
 			AppData.Main.UserToken = new UserAccessToken ();
