@@ -1,5 +1,6 @@
 // Stand-in for the SELVADEX backend: public accounts (MP) with their tags, menus and history, what each user follows,
-// and the discover section's dynamic menu, in the shapes SELVADEX.BL parses (MP, FollowMP, MPApiMenu, PM, DynamicMenu).
+// the discover section's dynamic menu and the ads, in the shapes SELVADEX.BL parses (MP, FollowMP, MPApiMenu, PM,
+// DynamicMenu, AdContent).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -84,6 +85,28 @@ namespace SELVADEX.ApiServer
         public string Command { get; set; }
     }
 
+    /// <summary>
+    /// An ad (AdContent) with its picture, title and address; AdType 2 shows over the sessions, 3 in their carousel, 4 opens at once.
+    /// </summary>
+    public class Ad
+    {
+        public long AdContentID { get; set; }
+        public int AdType { get; set; }
+        public DateTime StartTime { get; set; }
+        public DateTime EndTime { get; set; }
+        public int ShowCount { get; set; }
+        public short SortNo { get; set; }
+        public AdPage ADContent { get; set; }
+    }
+
+    public class AdPage
+    {
+        public string Title { get; set; }
+        public string Desc { get; set; }
+        public string ThumbImg { get; set; }
+        public string ADUrl { get; set; }
+    }
+
     public partial class Account
     {
         public List<long> FollowedMPs { get; set; } = new List<long>();
@@ -96,6 +119,7 @@ namespace SELVADEX.ApiServer
         public List<MPApiMenu> MPMenus { get; set; } = new List<MPApiMenu>();
         public List<MPMessage> MPMessages { get; set; } = new List<MPMessage>();
         public List<DynamicMenu> DynamicMenus { get; set; } = new List<DynamicMenu>();
+        public List<Ad> Ads { get; set; } = new List<Ad>();
 
         private long lastPMID;
 
@@ -198,6 +222,12 @@ namespace SELVADEX.ApiServer
 
             app.Map("/PB/GetDynamicMenuList", Authed(store, (req, acc) => Ok(store.DynamicMenus)));
             app.Map("/PB/GetDynamicMenu", Authed(store, (req, acc) => Ok(store.DynamicMenus.FirstOrDefault(n => n.MenuID == QLong(req, "menuID")))));
+            app.Map("/PB/GetAD", Authed(store, (req, acc) =>
+            {
+                var ad = store.Ads.FirstOrDefault(n => n.AdContentID == QLong(req, "adID"));
+                return ad == null ? Fail(ApiErr.UnknownAd, "广告不存在")
+                    : Ok(new { ad.AdContentID, ad.AdType, ad.StartTime, ad.EndTime, ad.ShowCount, ad.SortNo, Content = JsonConvert.SerializeObject(ad.ADContent), ad.ADContent });
+            }));
         }
 
         private static List<PublicAccount> Page(HttpRequest req, IEnumerable<PublicAccount> list)

@@ -18,7 +18,7 @@ namespace SELVADEX.ApiServer
     /// <summary>
     /// ErrCode of a failed answer; AccessTokenDenied is also its Ret, the value the BL checks.
     /// </summary>
-    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110 }
+    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110, UnknownAd = 111 }
 
     public class User
     {

@@ -153,6 +153,21 @@ namespace SELVADEX.Tests
 			}
 		}
 
+		[Fact]
+		public void TheAdsAPushNamesShowInTheSessionsCarouselAndOverThem ()
+		{
+			LogIn ("linmei01");
+			// What PushBL does with a "GetAD" push from the push-confirm list.
+			Assert.Equal (0, ADBL.GetInstance ().GetADAsync (1).Result.Ret);
+			Assert.Equal (0, ADBL.GetInstance ().GetADAsync (2).Result.Ret);
+			phone.Start (typeof (GuidActivity));
+			phone.Wait (1600);
+			Assert.Contains ("notify_ads_text TextView \"SELVADEX订阅号上线了\"", phone.Screen ());
+			var list = ((HomeActivity) phone.Activity).CurrentActivity.FindViewById<DropDownListView> (Resource.Id.session_directorys);
+			var carousel = Assert.IsType<BasedComs.Droid.Views.CarouselRelativeLayout> (list.Adapter.GetView (2, null, list));
+			Assert.Equal (1, Assert.IsType<UXCarouselAdapter> (carousel.adapter).Count);
+		}
+
 		/// <summary>Points the scanner's camera at a QR code of the text, made as ZiXingHandler.Create2DCode makes the app's codes
 		/// (or at a blank image), as a greyscale binary PGM.</summary>
 		void Camera (string text)

@@ -24,16 +24,19 @@ namespace SELVADEX.BL
         public event EventHandler<ADChangedEventArgs> ADChanged;
 
         /// <summary>
-        /// 本地的、在有效期内且未展示够次数的广告
+        /// 本地的、在有效期内且未展示够次数的广告（图文内容由保存的Content解析）
         /// </summary>
         public List<AdContent> GetADLocal(AdType adType)
         {
             DateTime now = DateTime.Now;
+            List<AdContent> ads;
             lock (DB.LockObject)
             {
-                return DB.Main.Query<AdContent>("select * from AdContent where AdType = ? order by SortNo", adType)
+                ads = DB.Main.Query<AdContent>("select * from AdContent where AdType = ? order by SortNo", adType)
                     .Where(n => n.StartTime <= now && n.EndTime >= now && (n.ShowCount <= 0 || n.ShowedCount < n.ShowCount)).ToList();
             }
+            ads.ForEach(n => n.ADContent = JsonHelper.ParseFromJson<ADPageContent>(n.Content));
+            return ads;
         }
 
         /// <summary>

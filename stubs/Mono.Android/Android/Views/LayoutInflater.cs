@@ -1,7 +1,7 @@
 // Stand-in for Android's android.view.LayoutInflater: reads the app's layout file (layout/NAME.axml,
 // plain Android layout XML) and makes its views, with ids (@+id/NAME), text (@string/NAME or literal),
-// hint, visibility, enabled and checked set from the attributes, layout params of the parent's kind from layout_width
-// and layout_height; <include> and <merge> as on Android.
+// hint, visibility, enabled, checked and a color background set from the attributes, and layout params
+// of the parent's kind from layout_width and layout_height; <include> and <merge> as on Android.
 // Tags name Android views (TextView, android.support.v4.view.ViewPager) or the app's own view
 // classes by full name, in any letter case.
 using System;
@@ -125,6 +125,8 @@ namespace Android.Views
 				view.Visibility = a ("visibility") == "gone" ? ViewStates.Gone : a ("visibility") == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
 			if (a ("enabled") != null)
 				view.Enabled = a ("enabled") == "true";
+			if (a ("background") != null && (a ("background").StartsWith ("#") || a ("background").StartsWith ("@color/")))
+				view.Background = new Android.Graphics.Drawables.ColorDrawable (new Android.Graphics.Color (ResourceTable.Argb (a ("background"))));
 			if (a ("tag") != null)
 				view.Tag = new Java.Lang.String (ResourceTable.Text (a ("tag")));
 			var text = view as TextView;
