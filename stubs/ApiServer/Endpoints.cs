@@ -77,6 +77,7 @@ namespace SELVADEX.ApiServer
             MapSystemAndPB(app, store);
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
+            MapPublicAccounts(app, store);
             MapWeb(app, store);
             MapPush(app, store);
             MapLeave(app, store);
@@ -207,7 +208,7 @@ namespace SELVADEX.ApiServer
 
         /// <summary>
         /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no roles,
-        /// sessions, friends, followed public accounts or menus yet, so each user has none of them.
+        /// sessions or friends yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
@@ -215,10 +216,6 @@ namespace SELVADEX.ApiServer
                 "/Role/GetRolesByUser",
                 "/PB/GetRoleSessionDirectoryList",
                 "/Contact/GetAllUserFriends",
-                "/MP/FollowSysMPs",
-                "/MP/FollowCompanyMPs",
-                "/MP/GetUserMPs",
-                "/PB/GetDynamicMenuList",
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

@@ -1,8 +1,7 @@
 // Stand-in for Android's android.view.LayoutInflater: reads the app's layout file (layout/NAME.axml,
 // plain Android layout XML) and makes its views, with ids (@+id/NAME), text (@string/NAME or literal),
-// hint, visibility, enabled and checked set from the attributes; <include> and <merge> as on Android.
-// A view made inside a parent (or for a root) gets the parent's kind of LayoutParams, sized by
-// layout_width and layout_height.
+// hint, visibility, enabled, checked and a color background set from the attributes, and layout params
+// of the parent's kind from layout_width and layout_height; <include> and <merge> as on Android.
 // Tags name Android views (TextView, android.support.v4.view.ViewPager) or the app's own view
 // classes by full name, in any letter case.
 using System;
@@ -41,7 +40,7 @@ namespace Android.Views
 				AddChildren (top, root);
 				return root;
 			}
-			var view = Make (top, root);
+			var view = Make (top);
 			if (root != null && attachToRoot) {
 				root.AddView (view);
 				return root;
@@ -59,12 +58,32 @@ namespace Android.Views
 					if (id != null)
 						included.Id = ResourceTable.Id ("Id", id.Substring (id.IndexOf ('/') + 1));
 					group.AddView (included);
-				} else
-					group.AddView (Make (e, group));
+				} else {
+					var child = Make (e);
+					child.LayoutParameters = child.LayoutParameters ?? ParamsFor (group, e);
+					group.AddView (child);
+				}
 			}
 		}
 
-		View Make (XElement e, ViewGroup parent)
+		/// <summary>A child's layout params, of its parent's kind (as the parent's generateLayoutParams makes them), sized by
+		/// layout_width and layout_height.</summary>
+		static ViewGroup.LayoutParams ParamsFor (ViewGroup group, XElement e)
+		{
+			Func<string, int> size = name => {
+				var v = (string) e.Attribute (android + name);
+				return v == null || v == "wrap_content" ? ViewGroup.LayoutParams.WrapContent
+					: v == "match_parent" || v == "fill_parent" ? ViewGroup.LayoutParams.MatchParent : (int) ResourceTable.Pixels (v);
+			};
+			int w = size ("layout_width"), h = size ("layout_height");
+			if (group is LinearLayout)
+				return new LinearLayout.LayoutParams (w, h);
+			if (group is RelativeLayout)
+				return new RelativeLayout.LayoutParams (w, h);
+			return new ViewGroup.MarginLayoutParams (w, h);
+		}
+
+		View Make (XElement e)
 		{
 			var tag = e.Name.LocalName == "view" ? (string) e.Attribute ("class") : e.Name.LocalName;
 			var type = Find (tag);
@@ -74,8 +93,6 @@ namespace Android.Views
 			var ctor = type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) });
 			var view = (View) (ctor != null ? ctor.Invoke (new object [] { Context, attrs }) : Activator.CreateInstance (type, Context));
 			Apply (view, e);
-			if (parent != null)
-				view.LayoutParameters = Params (parent, e);
 			var onClick = (string) e.Attribute (android + "onClick");
 			if (onClick != null)
 				view.Click += (s, ev) => CallOnClick (view, onClick);
@@ -108,6 +125,8 @@ namespace Android.Views
 				view.Visibility = a ("visibility") == "gone" ? ViewStates.Gone : a ("visibility") == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
 			if (a ("enabled") != null)
 				view.Enabled = a ("enabled") == "true";
+			if (a ("background") != null && (a ("background").StartsWith ("#") || a ("background").StartsWith ("@color/")))
+				view.Background = new Android.Graphics.Drawables.ColorDrawable (new Android.Graphics.Color (ResourceTable.Argb (a ("background"))));
 			if (a ("tag") != null)
 				view.Tag = new Java.Lang.String (ResourceTable.Text (a ("tag")));
 			var text = view as TextView;
@@ -118,21 +137,6 @@ namespace Android.Views
 			var check = view as CompoundButton;
 			if (check != null && a ("checked") != null)
 				check.Checked = a ("checked") == "true";
-		}
-
-		static ViewGroup.LayoutParams Params (ViewGroup parent, XElement e)
-		{
-			Func<string, int> size = name => {
-				var v = (string) e.Attribute (android + name);
-				return v == null || v == "wrap_content" ? ViewGroup.LayoutParams.WrapContent
-					: v == "match_parent" || v == "fill_parent" ? ViewGroup.LayoutParams.MatchParent : (int) ResourceTable.Pixels (v);
-			};
-			int w = size ("layout_width"), h = size ("layout_height");
-			if (parent is LinearLayout)
-				return new LinearLayout.LayoutParams (w, h);
-			if (parent is RelativeLayout)
-				return new RelativeLayout.LayoutParams (w, h);
-			return new ViewGroup.MarginLayoutParams (w, h);
 		}
 
 		static Type Find (string tag)

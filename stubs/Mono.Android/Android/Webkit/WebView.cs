@@ -52,7 +52,7 @@ namespace Android.Webkit
 			Show (false);
 		}
 
-		static readonly System.Net.Http.HttpClient http = new System.Net.Http.HttpClient ();
+		static readonly System.Net.Http.HttpClient http = new System.Net.Http.HttpClient { Timeout = TimeSpan.FromSeconds (10) };
 
 		void Show (bool isReload)
 		{
