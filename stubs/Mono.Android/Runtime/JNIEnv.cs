@@ -201,13 +201,16 @@ namespace Android.Runtime
 			if (!(v is IntPtr))
 				return Convert.ToString (v, System.Globalization.CultureInfo.InvariantCulture);
 			var h = (IntPtr) v;
+			if (h == IntPtr.Zero)
+				return "null";
 			var o = Get (h);
 			if (o is string || o is Array)
 				return Show (o, depth);
 			var bundle = o as Android.OS.Bundle;
 			if (bundle != null)
 				return "Bundle{" + string.Join (", ", bundle.KeySet ().Select (k => k + "=" + Show (bundle.Get (k), depth + 1))) + "}";
-			var name = o is Java.Lang.Object ? o.GetType ().Name : JNIEnv.GetClassNameFromInstance (h) ?? "?";
+			var reg = o == null ? null : o.GetType ().GetCustomAttribute<RegisterAttribute> (false);
+			var name = reg != null ? reg.Name : o is Java.Lang.Object ? o.GetType ().Name : JNIEnv.GetClassNameFromInstance (h) ?? "?";
 			name = name.Substring (name.LastIndexOf ('/') + 1);
 			object [] a;
 			Dictionary<string, object> f;
