@@ -142,6 +142,15 @@ namespace SELVADEX.Tests
 			phone.Tap ("PhotoView");
 			Assert.IsType<InfoReplyActivity> (phone.Activity);
 			Assert.Equal (3, MISBL.GetInstance ().SelectedListItems.Count);
+
+			// A pick that is cancelled leaves the reply's pictures as they were.
+			phone.Tap ("btn_by_albums");
+			phone.Item ("MultiImgSelectList", 0);
+			phone.Item ("MISGridFragmentGridview", 4);
+			Assert.Contains ("BtnAlbumSelectOk Button \"确定\n4/4\"", phone.Screen ());
+			phone.Tap ("MultiImgSelectBack");
+			Assert.IsType<InfoReplyActivity> (phone.Activity);
+			Assert.Equal (3, MISBL.GetInstance ().SelectedListItems.Count);
 		}
 
 		[Fact]
