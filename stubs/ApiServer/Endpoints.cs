@@ -78,6 +78,9 @@ namespace SELVADEX.ApiServer
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
             MapPublicAccounts(app, store);
+            MapWeb(app, store);
+            MapPush(app, store);
+            MapLeave(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -205,7 +208,7 @@ namespace SELVADEX.ApiServer
 
         /// <summary>
         /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no roles,
-        /// sessions, friends, followed public accounts, menus or pushes yet, so each user has none of them.
+        /// sessions or friends yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
@@ -213,7 +216,6 @@ namespace SELVADEX.ApiServer
                 "/Role/GetRolesByUser",
                 "/PB/GetRoleSessionDirectoryList",
                 "/Contact/GetAllUserFriends",
-                "/PB/GetPushConfirmList",
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

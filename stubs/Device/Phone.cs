@@ -60,6 +60,24 @@ namespace Device
 			});
 		}
 
+		/// <summary>Swipes the pager at or inside the view: left shows the next page, right the one before.</summary>
+		public void Swipe (string id, bool left)
+		{
+			Do (() => {
+				var pager = Shown (Find (id)).OfType<Android.Support.V4.View.ViewPager> ().FirstOrDefault () ?? throw new InvalidOperationException ("no pages to swipe at " + id);
+				pager.SetCurrentItem (pager.CurrentItem + (left ? 1 : -1), true);
+			});
+		}
+
+		/// <summary>Runs script on the page of the WebView on the screen, as the page's own script would.</summary>
+		public void Js (string script)
+		{
+			Do (() => {
+				var web = Roots ().SelectMany (Shown).OfType<Android.Webkit.WebView> ().FirstOrDefault () ?? throw new InvalidOperationException ("no web page on the screen");
+				web.LoadUrl ("javascript:" + script);
+			});
+		}
+
 		public void Back ()
 		{
 			Do (() => {
@@ -107,11 +125,12 @@ namespace Device
 				throw error;
 		}
 
-		/// <summary>The view with the id name (or, failing that, the shown text) on the top dialog or activity.</summary>
+		/// <summary>The view with the id name (or, failing that, the shown text, or else the type of a view without an id) on the top dialog or activity.</summary>
 		public View Find (string id)
 		{
 			foreach (var root in Roots ()) {
-				var v = Shown (root).FirstOrDefault (x => IdName (x) == id) ?? Shown (root).FirstOrDefault (x => x is TextView && ((TextView) x).Text == id);
+				var v = Shown (root).FirstOrDefault (x => IdName (x) == id) ?? Shown (root).FirstOrDefault (x => x is TextView && ((TextView) x).Text == id)
+					?? Shown (root).FirstOrDefault (x => x.Id == -1 && x.GetType ().Name == id);
 				if (v != null)
 					return v;
 			}
@@ -192,6 +211,9 @@ namespace Device
 			var check = v as CompoundButton;
 			if (check != null)
 				sb.Append (check.Checked ? " [x]" : " [ ]");
+			var web = v as Android.Webkit.WebView;
+			if (web != null && web.Url != null)
+				sb.Append (" <").Append (web.Url).Append ('>');
 			if (text != null && text.Text.Length > 0)
 				sb.Append (" \"").Append (text.Text).Append ('"');
 			else if (text != null && !string.IsNullOrEmpty (text.Hint))
