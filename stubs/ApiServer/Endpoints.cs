@@ -77,8 +77,11 @@ namespace SELVADEX.ApiServer
             MapSystemAndPB(app, store);
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
-            MapContacts(app, store);
+            MapPublicAccounts(app, store);
+            MapWeb(app, store);
             MapPush(app, store);
+            MapLeave(app, store);
+            MapContacts(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -206,16 +209,12 @@ namespace SELVADEX.ApiServer
 
         /// <summary>
         /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no
-        /// sessions, followed public accounts or menus yet, so each user has none of them.
+        /// sessions yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
             foreach (var path in new[] {
                 "/PB/GetRoleSessionDirectoryList",
-                "/MP/FollowSysMPs",
-                "/MP/FollowCompanyMPs",
-                "/MP/GetUserMPs",
-                "/PB/GetDynamicMenuList",
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

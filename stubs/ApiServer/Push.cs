@@ -1,5 +1,6 @@
-// Stand-in for the SELVADEX backend: each user's push-confirm list. What the backend would push to a user
-// (a friend request, a message, a notice...) is queued for him here; his app pulls it through /PB/GetPushConfirmList.
+// Stand-in for the SELVADEX backend: each user's push-confirm list (/PB/GetPushConfirmList), the pushes
+// that the backend keeps for him until his app pulls them. Other areas put a push in a user's list with
+// Store.Push; seed.json may hold pushes already queued.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +10,7 @@ using Newtonsoft.Json;
 namespace SELVADEX.ApiServer
 {
     /// <summary>
-    /// A push (BasePushMsg): its command and the command's data as JSON (e.g. GetFriend with {"FUID":...}).
+    /// A push as PushBL parses it (SELVADEX.BL.BasePushMsg): its ID, receiver, command and message (JSON).
     /// </summary>
     public class PushMsg
     {
@@ -17,6 +18,7 @@ namespace SELVADEX.ApiServer
         public long UID { get; set; }
         public string CMD { get; set; }
         public string MSG { get; set; }
+        public string Title { get; set; }
     }
 
     public partial class Account
@@ -42,26 +44,33 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// Queues the command for the user.
+        /// Puts a push with the command and message into the user's push-confirm list.
         /// </summary>
-        public PushMsg Push(Account to, string cmd, object msg)
+        public PushMsg Push(Account to, string cmd, object msg, string title = "")
         {
             lock (locker)
             {
-                var push = new PushMsg { PID = NewTimeID(), UID = to.User.UserID, CMD = cmd, MSG = JsonConvert.SerializeObject(msg) };
+                var push = new PushMsg
+                {
+                    PID = NewTimeID(),
+                    UID = to.User.UserID,
+                    CMD = cmd,
+                    MSG = JsonConvert.SerializeObject(msg),
+                    Title = title,
+                };
                 to.Pushes.Add(push);
                 return push;
             }
         }
 
         /// <summary>
-        /// The user's pushes after lastMaxPushID (all of them on the phone's first pull), oldest first.
+        /// The user's pushes after the one he pulled last, oldest first, at most a page.
         /// </summary>
-        public List<PushMsg> PushesAfter(Account acc, long lastMaxPushID, bool firstGet, int pageSize)
+        public List<PushMsg> PushesAfter(Account acc, long lastMaxPushID, int pageSize)
         {
             lock (locker)
             {
-                return acc.Pushes.Where(n => firstGet || n.PID > lastMaxPushID).OrderBy(n => n.PID).Take(pageSize > 0 ? pageSize : 100).ToList();
+                return acc.Pushes.Where(n => n.PID > lastMaxPushID).OrderBy(n => n.PID).Take(pageSize > 0 ? pageSize : 100).ToList();
             }
         }
     }
@@ -71,7 +80,7 @@ namespace SELVADEX.ApiServer
         private static void MapPush(WebApplication app, Store store)
         {
             app.Map("/PB/GetPushConfirmList", Authed(store, (req, acc) =>
-                Ok(store.PushesAfter(acc, QLong(req, "lastMaxPushID"), Q(req, "firstGet").Equals("true", StringComparison.OrdinalIgnoreCase), (int)QLong(req, "pageSize")))));
+                Ok(store.PushesAfter(acc, QLong(req, "lastMaxPushID"), (int)QLong(req, "pageSize")))));
         }
     }
 }

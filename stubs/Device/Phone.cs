@@ -78,6 +78,24 @@ namespace Device
 				list.PerformItemClick (row, n, adapter.GetItemId (n));
 		}
 
+		/// <summary>Swipes the pager at or inside the view: left shows the next page, right the one before.</summary>
+		public void Swipe (string id, bool left)
+		{
+			Do (() => {
+				var pager = Shown (Find (id)).OfType<Android.Support.V4.View.ViewPager> ().FirstOrDefault () ?? throw new InvalidOperationException ("no pages to swipe at " + id);
+				pager.SetCurrentItem (pager.CurrentItem + (left ? 1 : -1), true);
+			});
+		}
+
+		/// <summary>Runs script on the page of the WebView on the screen, as the page's own script would.</summary>
+		public void Js (string script)
+		{
+			Do (() => {
+				var web = Roots ().SelectMany (Shown).OfType<Android.Webkit.WebView> ().FirstOrDefault () ?? throw new InvalidOperationException ("no web page on the screen");
+				web.LoadUrl ("javascript:" + script);
+			});
+		}
+
 		public void Back ()
 		{
 			Do (() => {
@@ -125,8 +143,8 @@ namespace Device
 				throw error;
 		}
 
-		/// <summary>The view with the id name (or, failing that, the shown text) on the top dialog or activity;
-		/// else the first in a list's rows (a button in a row).</summary>
+		/// <summary>The view with the id name (or, failing that, the shown text, or else the type of a view without an id) on the
+		/// top dialog or activity; else the first in a list's rows (a button in a row).</summary>
 		public View Find (string id)
 		{
 			AdapterView list;
@@ -158,7 +176,8 @@ namespace Device
 		static View Match (IEnumerable<View> views, string id)
 		{
 			var list = views.ToList ();
-			return list.FirstOrDefault (x => IdName (x) == id) ?? list.FirstOrDefault (x => x is TextView && ((TextView) x).Text == id);
+			return list.FirstOrDefault (x => IdName (x) == id) ?? list.FirstOrDefault (x => x is TextView && ((TextView) x).Text == id)
+				?? list.FirstOrDefault (x => x.Id == -1 && x.GetType ().Name == id);
 		}
 
 		/// <summary>The dialogs over the top activity (or its section): an activity started over another hides the other's.</summary>
@@ -241,6 +260,9 @@ namespace Device
 			var check = v as CompoundButton;
 			if (check != null)
 				sb.Append (check.Checked ? " [x]" : " [ ]");
+			var web = v as Android.Webkit.WebView;
+			if (web != null && web.Url != null)
+				sb.Append (" <").Append (web.Url).Append ('>');
 			if (text != null && text.Text.Length > 0)
 				sb.Append (" \"").Append (text.Text).Append ('"');
 			else if (text != null && !string.IsNullOrEmpty (text.Hint))

@@ -75,7 +75,7 @@ namespace SELVADEX.Tests
 		public void TheDetailSetsARemarkOpensTheChatAndDeletesTheFriend ()
 		{
 			OpenContacts ();
-			phone.Item ("tip_lv", 9);
+			phone.Tap ("王芳");
 			Assert.Contains ("PhoText TextView \"13800000002\"", phone.Screen ());
 
 			phone.Tap ("MoreBtn");
@@ -160,7 +160,7 @@ namespace SELVADEX.Tests
 			Assert.DoesNotContain ("AddAndModifyBtn", phone.Screen ());
 			phone.Back ();
 			phone.Back ();
-			phone.Item ("tip_lv", 9);
+			phone.Tap ("王芳");
 			Assert.DoesNotContain ("加为好友", phone.Screen ());
 			phone.Back ();
 
@@ -181,7 +181,7 @@ namespace SELVADEX.Tests
 		public void TheBlackListTakesAFriendOutOfTheListAndBack ()
 		{
 			OpenContacts ();
-			phone.Item ("tip_lv", 9);
+			phone.Tap ("王芳");
 			phone.Tap ("MoreBtn");
 			phone.Tap ("加入黑名单");
 			Assert.Contains ("-- toast \"成功加入黑名单\"", phone.Screen ());
