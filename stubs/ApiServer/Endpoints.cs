@@ -166,11 +166,12 @@ namespace SELVADEX.ApiServer
         private static void MapUser(WebApplication app, Store store)
         {
             app.Map("/User/GetCurUserInfo", Authed(store, (req, acc) => Ok(acc.User)));
-            app.Map("/User/GetUserInfo", Authed(store, (req, acc) =>
+            // A user's data, asked for with the token or without (UserBL.GetOtherUserInfoAsync sends none).
+            app.Map("/User/GetUserInfo", (HttpRequest req) =>
             {
                 var other = store.ByUserID(QLong(req, "userID"));
                 return other == null ? Fail(ApiErr.UnknownUser, "用户不存在") : Ok(other.User);
-            }));
+            });
             app.Map("/User/GetUserSetting", Authed(store, (req, acc) =>
             {
                 DeviceType devType;

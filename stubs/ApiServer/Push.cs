@@ -1,6 +1,6 @@
 // Stand-in for the SELVADEX backend: each user's push-confirm list (/PB/GetPushConfirmList), the pushes
 // that the backend keeps for him until his app pulls them. Other areas put a push in a user's list with
-// Store.Push; seed.json may hold pushes already queued.
+// Store.Push; seed.json may hold pushes already queued (their ids are given anew, in their order).
 using System;
 using System.Collections.Generic;
 using System.Linq;

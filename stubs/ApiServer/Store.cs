@@ -108,7 +108,7 @@ namespace SELVADEX.ApiServer
         private readonly object locker = new object();
 
         /// <summary>
-        /// Reads the seed file; its passwords are plain and are kept as their MD5.
+        /// Reads the seed file; its passwords are plain and are kept as their MD5, its pushes get ids above any given before.
         /// </summary>
         public static Store Load(string path)
         {
@@ -117,6 +117,7 @@ namespace SELVADEX.ApiServer
             {
                 acc.Password = MD5(acc.Password);
                 acc.ServerSettings = acc.ServerSettings ?? store.NewServerSettings();
+                acc.Pushes.ForEach(n => n.PID = NewTimeID());
             }
             return store;
         }

@@ -107,6 +107,7 @@ namespace SELVADEX.Tests
 			phone.Item ("expandableListView", 1);
 			Assert.Contains ("[0] 陈静 | 13800000004", phone.Screen ());
 			phone.Item ("list", 0);
+			Assert.Contains ("UxCodeText TextView \"优信号：chenjing04\"", phone.Screen ());
 			phone.Tap ("AddAndModifyBtn");
 			phone.Type ("input_text2", "我是林梅");
 			phone.Tap ("note_talk_head_send_btn");

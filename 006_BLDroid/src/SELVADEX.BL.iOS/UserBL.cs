@@ -529,6 +529,8 @@ namespace SELVADEX.BL
             string json = await AsyncGetStringAsync(
                 GetAPIUrl(Constant.API_GetOtherUserInfo, "UserID", userID));
             ret = Result<User>(json);
+            if (ret.Ret == 0 && ret.Data != null)
+                UserInfoBL.GetInstance().UpdateUserInfo(new List<User> { ret.Data });
             return ret;
         }
         #endregion
