@@ -9,7 +9,8 @@ using Newtonsoft.Json;
 
 namespace SELVADEX.ApiServer
 {
-    public enum DeviceType { Web = 1, Ios = 2, Android = 3, WindowsPhone = 4 }
+    /// <summary>The BL names Android also Noraml (DeviceType.ToString() may give either).</summary>
+    public enum DeviceType { Web = 1, Ios = 2, Android = 3, Noraml = Android, WindowsPhone = 4 }
 
     public enum Gender { Male = 1, Female = 0, None = -1 }
 

@@ -291,6 +291,10 @@ namespace SELVADEX.BL
         {
             APITResult<UserAccessToken> ret1 = await this.GetAccessTokenAsync(appID, appKey, userCode, password, devType,
                   devSN, devModel, devName, devOSVer, appVer);
+            if (ret1 != null && ret1.Ret != 0)
+            {
+                return new APITResult<AppVer>(ret1.Ret.Value, ret1.ErrCode, ret1.Msg, null);
+            }
             if (ret1 != null)
             {
                 AppData.Main.SaveDefaultUserAccessToken(ret1.Value);

@@ -6,11 +6,14 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using JG.AppCore;
+using SELVADEX.BL;
 
 namespace SELVADEX.APP
 {
     /// <summary>
-    /// 主界面：下方的菜单切换会话、通讯录、发现、我四个页面，当前页面显示在上方
+    /// 主界面：下方的菜单切换会话、通讯录、发现、我四个页面，当前页面显示在上方；
+    /// 退出登录或登录失效时关闭各页面，回到登录界面(保留账号)
     /// </summary>
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
     public class HomeActivity : ActivityGroup
@@ -27,6 +30,31 @@ namespace SELVADEX.APP
             tabRoot = FindViewById<RadioGroup>(Resource.Id.tabRoot);
             tabRoot.CheckedChange += (sender, e) => ShowSection(e.CheckedId);
             FindViewById<RadioButton>(Resource.Id.sessionTab).Checked = true;
+            UserBL.GetInstance().UserLogouted += HomeActivity_UserLogouted;
+            UserBL.GetInstance().AccessTokenDenied += HomeActivity_AccessTokenDenied;
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            UserBL.GetInstance().UserLogouted -= HomeActivity_UserLogouted;
+            UserBL.GetInstance().AccessTokenDenied -= HomeActivity_AccessTokenDenied;
+        }
+
+        private void HomeActivity_AccessTokenDenied(object sender, EventArgs e)
+        {
+            RunOnUiThread(() => UserBL.GetInstance().Logout(true, "", true));
+        }
+
+        private void HomeActivity_UserLogouted(object sender, UserEventArgs e)
+        {
+            string userCode = AppData.Main.UserToken.UserCode;
+            RunOnUiThread(() =>
+            {
+                UXApp.GetApp().FinishAll();
+                IntentUtil.RunToLoginActivity(this, userCode);
+                Finish();
+            });
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ using SELVADEX.BL;
 namespace SELVADEX.APP
 {
     /// <summary>
-    /// 登录界面：手机号/优信号与密码登录，成功后加载用户数据进入主界面；可转到注册与找回密码
+    /// 登录界面：手机号/优信号与密码由登录服务登录，成功后加载用户数据进入主界面；可转到注册与找回密码
     /// </summary>
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
     public class LoginActivity : BaseActivity
@@ -35,6 +35,7 @@ namespace SELVADEX.APP
         private TextView registAccText;
         private View loginingLayout;
         private TextView loginingBottom;
+        private LoginResultReceiver loginReceiver;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -44,6 +45,10 @@ namespace SELVADEX.APP
                 SetContentView(Resource.Layout.LoginLayout);
                 InitViews();
                 UserBL.GetInstance().OnGetFirstRunDataProgressChanged += LoginActivity_OnGetFirstRunDataProgressChanged;
+                loginReceiver = new LoginResultReceiver(new Android.OS.Handler(HandleLoginResult));
+                var filter = new IntentFilter(LoginResultReceiver.UxActionLoginSuccessed);
+                filter.AddAction(LoginResultReceiver.UxActionLoginFailed);
+                RegisterReceiver(loginReceiver, filter);
 
                 userNameEdit.Text = Intent.GetStringExtra(UserNameKey) ?? "";
                 passordEdit.Text = Intent.GetStringExtra(PasswordKey) ?? "";
@@ -62,6 +67,7 @@ namespace SELVADEX.APP
         {
             base.OnDestroy();
             UserBL.GetInstance().OnGetFirstRunDataProgressChanged -= LoginActivity_OnGetFirstRunDataProgressChanged;
+            UnregisterReceiver(loginReceiver);
         }
 
         private void InitViews()
@@ -89,21 +95,51 @@ namespace SELVADEX.APP
             OverridePendingTransition(Resource.Animation.left_in, Resource.Animation.left_out);
         }
 
-        private async void Login()
+        /// <summary>
+        /// 登录服务(LoginService)取访问令牌，结果由 LoginResultReceiver 交给 HandleLoginResult
+        /// </summary>
+        private void Login()
         {
             try
             {
+                string msg;
+                if (!UserBL.GetInstance().IsUserCodeOrMobileNo(userNameEdit.Text.Trim(), out msg) || !UserBL.GetInstance().IsPassword(passordEdit.Text, out msg))
+                {
+                    throw new OperationException(msg);
+                }
                 loginBtn.Enabled = false;
                 loginingBottom.Text = GetString(Resource.String.login_text2);
                 loginingLayout.Visibility = ViewStates.Visible;
 
-                string appVer = Util.AppVer(this);
-                APITResult<AppVer> result = await UserBL.GetInstance().GetAccessTokenWithAppVerLoadCurrUserInfoAndAppVerAsync(2, "YOUR_APP_KEY",
-                    userNameEdit.Text.Trim(), passordEdit.Text, DeviceType.Android, Util.DeviceUUID(this), Util.DeviceModel, Util.DeviceName, Util.DeviceOSVer, appVer);
-                if (result.Ret != 0)
+                Intent intent = new Intent(this, typeof(LoginService));
+                intent.PutExtra(UserNameKey, userNameEdit.Text.Trim());
+                intent.PutExtra(PasswordKey, UserBL.EncodePassword(passordEdit.Text));
+                StartService(intent);
+            }
+            catch (Exception ex)
+            {
+                MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), MessageType.Info);
+            }
+        }
+
+        /// <summary>
+        /// 1：取到令牌，加载用户数据后进入主界面；2：登录失败，Obj 是失败结果的 JSON
+        /// </summary>
+        private async void HandleLoginResult(Android.OS.Message msg)
+        {
+            try
+            {
+                if (msg.What != 1)
                 {
-                    throw new OperationException(result.Msg);
+                    throw new OperationException(JsonHelper.ParseFromJson<APITResult<AppVer>>((string)msg.Obj).Msg);
                 }
+                string appVer = Util.AppVer(this);
+                APITResult<User> userResult = await UserBL.GetInstance().GetCurUserInfoAsync(AppData.Main.UserToken.UserID);
+                if (userResult.Ret != 0)
+                {
+                    throw new OperationException(userResult.Msg);
+                }
+                AppData.Main.SaveCurrUserAndToken(AppData.Main.UserToken, userResult.Data);
 
                 //加载用户的初始数据
                 await UserBL.GetInstance().InitializeCacheAsync(AppData.Main.CurrUser.UserID, DeviceType.Android, appVer);
