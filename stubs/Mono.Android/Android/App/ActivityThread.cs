@@ -80,7 +80,7 @@ namespace Android.App
 
 		static void PerformLaunch (Activity caller, Intent intent, int requestCode)
 		{
-			var type = intent.Component;
+			var type = intent.Component ?? Android.Provider.MediaStore.ActivityFor (intent);
 			if (type == null || !typeof (Activity).IsAssignableFrom (type)) {
 				Android.Util.Log.Info ("ActivityThread", "no activity handles " + (intent.Action ?? "the intent"));
 				return;

@@ -1,6 +1,7 @@
 // Stand-in for Android's android.graphics.BitmapFactory: reads the size of a PNG, JPEG, GIF or BMP
-// image from its header and makes a bitmap of that size (scaled down by InSampleSize); this phone
-// decodes no pixels, so the bitmap is blank. What it cannot read gives null, as on Android.
+// image from its header and makes a bitmap of that size (scaled down by InSampleSize), with the image's
+// pixels (StbImageSharp decodes them; one it cannot decode stays blank). What it cannot read gives null,
+// as on Android.
 using System;
 using System.IO;
 using Android.Content.Res;
@@ -32,10 +33,10 @@ namespace Android.Graphics
 		{
 			if (stream == null)
 				return null;
-			var head = new byte [64 * 1024];
-			int n = 0, r;
-			while (n < head.Length && (r = stream.Read (head, n, head.Length - n)) > 0)
-				n += r;
+			var all = new MemoryStream ();
+			stream.CopyTo (all);
+			var head = all.GetBuffer ();
+			int n = (int) all.Length;
 			int w, h;
 			if (!Size (head, n, out w, out h))
 				return null;
@@ -48,7 +49,20 @@ namespace Android.Graphics
 				if (opts.InJustDecodeBounds)
 					return null;
 			}
-			return Bitmap.CreateBitmap (w, h, opts == null || opts.InPreferredConfig == null ? Bitmap.Config.Argb8888 : opts.InPreferredConfig);
+			var bmp = Bitmap.CreateBitmap (w, h, opts == null || opts.InPreferredConfig == null ? Bitmap.Config.Argb8888 : opts.InPreferredConfig);
+			StbImageSharp.ImageResult image;
+			try {
+				image = StbImageSharp.ImageResult.FromMemory (all.ToArray (), StbImageSharp.ColorComponents.RedGreenBlueAlpha);
+			} catch (Exception) {
+				return bmp;
+			}
+			for (int y = 0; y < h; y++)
+				for (int x = 0; x < w; x++) {
+					int i = (Math.Min (y * sample, image.Height - 1) * image.Width + Math.Min (x * sample, image.Width - 1)) * 4;
+					var d = image.Data;
+					bmp.SetPixel (x, y, (d [i + 3] << 24) | (d [i] << 16) | (d [i + 1] << 8) | d [i + 2]);
+				}
+			return bmp;
 		}
 
 		/// <summary>The drawable's image file in the app's resources (drawable*/NAME.png, .jpg, ...).</summary>

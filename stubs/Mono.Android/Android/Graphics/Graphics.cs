@@ -1,4 +1,5 @@
-// Stand-in for Android's android.graphics.Color and Bitmap: a bitmap keeps its ARGB pixels.
+// Stand-in for Android's android.graphics.Color and Bitmap: a bitmap keeps its ARGB pixels and writes them as a
+// JPEG or PNG file (StbImageWriteSharp).
 using System;
 using Android.Runtime;
 
@@ -18,7 +19,7 @@ namespace Android.Graphics
 	}
 
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
-	public sealed partial class Bitmap : Java.Lang.Object
+	public sealed partial class Bitmap : Java.Lang.Object, Android.OS.IParcelable
 	{
 		int [] pixels;
 
@@ -74,8 +75,26 @@ namespace Android.Graphics
 		}
 		public bool IsRecycled { get; private set; }
 		public void Recycle () { IsRecycled = true; }
-		/// <summary>This phone keeps no pixels, so nothing can be written: false, as Android answers when it cannot compress.</summary>
-		public bool Compress (CompressFormat format, int quality, System.IO.Stream stream) { return false; }
+		/// <summary>Writes the pixels as a JPEG or PNG image; WebP is not written here: false, as Android answers when it cannot compress.</summary>
+		public bool Compress (CompressFormat format, int quality, System.IO.Stream stream)
+		{
+			if (format == CompressFormat.Webp)
+				return false;
+			var rgba = new byte [Width * Height * 4];
+			for (int i = 0; i < Width * Height; i++) {
+				int c = Pixels [i];
+				rgba [i * 4] = (byte) (c >> 16);
+				rgba [i * 4 + 1] = (byte) (c >> 8);
+				rgba [i * 4 + 2] = (byte) c;
+				rgba [i * 4 + 3] = (byte) (c >> 24);
+			}
+			var writer = new StbImageWriteSharp.ImageWriter ();
+			if (format == CompressFormat.Png)
+				writer.WritePng (rgba, Width, Height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream);
+			else
+				writer.WriteJpg (rgba, Width, Height, StbImageWriteSharp.ColorComponents.RedGreenBlueAlpha, stream, quality);
+			return true;
+		}
 
 		public enum CompressFormat { Jpeg = 0, Png = 1, Webp = 2 }
 
