@@ -77,6 +77,7 @@ namespace SELVADEX.ApiServer
             MapSystemAndPB(app, store);
             MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
+            MapMine(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -186,7 +187,7 @@ namespace SELVADEX.ApiServer
             app.Map("/System/GetAppVer", (HttpRequest req) =>
             {
                 var appVer = FindAppVer(store, Q(req, "devType"));
-                return appVer == null ? Fail(ApiErr.UnknownDevType, "不支持的设备类型") : Ok(appVer);
+                return appVer == null ? Fail(ApiErr.UnknownDevType, "不支持的设备类型") : Ok(WithDownloadUrl(req, appVer));
             });
             // Sign-up picks its region before there is a token.
             app.Map("/PB/GetRegionList", (HttpRequest req) =>

@@ -14,12 +14,12 @@ namespace SELVADEX.ApiServer
 
     public enum Gender { Male = 1, Female = 0, None = -1 }
 
-    public enum UserSettingKeyType { IsGetByAddressBook = 11, IsRecommendAddressBookFriend = 12 }
+    public enum UserSettingKeyType { IsGetByAddressBook = 11, IsRecommendAddressBookFriend = 12, MobileMatchingEnable = 13, CanSearchToMe = 14, CanRecommendByFriends = 15 }
 
     /// <summary>
     /// ErrCode of a failed answer; AccessTokenDenied is also its Ret, the value the BL checks.
     /// </summary>
-    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108 }
+    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UserCodeChanged = 109, EmptyValue = 110, UnknownAddress = 111 }
 
     public class User
     {

@@ -58,10 +58,24 @@ namespace SELVADEX.Tests
 		protected HomeActivity LogIn (string userCode, string password = "abc123")
 		{
 			PassTheGuide ();
+			return LogInAgain (userCode, password);
+		}
+
+		/// <summary>On the log-in screen, logs in and lands on the home screen.</summary>
+		protected HomeActivity LogInAgain (string userCode, string password = "abc123")
+		{
 			phone.Type ("userNameEdit", userCode);
 			phone.Type ("passordEdit", password);
 			phone.Tap ("loginBtn");
 			return Assert.IsType<HomeActivity> (phone.Activity);
+		}
+
+		/// <summary>From the home screen, logs out by Mine's "退出登录" and lands on the log-in screen.</summary>
+		protected void LogOut ()
+		{
+			phone.Tap ("mineTab");
+			phone.Tap ("mine_logintv");
+			Assert.IsType<LoginActivity> (phone.Activity);
 		}
 	}
 }

@@ -20,16 +20,25 @@ namespace SELVADEX.BL
             File.WriteAllBytes(fileName, data);
             try
             {
-                using (var stream = process.GetImageCompressStream(fileName, new Attachment() { AttachmentType = AttachmentTypeEnum.Picture }))
-                using (var ms = new MemoryStream())
-                {
-                    stream.CopyTo(ms);
-                    return ms.ToArray();
-                }
+                return process.CompressFile(fileName, AttachmentTypeEnum.Picture);
             }
             finally
             {
                 File.Delete(fileName);
+            }
+        }
+
+        /// <summary>
+        /// 图片文件压缩后的数据(压缩流从头读起)
+        /// </summary>
+        public static byte[] CompressFile(this IFileCompressProcess process, string fileName, AttachmentTypeEnum attachmentType)
+        {
+            using (var stream = process.GetImageCompressStream(fileName, new Attachment() { AttachmentType = attachmentType }))
+            using (var ms = new MemoryStream())
+            {
+                stream.Position = 0;
+                stream.CopyTo(ms);
+                return ms.ToArray();
             }
         }
     }

@@ -14,9 +14,12 @@ namespace SELVADEX.BL
         public event EventHandler<UserEventArgs> LoginSuccessEvent;
 
         /// <summary>
-        /// 当前用户修改了自己的信息后触发
+        /// 当前用户修改了自己的信息后触发(即 UserUpdated)
         /// </summary>
-        public event EventHandler<UserEventArgs> UserInfoChanged;
+        private EventHandler<UserEventArgs> UserInfoChanged
+        {
+            get { return this.UserUpdated; }
+        }
 
         /// <summary>
         /// 从服务器取回用户信息后触发

@@ -30,6 +30,10 @@ namespace SELVADEX.BL
                 {
                     if (fileCompressProcess != null)
                     {
+                        if (imageContent.ContentBytes == null)
+                        {
+                            imageContent.ContentBytes = fileCompressProcess.CompressFile(imageContent.LocalUrl, AttachmentTypeEnum.Avatar);
+                        }
                         if (imageContent.ContentBytes.Length > 1024 * 512)
                         {
                             imageContent.ContentBytes = fileCompressProcess.Compress(imageContent.ContentBytes, 1024 * 512, 100);
@@ -58,7 +62,7 @@ namespace SELVADEX.BL
 
                 MultipartFormDataContentX content = new MultipartFormDataContentX();
                 content.Add(new ByteArrayContent(JsonHelper.GetJson<ImageContent>(imageContent).ToUtf8Bytes()));
-                content.Add(new StringContent(JsonHelper.GetJson<object>(new { })));
+                content.Add(new StringContent(JsonHelper.GetJson<object>(new object())));
 
                 string strResult = await JSONHelper.PostFormHttpResult(content, uri);
                 return JSONHelper.GetAPITResultByString<ImageContent>(strResult);
