@@ -5,6 +5,7 @@ using Android.App;
 using Android.Graphics;
 using JG.AppCore;
 using SELVADEX.APP;
+using SELVADEX.BL;
 using Xunit;
 
 namespace SELVADEX.Tests
@@ -59,6 +60,59 @@ namespace SELVADEX.Tests
 			var bitmap = BitmapFactory.DecodeByteArray (avatar, 0, avatar.Length, null);
 			Assert.Equal (60, bitmap.Width);
 			Assert.Equal (60, bitmap.Height);
+		}
+
+		[Fact]
+		public void TheUserCodeIsSetOnceAndATakenOneIsRefused ()
+		{
+			LogIn ("13800000002");
+			OpenProfile ();
+			phone.Tap ("accAndPsdLayout");
+			phone.Tap ("minead_ucodelayout");
+			phone.Tap ("leftBtn");
+			phone.Type ("minedetailalterpsd_edit3", "linmei01");
+			phone.Tap ("minedetailalterpsd_okBtn");
+			Assert.Contains ("-- toast \"该优信号已被使用\"", phone.Screen ());
+			phone.Type ("minedetailalterpsd_edit3", "wangfang02");
+			phone.Tap ("minedetailalterpsd_okBtn");
+			Assert.IsType<MineDetailAccAndPsdActivity> (phone.Activity);
+			Assert.DoesNotContain ("minead_ucodelayout", phone.Screen ());
+
+			Assert.NotEqual (0, UserBL.GetInstance ().ChangeUserCodeAsync ("wangfang03").Result.Ret);
+			phone.Back ();
+			phone.Back ();
+			LogOut ();
+			LogInAgain ("wangfang02");
+		}
+
+		[Fact]
+		public void TheAccountsPasswordAndMobileNumberChange ()
+		{
+			LogIn ("13800000002");
+			OpenProfile ();
+			phone.Tap ("accAndPsdLayout");
+			phone.Tap ("minead_passwordtext");
+			phone.Type ("minedetailalterpsd_oldpsd", "wrong1");
+			phone.Type ("minedetailalterpsd_newpsd", "secret2");
+			phone.Type ("minedetailalterpsd_newpsd2", "secret2");
+			phone.Tap ("minedetailalterpsd_okBtn");
+			Assert.Contains ("-- toast \"原密码错误\"", phone.Screen ());
+			phone.Type ("minedetailalterpsd_oldpsd", "abc123");
+			phone.Tap ("minedetailalterpsd_okBtn");
+			Assert.IsType<MineDetailAccAndPsdActivity> (phone.Activity);
+			phone.Back ();
+
+			phone.Tap ("phoLayout");
+			phone.Type ("psdInput", "secret2");
+			phone.Type ("phoNoInput", "13900000078");
+			phone.Tap ("nextBtn");
+			phone.Type ("codeEdit", SentCode ("13900000078"));
+			phone.Tap ("nextBtn");
+			Assert.Contains ("phoNo TextView \"13900000078\"", phone.Screen ());
+			phone.Back ();
+
+			LogOut ();
+			LogInAgain ("13900000078", "secret2");
 		}
 
 		[Fact]
