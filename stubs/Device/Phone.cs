@@ -56,7 +56,10 @@ namespace Device
 				if (n < 0 || n >= list.Count)
 					throw new InvalidOperationException (listId + " has no item " + n);
 				var adapter = list.RawAdapter;
-				list.PerformItemClick (adapter.GetView (n, null, list), n, adapter.GetItemId (n));
+				var view = adapter.GetView (n, null, list);
+				// A row that takes its own taps (a header or footer with a click handler) gets the tap, as on Android.
+				if (!view.PerformClick ())
+					list.PerformItemClick (view, n, adapter.GetItemId (n));
 			});
 		}
 

@@ -1,5 +1,5 @@
-// Stand-in for Android's android.app.TimePickerDialog: a dialog holding an hour and minute; its set
-// button raises the callback with them.
+// Stand-in for Android's android.app.TimePickerDialog: a dialog holding an hour and minute, shown as the
+// fields timepicker_hour and timepicker_minute; its set button (timepicker_set) raises the callback with them.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -16,6 +16,18 @@ namespace Android.App
 			this.callBack = callBack;
 			HourOfDay = hourOfDay;
 			Minute = minute;
+			var hourEdit = new Android.Widget.EditText (context) { Id = Android.Content.Res.ResourceTable.Id ("Id", "timepicker_hour"), Text = hourOfDay.ToString ("D2") };
+			var minuteEdit = new Android.Widget.EditText (context) { Id = Android.Content.Res.ResourceTable.Id ("Id", "timepicker_minute"), Text = minute.ToString ("D2") };
+			var set = new Android.Widget.Button (context) { Id = Android.Content.Res.ResourceTable.Id ("Id", "timepicker_set"), Text = "设置" };
+			set.Click += (sender, e) => {
+				UpdateTime (int.Parse (hourEdit.Text), int.Parse (minuteEdit.Text));
+				Set ();
+			};
+			var root = new Android.Widget.LinearLayout (context);
+			root.AddView (hourEdit);
+			root.AddView (minuteEdit);
+			root.AddView (set);
+			SetContentView (root);
 		}
 
 		public int HourOfDay { get; private set; }
