@@ -116,6 +116,65 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
+		public void AddressesAreAddedAlteredAndDeleted ()
+		{
+			LogIn ("linmei01");
+			OpenProfile ();
+			phone.Tap ("addressLayout");
+			phone.Item ("listview", 2);
+			phone.Type ("Name_et", "林梅");
+			phone.Type ("Mobile_et", "13800000001");
+			phone.Type ("Address_et", "天河路1号");
+			phone.Type ("PostalCode_et", "510000");
+			phone.Tap ("save_bt");
+			Assert.Contains ("-- toast \"请选择区域\"", phone.Screen ());
+			phone.Tap ("areaLay");
+			phone.Item ("selectRegion_list", 0);
+			phone.Item ("selectRegion_list", 0);
+			phone.Item ("selectRegion_list", 0);
+			phone.Tap ("save_bt");
+			phone.Back ();
+			phone.Back ();
+
+			LogOut ();
+			LogInAgain ("linmei01");
+			OpenProfile ();
+			phone.Tap ("addressLayout");
+			Assert.Contains ("[2] 林梅 | 天河路1号", phone.Screen ());
+			phone.Item ("listview", 2);
+			phone.Type ("Address_et", "天河路2号");
+			phone.Tap ("save_bt");
+			Assert.Contains ("[2] 林梅 | 天河路2号", phone.Screen ());
+			phone.Item ("listview", 2);
+			phone.Tap ("del_bt");
+			Assert.Contains ("[2] 新增地址", phone.Screen ());
+		}
+
+		[Fact]
+		public void TheMessageSettingsAndPushTimeAreKeptByTheServer ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("mineTab");
+			phone.Tap ("mines_push");
+			phone.Tap ("MineMsgSetting_VoiceAllowFrame");
+			phone.Tap ("MineMsgSetting_PushTimeFrame");
+			phone.Tap ("MineMsgSettingTime_StartTimeFrame");
+			phone.Type ("timepicker_hour", "21");
+			phone.Type ("timepicker_minute", "30");
+			phone.Tap ("timepicker_set");
+			phone.Tap ("app_base_head_ok");
+			phone.Tap ("MineMsgSetting_Save");
+
+			LogOut ();
+			LogInAgain ("linmei01");
+			phone.Tap ("mineTab");
+			phone.Tap ("mines_push");
+			Assert.Contains ("MineMsgSetting_VoiceAllowCheck CheckBox [ ]", phone.Screen ());
+			phone.Tap ("MineMsgSetting_PushTimeFrame");
+			Assert.Contains ("MineMsgSettingTime_StartTextView TextView \"21:30\"", phone.Screen ());
+		}
+
+		[Fact]
 		public void LoggingOutClosesTheScreensAndShowsLogInWithTheUserCodeKept ()
 		{
 			LogIn ("linmei01");

@@ -60,7 +60,7 @@ namespace SELVADEX.APP
         void listView_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             Intent intent = new Intent(this, typeof(MineAdrAlterActivity));
-            intent.PutExtra("id", listdata[e.Position].UserAddressID.ToString());
+            intent.PutExtra("id", listdata[e.Position - listView.HeaderViewsCount].UserAddressID.ToString());
             this.StartActivity(intent);
             OverridePendingTransition(Resource.Animation.anim_pull_in_bottom, Resource.Animation.anim_hold);
         }
