@@ -39,7 +39,7 @@ namespace Android.Views
 				AddChildren (top, root);
 				return root;
 			}
-			var view = Make (top);
+			var view = Make (top, root);
 			if (root != null && attachToRoot) {
 				root.AddView (view);
 				return root;
@@ -58,11 +58,12 @@ namespace Android.Views
 						included.Id = ResourceTable.Id ("Id", id.Substring (id.IndexOf ('/') + 1));
 					group.AddView (included);
 				} else
-					group.AddView (Make (e));
+					group.AddView (Make (e, group));
 			}
 		}
 
-		View Make (XElement e)
+		/// <summary>The element's view; under a parent, with the parent's kind of layout params of its layout_width and layout_height.</summary>
+		View Make (XElement e, ViewGroup parent)
 		{
 			var tag = e.Name.LocalName == "view" ? (string) e.Attribute ("class") : e.Name.LocalName;
 			var type = Find (tag);
@@ -72,6 +73,12 @@ namespace Android.Views
 			var ctor = type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) });
 			var view = (View) (ctor != null ? ctor.Invoke (new object [] { Context, attrs }) : Activator.CreateInstance (type, Context));
 			Apply (view, e);
+			string w = (string) e.Attribute (android + "layout_width"), h = (string) e.Attribute (android + "layout_height");
+			for (var t = parent == null || w == null || h == null ? null : parent.GetType (); t != null && view.LayoutParameters == null; t = t.BaseType) {
+				var make = t.GetNestedType ("LayoutParams") == null ? null : t.GetNestedType ("LayoutParams").GetConstructor (new [] { typeof (int), typeof (int) });
+				if (make != null)
+					view.LayoutParameters = (ViewGroup.LayoutParams) make.Invoke (new object [] { Size (w), Size (h) });
+			}
 			var onClick = (string) e.Attribute (android + "onClick");
 			if (onClick != null)
 				view.Click += (s, ev) => CallOnClick (view, onClick);
@@ -114,6 +121,13 @@ namespace Android.Views
 			var check = view as CompoundButton;
 			if (check != null && a ("checked") != null)
 				check.Checked = a ("checked") == "true";
+		}
+
+		/// <summary>A layout_width or layout_height: match_parent (-1), wrap_content (-2) or a dimension in pixels.</summary>
+		static int Size (string value)
+		{
+			return value == "match_parent" || value == "fill_parent" ? ViewGroup.LayoutParams.MatchParent
+				: value == "wrap_content" ? ViewGroup.LayoutParams.WrapContent : (int) ResourceTable.Pixels (value);
 		}
 
 		static Type Find (string tag)
