@@ -175,6 +175,22 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
+		public void MyQRCodeIsMadeFromMyCardAndDecodesBackToIt ()
+		{
+			LogIn ("linmei01");
+			OpenProfile ();
+			phone.Tap ("MyQRLayout");
+
+			var qr = Assert.IsType<QRCodeActivity> (phone.Activity).FindViewById<Android.Widget.ImageView> (Resource.Id.qr_img).ImageBitmap;
+			var png = new MemoryStream ();
+			qr.Compress (Bitmap.CompressFormat.Png, 100, png);
+			var image = StbImageSharp.ImageResult.FromMemory (png.ToArray (), StbImageSharp.ColorComponents.RedGreenBlueAlpha);
+			var text = new ZXing.BarcodeReaderGeneric ().Decode (new ZXing.RGBLuminanceSource (image.Data, image.Width, image.Height, ZXing.RGBLuminanceSource.BitmapFormat.RGBA32)).Text;
+			Assert.StartsWith ("http://www.qrlink.example/r.html?url=selvadex://vcard?type=contact&userid=10001&username=林梅&usercode=linmei01", text);
+			Assert.Contains ("text1 TextView \"林梅\"", phone.Screen ());
+		}
+
+		[Fact]
 		public void LoggingOutClosesTheScreensAndShowsLogInWithTheUserCodeKept ()
 		{
 			LogIn ("linmei01");
