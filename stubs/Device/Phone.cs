@@ -31,6 +31,7 @@ namespace Device
 		/// <summary>Starts the app afresh with launcher as its first activity, and waits until it settles.</summary>
 		public void Start (Type launcher)
 		{
+			HttpWatch.Start ();
 			ActivityThread.Reset ();
 			ActivityThread.Launch (launcher);
 			Wait ();
@@ -79,7 +80,8 @@ namespace Device
 		}
 
 		/// <summary>Runs the UI loop for ms, then until the app is idle: no message due, no async
-		/// handler of the UI running, nothing posted for the next seconds (timers aside), for a moment.</summary>
+		/// handler of the UI running, no HTTP request in flight (a service's work on its own thread),
+		/// nothing posted for the next seconds (timers aside), for a moment.</summary>
 		public void Wait (int ms = 0)
 		{
 			var looper = Looper.MainLooper;
@@ -87,7 +89,7 @@ namespace Device
 				looper.Pump (Now + ms, () => false);
 			long quietSince = -1;
 			looper.Pump (Now + Timeout, () => {
-				if (!looper.IsIdle (3000) || System.Threading.ThreadPool.PendingWorkItemCount > 0) {
+				if (!looper.IsIdle (3000) || System.Threading.ThreadPool.PendingWorkItemCount > 0 || HttpWatch.InFlight > 0) {
 					quietSince = -1;
 					return false;
 				}
@@ -98,6 +100,33 @@ namespace Device
 		}
 
 		static long Now { get { return System.Environment.TickCount64; } }
+
+		/// <summary>Counts the HTTP requests in flight, from HttpClient's diagnostic events.</summary>
+		sealed class HttpWatch : IObserver<System.Diagnostics.DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+		{
+			public static int InFlight;
+
+			static HttpWatch () { System.Diagnostics.DiagnosticListener.AllListeners.Subscribe (new HttpWatch ()); }
+
+			public static void Start () { }
+
+			public void OnNext (System.Diagnostics.DiagnosticListener listener)
+			{
+				if (listener.Name == "HttpHandlerDiagnosticListener")
+					listener.Subscribe (this);
+			}
+
+			public void OnNext (KeyValuePair<string, object> e)
+			{
+				if (e.Key == "System.Net.Http.HttpRequestOut.Start")
+					System.Threading.Interlocked.Increment (ref InFlight);
+				else if (e.Key == "System.Net.Http.HttpRequestOut.Stop")
+					System.Threading.Interlocked.Decrement (ref InFlight);
+			}
+
+			public void OnCompleted () { }
+			public void OnError (Exception error) { }
+		}
 
 		void Do (Action action)
 		{
