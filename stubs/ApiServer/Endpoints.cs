@@ -17,9 +17,13 @@ namespace SELVADEX.ApiServer
 
         private static readonly JsonSerializerSettings Settings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat };
 
+        /// <summary>
+        /// No data leaves Data out: the app's parser reads a missing Data as the default of its type (false for a bool), a null one it refuses.
+        /// </summary>
         private static IResult Answer(int ret, ApiErr errCode, string msg, object data)
         {
-            var json = JsonConvert.SerializeObject(new { Ret = ret, ErrCode = (int)errCode, Msg = msg, InfoMsg = "", Data = data }, Settings);
+            var json = JsonConvert.SerializeObject(data == null ? (object)new { Ret = ret, ErrCode = (int)errCode, Msg = msg, InfoMsg = "" }
+                : new { Ret = ret, ErrCode = (int)errCode, Msg = msg, InfoMsg = "", Data = data }, Settings);
             return Results.Text(json, "application/json; charset=utf-8");
         }
 

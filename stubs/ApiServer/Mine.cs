@@ -139,8 +139,8 @@ namespace SELVADEX.ApiServer
             {
                 switch (store.ChangeUserCode(acc, Q(req, "userCode")))
                 {
-                    case ApiErr.UserCodeChanged: return FailBool(ApiErr.UserCodeChanged, "优信号只能修改一次");
-                    case ApiErr.UserCodeUsed: return FailBool(ApiErr.UserCodeUsed, "该优信号已被使用");
+                    case ApiErr.UserCodeChanged: return Fail(ApiErr.UserCodeChanged, "优信号只能修改一次");
+                    case ApiErr.UserCodeUsed: return Fail(ApiErr.UserCodeUsed, "该优信号已被使用");
                 }
                 return Ok(true);
             }));
@@ -148,8 +148,8 @@ namespace SELVADEX.ApiServer
             {
                 switch (store.ChangeMobileNo(acc, Q(req, "mobileNo"), Q(req, "verifyCode")))
                 {
-                    case ApiErr.MobileNoUsed: return FailBool(ApiErr.MobileNoUsed, "该手机号已注册");
-                    case ApiErr.WrongVerifyCode: return FailBool(ApiErr.WrongVerifyCode, "验证码错误");
+                    case ApiErr.MobileNoUsed: return Fail(ApiErr.MobileNoUsed, "该手机号已注册");
+                    case ApiErr.WrongVerifyCode: return Fail(ApiErr.WrongVerifyCode, "验证码错误");
                 }
                 return Ok(true);
             }));
@@ -199,14 +199,6 @@ namespace SELVADEX.ApiServer
                     data = store.Files.GetValueOrDefault(name);
                 return data == null ? Results.NotFound() : Results.Bytes(data, "application/octet-stream");
             });
-        }
-
-        /// <summary>
-        /// A failed answer whose Data is false: what the app reads as APITResult&lt;bool&gt; takes no null.
-        /// </summary>
-        private static IResult FailBool(ApiErr errCode, string msg)
-        {
-            return Answer(Failed, errCode, msg, false);
         }
 
         /// <summary>

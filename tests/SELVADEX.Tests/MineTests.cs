@@ -191,6 +191,67 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
+		public void ClearingTheCacheClearsAndClearingAllLogsOut ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("mineTab");
+			phone.Tap ("mines_clearalllayout");
+			phone.Tap ("minea_clearpiclay");
+			Assert.Contains ("-- toast \"清除图片缓存成功\"", phone.Screen ());
+			phone.Tap ("minea_clearalllay");
+			Assert.IsType<LoginActivity> (phone.Activity);
+		}
+
+		[Fact]
+		public void TheAboutScreenOffersTheNewVersionDownloadsItAndLogsOut ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("mineTab");
+			phone.Tap ("mines_aboutlayout");
+			phone.Tap ("minea_share");
+			Assert.Contains ("content TextView \"1.1.0：二维码名片\"", phone.Screen ());
+			phone.Tap ("leftBtn");
+
+			Assert.IsType<LoginActivity> (phone.Activity);
+			Assert.StartsWith ("SELVADEX 1.1.0", File.ReadAllText (Path.Combine (dataDir, "sdcard", "Download", "SELVADEX-1.1.0.apk")));
+		}
+
+		[Fact]
+		public void ThePrivacySettingsAreKeptByTheServer ()
+		{
+			LogIn ("linmei01");
+			OpenProfile ();
+			phone.Tap ("accAndPsdLayout");
+			phone.Tap ("minead_yinsitext");
+			phone.Tap ("minedetailyinsi_findme_layout");
+			phone.Tap ("minedetailyinsi_okBtn");
+			phone.Back ();
+			phone.Back ();
+
+			LogOut ();
+			LogInAgain ("linmei01");
+			OpenProfile ();
+			phone.Tap ("accAndPsdLayout");
+			phone.Tap ("minead_yinsitext");
+			Assert.Contains ("minedetailyinsi_Findme CheckBox [ ]", phone.Screen ());
+			Assert.Contains ("minedetailyinsi_recommend CheckBox [x]", phone.Screen ());
+		}
+
+		[Fact]
+		public void ADeniedAccessTokenEndsTheSessionOnTheLogInScreen ()
+		{
+			LogIn ("linmei01");
+			AppData.Main.UserToken.Token = "expired";
+			OpenProfile ();
+			phone.Tap ("nameLayout");
+			phone.Type ("note_post_body_text", "林梅梅");
+			phone.Tap ("note_talk_head_send_btn");
+
+			Assert.IsType<LoginActivity> (Assert.Single (ActivityThread.Activities));
+			Assert.Contains ("userNameEdit EditText \"linmei01\"", phone.Screen ());
+		}
+
+		[Fact]
 		public void LoggingOutClosesTheScreensAndShowsLogInWithTheUserCodeKept ()
 		{
 			LogIn ("linmei01");
