@@ -30,8 +30,6 @@ namespace SELVADEX.ApiServer
     {
         public string ThumbImg { get; set; }
         public byte[] ContentBytes { get; set; }
-        public int Width { get; set; }
-        public int Height { get; set; }
     }
 
     public partial class Account
