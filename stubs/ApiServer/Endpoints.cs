@@ -17,9 +17,13 @@ namespace SELVADEX.ApiServer
 
         private static readonly JsonSerializerSettings Settings = new JsonSerializerSettings { DateFormatHandling = DateFormatHandling.MicrosoftDateFormat };
 
+        /// <summary>
+        /// No data leaves Data out: the app's parser reads a missing Data as the default of its type (false for a bool), a null one it refuses.
+        /// </summary>
         private static IResult Answer(int ret, ApiErr errCode, string msg, object data)
         {
-            var json = JsonConvert.SerializeObject(new { Ret = ret, ErrCode = (int)errCode, Msg = msg, InfoMsg = "", Data = data }, Settings);
+            var json = JsonConvert.SerializeObject(data == null ? (object)new { Ret = ret, ErrCode = (int)errCode, Msg = msg, InfoMsg = "" }
+                : new { Ret = ret, ErrCode = (int)errCode, Msg = msg, InfoMsg = "", Data = data }, Settings);
             return Results.Text(json, "application/json; charset=utf-8");
         }
 
@@ -81,6 +85,7 @@ namespace SELVADEX.ApiServer
             MapWeb(app, store);
             MapPush(app, store);
             MapLeave(app, store);
+            MapMine(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -190,7 +195,7 @@ namespace SELVADEX.ApiServer
             app.Map("/System/GetAppVer", (HttpRequest req) =>
             {
                 var appVer = FindAppVer(store, Q(req, "devType"));
-                return appVer == null ? Fail(ApiErr.UnknownDevType, "不支持的设备类型") : Ok(appVer);
+                return appVer == null ? Fail(ApiErr.UnknownDevType, "不支持的设备类型") : Ok(WithDownloadUrl(req, appVer));
             });
             // Sign-up picks its region before there is a token.
             app.Map("/PB/GetRegionList", (HttpRequest req) =>
