@@ -9,16 +9,17 @@ using Newtonsoft.Json;
 
 namespace SELVADEX.ApiServer
 {
-    public enum DeviceType { Web = 1, Ios = 2, Android = 3, WindowsPhone = 4 }
+    /// <summary>The BL names Android also Noraml (DeviceType.ToString() may give either).</summary>
+    public enum DeviceType { Web = 1, Ios = 2, Android = 3, Noraml = Android, WindowsPhone = 4 }
 
     public enum Gender { Male = 1, Female = 0, None = -1 }
 
-    public enum UserSettingKeyType { IsGetByAddressBook = 11, IsRecommendAddressBookFriend = 12 }
+    public enum UserSettingKeyType { IsGetByAddressBook = 11, IsRecommendAddressBookFriend = 12, MobileMatchingEnable = 13, CanSearchToMe = 14, CanRecommendByFriends = 15 }
 
     /// <summary>
     /// ErrCode of a failed answer; AccessTokenDenied is also its Ret, the value the BL checks.
     /// </summary>
-    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110, UnknownAd = 111, UnknownUrl = 112, NotYours = 113, CannotAddSelf = 114, AlreadyFriend = 115, NotFriend = 116, UnknownCompany = 117, UnknownRequest = 118 }
+    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110, UnknownAd = 111, UnknownUrl = 112, NotYours = 113, UserCodeChanged = 114, EmptyValue = 115, UnknownAddress = 116, CannotAddSelf = 117, AlreadyFriend = 118, NotFriend = 119, UnknownCompany = 120, UnknownRequest = 121 }
 
     public class User
     {

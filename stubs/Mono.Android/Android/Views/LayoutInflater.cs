@@ -40,7 +40,7 @@ namespace Android.Views
 				AddChildren (top, root);
 				return root;
 			}
-			var view = Make (top);
+			var view = Make (top, root);
 			if (root != null && attachToRoot) {
 				root.AddView (view);
 				return root;
@@ -58,32 +58,13 @@ namespace Android.Views
 					if (id != null)
 						included.Id = ResourceTable.Id ("Id", id.Substring (id.IndexOf ('/') + 1));
 					group.AddView (included);
-				} else {
-					var child = Make (e);
-					child.LayoutParameters = child.LayoutParameters ?? ParamsFor (group, e);
-					group.AddView (child);
-				}
+				} else
+					group.AddView (Make (e, group));
 			}
 		}
 
-		/// <summary>A child's layout params, of its parent's kind (as the parent's generateLayoutParams makes them), sized by
-		/// layout_width and layout_height.</summary>
-		static ViewGroup.LayoutParams ParamsFor (ViewGroup group, XElement e)
-		{
-			Func<string, int> size = name => {
-				var v = (string) e.Attribute (android + name);
-				return v == null || v == "wrap_content" ? ViewGroup.LayoutParams.WrapContent
-					: v == "match_parent" || v == "fill_parent" ? ViewGroup.LayoutParams.MatchParent : (int) ResourceTable.Pixels (v);
-			};
-			int w = size ("layout_width"), h = size ("layout_height");
-			if (group is LinearLayout)
-				return new LinearLayout.LayoutParams (w, h);
-			if (group is RelativeLayout)
-				return new RelativeLayout.LayoutParams (w, h);
-			return new ViewGroup.MarginLayoutParams (w, h);
-		}
-
-		View Make (XElement e)
+		/// <summary>The element's view; under a parent, with the parent's kind of layout params of its layout_width and layout_height.</summary>
+		View Make (XElement e, ViewGroup parent)
 		{
 			var tag = e.Name.LocalName == "view" ? (string) e.Attribute ("class") : e.Name.LocalName;
 			var type = Find (tag);
@@ -93,6 +74,12 @@ namespace Android.Views
 			var ctor = type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) });
 			var view = (View) (ctor != null ? ctor.Invoke (new object [] { Context, attrs }) : Activator.CreateInstance (type, Context));
 			Apply (view, e);
+			string w = (string) e.Attribute (android + "layout_width"), h = (string) e.Attribute (android + "layout_height");
+			for (var t = parent == null ? null : parent.GetType (); t != null && view.LayoutParameters == null; t = t.BaseType) {
+				var make = t.GetNestedType ("LayoutParams") == null ? null : t.GetNestedType ("LayoutParams").GetConstructor (new [] { typeof (int), typeof (int) });
+				if (make != null)
+					view.LayoutParameters = (ViewGroup.LayoutParams) make.Invoke (new object [] { Size (w), Size (h) });
+			}
 			var onClick = (string) e.Attribute (android + "onClick");
 			if (onClick != null)
 				view.Click += (s, ev) => CallOnClick (view, onClick);
@@ -137,6 +124,13 @@ namespace Android.Views
 			var check = view as CompoundButton;
 			if (check != null && a ("checked") != null)
 				check.Checked = a ("checked") == "true";
+		}
+
+		/// <summary>A layout_width or layout_height: match_parent (-1), wrap_content (-2) or a dimension in pixels.</summary>
+		static int Size (string value)
+		{
+			return value == null ? ViewGroup.LayoutParams.WrapContent : value == "match_parent" || value == "fill_parent" ? ViewGroup.LayoutParams.MatchParent
+				: value == "wrap_content" ? ViewGroup.LayoutParams.WrapContent : (int) ResourceTable.Pixels (value);
 		}
 
 		static Type Find (string tag)
