@@ -72,7 +72,7 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void TheDetailSetsARemarkOpensTheChatAndDeletesTheFriend ()
+		public void TheDetailSetsARemarkOpensTheChatDeletesTheFriendAndShowsAnAccountsQRCard ()
 		{
 			OpenContacts ();
 			phone.Tap ("王芳");
@@ -97,6 +97,12 @@ namespace SELVADEX.Tests
 			Assert.Contains ("-- toast \"删除成功\"", phone.Screen ());
 			phone.Back ();
 			Assert.DoesNotContain ("王芳", phone.Screen ());
+
+			// A public account's detail has its QR card.
+			phone.Tap ("SELVADEX团队");
+			phone.Tap ("EwmLayout");
+			var qr = Assert.IsType<QRCodeActivity> (phone.Activity);
+			Assert.Contains ("selvadex://vcard?type=mp&mpflag=90001&", qr.Intent.GetStringExtra (ActivityDataKey.JsonDataStrKey));
 		}
 
 		[Fact]
