@@ -264,20 +264,21 @@ namespace SELVADEX.ApiServer
 
         /// <summary>
         /// Takes the request off the list; agreed, the user becomes a member of the school's group and of all its staff,
-        /// and the members are told to reload the school's contacts.
+        /// and the members are told to reload the school's contacts; false when acc has no such request to confirm.
         /// </summary>
-        public Member ConfirmRequest(Account acc, long userRequestID, bool agree)
+        public bool ConfirmRequest(Account acc, long userRequestID, bool agree, out Member member)
         {
+            member = null;
             lock (locker)
             {
                 var req = RequestsToConfirm(acc).FirstOrDefault(n => n.UserRequestID == userRequestID);
                 if (req == null)
-                    return null;
+                    return false;
                 UserRequests.Remove(req);
                 if (!agree)
-                    return new Member();
+                    return true;
                 var allStaff = ContactGroups.Where(n => n.CompanyID == req.CompanyID && n.GroupType == 1).Select(n => n.GroupID);
-                var member = new Member
+                member = new Member
                 {
                     RoleID = NewContactsID(), CompanyID = req.CompanyID, UserID = req.UserID, RoleTypeID = req.RoleTypeID,
                     RoleName = req.RoleName, RoleTitle = req.RoleTitle, GroupIDs = allStaff.Append(req.GroupID).Distinct().ToList(),
@@ -285,7 +286,7 @@ namespace SELVADEX.ApiServer
                 Members.Add(member);
                 foreach (var m in MembersOf(req.CompanyID).Select(n => ByUserID(n.UserID)).Where(n => n != null).Distinct())
                     Push(m, m.User.UserID == req.UserID ? "GetRolesAndContactByUser" : "GetContactList", new { CID = req.CompanyID });
-                return member;
+                return true;
             }
         }
     }
@@ -415,13 +416,16 @@ namespace SELVADEX.ApiServer
             app.Map("/Contact/GetConfirmUserRequest", Authed(store, (req, acc) => Ok(store.RequestsToConfirm(acc).Select(n => UserRequestOf(store, n)).ToList())));
             app.Map("/Contact/GetMyRequest", Authed(store, (req, acc) =>
                 Ok(store.UserRequests.Where(n => n.UserID == acc.User.UserID).ToList().Select(n => UserRequestOf(store, n)).ToList())));
-            app.Map("/Contact/AgreeUserRequest", Authed(store, (req, acc) =>
+            foreach (var agree in new[] { true, false })
             {
-                var member = store.ConfirmRequest(acc, QLong(req, "userRequestID"), true);
-                return member == null ? Fail(ApiErr.UnknownRequest, "申请不存在或已处理") : Ok(ContactsOf(store, new[] { member }).FirstOrDefault());
-            }));
-            app.Map("/Contact/RejectUserRequest", Authed(store, (req, acc) =>
-                store.ConfirmRequest(acc, QLong(req, "userRequestID"), false) == null ? Fail(ApiErr.UnknownRequest, "申请不存在或已处理") : Ok()));
+                app.Map(agree ? "/Contact/AgreeUserRequest" : "/Contact/RejectUserRequest", Authed(store, (req, acc) =>
+                {
+                    Member member;
+                    if (!store.ConfirmRequest(acc, QLong(req, "userRequestID"), agree, out member))
+                        return Fail(ApiErr.UnknownRequest, "申请不存在或已处理");
+                    return Ok(member == null ? null : ContactsOf(store, new[] { member }).FirstOrDefault());
+                }));
+            }
         }
 
         private static string PyCodeOf(Account acc)
