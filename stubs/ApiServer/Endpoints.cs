@@ -86,6 +86,7 @@ namespace SELVADEX.ApiServer
             MapPush(app, store);
             MapLeave(app, store);
             MapMine(app, store);
+            MapContacts(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -170,11 +171,12 @@ namespace SELVADEX.ApiServer
         private static void MapUser(WebApplication app, Store store)
         {
             app.Map("/User/GetCurUserInfo", Authed(store, (req, acc) => Ok(acc.User)));
-            app.Map("/User/GetUserInfo", Authed(store, (req, acc) =>
+            // A user's data, asked for with the token or without (UserBL.GetOtherUserInfoAsync sends none).
+            app.Map("/User/GetUserInfo", (HttpRequest req) =>
             {
                 var other = store.ByUserID(QLong(req, "userID"));
                 return other == null ? Fail(ApiErr.UnknownUser, "用户不存在") : Ok(other.User);
-            }));
+            });
             app.Map("/User/GetUserSetting", Authed(store, (req, acc) =>
             {
                 DeviceType devType;
@@ -212,15 +214,13 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no roles,
-        /// sessions or friends yet, so each user has none of them.
+        /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no
+        /// sessions yet, so each user has none of them.
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
             foreach (var path in new[] {
-                "/Role/GetRolesByUser",
                 "/PB/GetRoleSessionDirectoryList",
-                "/Contact/GetAllUserFriends",
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

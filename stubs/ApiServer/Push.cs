@@ -1,6 +1,7 @@
 // Stand-in for the SELVADEX backend: each user's push-confirm list (/PB/GetPushConfirmList), the pushes
 // that the backend keeps for him until his app pulls them. Other areas put a push in a user's list with
-// Store.Push; seed.json may hold pushes already queued.
+// Store.Push; seed.json may hold pushes already queued (their ids are given anew, in their order).
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;
@@ -27,6 +28,21 @@ namespace SELVADEX.ApiServer
 
     public partial class Store
     {
+        private static long lastTimeID;
+        private static readonly object timeIDLocker = new object();
+
+        /// <summary>
+        /// An id above all given before, also by an earlier server: it grows with time, so that a phone that keeps the
+        /// last id it got (of a push, of an address book entry) still gets what a new server adds.
+        /// </summary>
+        public static long NewTimeID()
+        {
+            lock (timeIDLocker)
+            {
+                return lastTimeID = Math.Max(lastTimeID + 1, DateTimeOffset.UtcNow.ToUnixTimeMilliseconds());
+            }
+        }
+
         /// <summary>
         /// Puts a push with the command and message into the user's push-confirm list.
         /// </summary>
@@ -36,7 +52,7 @@ namespace SELVADEX.ApiServer
             {
                 var push = new PushMsg
                 {
-                    PID = Accounts.SelectMany(n => n.Pushes).Select(n => n.PID).DefaultIfEmpty(0).Max() + 1,
+                    PID = NewTimeID(),
                     UID = to.User.UserID,
                     CMD = cmd,
                     MSG = JsonConvert.SerializeObject(msg),

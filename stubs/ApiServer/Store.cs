@@ -19,7 +19,7 @@ namespace SELVADEX.ApiServer
     /// <summary>
     /// ErrCode of a failed answer; AccessTokenDenied is also its Ret, the value the BL checks.
     /// </summary>
-    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110, UnknownAd = 111, UnknownUrl = 112, NotYours = 113, UserCodeChanged = 114, EmptyValue = 115, UnknownAddress = 116 }
+    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110, UnknownAd = 111, UnknownUrl = 112, NotYours = 113, UserCodeChanged = 114, EmptyValue = 115, UnknownAddress = 116, CannotAddSelf = 117, AlreadyFriend = 118, NotFriend = 119, UnknownCompany = 120, UnknownRequest = 121 }
 
     public class User
     {
@@ -109,7 +109,7 @@ namespace SELVADEX.ApiServer
         private readonly object locker = new object();
 
         /// <summary>
-        /// Reads the seed file; its passwords are plain and are kept as their MD5.
+        /// Reads the seed file; its passwords are plain and are kept as their MD5, its pushes get ids above any given before.
         /// </summary>
         public static Store Load(string path)
         {
@@ -118,6 +118,7 @@ namespace SELVADEX.ApiServer
             {
                 acc.Password = MD5(acc.Password);
                 acc.ServerSettings = acc.ServerSettings ?? store.NewServerSettings();
+                acc.Pushes.ForEach(n => n.PID = NewTimeID());
             }
             return store;
         }

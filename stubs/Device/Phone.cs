@@ -39,7 +39,17 @@ namespace Device
 
 		public Activity Activity { get { return ActivityThread.Top; } }
 
-		public void Tap (string id) { Do (() => Find (id).PerformClick ()); }
+		/// <summary>Taps the view; one in a list's row that takes no taps itself passes the tap to its row.</summary>
+		public void Tap (string id)
+		{
+			Do (() => {
+				AdapterView list;
+				int row;
+				var v = Find (id, out list, out row);
+				if (!v.PerformClick () && list != null)
+					TapRow (list, row);
+			});
+		}
 
 		public void Type (string id, string text)
 		{
@@ -56,12 +66,17 @@ namespace Device
 				var list = Find (listId) as AdapterView ?? throw new InvalidOperationException (listId + " is not a list");
 				if (n < 0 || n >= list.Count)
 					throw new InvalidOperationException (listId + " has no item " + n);
-				var adapter = list.RawAdapter;
-				var view = adapter.GetView (n, null, list);
-				// A row that takes its own taps (a header or footer with a click handler) gets the tap, as on Android.
-				if (!view.PerformClick ())
-					list.PerformItemClick (view, n, adapter.GetItemId (n));
+				TapRow (list, n);
 			});
+		}
+
+		/// <summary>A row that takes its own taps (a header or footer with a click handler), as on Android, gets the tap; else the list's item click runs.</summary>
+		static void TapRow (AdapterView list, int n)
+		{
+			var adapter = list.RawAdapter;
+			var row = adapter.GetView (n, null, list);
+			if (!row.PerformClick ())
+				list.PerformItemClick (row, n, adapter.GetItemId (n));
 		}
 
 		/// <summary>Swipes the pager at or inside the view: left shows the next page, right the one before.</summary>
@@ -85,7 +100,7 @@ namespace Device
 		public void Back ()
 		{
 			Do (() => {
-				var dialog = ActivityThread.Dialogs.LastOrDefault ();
+				var dialog = Dialogs ().LastOrDefault ();
 				var key = new KeyEvent (KeyEventActions.Down, Keycode.Back);
 				var child = Activity is ActivityGroup ? ((ActivityGroup) Activity).CurrentActivity : null;
 				if (dialog != null)
@@ -157,21 +172,52 @@ namespace Device
 				throw error;
 		}
 
-		/// <summary>The view with the id name (or, failing that, the shown text, or else the type of a view without an id) on the top dialog or activity.</summary>
+		/// <summary>The view with the id name (or, failing that, the shown text, or else the type of a view without an id) on the
+		/// top dialog or activity; else the first in a list's rows (a button in a row).</summary>
 		public View Find (string id)
 		{
+			AdapterView list;
+			int row;
+			return Find (id, out list, out row);
+		}
+
+		View Find (string id, out AdapterView list, out int row)
+		{
 			foreach (var root in Roots ()) {
-				var v = Shown (root).FirstOrDefault (x => IdName (x) == id) ?? Shown (root).FirstOrDefault (x => x is TextView && ((TextView) x).Text == id)
-					?? Shown (root).FirstOrDefault (x => x.Id == -1 && x.GetType ().Name == id);
-				if (v != null)
+				var shown = Shown (root).ToList ();
+				var v = Match (shown, id);
+				foreach (var l in shown.OfType<AdapterView> ().Where (x => x.RawAdapter != null))
+					for (int i = 0; v == null && i < l.Count; i++)
+						if ((v = Match (Shown (l.RawAdapter.GetView (i, null, l)), id)) != null) {
+							list = l;
+							row = i;
+							return v;
+						}
+				if (v != null) {
+					list = null;
+					row = -1;
 					return v;
+				}
 			}
 			throw new InvalidOperationException ("no view " + id + " on the screen");
 		}
 
+		static View Match (IEnumerable<View> views, string id)
+		{
+			var list = views.ToList ();
+			return list.FirstOrDefault (x => IdName (x) == id) ?? list.FirstOrDefault (x => x is TextView && ((TextView) x).Text == id)
+				?? list.FirstOrDefault (x => x.Id == -1 && x.GetType ().Name == id);
+		}
+
+		/// <summary>The dialogs over the top activity (or its section): an activity started over another hides the other's.</summary>
+		List<Dialog> Dialogs ()
+		{
+			return ActivityThread.Dialogs.Where (d => d.Context == Activity || (d.Context is Activity && ((Activity) d.Context).Parent == Activity)).ToList ();
+		}
+
 		IEnumerable<View> Roots ()
 		{
-			var dialog = ActivityThread.Dialogs.LastOrDefault ();
+			var dialog = Dialogs ().LastOrDefault ();
 			if (dialog != null)
 				yield return dialog.Window.DecorView;
 			else if (Activity != null)
@@ -205,7 +251,7 @@ namespace Device
 				+ (child == null ? "" : " / " + child.GetType ().FullName));
 			if (Activity != null)
 				Write (sb, Activity.Window.DecorView, "  ");
-			foreach (var d in ActivityThread.Dialogs.ToList ()) {
+			foreach (var d in Dialogs ()) {
 				sb.AppendLine ("-- dialog" + (d.Title == null ? "" : " \"" + d.Title + "\""));
 				Write (sb, d.Window.DecorView, "  ");
 			}
