@@ -87,6 +87,7 @@ namespace SELVADEX.ApiServer
             MapLeave(app, store);
             MapMine(app, store);
             MapContacts(app, store);
+            MapAttachments(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
