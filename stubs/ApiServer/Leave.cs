@@ -19,6 +19,7 @@ namespace SELVADEX.ApiServer
         public long ReplyCommentID { get; set; }
         public long SendUserID { get; set; }
         public long SendRoleID { get; set; }
+        public short SendRoleTypeID { get; set; }
         public string SendRoleName { get; set; }
         public DateTime SendDate { get; set; }
         public long RvUserID { get; set; }
@@ -26,6 +27,8 @@ namespace SELVADEX.ApiServer
         public int ContentType { get; set; } = 102;
         public string Content { get; set; }
         public string ParentContent { get; set; }
+        /// <summary>The count of the notice's comments, as a new comment is answered.</summary>
+        public int PInfoCmtCnt { get; set; }
     }
 
     public partial class Store
@@ -45,14 +48,15 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// Deletes the comment if the user sent or received it; the count of the notice's comments left, or -1.
+        /// Deletes the comment if the user sent or received it or sent its notice; the count of the notice's comments left, or -1.
         /// </summary>
         public int DeleteComment(Account acc, long infoID, long infoCmtID)
         {
             lock (locker)
             {
                 var cmt = InfoComments.FirstOrDefault(n => n.InfoCommentID == infoCmtID && n.InfoID == infoID);
-                if (cmt == null || (cmt.RvUserID != acc.User.UserID && cmt.SendUserID != acc.User.UserID))
+                long me = acc.User.UserID;
+                if (cmt == null || (cmt.RvUserID != me && cmt.SendUserID != me && !Infos.Any(n => n.InfoID == infoID && n.SendUserID == me)))
                     return -1;
                 InfoComments.Remove(cmt);
                 return InfoComments.Count(n => n.InfoID == infoID);
