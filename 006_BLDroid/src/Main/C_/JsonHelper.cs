@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.IO;
+using System.Linq;
 using JG.AppCore;
 
 using System.Runtime.Serialization.Json;
@@ -9,9 +10,12 @@ namespace SELVADEX.BL
 {
     public class JsonHelper
     {
+        // What a member typed BaseContent may hold (a notice's forwarded page, a reply's notice), as the serializer must know.
+        static readonly Type[] ContentTypes = typeof(BaseContent).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(BaseContent))).ToArray();
+
         public static string GetJson<T>(T obj)
         {
-            DataContractJsonSerializer json = new DataContractJsonSerializer(obj.GetType());
+            DataContractJsonSerializer json = new DataContractJsonSerializer(obj.GetType(), ContentTypes);
 
             using (MemoryStream stream = new MemoryStream())
             {
@@ -29,7 +33,7 @@ namespace SELVADEX.BL
 
             using (MemoryStream ms = new MemoryStream(Encoding.UTF8.GetBytes(szJson)))
             {
-                DataContractJsonSerializer serializer = new DataContractJsonSerializer(obj.GetType());
+                DataContractJsonSerializer serializer = new DataContractJsonSerializer(obj.GetType(), ContentTypes);
 
                 return (T)serializer.ReadObject(ms);
             }
