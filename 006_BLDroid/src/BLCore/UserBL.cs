@@ -59,9 +59,15 @@ namespace SELVADEX.BL
             return RoleBL.GetInstance().GetAndSaveUserRolesTask(userID);
         }
 
-        public Task<APITResult<List<SessionDirectory>>> GetSessionDirectoryListAsync(long userID)
+        /// <summary>
+        /// The sessions, and the notice types of the schools whose notice boxes they hold (as LoginSuccessAsync loads them).
+        /// </summary>
+        public async Task<APITResult<List<SessionDirectory>>> GetSessionDirectoryListAsync(long userID)
         {
-            return PBBL.GetInstance().GetSessionDirectoryListLocalAsync();
+            var ret = await PBBL.GetInstance().GetSessionDirectoryListLocalAsync();
+            if (ret.Ret == 0)
+                await InfoBL.GetInstance().GetInfoTypeListAsync();
+            return ret;
         }
 
         public Task<APITResult<List<UserFriend>>> GetUserFriendListAsync(long userID)
