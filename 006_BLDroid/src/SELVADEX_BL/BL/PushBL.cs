@@ -526,6 +526,18 @@ namespace SELVADEX.BL
                         PushGetInfoComment(infoCommentPushMsg);
                         break;
                     }
+                case "GetInfoCmtCnt":
+                    {
+                        InfoCmtCntPushMsg infoCmtCntPushMsg = JsonHelper.ParseFromJson<InfoCmtCntPushMsg>(pushMsg.MSG);
+                        await PushGetInfoCnt(infoCmtCntPushMsg.CID, infoCmtCntPushMsg.InfoID);
+                        break;
+                    }
+                case "GetInfoFavorCnt":
+                    {
+                        InfoFavorCntPushMsg infoFavorCntPushMsg = JsonHelper.ParseFromJson<InfoFavorCntPushMsg>(pushMsg.MSG);
+                        await PushGetInfoCnt(infoFavorCntPushMsg.CID, infoFavorCntPushMsg.InfoID);
+                        break;
+                    }
                 case "ShowUnRelatedRoles":
                     {
                         await ShowUnRelatedRoles();
@@ -904,6 +916,27 @@ namespace SELVADEX.BL
                 UnReadCountBL.GetInstance().AddMenuUnReadCount(PushUnReadKey.Mine_Comment.ToString(), 1);
             }
         }
+        /// <summary>
+        /// 信息的留言数或赞数变了：重新获取本地保存的这条信息
+        /// </summary>
+        private async Task PushGetInfoCnt(long companyID, long infoID)
+        {
+            Info info;
+            lock (DB.LockObject)
+            {
+                info = DB.Main.Query<Info>("select * from Info where InfoID = ?", infoID).FirstOrDefault();
+            }
+            if (info == null)
+            {
+                return;
+            }
+            APITResult<Info> apiret = await InfoBL.GetInstance().GetInfoAsync(companyID, infoID, info.RvRoleID, false);
+            if (apiret.Ret != (int)Ret.Success)
+            {
+                throw new OperationException(apiret.Msg);
+            }
+        }
+
         private async Task ShowUnRelatedRoles()
         {
             APITResult<List<Role>> apiRoleRemote = await RoleBL.GetInstance().GetUnRelateRolesAsync(AppData.Main.CurrUser.UserID,true);
