@@ -80,7 +80,12 @@ namespace SELVADEX.APP
         {
             if (e.Info == null) return;
             var index = infoList.FindIndex(n => n.InfoID == e.InfoID);
-            if (index < 0) return;
+            if (index < 0)
+            {
+                // 本角色刚发出的信息
+                if (e.Info.RvRoleID == roleId) AddInfo(e);
+                return;
+            }
             infoList[index] = e.Info;
             if (memento != null)
             {
@@ -134,7 +139,28 @@ namespace SELVADEX.APP
                 holder = (InfoBaseHolder)convertView.Tag;
             }
             holder.SetValues(infoList[position], context);
+            SetAttachView(holder, infoList[position]);
             return convertView;
+        }
+
+        /// <summary>
+        /// 有图片的信息在附件区显示图片（InfoAttachHolder）
+        /// </summary>
+        private void SetAttachView(InfoBaseHolder holder, Info info)
+        {
+            if (info.InfoContent.ImageList == null || !info.InfoContent.ImageList.Any())
+            {
+                holder.RemoveAttachSubView();
+                return;
+            }
+            if (holder.AttachView == null)
+            {
+                var attach = new InfoAttachHolder { View = LayoutInflater.From(context).Inflate(Resource.Layout.UxInfoImageLayout, null) };
+                attach.FindViewIds(attach.View);
+                attach.View.Tag = attach;
+                holder.AddAttachSubView(attach.View);
+            }
+            ((InfoAttachHolder)holder.AttachView.Tag).SetValues(info, context);
         }
     }
 }
