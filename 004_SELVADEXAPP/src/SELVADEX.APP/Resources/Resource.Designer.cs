@@ -8965,6 +8965,12 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f030175
             public const int zxing_overlay = 2130903413;
             
+            // aapt resource value: 0x7f030176
+            public const int info_send_forword = 2130903414;
+            
+            // aapt resource value: 0x7f030177
+            public const int share_forword = 2130903415;
+            
             static Layout() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
