@@ -41,6 +41,22 @@ namespace SELVADEX.APP
         private ContactFragmentsManagerHelper fragListManager;
         private ContactViewPagerAdapter adapter;
 
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            try
+            {
+                base.OnCreate(savedInstanceState);
+                SetContentView(Resource.Layout.ContactSelectLayout);
+                FindViews();
+                Init();
+                InitPager();
+            }
+            catch (Exception ex)
+            {
+                new MyAltertDialogBuilder(this).ShowNoCancel(ExceptionUtil.GetExceptionMsg(ex), () => { this.Finish(); }, false);
+            }
+        }
+
         protected override void OnDestroy()
         {
             try
