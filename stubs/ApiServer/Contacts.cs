@@ -56,6 +56,9 @@ namespace SELVADEX.ApiServer
         public string RoleTitle { get; set; }
         public bool IsRoleMaster { get; set; }
         public List<long> GroupIDs { get; set; } = new List<long>();
+        // The number and initials of a member who has no account (no app yet): an SMS invites him.
+        public string MobileNo { get; set; }
+        public string PyCode { get; set; }
     }
 
     /// <summary>
@@ -443,8 +446,8 @@ namespace SELVADEX.ApiServer
                 var user = store.ByUserID(m.UserID);
                 return (object)new
                 {
-                    m.CompanyID, GroupID = g, m.RoleTypeID, m.RoleID, m.RoleName, m.RoleTitle, m.UserID, PyCode = PyCodeOf(user), RelateUserCnt = 0,
-                    AppStatus = user == null ? 2 : 1, user?.User.HeadPic, user?.User.MobileNo, user?.User.UserName,
+                    m.CompanyID, GroupID = g, m.RoleTypeID, m.RoleID, m.RoleName, m.RoleTitle, m.UserID, PyCode = user == null ? m.PyCode : PyCodeOf(user), RelateUserCnt = 0,
+                    AppStatus = user == null ? 2 : 1, user?.User.HeadPic, MobileNo = user?.User.MobileNo ?? m.MobileNo, user?.User.UserName,
                 };
             })).ToList();
         }
