@@ -917,14 +917,14 @@ namespace SELVADEX.BL
             }
         }
         /// <summary>
-        /// 信息的留言数或赞数变了：重新获取本地保存的这条信息
+        /// 信息的留言数或赞数变了：重新获取本人角色下本地保存的这条信息
         /// </summary>
         private async Task PushGetInfoCnt(long companyID, long infoID)
         {
             Info info;
             lock (DB.LockObject)
             {
-                info = DB.Main.Query<Info>("select * from Info where InfoID = ?", infoID).FirstOrDefault();
+                info = DB.Main.Query<Info>("select * from Info where InfoID = ? and RvRoleID in (select RoleID from Role)", infoID).FirstOrDefault();
             }
             if (info == null)
             {
