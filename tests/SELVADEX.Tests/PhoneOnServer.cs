@@ -30,6 +30,8 @@ namespace SELVADEX.Tests
 			// A fresh phone: the local database (DB.Main, opened once a process) opens again in the new folder.
 			typeof (DB).GetField ("mMain", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue (null, null);
 			AppData.Main.ClearDataCache ();
+			// No pictures picked yet (the photo picker's selection is kept for the whole app).
+			MISBL.GetInstance ().Clear ();
 			server = SELVADEX.ApiServer.ApiServerHost.Start ("http://127.0.0.1:0", sms);
 			AppData.Main.PreUrl = AppData.Main.MPPreUrl = server.Urls.First ();
 			AppData.Main.UserToken = new UserAccessToken ();
