@@ -88,6 +88,7 @@ namespace SELVADEX.ApiServer
             MapMine(app, store);
             MapContacts(app, store);
             MapAttachments(app, store);
+            MapMessages(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -220,8 +221,7 @@ namespace SELVADEX.ApiServer
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
-            foreach (var path in new[] {
-                "/PB/GetRoleSessionDirectoryList",
+            foreach (var path in new string[] {
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

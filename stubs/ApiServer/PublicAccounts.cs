@@ -252,22 +252,28 @@ namespace SELVADEX.ApiServer
         /// </summary>
         private static object FollowOf(Store store, Account acc, PublicAccount mp)
         {
+            return new { mp, pmSession = MPSessionOf(mp, acc), sessionDirectory = MPDirectoryOf(store, mp), apiMenu = store.MPMenus.Where(n => n.MPAccountID == mp.MPAccountID).ToList() };
+        }
+
+        /// <summary>
+        /// The follower's session with the account (the two its members).
+        /// </summary>
+        private static object MPSessionOf(PublicAccount mp, Account acc)
+        {
+            return new { mp.PMSID, mp.SDID, PMSName = mp.MPName, PMSType = PMSTypeMPAccount, mp.HeadPic, PMSMemberList = MembersOf(mp.PMSID, new[] { acc.User.UserID, mp.MPAccountID }) };
+        }
+
+        /// <summary>
+        /// The account's entry in the sessions list, with its last message.
+        /// </summary>
+        private static object MPDirectoryOf(Store store, PublicAccount mp)
+        {
             var last = store.MPMessages.Where(n => n.MPAccountID == mp.MPAccountID).OrderBy(n => n.PMID).LastOrDefault();
             return new
             {
-                mp,
-                pmSession = new
-                {
-                    mp.PMSID, mp.SDID, PMSName = mp.MPName, PMSType = PMSTypeMPAccount, mp.HeadPic, LastMsgID = last == null ? 0 : last.PMID,
-                    PMSMemberList = new[] { acc.User.UserID, mp.MPAccountID }.Select(id => new { PMSMemberID = mp.PMSID * 1000000 + id, mp.PMSID, UserID = id }),
-                },
-                sessionDirectory = new
-                {
-                    mp.SDID, SDType = SDTypePM, RelateID = mp.PMSID, SDTitle = mp.MPName, SDPic = mp.HeadPic,
-                    SDDesc = last == null ? mp.WelcomeMessage : last.Text, IsAllowSend = true,
-                    UpdateTime = last == null ? DateTime.Now : last.SendDate, mp.IsFoldSD, MpType = mp.MPType,
-                },
-                apiMenu = store.MPMenus.Where(n => n.MPAccountID == mp.MPAccountID).ToList(),
+                mp.SDID, SDType = SDTypePM, RelateID = mp.PMSID, SDTitle = mp.MPName, SDPic = mp.HeadPic,
+                SDDesc = last == null ? mp.WelcomeMessage : last.Text, IsAllowSend = true,
+                UpdateTime = last == null ? DateTime.Now : last.SendDate, mp.IsFoldSD, MpType = mp.MPType,
             };
         }
 

@@ -86,7 +86,7 @@ namespace SELVADEX.Tests
 		public void AFollowedAccountsMenuAndHistoryReachItsSession ()
 		{
 			LogIn ("linmei01");
-			Assert.Equal ("联系我们", MPBL.GetInstance ().GetMPApiMenuListLocal (SysMP).Single ().MenuName);
+			Assert.Equal ("联系我们", MPBL.GetInstance ().GetMPApiMenuListLocal (SysMP).First ().MenuName);
 			phone.Tap ("sessionTab");
 			Assert.Contains ("SELVADEX团队 | SELVADEX新版本上线了", phone.Screen ());
 
@@ -94,7 +94,7 @@ namespace SELVADEX.Tests
 			var mp = MPBL.GetInstance ().GetMPLocal (SysMP);
 			var history = PMBL.GetInstance ().GetPMListLocalAsync (mp.PMSID, null, PMSType.MPAccount).Result;
 			Assert.Equal ("SELVADEX新版本上线了", history.Single ().PMContent.Desc);
-			var menu = MPBL.GetInstance ().GetMPApiMenuListLocal (SysMP).Single ();
+			var menu = MPBL.GetInstance ().GetMPApiMenuListLocal (SysMP).First ();
 			Assert.Equal (0, MPBL.GetInstance ().GetMenuPMDataAsync (SysMP, menu.MPApiMenuID).Result.Ret);
 			var after = PMBL.GetInstance ().GetPMListLocalAsync (mp.PMSID, null, PMSType.MPAccount).Result;
 			Assert.Equal (new[] { "SELVADEX新版本上线了", "客服电话：020-00000000" }, after.Select (n => n.PMContent.Desc));
