@@ -88,6 +88,37 @@ namespace Device
 			});
 		}
 
+		/// <summary>Pulls the list (or view) down with a finger: from its top, down by 300 pixels.</summary>
+		public void Pull (string id)
+		{
+			Do (() => {
+				var v = Find (id);
+				foreach (var action in new [] { MotionEventActions.Down, MotionEventActions.Move, MotionEventActions.Up })
+					v.DispatchTouchEvent (new MotionEvent (action, 0, action == MotionEventActions.Down ? 0 : 300));
+			});
+		}
+
+		/// <summary>Holds a finger on the view for ms, then lifts it; a view that takes no touches, held 500 ms or more, is
+		/// long-pressed as on Android (its long-click listener, else its list row's item long click).</summary>
+		public void Hold (string id, int ms)
+		{
+			View v = null;
+			AdapterView list = null;
+			int row = -1;
+			bool touched = false;
+			Exception error = null;
+			new Handler ().Post (() => {
+				try { touched = (v = Find (id, out list, out row)).DispatchTouchEvent (new MotionEvent (MotionEventActions.Down, 0, 0)); } catch (Exception e) { error = e; }
+			});
+			Looper.MainLooper.Pump (Now + Math.Max (ms, 1), () => error != null);
+			if (error != null)
+				throw error;
+			Do (() => {
+				bool pressed = !touched && ms >= 500 && (v.PerformLongClick () || (list != null && list.PerformItemLongClick (list.RawAdapter.GetView (row, null, list), row, list.RawAdapter.GetItemId (row))));
+				v.DispatchTouchEvent (new MotionEvent (pressed ? MotionEventActions.Cancel : MotionEventActions.Up, 0, 0));
+			});
+		}
+
 		/// <summary>Runs script on the page of the WebView on the screen, as the page's own script would.</summary>
 		public void Js (string script)
 		{

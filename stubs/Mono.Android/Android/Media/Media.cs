@@ -37,11 +37,18 @@ namespace Android.Media
 		}
 	}
 
-	/// <summary>No video decoder runs on this phone: a video gives no thumbnail (null, as Android answers for a video it cannot read).</summary>
+	/// <summary>No video decoder runs on this phone and its camera sees nothing: a video file gives a black frame of the
+	/// kind's size (micro 96x96, else 512x384); a missing one gives none (null, as Android answers for a video it cannot read).</summary>
 	[Register ("android/media/ThumbnailUtils", DoNotGenerateAcw = true)]
 	public partial class ThumbnailUtils : Java.Lang.Object
 	{
-		public static Android.Graphics.Bitmap CreateVideoThumbnail (string filePath, [GeneratedEnum] Android.Provider.ThumbnailKind kind) { return null; }
+		public static Android.Graphics.Bitmap CreateVideoThumbnail (string filePath, [GeneratedEnum] Android.Provider.ThumbnailKind kind)
+		{
+			if (!System.IO.File.Exists (filePath))
+				return null;
+			bool micro = kind == Android.Provider.ThumbnailKind.MicroKind;
+			return Android.Graphics.Bitmap.CreateBitmap (micro ? 96 : 512, micro ? 96 : 384, Android.Graphics.Bitmap.Config.Argb8888);
+		}
 	}
 
 	[Register ("android/media/ExifInterface", DoNotGenerateAcw = true)]

@@ -1,6 +1,6 @@
 // Stand-in for Android's android.view.LayoutInflater: reads the app's layout file (layout/NAME.axml,
 // plain Android layout XML) and makes its views, with ids (@+id/NAME), text (@string/NAME or literal),
-// hint, visibility, enabled, checked and a color background set from the attributes, and layout params
+// hint, visibility, enabled, checked, an image's src and a color background set from the attributes, and layout params
 // of the parent's kind from layout_width and layout_height; <include> and <merge> as on Android.
 // Tags name Android views (TextView, android.support.v4.view.ViewPager) or the app's own view
 // classes by full name, in any letter case.
@@ -121,6 +121,9 @@ namespace Android.Views
 				text.Text = ResourceTable.Text (a ("text"));
 			if (text != null && a ("hint") != null)
 				text.Hint = ResourceTable.Text (a ("hint"));
+			var image = view as Android.Widget.ImageView;
+			if (image != null && a ("src") != null && a ("src").StartsWith ("@drawable/"))
+				image.SetImageResource (ResourceTable.Id ("Drawable", a ("src").Substring (10)));
 			var check = view as CompoundButton;
 			if (check != null && a ("checked") != null)
 				check.Checked = a ("checked") == "true";

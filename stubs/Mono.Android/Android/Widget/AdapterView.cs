@@ -60,6 +60,15 @@ namespace Android.Widget
 			return ItemClick != null || OnItemClickListener != null;
 		}
 
+		/// <summary>A long press on item position: ItemLongClick raised (or the long-click listener called); false when none takes it.</summary>
+		public virtual bool PerformItemLongClick (View view, int position, long id)
+		{
+			var e = new ItemLongClickEventArgs (true, this, view, position, id);
+			if (ItemLongClick != null)
+				ItemLongClick (this, e);
+			return ItemLongClick != null ? e.Handled : OnItemLongClickListener != null && OnItemLongClickListener.OnItemLongClick (this, view, position, id);
+		}
+
 		[Register ("android/widget/AdapterView$OnItemClickListener", "", "Android.Widget.AdapterView/IOnItemClickListenerInvoker")]
 		public partial interface IOnItemClickListener : IJavaObject
 		{

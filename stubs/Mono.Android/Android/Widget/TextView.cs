@@ -47,7 +47,7 @@ namespace Android.Widget
 			public Editable (TextView view) { this.view = view; }
 			public char CharAt (int index) { return view.text [index]; }
 			public int Length () { return view.text.Length; }
-			public IEditable Insert (int where, ICharSequence text) { view.Text = view.text.Insert (where, text.ToString ()); return this; }
+			public IEditable Insert (int where, ICharSequence text) { view.Text = view.text.Insert (where, string.Concat (text)); return this; }
 			public override string ToString () { return view.text; }
 		}
 		public void AddTextChangedListener (ITextWatcher watcher) { watchers.Add (watcher); }

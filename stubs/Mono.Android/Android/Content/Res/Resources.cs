@@ -57,7 +57,13 @@ namespace Android.Content.Res
 		public int GetDimensionPixelSize (int id) { return PixelSize (GetDimension (id)); }
 		internal static int PixelSize (float px) { int size = (int) (px + 0.5f); return size == 0 && px != 0 ? (px > 0 ? 1 : -1) : size; }
 		public AssetManager Assets { get; } = new AssetManager ();
-		public Android.Graphics.Drawables.Drawable GetDrawable (int id) { return new Android.Graphics.Drawables.ColorDrawable { ResourceId = id }; }
+		/// <summary>The drawable: an animation (an animation-list in drawable/NAME.xml of the resources) or what the resource draws.</summary>
+		public Android.Graphics.Drawables.Drawable GetDrawable (int id)
+		{
+			var xml = global::System.IO.Path.Combine (ResourceTable.Dir, "drawable", ResourceTable.Name ("Drawable", id) + ".xml");
+			return global::System.IO.File.Exists (xml) && global::System.Xml.Linq.XDocument.Load (xml).Root.Name.LocalName == "animation-list"
+				? new Android.Graphics.Drawables.AnimationDrawable { ResourceId = id } : new Android.Graphics.Drawables.ColorDrawable { ResourceId = id };
+		}
 		public string [] GetStringArray (int id) { return ResourceTable.StringArray (ResourceTable.Name ("Array", id)); }
 
 		/// <summary>The id of the resource named name of type defType ("drawable", "id", "string", ...), or 0 when there is none.</summary>
