@@ -13,6 +13,14 @@ namespace JG.AppCore.SQLite
         public SQLiteConnection(string databasePath) : base(databasePath)
         {
         }
+
+        /// <summary>
+        /// 查询；T 为数值类型时取每行的第一列
+        /// </summary>
+        public new System.Collections.Generic.List<T> Query<T>(string query, params object[] args) where T : new()
+        {
+            return typeof(T).IsPrimitive ? QueryScalars<T>(query, args) : base.Query<T>(query, args);
+        }
     }
 
     /// <summary>
