@@ -32,6 +32,9 @@ namespace SELVADEX.APP
         private DropDownListViewFooter _footer;
         private View _netHeader;
         private IDropDownListViewListener _listener;
+        private IDropDownListSizeChanged _sizeChangedListener;
+        private IDropDownListInterceptTouchListener _interceptTouchListener;
+        private float _downY;
         private bool _pullLoadEnable;
         private bool _isFooterAdded;
         private bool _isLoading;
@@ -106,6 +109,56 @@ namespace SELVADEX.APP
         public void SetDropDownListViewListener(IDropDownListViewListener listener)
         {
             _listener = listener;
+        }
+
+        public void SetDropDownListSizeChanged(IDropDownListSizeChanged listener)
+        {
+            _sizeChangedListener = listener;
+        }
+
+        public void SetDropDownListInterceptTouchListener(IDropDownListInterceptTouchListener listener)
+        {
+            _interceptTouchListener = listener;
+        }
+
+        protected override void OnSizeChanged(int w, int h, int oldw, int oldh)
+        {
+            base.OnSizeChanged(w, h, oldw, oldh);
+            if (_sizeChangedListener != null) _sizeChangedListener.OnListSizeChanged();
+        }
+
+        public override bool OnInterceptTouchEvent(MotionEvent ev)
+        {
+            if (_interceptTouchListener != null) _interceptTouchListener.OnListInterceptTouch();
+            return base.OnInterceptTouchEvent(ev);
+        }
+
+        /// <summary>
+        /// 下拉：在顶部拉下超过头部的高度时松开即刷新，不在顶部时先回到顶部
+        /// </summary>
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            bool pulled = e.GetY() - _downY > BasedComs.Droid.Commons.Utils.Dip2Px(Context, 60);
+            switch (e.Action)
+            {
+                case MotionEventActions.Down:
+                    _downY = e.GetY();
+                    break;
+                case MotionEventActions.Move:
+                    if (DropRefreshEnable && FirstVisiblePosition == 0)
+                        _header.SetState(pulled ? DropDownListViewHeader.StateReady : DropDownListViewHeader.StateNormal);
+                    break;
+                case MotionEventActions.Up:
+                    if (FirstVisiblePosition > 0)
+                        SetSelection(0);
+                    else if (DropRefreshEnable && pulled)
+                    {
+                        _header.SetState(DropDownListViewHeader.StateRefreshing);
+                        if (_listener != null) _listener.OnRefresh();
+                    }
+                    break;
+            }
+            return true;
         }
 
         private void StartLoadMore()

@@ -334,7 +334,7 @@ namespace SELVADEX.APP
 
             return list;
         }
-        private void List_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
+        private async void List_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
         {
             try
             {
@@ -347,7 +347,10 @@ namespace SELVADEX.APP
                         PBBL.GetInstance().SetSessionDirectoryTop(longClickSd, false);
                         break;
                     case "删除会话":
+                        var pmSession = PMBL.GetInstance().GetPMSessionLocal(longClickSd.RelateID);
                         PBBL.GetInstance().DeleteSessionDirectoryLocal(longClickSd.CompanyID, longClickSd.SDType, longClickSd.RelateID, true);
+                        var deleted = await PMBL.GetInstance().DeletePMSessionAsync(longClickSd.RelateID, pmSession.PMSType);
+                        if (deleted.Ret != 0) throw new OperationException(deleted.Msg);
                         break;
                 }
             }

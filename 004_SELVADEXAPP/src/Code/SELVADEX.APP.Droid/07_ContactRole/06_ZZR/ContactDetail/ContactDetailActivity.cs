@@ -817,6 +817,8 @@ namespace SELVADEX.APP
                 nameList.Add(GetString(Resource.String.add_to_blacklist_str));
                 iconList.Add(Resource.Drawable.personal_more_delfriend);
                 nameList.Add(GetString(Resource.String.contact_detail_del_friend_str));
+                iconList.Add(Resource.Drawable.personal_more_namecard);
+                nameList.Add(GetString(Resource.String.contact_detail_send_card_str));
             }
 
             if (contactUserInfo.GetUserSourceType() == UserSourceType.FrdUser

@@ -35,15 +35,15 @@ namespace SELVADEX.APP
         /// <returns></returns>
         public async static Task<APITResult<Attachment>> SendVoiceAttach(Context context, string url)
         {
-            using (Stream imageStream = BitmapUtil.GetCorrectedCompressImageStream(context, url, AttachmentImageType.朋友圈))
+            using (Stream imageStream = new FileStream(url, FileMode.Open))
             {
                 if (imageStream == null)
                 {
                     throw new OperationException("获取图片流失败");
                 }
                 Attachment attachment = new Attachment();
-                attachment.AttachmentType = AttachmentTypeEnum.图片;
-                var result = await new AttachmentBL().UploadAttachmentAsync(imageStream, "upload1.jpg", attachment, AppData.Main.UserToken.Token);
+                attachment.AttachmentType = AttachmentTypeEnum.Voice;
+                var result = await new AttachmentBL().UploadAttachmentAsync(imageStream, Path.GetFileName(url), attachment, AppData.Main.UserToken.Token);
                 return result;
             }
         }
