@@ -1,0 +1,179 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using JG.AppCore;
+using Newtonsoft.Json.Linq;
+using SELVADEX.APP;
+using SELVADEX.BL;
+using Xunit;
+
+namespace SELVADEX.Tests
+{
+	/// <summary>
+	/// Private messages on the Device against the backend's stand-in: the sessions list and the chat between 林梅 (linmei01)
+	/// and her friend 王芳 (13800000002), each on a phone of her own (its data folder and database).
+	/// </summary>
+	[Collection ("AppData.Main")]
+	public class MessagesTests : PhoneOnServer
+	{
+		static readonly FieldInfo mainDB = typeof (DB).GetField ("mMain", BindingFlags.NonPublic | BindingFlags.Static);
+
+		PMActivity OpenChatWith (string friend)
+		{
+			phone.Tap ("contactTab");
+			phone.Tap (friend);
+			phone.Tap ("SendPmBtn");
+			return Assert.IsType<PMActivity> (phone.Activity);
+		}
+
+		/// <summary>Logs in on a phone of her own: a new data folder and its own database.</summary>
+		void LogInOnOwnPhone (string userCode)
+		{
+			mainDB.SetValue (null, null);
+			LogInOnAnotherPhone (userCode);
+		}
+
+		/// <summary>Takes the phone of the data folder and database again and starts the app on it (its log-in kept).</summary>
+		void TakePhone (string dir, object db)
+		{
+			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", dir);
+			mainDB.SetValue (null, db);
+			AppData.Main.ClearDataCache ();
+			phone.Start (typeof (GuidActivity));
+		}
+
+		static string[] Descs (PMActivity chat)
+		{
+			return PMBL.GetInstance ().GetPMListLocal (chat.GetPMSID (), null).Select (n => n.PMContent.Desc).ToArray ();
+		}
+
+		[Fact]
+		public void TwoFriendsChatEachSeeingTheOthersMessagesInTheSessions ()
+		{
+			LogIn ("linmei01");
+			var chat = OpenChatWith ("王芳");
+			phone.Tap ("sendBtn");
+			phone.Type ("inputEdit", "你好，王芳");
+			phone.Tap ("sendBtn");
+			phone.Tap ("msgEmoj");
+			phone.Item ("GridView", 0);
+			phone.Tap ("sendBtn");
+			Assert.Equal (new [] { "你好，王芳", "👦" }, Descs (chat));
+			string linmeiDir = Environment.GetEnvironmentVariable ("SELVADEX_DATA_DIR");
+			var linmeiDB = mainDB.GetValue (null);
+
+			LogInOnOwnPhone ("13800000002");
+			Assert.Matches ("\\[2\\] 林梅 \\| 👦 \\| [-0-9: ]+ \\| 2", phone.Screen ());
+			phone.Item ("session_directorys", 2);
+			chat = Assert.IsType<PMActivity> (phone.Activity);
+			Assert.Equal ("林梅", chat.FindViewById<Android.Widget.TextView> (Resource.Id.headerTitle).Text);
+			Assert.Contains ("| 你好，王芳", phone.Screen ());
+			phone.Type ("inputEdit", "收到，谢谢");
+			phone.Tap ("sendBtn");
+			phone.Back ();
+			Assert.Matches ("\\[2\\] 林梅 \\| 收到，谢谢 \\| [-0-9: ]+\r?\n", phone.Screen ());
+
+			TakePhone (linmeiDir, linmeiDB);
+			Assert.Matches ("\\[2\\] 王芳 \\| 收到，谢谢 \\| [-0-9: ]+ \\| 1", phone.Screen ());
+			phone.Item ("session_directorys", 2);
+			Assert.Equal (new [] { "你好，王芳", "👦", "收到，谢谢" }, Descs (Assert.IsType<PMActivity> (phone.Activity)));
+		}
+
+		/// <summary>王芳 sends a message to the user from her own phone (the backend's API, with her token).</summary>
+		void WangFangSends (string text)
+		{
+			var http = new HttpClient { BaseAddress = new Uri (server.Urls.First ()) };
+			Func<string, string, JToken> post = (url, body) =>
+				JObject.Parse (http.PostAsync (url, new StringContent (body)).Result.Content.ReadAsStringAsync ().Result) ["Data"];
+			string token = (string) JObject.Parse (http.GetStringAsync ("/Auth/GetAccessToken?userCode=13800000002&password=abc123").Result) ["Data"] ["Token"];
+			var session = post ("/PM/AddOrGetPMSession?pmsType=PrivateChat&AccessToken=" + token, "{\"PMSMemberList\":[{\"UserID\":10001}]}");
+			post ("/PM/AddPM?pmsType=PrivateChat&AccessToken=" + token,
+				new JObject { ["PMSID"] = session ["PMSID"], ["ContentType"] = 1, ["Guid"] = Guid.NewGuid ().ToString (), ["Content"] = "{\"Type\":1,\"Desc\":\"" + text + "\"}" }.ToString ());
+		}
+
+		[Fact]
+		public void ThePulledSessionsListShowsANewSessionThatIsThenDeleted ()
+		{
+			LogIn ("linmei01");
+			WangFangSends ("在吗？");
+			Assert.DoesNotContain ("王芳", phone.Screen ());
+			phone.Pull ("session_directorys");
+			Assert.Matches ("\\[2\\] 王芳 \\| 在吗？ \\| [-0-9: ]+ \\| 1", phone.Screen ());
+
+			phone.Hold ("王芳", 800);
+			phone.Tap ("删除会话");
+			Assert.DoesNotContain ("王芳", phone.Screen ());
+			LogOut ();
+			LogInAgain ("linmei01");
+			Assert.DoesNotContain ("王芳", phone.Screen ());
+		}
+
+		[Fact]
+		public void APictureAVoiceAndAVideoGoUpAndShowInBothChats ()
+		{
+			var camera = Path.Combine (dataDir, "sdcard", "DCIM", "Camera");
+			Directory.CreateDirectory (camera);
+			File.WriteAllBytes (Path.Combine (camera, "a.png"), Convert.FromBase64String (
+				"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
+			// A test build: the "+" panel offers all its items.
+			File.WriteAllText (Path.Combine (dataDir, "AppEnv.json"), "{\"AppEnv\":\"UAT\",\"AppEnvUserID\":0}");
+			LogIn ("linmei01");
+			OpenChatWith ("王芳");
+			phone.Tap ("addPanelBtn");
+			phone.Tap ("图片");
+			phone.Item ("MultiImgSelectList", 0);
+			phone.Item ("MISGridFragmentGridview", 0);
+			phone.Tap ("BtnAlbumSelectOk");
+			phone.Tap ("voiceBtn");
+			phone.Hold ("msgVoice", 300);
+			Assert.Contains ("-- toast \"说话时间太短\"", phone.Screen ());
+			phone.Hold ("msgVoice", 1500);
+			phone.Tap ("addPanelBtn");
+			phone.Tap ("视频");
+			phone.Tap ("start");
+			phone.Tap ("stop");
+
+			LogInOnOwnPhone ("13800000002");
+			phone.Item ("session_directorys", 2);
+			var pms = PMBL.GetInstance ().GetPMListLocal (Assert.IsType<PMActivity> (phone.Activity).GetPMSID (), null);
+			Assert.Equal (new [] { ContentType.Image, ContentType.Voice, ContentType.Video }, pms.Select (n => n.ContentType));
+			Assert.Matches ("\\[3\\] [12]''", phone.Screen ());
+			var urls = new [] { pms [0].PMContent.ThumbImg, ((VoiceContent) pms [1].PMContent).DataUrl, ((VideoContent) pms [2].PMContent).DataUrl, pms [2].PMContent.ThumbImg };
+			Assert.All (urls, url => Assert.StartsWith (server.Urls.First () + "/Files/", url));
+			var picture = new HttpClient ().GetByteArrayAsync (urls [0]).Result;
+			Assert.Equal (1, Android.Graphics.BitmapFactory.DecodeByteArray (picture, 0, picture.Length, null).Width);
+		}
+
+		[Fact]
+		public void AnUnsentTextStaysAsTheChatsDraft ()
+		{
+			LogIn ("linmei01");
+			OpenChatWith ("王芳");
+			phone.Type ("inputEdit", "你好");
+			phone.Tap ("sendBtn");
+			phone.Type ("inputEdit", "明天见");
+			phone.Back ();
+			phone.Back ();
+			phone.Tap ("sessionTab");
+			Assert.Contains ("王芳 | [草稿]明天见", phone.Screen ());
+			phone.Item ("session_directorys", 2);
+			Assert.Contains ("inputEdit EditText \"明天见\"", phone.Screen ());
+		}
+
+		[Fact]
+		public void APublicAccountsMenuAndSubMenuAnswerInItsChat ()
+		{
+			LogIn ("linmei01");
+			phone.Item ("session_directorys", 2);
+			Assert.Contains ("[1] 服务", phone.Screen ());
+			phone.Item ("bottomGridView", 1);
+			phone.Item ("popList", 0);
+			phone.Item ("bottomGridView", 0);
+			var screen = phone.Screen ();
+			Assert.Contains ("| 长按一条私信可以复制或删除", screen);
+			Assert.Contains ("] 客服电话：020-00000000", screen);
+		}
+	}
+}
