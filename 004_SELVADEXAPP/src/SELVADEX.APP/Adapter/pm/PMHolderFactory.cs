@@ -71,7 +71,8 @@ namespace SELVADEX.APP
 			
 			Log.Debug ("PMFactory", "创建新的PMSubHolder");
 			
-			pmHolder.AddSubView (subView);
+			if (subView != null)
+				pmHolder.AddSubView (subView);
 			
 			return pmHolder;
 		}
