@@ -39,14 +39,17 @@ namespace Device
 
 		public Activity Activity { get { return ActivityThread.Top; } }
 
-		/// <summary>Taps the view; one in a list's row that takes no taps itself passes the tap to its row.</summary>
+		/// <summary>Taps the view; one that takes no taps itself passes the tap to the view around it, as on Android, and one
+		/// in a list's row at last to its row.</summary>
 		public void Tap (string id)
 		{
 			Do (() => {
 				AdapterView list;
 				int row;
 				var v = Find (id, out list, out row);
-				if (!v.PerformClick () && list != null)
+				while (v != null && !(v is AdapterView) && !v.PerformClick ())
+					v = v.Parent as View;
+				if ((v == null || v is AdapterView) && list != null)
 					TapRow (list, row);
 			});
 		}
