@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Reflection;
 using JG.AppCore;
-using Newtonsoft.Json.Linq;
 using SELVADEX.APP;
 using SELVADEX.BL;
 using Xunit;
@@ -50,7 +49,7 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void TwoFriendsChatEachSeeingTheOthersMessagesInTheSessions ()
+		public void TwoFriendsChatEachSeeingTheOthersMessagesAndOneDeletesTheSession ()
 		{
 			LogIn ("linmei01");
 			var chat = OpenChatWith ("王芳");
@@ -76,32 +75,11 @@ namespace SELVADEX.Tests
 			Assert.Matches ("\\[2\\] 林梅 \\| 收到，谢谢 \\| [-0-9: ]+\r?\n", phone.Screen ());
 
 			TakePhone (linmeiDir, linmeiDB);
+			phone.Pull ("session_directorys");
 			Assert.Matches ("\\[2\\] 王芳 \\| 收到，谢谢 \\| [-0-9: ]+ \\| 1", phone.Screen ());
 			phone.Item ("session_directorys", 2);
 			Assert.Equal (new [] { "你好，王芳", "👦", "收到，谢谢" }, Descs (Assert.IsType<PMActivity> (phone.Activity)));
-		}
-
-		/// <summary>王芳 sends a message to the user from her own phone (the backend's API, with her token).</summary>
-		void WangFangSends (string text)
-		{
-			var http = new HttpClient { BaseAddress = new Uri (server.Urls.First ()) };
-			Func<string, string, JToken> post = (url, body) =>
-				JObject.Parse (http.PostAsync (url, new StringContent (body)).Result.Content.ReadAsStringAsync ().Result) ["Data"];
-			string token = (string) JObject.Parse (http.GetStringAsync ("/Auth/GetAccessToken?userCode=13800000002&password=abc123").Result) ["Data"] ["Token"];
-			var session = post ("/PM/AddOrGetPMSession?pmsType=PrivateChat&AccessToken=" + token, "{\"PMSMemberList\":[{\"UserID\":10001}]}");
-			post ("/PM/AddPM?pmsType=PrivateChat&AccessToken=" + token,
-				new JObject { ["PMSID"] = session ["PMSID"], ["ContentType"] = 1, ["Guid"] = Guid.NewGuid ().ToString (), ["Content"] = "{\"Type\":1,\"Desc\":\"" + text + "\"}" }.ToString ());
-		}
-
-		[Fact]
-		public void ThePulledSessionsListShowsANewSessionThatIsThenDeleted ()
-		{
-			LogIn ("linmei01");
-			WangFangSends ("在吗？");
-			Assert.DoesNotContain ("王芳", phone.Screen ());
-			phone.Pull ("session_directorys");
-			Assert.Matches ("\\[2\\] 王芳 \\| 在吗？ \\| [-0-9: ]+ \\| 1", phone.Screen ());
-
+			phone.Back ();
 			phone.Hold ("王芳", 800);
 			phone.Tap ("删除会话");
 			Assert.DoesNotContain ("王芳", phone.Screen ());
@@ -147,17 +125,25 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void AnUnsentTextStaysAsTheChatsDraft ()
+		public void AFriendsCardGoesToAColleagueAndAnUnsentTextStaysAsTheChatsDraft ()
 		{
 			LogIn ("linmei01");
-			OpenChatWith ("王芳");
-			phone.Type ("inputEdit", "你好");
-			phone.Tap ("sendBtn");
-			phone.Type ("inputEdit", "明天见");
-			phone.Back ();
+			phone.Tap ("contactTab");
+			phone.Tap ("王芳");
+			phone.Tap ("MoreBtn");
+			phone.Tap ("发送名片");
+			phone.Item ("tip_lv", 1);
+			phone.Item ("eListView", 5);
+			phone.Tap ("leftBtn");
+			Assert.Contains ("-- toast \"名片已发送\"", phone.Screen ());
 			phone.Back ();
 			phone.Tap ("sessionTab");
-			Assert.Contains ("王芳 | [草稿]明天见", phone.Screen ());
+			Assert.Contains ("[2] 赵磊 | 王芳 | ", phone.Screen ());
+
+			phone.Item ("session_directorys", 2);
+			phone.Type ("inputEdit", "明天见");
+			phone.Back ();
+			Assert.Contains ("[2] 赵磊 | [草稿]明天见 | ", phone.Screen ());
 			phone.Item ("session_directorys", 2);
 			Assert.Contains ("inputEdit EditText \"明天见\"", phone.Screen ());
 		}
