@@ -1,7 +1,7 @@
 // Stand-in for the SELVADEX backend: notices (Info) that a role sends to chosen receivers of its school, with their
 // types, replies (the InfoComments that "my messages" lists too), likes (InfoFavor) and each user's favourites; a
-// role's notices are its session directory (its notice box). What another user must see (a notice, its deletion, a
-// reply, a like) goes into his push-confirm list.
+// role's notices are its notice box, an entry of the user's sessions list. What another user must see (a notice, its
+// deletion, a reply, a like) goes into his push-confirm list.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -207,22 +207,23 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// The user's roles' notice boxes (SELVADEX.BL.SessionDirectory, SDType 1), each with its newest notice.
+        /// The user's sessions list, which holds his roles' notice boxes (SDType 1), each with its newest notice.
         /// </summary>
-        public List<object> InfoBoxes(Account acc)
+        public List<SessionDir> WithInfoBoxes(Account acc)
         {
             lock (locker)
             {
-                return Members.Where(m => m.UserID == acc.User.UserID).ToList().Select(m =>
+                foreach (var m in Members.Where(m => m.UserID == acc.User.UserID).ToList())
                 {
                     var company = Companies.FirstOrDefault(n => n.CompanyID == m.CompanyID);
                     var last = Infos.Where(n => n.CompanyID == m.CompanyID && Sees(n, m.RoleID)).OrderByDescending(n => n.InfoID).FirstOrDefault();
-                    return (object)new
+                    ShowSession(acc, new SessionDir
                     {
-                        SDID = m.RoleID, SDType = 1, RelateID = m.RoleID, m.CompanyID, SDTitle = company?.CompanySName, SDSubTitle = m.RoleTitle, SDPic = company?.HeadPic,
+                        SDID = m.RoleID, SDType = 1, RelateID = m.RoleID, CompanyID = m.CompanyID, SDTitle = company?.CompanySName, SDSubTitle = m.RoleTitle, SDPic = company?.HeadPic,
                         IsAllowSend = true, UpdateTime = last?.SendDate ?? DateTime.MinValue, SDDesc = last == null ? "" : (string)JObject.Parse(last.Content)["Desc"],
-                    };
-                }).ToList();
+                    });
+                }
+                return acc.SessionDirs;
             }
         }
 
@@ -410,7 +411,6 @@ namespace SELVADEX.ApiServer
     {
         private static void MapNotices(WebApplication app, Store store)
         {
-            app.Map("/PB/GetRoleSessionDirectoryList", Authed(store, (req, acc) => Ok(store.InfoBoxes(acc))));
             app.Map("/Info/GetInfoTypeList", Authed(store, (req, acc) => Ok(store.InfoTypesOf(QLong(req, "companyID")))));
             app.Map("/Info/AddInfo", Authed(store, (req, acc) =>
             {
