@@ -148,7 +148,7 @@ namespace SELVADEX.APP
 
         private async System.Threading.Tasks.Task RefreshListAsync()
         {
-            var list = await PMBL.GetInstance().GetPMListLocalAsync(pmSession.PMSID, null, pmSession.PMSType);
+            var list = await PMBL.GetInstance().GetPMListLocalAsync(pmSession.PMSID, null, pmSession.PMSType, false);
             adapter.ChangeList(list);
             adapter.NotifyDataSetChanged();
             pmList.SetSelection(adapter.Count);
@@ -200,7 +200,7 @@ namespace SELVADEX.APP
             {
                 if (pmSession != null)
                 {
-                    adapter.AddHistoryList(await PMBL.GetInstance().GetPMListLocalAsync(pmSession.PMSID, adapter.GetMinPm(), pmSession.PMSType));
+                    adapter.AddHistoryList(await PMBL.GetInstance().GetPMListLocalAsync(pmSession.PMSID, adapter.GetMinPm(), pmSession.PMSType, false));
                     adapter.NotifyDataSetChanged();
                 }
             }
