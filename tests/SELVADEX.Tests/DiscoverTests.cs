@@ -19,8 +19,6 @@ namespace SELVADEX.Tests
 	[Collection ("AppData.Main")]
 	public class DiscoverTests : PhoneOnServer
 	{
-		const long SysMP = 90001, EducationMP = 90002;
-
 		[Fact]
 		public void TheDiscoverMenuComesFromTheServerAndAWebItemOpensTheInnerBrowserWithTheToken ()
 		{
@@ -38,7 +36,7 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void AccountsByTagAndBySearchAndAFollowedAccountShowsInTheUsersListAndTheSessions ()
+		public void AccountsByTagAndBySearchAndAFollowedAccountShowsInTheUsersListAndTheSessionsUntilUnfollowed ()
 		{
 			LogIn ("linmei01");
 			phone.Tap ("contactTab");
@@ -60,49 +58,50 @@ namespace SELVADEX.Tests
 			phone.Tap ("saveBtn");
 			Assert.Contains ("[0] 广州教育发布 | 广州市的教育资讯", phone.Screen ());
 			phone.Item ("listView1", 0);
-			Assert.Equal (EducationMP, Assert.IsType<ContactDetailActivity> (phone.Activity).Intent.GetLongExtra (ActivityDataKey.UserIdKey, 0));
-
-			// The account's detail follows it through MPBL (its FollowBtn; its layout is the contacts' area).
-			Assert.Equal (0, MPBL.GetInstance ().FollowMPAsync (EducationMP).Result.Ret);
-			phone.Start (typeof (GuidActivity));
-			phone.Tap ("contactTab");
-			phone.Item ("tip_lv", 4);
-			Assert.Contains ("广州教育发布", phone.Screen ());
+			Assert.Contains ("FinalNameText TextView \"广州教育发布\"", phone.Screen ());
+			phone.Tap ("FollowBtn");
+			Assert.IsType<PMActivity> (phone.Activity);
+			Assert.Contains ("-- toast \"成功关注\"", phone.Screen ());
+			for (int i = 0; i < 4; i++)   // the chat, the detail, the search, the tags
+				phone.Back ();
+			Assert.Contains ("[1] 广州教育发布", phone.Screen ());
 			phone.Back ();
 			phone.Tap ("sessionTab");
-			Assert.Contains ("广州教育发布 | 春季开学通知", phone.Screen ());
+			Assert.Contains ("[2] 广州教育发布 | 春季开学通知", phone.Screen ());
 
-			phone.Tap ("contactTab");
-			phone.Item ("tip_lv", 4);
-			Assert.Equal (0, MPBL.GetInstance ().CancelFollowMPAsync (EducationMP).Result.Ret);
-			phone.Wait ();
+			// Unfollowed on its detail (from its chat); the system account's detail offers no 取消关注.
+			phone.Item ("session_directorys", 2);
+			phone.Tap ("pmMoreBtn");
+			phone.Tap ("CancelFollowBtn");
+			phone.Tap ("确定");
+			Assert.IsType<HomeActivity> (phone.Activity);
 			Assert.DoesNotContain ("广州教育发布", phone.Screen ());
-			var refused = MPBL.GetInstance ().CancelFollowMPAsync (SysMP).Result;
-			Assert.Equal ("该订阅号不能取消关注", refused.Msg);
-			Assert.NotNull (MPBL.GetInstance ().GetMPLocal (SysMP));
+			phone.Item ("session_directorys", 2);
+			phone.Tap ("pmMoreBtn");
+			Assert.Contains ("FinalNameText TextView \"SELVADEX团队\"", phone.Screen ());
+			Assert.DoesNotContain ("CancelFollowBtn", phone.Screen ());
 		}
 
 		[Fact]
-		public void AFollowedAccountsMenuAndHistoryReachItsSession ()
+		public void AnAccountsChatShowsItsHistoryAndMenuOnceFollowedFromItsTag ()
 		{
 			LogIn ("linmei01");
-			Assert.Equal ("联系我们", MPBL.GetInstance ().GetMPApiMenuListLocal (SysMP).First ().MenuName);
+			phone.Tap ("contactTab");
+			phone.Item ("tip_lv", 4);
+			phone.Tap ("moreBtn");
+			phone.Item ("of_mp_dropdown_list_view", 2);   // MPFragment's list: 广州教育发布
+			phone.Tap ("FollowBtn");
+			var screen = phone.Screen ();
+			Assert.Contains ("[2] 01-10 09:00 | 寒假放假安排", screen);   // GetMPHistory, pulled as the chat's list finds none
+			Assert.Contains ("[3] 02-20 09:00 | 春季开学通知", screen);
+			Assert.Contains ("[1] 今日资讯", screen);
+
+			phone.Item ("bottomGridView", 1);   // a developer menu answers by its key
+			Assert.Contains ("今日资讯：全市中小学开学", phone.Screen ());
+			for (int i = 0; i < 4; i++)   // the chat, the detail, the tags, 订阅号
+				phone.Back ();
 			phone.Tap ("sessionTab");
-			Assert.Contains ("SELVADEX团队 | SELVADEX新版本上线了", phone.Screen ());
-
-			// What the account's chat does when it opens and when its menu is pressed.
-			var mp = MPBL.GetInstance ().GetMPLocal (SysMP);
-			var history = PMBL.GetInstance ().GetPMListLocalAsync (mp.PMSID, null, PMSType.MPAccount).Result;
-			Assert.Equal ("SELVADEX新版本上线了", history.Single ().PMContent.Desc);
-			var menu = MPBL.GetInstance ().GetMPApiMenuListLocal (SysMP).First ();
-			Assert.Equal (0, MPBL.GetInstance ().GetMenuPMDataAsync (SysMP, menu.MPApiMenuID).Result.Ret);
-			var after = PMBL.GetInstance ().GetPMListLocalAsync (mp.PMSID, null, PMSType.MPAccount).Result;
-			Assert.Equal (new[] { "SELVADEX新版本上线了", "客服电话：020-00000000" }, after.Select (n => n.PMContent.Desc));
-
-			// A developer menu answers by its key; an account the user does not follow has no history for him.
-			Assert.Equal (0, MPBL.GetInstance ().FollowMPAsync (EducationMP).Result.Ret);
-			Assert.Equal ("今日资讯：全市中小学开学", MPBL.GetInstance ().GetDeveloperDataAsync (EducationMP, "today").Result.Data.PMContent.Desc);
-			Assert.Equal ("未关注该订阅号", MPBL.GetInstance ().GetMPHistoryAsync (900003, 0).Result.Msg);
+			Assert.Matches ("\\[2\\] 广州教育发布 \\| 今日资讯：全市中小学开学 \\| [^|\n]+\n", phone.Screen ());   // read in the chat: no unread count
 		}
 
 		[Fact]
@@ -124,6 +123,8 @@ namespace SELVADEX.Tests
 				phone.Item ("disc_list", 0);
 				var detail = Assert.IsType<ContactDetailActivity> (phone.Activity);
 				Assert.Equal (AppData.Main.CurrUser.UserID, detail.Intent.GetLongExtra (ActivityDataKey.UserIdKey, 0));
+				Assert.Contains ("UxCodeText TextView \"优信号：linmei01\"", phone.Screen ());
+				Assert.Contains ("PhoText TextView \"13800000001\"", phone.Screen ());
 			} finally {
 				Environment.SetEnvironmentVariable ("SELVADEX_CAMERA", null);
 			}
