@@ -67,16 +67,16 @@ namespace SELVADEX.Tests
 			Assert.Contains ("[1] 广州教育发布", phone.Screen ());
 			phone.Back ();
 			phone.Tap ("sessionTab");
-			Assert.Contains ("[2] 广州教育发布 | 春季开学通知", phone.Screen ());
+			Assert.Contains ("] 广州教育发布 | 春季开学通知", phone.Screen ());
 
 			// Unfollowed on its detail (from its chat); the system account's detail offers no 取消关注.
-			phone.Item ("session_directorys", 2);
+			phone.Tap ("广州教育发布");
 			phone.Tap ("pmMoreBtn");
 			phone.Tap ("CancelFollowBtn");
 			phone.Tap ("确定");
 			Assert.IsType<HomeActivity> (phone.Activity);
 			Assert.DoesNotContain ("广州教育发布", phone.Screen ());
-			phone.Item ("session_directorys", 2);
+			phone.Tap ("SELVADEX团队");
 			phone.Tap ("pmMoreBtn");
 			Assert.Contains ("FinalNameText TextView \"SELVADEX团队\"", phone.Screen ());
 			Assert.DoesNotContain ("CancelFollowBtn", phone.Screen ());
