@@ -89,6 +89,7 @@ namespace SELVADEX.ApiServer
             MapContacts(app, store);
             MapAttachments(app, store);
             MapMessages(app, store);
+            MapNotices(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)

@@ -152,7 +152,7 @@ namespace SELVADEX.Tests
 		public void APublicAccountsMenuAndSubMenuAnswerInItsChat ()
 		{
 			LogIn ("linmei01");
-			phone.Item ("session_directorys", 2);
+			phone.Tap ("SELVADEX团队");
 			Assert.Contains ("[1] 服务", phone.Screen ());
 			phone.Item ("bottomGridView", 1);
 			phone.Item ("popList", 0);
