@@ -242,10 +242,7 @@ namespace SELVADEX.Tests
 		{
 			LogIn ("linmei01");
 			AppData.Main.UserToken.Token = "expired";
-			OpenProfile ();
-			phone.Tap ("nameLayout");
-			phone.Type ("note_post_body_text", "林梅梅");
-			phone.Tap ("note_talk_head_send_btn");
+			phone.Pull ("session_directorys");
 
 			Assert.IsType<LoginActivity> (Assert.Single (ActivityThread.Activities));
 			Assert.Contains ("userNameEdit EditText \"linmei01\"", phone.Screen ());
