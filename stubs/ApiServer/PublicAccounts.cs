@@ -64,13 +64,15 @@ namespace SELVADEX.ApiServer
     }
 
     /// <summary>
-    /// A text message an account sent to its followers: its history.
+    /// A text message an account sent to its followers, or an article (its title, text and address): its history.
     /// </summary>
     public class MPMessage
     {
         public long PMID { get; set; }
         public long MPAccountID { get; set; }
         public string Text { get; set; }
+        public string Title { get; set; }
+        public string Url { get; set; }
         public DateTime SendDate { get; set; }
     }
 
@@ -168,7 +170,7 @@ namespace SELVADEX.ApiServer
 
     public static partial class Endpoints
     {
-        private const int PMSTypeMPAccount = 2, SDTypePM = 2, ContentTypeText = 1;
+        private const int PMSTypeMPAccount = 2, SDTypePM = 2, ContentTypeText = 1, ContentTypeArticle = 12;
 
         private static void MapPublicAccounts(WebApplication app, Store store)
         {
@@ -217,7 +219,8 @@ namespace SELVADEX.ApiServer
                     return Fail(ApiErr.UnknownMP, "未关注该订阅号");
                 long maxID = QLong(req, "maxID");
                 var older = store.MPMessages.Where(n => n.MPAccountID == mp.MPAccountID && (maxID <= 0 || n.PMID < maxID)).OrderBy(n => n.PMID);
-                return Ok(older.Skip(Math.Max(0, older.Count() - 20)).Select(n => PMOf(mp, n.PMID, n.Text, n.SendDate)).ToList());
+                return Ok(older.Skip(Math.Max(0, older.Count() - 20)).Select(n => PMOf(mp, n.PMID, n.Text, n.SendDate,
+                    n.Url == null ? null : new { Type = ContentTypeArticle, n.Title, Desc = n.Text, n.Url })).ToList());
             }));
 
             app.Map("/PB/GetDynamicMenuList", Authed(store, (req, acc) => Ok(store.DynamicMenus)));
@@ -277,12 +280,12 @@ namespace SELVADEX.ApiServer
             };
         }
 
-        private static object PMOf(PublicAccount mp, long pmID, string text, DateTime sendDate)
+        private static object PMOf(PublicAccount mp, long pmID, string text, DateTime sendDate, object article = null)
         {
             return new
             {
                 PMID = pmID, mp.PMSID, mp.SDID, SendUserID = mp.MPAccountID, UserName = mp.MPName, mp.HeadPic,
-                Content = JsonConvert.SerializeObject(new { Type = ContentTypeText, Desc = text }), ContentType = ContentTypeText,
+                Content = JsonConvert.SerializeObject(article ?? new { Type = ContentTypeText, Desc = text }), ContentType = article == null ? ContentTypeText : ContentTypeArticle,
                 SendDate = sendDate, PMOrder = pmID, Guid = Guid.NewGuid().ToString(),
             };
         }

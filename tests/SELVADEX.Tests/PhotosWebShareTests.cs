@@ -108,18 +108,48 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void PicturesPickedFromTheAlbumsGoBackToTheReplyAndPageInThePhotoBrowser ()
+		public void APublicAccountsArticleIsSharedAsItsChatGaveItAndANoticeAsText ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("SELVADEX团队");
+			phone.Tap ("see_detail");
+			phone.Tap ("UXBrower_morePage_Btn");
+			phone.Item ("halfList", 0);
+			Assert.Contains ("textViewDesc TextView \"三步学会发通知\"", phone.Screen ());
+			int mark = JNIEnv.JavaLog.Count;
+			phone.Item ("gridView1", 1);
+			Assert.Contains ("WXWebpageObject{webpageUrl=\"http://www.example.com/selvadex/guide.htm\"}, title=\"SELVADEX使用指南\", description=\"三步学会发通知\"}, scene=1", JavaCallsSince (mark));
+
+			phone.Back ();
+			phone.Back ();
+			phone.Item ("session_directorys", 2);
+			phone.Item ("infoList", 2);
+			phone.Tap ("moreBtn");
+			phone.Item ("halfList", 1);
+			mark = JNIEnv.JavaLog.Count;
+			phone.Item ("gridView1", 0);
+			Assert.Contains ("WXTextObject{text=\"\"}, title=\"\", description=\"开学须知，请各位老师转告家长   \"}, scene=0", JavaCallsSince (mark));
+		}
+
+		[Fact]
+		public void PicturesPickedFromTheAlbumsGoBackToAReplyFromMyMessagesAndPageInThePhotoBrowser ()
 		{
 			var camera = System.IO.Path.Combine (dataDir, "sdcard", "DCIM", "Camera");
 			System.IO.Directory.CreateDirectory (camera);
 			foreach (var name in new [] { "a.png", "b.png", "c.png", "d.png", "e.png" })
 				System.IO.File.WriteAllBytes (System.IO.Path.Combine (camera, name), Convert.FromBase64String (
 					"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
-			var home = LogIn ("linmei01");
-			// The reply to a notice, as my messages and the notice's detail open it.
-			var info = new Info { CompanyID = 1, InfoID = 1, InfoContent = new InfoContent { Desc = "周五下午开家长会" } };
-			new Android.OS.Handler ().Post (() => IntentUtil.RunToReply (home, info, 1, 0, "王芳"));
-			phone.Wait ();
+			LogIn ("linmei01");
+			// 我的留言's 回复留言 opens the reply to the comment's notice.
+			phone.Tap ("mineTab");
+			phone.Tap ("mines_leaverlayout");
+			phone.Item ("listView", 2);
+			phone.Item ("bottom_dialog_choices_list", 0);
+			Assert.Contains ("title_text TextView \"回复陈刚\"", phone.Screen ());
+			// This phone's camera ends the capture cancelled: no picture.
+			phone.Tap ("btn_by_take_pho");
+			Assert.IsType<InfoReplyActivity> (phone.Activity);
+			Assert.Empty (MISBL.GetInstance ().SelectedListItems);
 			phone.Tap ("btn_by_albums");
 			Assert.Contains ("[0] Camera | (5)", phone.Screen ());
 			phone.Item ("MultiImgSelectList", 0);
@@ -185,24 +215,21 @@ namespace SELVADEX.Tests
 		}
 	
 		[Fact]
-		public void TheTeachTaskScreenListsTheKeptSubjectsAndHandsThePickedOneBack ()
+		public void AHomeworkAsksForItsSubjectAmongTheKeptOnesTheLatestFirst ()
 		{
-			var home = LogIn ("linmei01");
-			new Android.OS.Handler ().Post (() => InfoUtil.RunToSelectTeachTask (home, 11101));
-			phone.Wait ();
-			Assert.Contains ("emptyView TextView \"未查找到相关科目信息,通过右上角按钮添加吧\"", phone.Screen ());
-			phone.Back ();
-
-			// A notice sent with a subject keeps it; the screen offers the subjects kept, the latest first.
+			LogIn ("linmei01");
+			// A notice sent with a subject keeps it; 作业 (the notice box's second type) first offers the subjects kept.
 			InfoBL.GetInstance ().SaveInfoSubject ("语文");
 			InfoBL.GetInstance ().SaveInfoSubject ("数学");
-			new Android.OS.Handler ().Post (() => InfoUtil.RunToSelectTeachTask (home, 11101));
-			phone.Wait ();
+			phone.Item ("session_directorys", 2);
+			phone.Tap ("addBtn");
+			phone.Item ("halfList", 1);
 			Assert.IsType<TeachTaskActivity> (phone.Activity);
 			Assert.Contains ("[0] 数学", phone.Screen ());
 			Assert.Contains ("[1] 语文", phone.Screen ());
 			phone.Item ("list", 1);
-			Assert.IsType<HomeActivity> (phone.Activity);
+			Assert.IsType<InfoSendActivity> (phone.Activity);
+			Assert.Contains ("ll_edit_tonghzhi_select_team TextView \"语文\"", phone.Screen ());
 		}
 	}
 }
