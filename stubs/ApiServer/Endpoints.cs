@@ -209,11 +209,16 @@ namespace SELVADEX.ApiServer
                 return Ok(store.Regions.Where(n => n.ParentRegionID == parentID).ToList());
             });
             app.Map("/PB/PushBind", Authed(store, (req, acc) => Ok(store.Bind(acc, Body<PushBind>(req)))));
-            app.Map("/PB/PushUnBind", Authed(store, (req, acc) =>
+            // The app unbinds as it logs out, when its token may be gone: the phone is unbound from the user it names.
+            app.Map("/PB/PushUnBind", (HttpRequest req) =>
             {
-                store.UnBind(acc, Body<PushBind>(req));
+                var bind = Body<PushBind>(req);
+                var acc = store.ByToken(Q(req, "AccessToken")) ?? store.ByUserID(bind.UserID);
+                if (acc == null)
+                    return Denied();
+                store.UnBind(acc, bind);
                 return Ok();
-            }));
+            });
         }
 
         /// <summary>

@@ -270,6 +270,7 @@ namespace SELVADEX.ApiServer
                 bind.UserID = acc.User.UserID;
                 acc.PushBinds.RemoveAll(n => n.DeviceSN == bind.DeviceSN);
                 acc.PushBinds.Add(bind);
+                Sms.WriteLine("[push] {0} {1}: phone {2} bound (push token {3})", acc.User.UserID, acc.User.UserName, bind.DeviceSN, bind.PushUserID);
                 return bind;
             }
         }
@@ -278,7 +279,8 @@ namespace SELVADEX.ApiServer
         {
             lock (locker)
             {
-                acc.PushBinds.RemoveAll(n => n.DeviceSN == bind.DeviceSN);
+                if (acc.PushBinds.RemoveAll(n => n.DeviceSN == bind.DeviceSN) > 0)
+                    Sms.WriteLine("[push] {0} {1}: phone {2} unbound", acc.User.UserID, acc.User.UserName, bind.DeviceSN);
             }
         }
     }

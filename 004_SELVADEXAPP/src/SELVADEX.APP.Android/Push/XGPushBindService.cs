@@ -10,7 +10,7 @@ using SELVADEX.BL;
 namespace SELVADEX.APP
 {
     /// <summary>
-    /// 信鸽推送绑定服务：以当前用户注册信鸽推送，并把设备的推送 token 绑定到用户；解绑时注销推送
+    /// 信鸽推送绑定服务：以当前用户注册信鸽推送，并把设备的推送 token 绑定到用户；解绑时注销推送并解除设备与用户的绑定
     /// </summary>
     [Service]
     public class XGPushBindService : Service
@@ -59,20 +59,22 @@ namespace SELVADEX.APP
             {
                 try
                 {
-                    if (!bind)
-                    {
-                        XGPushManager.UnregisterPush(context);
-                        return;
-                    }
-                    XGPushManager.RegisterPush(context, UserID.ToString());
-                    AppData.Main.APNSDeviceToken = XGPushConfig.GetToken(context);
-                    APITResult<PushBind> result = await PushBL.GetInstance().PushBindAsync(new PushBind
+                    var pushBind = new PushBind
                     {
                         UserID = UserID,
                         DeviceType = DeviceType.Android,
                         PushUserID = AppData.Main.APNSDeviceToken,
                         DeviceSN = Util.DeviceUUID(context)
-                    });
+                    };
+                    if (!bind)
+                    {
+                        XGPushManager.UnregisterPush(context);
+                        await PushBL.GetInstance().PushUnBindAsync(pushBind);
+                        return;
+                    }
+                    XGPushManager.RegisterPush(context, UserID.ToString());
+                    pushBind.PushUserID = AppData.Main.APNSDeviceToken = XGPushConfig.GetToken(context);
+                    APITResult<PushBind> result = await PushBL.GetInstance().PushBindAsync(pushBind);
                     if (result.Ret != 0)
                     {
                         throw new OperationException(result.Msg);

@@ -13,7 +13,7 @@ namespace SELVADEX.APP
 {
     /// <summary>
     /// 主界面：下方的菜单切换会话、通讯录、发现、我四个页面，当前页面显示在上方；
-    /// 退出登录或登录失效时关闭各页面，回到登录界面(保留账号)
+    /// 退出登录或登录失效时解除推送绑定，关闭各页面，回到登录界面(保留账号)
     /// </summary>
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
     public class HomeActivity : ActivityGroup
@@ -49,6 +49,7 @@ namespace SELVADEX.APP
         private void HomeActivity_UserLogouted(object sender, UserEventArgs e)
         {
             string userCode = AppData.Main.UserToken.UserCode;
+            XGPushBindService.StartUnBindService(this);
             RunOnUiThread(() =>
             {
                 UXApp.GetApp().FinishAll();

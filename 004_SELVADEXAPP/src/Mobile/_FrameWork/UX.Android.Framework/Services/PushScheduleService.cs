@@ -71,7 +71,7 @@ namespace SELVADEX.APP
         {
             var intentFilter = new IntentFilter();
             intentFilter.AddAction("android.intent.action.TIME_TICK");
-            intentFilter.AddAction("com.supluo.ation.StopProtectService");
+            intentFilter.AddAction(ProtectReceiver.StopProtectAction);
             receiver = new ProtectReceiver(mHandler);
             RegisterReceiver(receiver, intentFilter);
         }
