@@ -173,7 +173,7 @@ namespace SELVADEX.ApiServer
                 mine.RequestWords = requestWords;
                 theirs = SetRelation(friendUserID, me, agree ? FriendStatus.Friend : FriendStatus.RvForValidation);
                 theirs.RequestWords = requestWords;
-                Push(other, "GetFriend", new { FUID = me });
+                Push(other, "GetFriend", new { FUID = me }, agree ? "" : acc.User.UserName + "请求添加您为好友");
                 return ApiErr.None;
             }
         }

@@ -184,7 +184,7 @@ namespace SELVADEX.ApiServer
                 {
                     store.ShowSession(member, DirectoryOf(store, chat, member, msg));
                     if (member != acc)
-                        store.Push(member, "GetPM", new { msg.PMID, msg.PMSID });
+                        store.Push(member, "GetPM", new { msg.PMID, msg.PMSID }, acc.User.UserName + "发来一条消息");
                 }
                 return Ok(MessageOf(store, msg));
             }));

@@ -244,7 +244,7 @@ namespace SELVADEX.ApiServer
                     return null;
                 Infos.Add(info);
                 foreach (var m in recipients.Where(m => ByUserID(m.UserID) != null))
-                    Push(ByUserID(m.UserID), "GetInfo", new { CID = info.CompanyID, info.InfoID, RID = m.RoleID });
+                    Push(ByUserID(m.UserID), "GetInfo", new { CID = info.CompanyID, info.InfoID, RID = m.RoleID }, acc.User.UserName + "发来一条通知");
                 return Read(info, acc, info.SendRoleID);
             }
         }

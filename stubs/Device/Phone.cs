@@ -166,6 +166,12 @@ namespace Device
 			});
 		}
 
+		/// <summary>Leaves the phone alone for ms at once: the timers and alarms falling due in that time go off, then as Wait.</summary>
+		public void Sleep (int ms)
+		{
+			Do (() => Looper.MainLooper.Advance (ms));
+		}
+
 		static long Now { get { return System.Environment.TickCount64; } }
 
 		/// <summary>Counts the HTTP requests in flight, from HttpClient's diagnostic events.</summary>
@@ -292,6 +298,9 @@ namespace Device
 			lock (ActivityThread.Toasts)
 				foreach (var t in ActivityThread.Toasts)
 					sb.AppendLine ("-- toast \"" + t + "\"");
+			lock (NotificationManager.Posted)
+				foreach (var n in NotificationManager.Posted.Values)
+					sb.AppendLine ("-- notification \"" + n.Title + ": " + n.Text + "\"");
 			return sb.ToString ();
 		}
 

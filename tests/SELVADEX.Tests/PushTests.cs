@@ -1,4 +1,7 @@
 using System;
+using System.Net.Http;
+using JG.AppCore;
+using SELVADEX.BL;
 using Xunit;
 
 namespace SELVADEX.Tests
@@ -19,6 +22,40 @@ namespace SELVADEX.Tests
 			LogOut ();
 			phone.Wait ();
 			Assert.Matches ("\\[push\\] 10001 林梅: phone \\S+ unbound", sms.ToString ());
+		}
+
+		/// <summary>What another user does on his own phone: a call of the backend with his token.</summary>
+		void AsUser (string userCode, string pathAndQuery)
+		{
+			using (var http = new HttpClient ()) {
+				var login = http.GetStringAsync (AppData.Main.PreUrl + "/Auth/GetAccessToken?userCode=" + userCode + "&password=abc123").Result;
+				string token = Newtonsoft.Json.Linq.JObject.Parse (login)["Data"]["Token"].ToString ();
+				http.GetStringAsync (AppData.Main.PreUrl + pathAndQuery + "&AccessToken=" + token).Wait ();
+			}
+		}
+
+		/// <summary>Five minutes pass: the schedule service's alarm goes off and its pull is due again.</summary>
+		void FiveMinutesLater ()
+		{
+			ScheduleTaskBL.GetInstance ().LastGetPushConfirmTime = DateTime.Now.AddMinutes (-5);
+			phone.Sleep (300000);
+		}
+
+		[Fact]
+		public void TheScheduleServicePullsTheNewPushesOnItsTimerAndNotifiesThemWhenTheAppIsInTheBackground ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("contactTab");
+			AsUser ("chenjing04", "/Contact/AddUserFriend?friendUserID=10001&remarkName=&requestWords=我是陈静");
+			Assert.DoesNotContain ("微友通知 | 1", phone.Screen ());
+			FiveMinutesLater ();
+			Assert.Contains ("微友通知 | 1", phone.Screen ());
+			Assert.DoesNotContain ("-- notification", phone.Screen ());
+
+			phone.Back ();
+			AsUser ("zhaolei03", "/Contact/AddUserFriend?friendUserID=10001&remarkName=&requestWords=我是赵磊");
+			FiveMinutesLater ();
+			Assert.Contains ("-- notification \"优课优信: 赵磊请求添加您为好友\"", phone.Screen ());
 		}
 	}
 }

@@ -13,7 +13,8 @@ namespace Android.App
 		public IList<RunningTaskInfo> GetRunningTasks (int maxNum)
 		{
 			var top = ActivityThread.Top;
-			return top == null ? new List<RunningTaskInfo> () : new List<RunningTaskInfo> { new RunningTaskInfo { TopActivity = top.ComponentName } };
+			// With none of the app's activities open, the phone's home screen is on top.
+			return new List<RunningTaskInfo> { new RunningTaskInfo { TopActivity = top == null ? new ComponentName ("com.android.launcher", "com.android.launcher.Launcher") : top.ComponentName } };
 		}
 
 		public IList<RunningServiceInfo> GetRunningServices (int maxNum)

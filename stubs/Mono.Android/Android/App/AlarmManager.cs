@@ -25,8 +25,8 @@ namespace Android.App
 		static void Schedule (PendingIntent operation, long delay, long interval)
 		{
 			var msg = Message.FromAction (() => {
-				if (!alarms.Contains (operation))
-					return;
+				if (!alarms.Exists (a => ReferenceEquals (a, operation)))
+					return; // cancelled, or set again (by an equal pending intent) on a timer of its own
 				operation.Send ();
 				Schedule (operation, interval, interval);
 			});

@@ -1,4 +1,4 @@
-// Stand-in for Android's android.app.NotificationManager: keeps the notifications shown, by id.
+// Stand-in for Android's android.app.NotificationManager: keeps the notifications shown, by id (the Device shows them).
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
@@ -8,7 +8,7 @@ namespace Android.App
 	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
 	public partial class NotificationManager : Java.Lang.Object
 	{
-		internal static readonly Dictionary<int, Notification> Posted = new Dictionary<int, Notification> ();
+		public static readonly Dictionary<int, Notification> Posted = new Dictionary<int, Notification> ();
 
 		public void Notify (int id, Notification notification) { lock (Posted) Posted [id] = notification; }
 		public void Cancel (int id) { lock (Posted) Posted.Remove (id); }

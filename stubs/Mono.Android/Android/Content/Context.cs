@@ -82,7 +82,9 @@ namespace Android.Content
 		public ContextWrapper (Context context) { BaseContext = context; }
 		protected ContextWrapper (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
-		public Context BaseContext { get; private set; }
+		Context baseContext;
+		/// <summary>The context it wraps; a component the system makes (an activity, a service) is its own here.</summary>
+		public Context BaseContext { get { return baseContext ?? this; } private set { baseContext = value; } }
 	}
 
 	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768, MultiProcess = 4 }
