@@ -1,6 +1,7 @@
 // Stand-in for the SELVADEX backend: each user's push-confirm list (/PB/GetPushConfirmList), the pushes
 // that the backend keeps for him until his app pulls them. Other areas put a push in a user's list with
 // Store.Push; seed.json may hold pushes already queued (their ids are given anew, in their order).
+// The position the app reports (/User/SetUserLocation) is kept on the user's account.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -21,9 +22,22 @@ namespace SELVADEX.ApiServer
         public string Title { get; set; }
     }
 
+    /// <summary>
+    /// A user's position as the app reports it (SELVADEX.BL.UserLocation).
+    /// </summary>
+    public class UserLocation
+    {
+        public long UserID { get; set; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
+        public string Description { get; set; }
+        public DateTime CreateDate { get; set; }
+    }
+
     public partial class Account
     {
         public List<PushMsg> Pushes { get; set; } = new List<PushMsg>();
+        public UserLocation Location { get; set; }
     }
 
     public partial class Store
@@ -81,6 +95,15 @@ namespace SELVADEX.ApiServer
         {
             app.Map("/PB/GetPushConfirmList", Authed(store, (req, acc) =>
                 Ok(store.PushesAfter(acc, QLong(req, "lastMaxPushID"), (int)QLong(req, "pageSize")))));
+            app.Map("/User/SetUserLocation", Authed(store, (req, acc) =>
+            {
+                var loc = Body<UserLocation>(req);
+                loc.UserID = acc.User.UserID;
+                loc.CreateDate = DateTime.Now;
+                acc.Location = loc;
+                store.Sms.WriteLine("[location] {0} {1}: {2},{3} {4}", acc.User.UserID, acc.User.UserName, loc.Latitude, loc.Longitude, loc.Description);
+                return Ok();
+            }));
         }
     }
 }

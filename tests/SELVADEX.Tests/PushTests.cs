@@ -57,5 +57,21 @@ namespace SELVADEX.Tests
 			FiveMinutesLater ();
 			Assert.Contains ("-- notification \"优课优信: 赵磊请求添加您为好友\"", phone.Screen ());
 		}
+
+		[Fact]
+		public void WithTheLocationSwitchOnThePhonesPositionGoesUpToTheApiServer ()
+		{
+			Environment.SetEnvironmentVariable ("SELVADEX_LOCATION", "23.1291,113.2644,广州市天河区");
+			try {
+				LogIn ("linmei01");
+				phone.Tap ("mineTab");
+				phone.Tap ("mines_push");
+				phone.Tap ("MineMsgSetting_ShareLocationFrame");
+				phone.Tap ("MineMsgSetting_Save");
+				Assert.Contains ("[location] 10001 林梅: 23.1291,113.2644 广州市天河区", sms.ToString ());
+			} finally {
+				Environment.SetEnvironmentVariable ("SELVADEX_LOCATION", null);
+			}
+		}
 	}
 }

@@ -292,15 +292,23 @@ namespace Android.Runtime
 			return a.Length == 0 ? "" : " (" + string.Join (", ", a.Select (x => JniHandles.Show (x))) + ")";
 		}
 
-		// Java method calls: logged with their arguments, answered with the default value.
-		static T Call<T> (IntPtr method, string kind, JValue [] parms = null) { JniHandles.Log (method, kind, Detail (method, parms)); return default (T); }
+		// Java method calls: logged with their arguments, answered with the default value (or as JavaSide answers them).
+		static T Call<T> (IntPtr method, string kind, JValue [] parms = null, IntPtr jobject = default (IntPtr))
+		{
+			JniHandles.Log (method, kind, Detail (method, parms));
+			var answer = JavaSide.Answer (jobject, method, parms);
+			return answer is T ? (T) answer : default (T);
+		}
 
 		// An SDK object that a Java call returns is a fresh instance handle of its class, so that the
 		// binding's peer (or Invoker) of it can be made and its own calls reach the log; strings and
 		// arrays come back as null.
-		static IntPtr CallObject (IntPtr method, string kind, JValue [] parms = null)
+		static IntPtr CallObject (IntPtr method, string kind, JValue [] parms = null, IntPtr jobject = default (IntPtr))
 		{
 			JniHandles.Log (method, kind, Detail (method, parms));
+			var answer = JavaSide.Answer (jobject, method, parms);
+			if (answer is string)
+				return NewString ((string) answer);
 			var m = JniHandles.Get (method) as JniHandles.JMember;
 			if (m == null || m.Signature == null)
 				return IntPtr.Zero;
@@ -310,13 +318,13 @@ namespace Android.Runtime
 			return JniHandles.Add (new JniHandles.JInstance { Class = type.Substring (1, type.Length - 2) });
 		}
 
-		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call", parms); }
-		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call", parms); }
-		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call", parms); }
-		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call", parms); }
+		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call", parms, jobject); }
+		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call", parms, jobject); }
+		public static bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<bool> (jmethod, "call", parms, jobject); }
+		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<int> (jmethod, "call", parms, jobject); }
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<long> (jmethod, "call", parms); }
 		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<float> (jmethod, "call", parms); }
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call", parms); }
+		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { return Call<double> (jmethod, "call", parms, jobject); }
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { Call<object> (jmethod, "call", parms); }
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { return CallObject (jmethod, "call", parms); }
@@ -342,8 +350,8 @@ namespace Android.Runtime
 				a [i] = parms [i];
 			return a;
 		}
-		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call", Values (jmethod, parms)); }
-		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call", Values (jmethod, parms)); }
+		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call", Values (jmethod, parms), jobject); }
+		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) { return Call<bool> (jmethod, "call", Values (jmethod, parms), jobject); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call", Values (jmethod, parms)); }
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) { Call<object> (jmethod, "call static", Values (jmethod, parms)); }
 
@@ -491,6 +499,68 @@ namespace Android.Runtime
 		public static IntPtr ToJniHandle (IJavaObject value)
 		{
 			return ToLocalJniHandle (value);
+		}
+	}
+
+	/// <summary>
+	/// The Java side of the SDK calls whose answers the app waits on: Baidu location's client (started, stopped, its
+	/// listener), whose requestLocation hands the listener, on the UI loop, the phone's position from the setting
+	/// SELVADEX_LOCATION=lat,lng[,address] (a BDLocation that keeps them), or no location when the setting is absent
+	/// (no fix). What an SDK object holds is kept with its fields.
+	/// </summary>
+	static class JavaSide
+	{
+		internal static object Answer (IntPtr jobject, IntPtr method, JValue [] parms)
+		{
+			var m = JniHandles.Get (method) as JniHandles.JMember;
+			if (m == null || jobject == IntPtr.Zero)
+				return null;
+			var held = JniHandles.Fields (jobject);
+			object v;
+			switch (m.Class + "." + m.Name) {
+			case "com/baidu/location/LocationClient.start": held ["started"] = true; return null;
+			case "com/baidu/location/LocationClient.stop": held ["started"] = false; return null;
+			case "com/baidu/location/LocationClient.isStarted": return held.TryGetValue ("started", out v) && (bool) v;
+			case "com/baidu/location/LocationClient.registerLocationListener": held ["listener"] = new IntPtr (parms [0].Value); return null;
+			case "com/baidu/location/LocationClient.requestLocation":
+				if (!held.TryGetValue ("started", out v) || !(bool) v || !held.TryGetValue ("listener", out v))
+					return 1; // the client is not started, or nobody listens
+				var listener = (IntPtr) v;
+				Android.OS.Looper.MainLooper.Enqueue (Android.OS.Message.FromAction (() => Deliver (listener, "onReceiveLocation", Position ())), Android.OS.Looper.Now);
+				return 0;
+			case "com/baidu/location/BDLocation.getLatitude":
+			case "com/baidu/location/BDLocation.getLongitude":
+			case "com/baidu/location/BDLocation.getAddrStr":
+				return held.TryGetValue (m.Name, out v) ? v : null;
+			}
+			return null;
+		}
+
+		/// <summary>A BDLocation of the position the setting gives, or none.</summary>
+		static IntPtr Position ()
+		{
+			var parts = (Environment.GetEnvironmentVariable ("SELVADEX_LOCATION") ?? "").Split (new [] { ',' }, 3);
+			double lat, lng;
+			if (parts.Length < 2 || !double.TryParse (parts [0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lat)
+			    || !double.TryParse (parts [1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lng))
+				return IntPtr.Zero;
+			var h = JniHandles.Add (new JniHandles.JInstance { Class = "com/baidu/location/BDLocation" });
+			var f = JniHandles.Fields (h);
+			f ["getLatitude"] = lat;
+			f ["getLongitude"] = lng;
+			f ["getAddrStr"] = parts.Length > 2 ? parts [2] : null;
+			return h;
+		}
+
+		/// <summary>Calls the listener's method that binds the Java callback name, with the Java object as its parameter's type.</summary>
+		static void Deliver (IntPtr listener, string javaName, IntPtr arg)
+		{
+			JniHandles.Write (string.Format ("[java] callback {0} ({1})", javaName, arg == IntPtr.Zero ? "null" : JniHandles.Show (arg)));
+			var peer = JniHandles.Get (listener);
+			var callback = peer == null ? null : peer.GetType ().GetInterfaces ().SelectMany (i => i.GetMethods ())
+				.FirstOrDefault (x => x.GetCustomAttribute<RegisterAttribute> () != null && x.GetCustomAttribute<RegisterAttribute> ().Name == javaName);
+			if (callback != null)
+				callback.Invoke (peer, new object [] { Java.Lang.Object.GetObject (arg, JniHandleOwnership.DoNotTransfer, callback.GetParameters () [0].ParameterType) });
 		}
 	}
 

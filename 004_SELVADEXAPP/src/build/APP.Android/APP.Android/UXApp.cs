@@ -10,10 +10,10 @@ using SELVADEX.BL;
 namespace SELVADEX.APP
 {
     /// <summary>
-    /// 应用程序：记录打开的页面，进程回收后重新加载数据，百度定位请求
+    /// 应用程序：记录打开的页面，进程回收后重新加载数据，百度定位请求(定位结果由 AppUtil.HandleBDLocation 保存并上报)
     /// </summary>
     [Application]
-    public class UXApp : Application
+    public class UXApp : Application, IBDLocationListener
     {
         private static UXApp app;
 
@@ -96,12 +96,18 @@ namespace SELVADEX.APP
         /// </summary>
         public void SendBDLocationRequest()
         {
+            ScheduleTaskBL.GetInstance().LastGetLocationTime = DateTime.Now;
             if (locationClient == null)
             {
                 locationClient = new LocationClient(this);
-                locationClient.Start();
+                locationClient.RegisterLocationListener(this);
             }
-            locationClient.RequestLocation();
+            AppUtil.RequestBDLoaction(locationClient);
+        }
+
+        public void OnReceiveLocation(BDLocation location)
+        {
+            AppUtil.HandleBDLocation(locationClient, location);
         }
     }
 }
