@@ -166,6 +166,12 @@ namespace Device
 			});
 		}
 
+		/// <summary>Takes the phone on or off its network (the app hears of it through its broadcast).</summary>
+		public void Net (bool on)
+		{
+			Do (() => Android.Net.ConnectivityManager.SetConnected (on));
+		}
+
 		/// <summary>Leaves the phone alone for ms at once: the timers and alarms falling due in that time go off, then as Wait.</summary>
 		public void Sleep (int ms)
 		{

@@ -1,6 +1,6 @@
 // Stand-in for the phone, from the console: `Device [APP.dll]` starts the app's launcher activity, prints
 // the screen, and takes commands from stdin: tap ID, type ID TEXT, item LISTID N, swipe ID left|right|down,
-// hold ID MS, js SCRIPT (on the web page shown), back, wait [MS], screen, quit.
+// hold ID MS, js SCRIPT (on the web page shown), net on|off (the phone's network), back, wait [MS], screen, quit.
 using System;
 using System.IO;
 using System.Reflection;
@@ -38,11 +38,12 @@ namespace Device
 					case "swipe": if (words [2] == "down") phone.Pull (words [1]); else phone.Swipe (words [1], words [2] == "left"); break;
 					case "hold": phone.Hold (words [1], int.Parse (words [2])); break;
 					case "js": phone.Js (line.Trim ().Substring (2).Trim ()); break;
+					case "net": phone.Net (words [1] == "on"); break;
 					case "back": phone.Back (); break;
 					case "wait": phone.Wait (words.Length > 1 ? int.Parse (words [1]) : 0); break;
 					case "screen": break;
 					case "quit": return 0;
-					default: Console.WriteLine ("?? commands: tap ID, type ID TEXT, item LISTID N, swipe ID left|right|down, hold ID MS, js SCRIPT, back, wait [MS], screen, quit"); continue;
+					default: Console.WriteLine ("?? commands: tap ID, type ID TEXT, item LISTID N, swipe ID left|right|down, hold ID MS, js SCRIPT, net on|off, back, wait [MS], screen, quit"); continue;
 					}
 				} catch (IndexOutOfRangeException) {
 					Console.WriteLine ("?? " + words [0] + " needs more words");

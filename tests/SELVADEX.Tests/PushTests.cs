@@ -73,5 +73,19 @@ namespace SELVADEX.Tests
 				Environment.SetEnvironmentVariable ("SELVADEX_LOCATION", null);
 			}
 		}
+
+		[Fact]
+		public void TheSessionsListTellsWhenThePhoneLosesItsNetworkAndGetsItBack ()
+		{
+			LogIn ("linmei01");
+			Assert.DoesNotContain ("网络连接不可用", phone.Screen ());
+			phone.Net (false);
+			try {
+				Assert.Contains ("网络连接不可用", phone.Screen ());
+			} finally {
+				phone.Net (true);
+			}
+			Assert.DoesNotContain ("网络连接不可用", phone.Screen ());
+		}
 	}
 }
