@@ -87,5 +87,21 @@ namespace SELVADEX.Tests
 			}
 			Assert.DoesNotContain ("网络连接不可用", phone.Screen ());
 		}
+
+		[Fact]
+		public async System.Threading.Tasks.Task APushPulledTwiceIsKeptAndHandledOnceAndOnlyForItsUser ()
+		{
+			AsUser ("chenjing04", "/Contact/AddUserFriend?friendUserID=10001&remarkName=&requestWords=我是陈静");
+			LogIn ("linmei01");
+			// The home screen's pull and the schedule service's first pull both got it.
+			var push = Assert.Single (DB.Main.Query<BasePushMsg> ("select * from BasePushMsg where CMD = ?", "GetFriend"));
+			Assert.Equal (SendState.Success, push.State);
+			await PushBL.GetInstance ().ProcessPushMsg (push);
+			Assert.Equal ("已处理成功，跳过执行", push.ErrMsg);
+			push.UID = 10002;
+			push.PID++;
+			var error = await Assert.ThrowsAsync<OperationException> (() => PushBL.GetInstance ().ProcessPushMsg (push));
+			Assert.Equal ("非当前用户Push", error.Message);
+		}
 	}
 }
