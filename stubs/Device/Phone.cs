@@ -46,8 +46,15 @@ namespace Device
 				AdapterView list;
 				int row;
 				var v = Find (id, out list, out row);
-				if (!v.PerformClick () && list != null)
-					TapRow (list, row);
+				// A view that takes no taps passes them to the nearest view around it that does, as on Android.
+				while (!v.PerformClick ())
+					if (v.Parent is View && !(v.Parent is AdapterView))
+						v = (View) v.Parent;
+					else {
+						if (list != null)
+							TapRow (list, row);
+						return;
+					}
 			});
 		}
 
@@ -74,7 +81,7 @@ namespace Device
 		static void TapRow (AdapterView list, int n)
 		{
 			var adapter = list.RawAdapter;
-			var row = adapter.GetView (n, null, list);
+			var row = Row (list, n);
 			if (!row.PerformClick ())
 				list.PerformItemClick (row, n, adapter.GetItemId (n));
 		}
@@ -188,7 +195,7 @@ namespace Device
 				var v = Match (shown, id);
 				foreach (var l in shown.OfType<AdapterView> ().Where (x => x.RawAdapter != null))
 					for (int i = 0; v == null && i < l.Count; i++)
-						if ((v = Match (Shown (l.RawAdapter.GetView (i, null, l)), id)) != null) {
+						if ((v = Match (Shown (Row (l, i)), id)) != null) {
 							list = l;
 							row = i;
 							return v;
@@ -261,6 +268,18 @@ namespace Device
 			return sb.ToString ();
 		}
 
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<AdapterView, Dictionary<int, View>> rows = new System.Runtime.CompilerServices.ConditionalWeakTable<AdapterView, Dictionary<int, View>> ();
+
+		/// <summary>The list's row, made from the view shown before at its place (convertView), as a list recycles its rows
+		/// on Android; an expandable list's rows are made afresh, as its group and child rows differ.</summary>
+		static View Row (AdapterView list, int i)
+		{
+			var kept = rows.GetOrCreateValue (list);
+			View old;
+			kept.TryGetValue (i, out old);
+			return kept [i] = list.RawAdapter.GetView (i, list is ExpandableListView ? null : old, list);
+		}
+
 		static void Write (StringBuilder sb, View v, string indent)
 		{
 			if (v == null || v.Visibility != ViewStates.Visible)
@@ -271,7 +290,7 @@ namespace Device
 			var list = v as AdapterView;
 			if (list != null && list.RawAdapter != null) {
 				for (int i = 0; i < list.Count; i++)
-					sb.Append (indent).Append ("  [").Append (i).Append ("] ").AppendLine (string.Join (" | ", Texts (list.RawAdapter.GetView (i, null, list))));
+					sb.Append (indent).Append ("  [").Append (i).Append ("] ").AppendLine (string.Join (" | ", Texts (Row (list, i))));
 				return;
 			}
 			var g = v as ViewGroup;

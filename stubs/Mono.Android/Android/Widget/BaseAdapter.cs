@@ -37,10 +37,10 @@ namespace Android.Widget
 		public virtual bool IsEmpty { get { return Count == 0; } }
 
 		/// <summary>The lists read their adapter afresh each time they are shown; they are told only to show
-		/// or hide their empty view.</summary>
+		/// or hide their empty view (an invalidated one too).</summary>
 		public virtual void NotifyDataSetChanged () { if (Changed != null) Changed (); }
 		internal event Action Changed;
-		public virtual void NotifyDataSetInvalidated () { }
+		public virtual void NotifyDataSetInvalidated () { if (Changed != null) Changed (); }
 	}
 
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]

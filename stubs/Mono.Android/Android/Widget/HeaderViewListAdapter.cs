@@ -39,8 +39,9 @@ namespace Android.Widget
 			if (position < headers.Count)
 				return headers [position];
 			int p = position - headers.Count;
+			// A header or footer view is never made over into an item's, as on Android.
 			if (p < Inner)
-				return WrappedAdapter.GetView (p, convertView, parent);
+				return WrappedAdapter.GetView (p, headers.Contains (convertView) || footers.Contains (convertView) ? null : convertView, parent);
 			return footers [p - Inner];
 		}
 	}

@@ -102,9 +102,11 @@ namespace Java.Lang
 		}
 
 		public static explicit operator string (Object value) { return value == null ? null : value.ToString (); }
-		public static explicit operator int (Object value) { return ((Java.Lang.Integer) value).IntValue (); }
-		public static explicit operator long (Object value) { return ((Java.Lang.Long) value).LongValue (); }
+		// A boxed number of one width converts to another, as the peers of java.lang.Number do.
+		public static explicit operator int (Object value) { return Convert.ToInt32 (((Java.Lang.Number) value).LongValue ()); }
+		public static explicit operator long (Object value) { return ((Java.Lang.Number) value).LongValue (); }
 		public static explicit operator bool (Object value) { return ((Java.Lang.Boolean) value).BooleanValue (); }
+		public static explicit operator sbyte (Object value) { return Convert.ToSByte (((Java.Lang.Number) value).LongValue ()); }
 	}
 }
 
