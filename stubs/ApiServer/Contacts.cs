@@ -27,7 +27,7 @@ namespace SELVADEX.ApiServer
         public string RegionName { get; set; }
     }
 
-    public class ContactGroup
+    public partial class ContactGroup
     {
         public long CompanyID { get; set; }
         public int GroupType { get; set; }
@@ -263,8 +263,9 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// Takes the request off the list; agreed, the user becomes a member of the school's group and of all its staff,
-        /// and the members are told to reload the school's contacts; false when acc has no such request to confirm.
+        /// Takes the request off the list; agreed, the user becomes a member of the school's group and of all its staff
+        /// (a member already joins just the group), and the members are told to reload the school's contacts; false when
+        /// acc has no such request to confirm.
         /// </summary>
         public bool ConfirmRequest(Account acc, long userRequestID, bool agree, out Member member)
         {
@@ -277,6 +278,12 @@ namespace SELVADEX.ApiServer
                 UserRequests.Remove(req);
                 if (!agree)
                     return true;
+                member = Members.FirstOrDefault(n => n.CompanyID == req.CompanyID && n.UserID == req.UserID);
+                if (member != null)
+                {
+                    AddToGroup(Group(req.GroupID), member);
+                    return true;
+                }
                 var allStaff = ContactGroups.Where(n => n.CompanyID == req.CompanyID && n.GroupType == 1).Select(n => n.GroupID);
                 member = new Member
                 {
@@ -301,17 +308,9 @@ namespace SELVADEX.ApiServer
                 return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(company);
             }));
             app.Map("/Contact/GetContactGroupList", Authed(store, (req, acc) =>
-                Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList())));
+                Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList().Select(n => GroupOf(store, acc, n)).ToList())));
             app.Map("/Contact/GetGroupList", Authed(store, (req, acc) =>
-            {
-                var company = store.Companies.FirstOrDefault(n => n.CompanyID == QLong(req, "companyID"));
-                var mine = store.MembersOf(QLong(req, "companyID")).Where(n => n.UserID == acc.User.UserID).SelectMany(n => n.GroupIDs).ToList();
-                return Ok(store.ContactGroups.Where(n => n.CompanyID == company?.CompanyID).Select(n => new
-                {
-                    n.CompanyID, company.CompanySName, company.HeadPic, n.GroupType, n.GroupID, n.GroupName, n.GroupNo, n.GrpTypeName,
-                    IsCurGroupMember = mine.Contains(n.GroupID), IsCurCompanyRole = mine.Any(),
-                }).ToList());
-            }));
+                Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList().Select(n => GroupCardOf(store, acc, n)).ToList())));
             app.Map("/Contact/GetContactList", Authed(store, (req, acc) =>
             {
                 const int pageSize = 50;
@@ -434,11 +433,11 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// The members as contacts (Contact): one for each group of each.
+        /// The members as contacts (Contact): one for each group of each (or for that group only).
         /// </summary>
-        private static List<object> ContactsOf(Store store, IEnumerable<Member> members)
+        private static List<object> ContactsOf(Store store, IEnumerable<Member> members, long groupID = 0)
         {
-            return members.SelectMany(m => m.GroupIDs.Select(g =>
+            return members.SelectMany(m => m.GroupIDs.Where(g => groupID == 0 || g == groupID).Select(g =>
             {
                 var user = store.ByUserID(m.UserID);
                 return (object)new
@@ -449,13 +448,16 @@ namespace SELVADEX.ApiServer
             })).ToList();
         }
 
-        private static object RoleOf(Store store, Member m)
+        /// <summary>
+        /// The member's role (Role), in that group if he is in it.
+        /// </summary>
+        private static object RoleOf(Store store, Member m, long groupID = 0)
         {
             var company = store.Companies.FirstOrDefault(n => n.CompanyID == m.CompanyID);
             return new
             {
                 m.RoleID, m.CompanyID, company?.CompanyType, m.RoleTypeID, m.UserID, m.IsRoleMaster, RelateTitle = m.RoleTitle, AdminLevel = m.IsRoleMaster ? 11 : 0,
-                GroupID = m.GroupIDs.FirstOrDefault(), company?.CompanySName, CompanyHeadPic = company?.HeadPic, m.RoleTypeName, m.RoleName,
+                GroupID = m.GroupIDs.Contains(groupID) ? groupID : m.GroupIDs.FirstOrDefault(), company?.CompanySName, CompanyHeadPic = company?.HeadPic, m.RoleTypeName, m.RoleName,
                 Position = m.RoleTitle, store.ByUserID(m.UserID)?.User.MobileNo,
             };
         }
