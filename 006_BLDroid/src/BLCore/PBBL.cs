@@ -28,24 +28,6 @@ namespace SELVADEX.BL
             return result;
         }
 
-        /// <summary>
-        /// 把成员逐个加入群
-        /// </summary>
-        public async Task<APITResult<Contact>> UpdateContactAsync(MemGrpMembers grpMembers)
-        {
-            APITResult<Contact> ret = APITResult<Contact>.Default;
-            foreach (var member in grpMembers.Members)
-            {
-                ret = await ContactBL.GetInstance().NewGroupMemberAsync(grpMembers.CompanyID, grpMembers.GroupID, grpMembers.GroupType, grpMembers.CurrRoleID,
-                    member.ContactRoleTypeID, new Role() { CompanyID = grpMembers.CompanyID, RoleID = member.RoleID });
-                if (ret.Ret != APIReturn.Success)
-                {
-                    break;
-                }
-            }
-            return ret;
-        }
-
         public Task<APITResult<List<GroupCard>>> GetGroupListAsync(long companyID)
         {
             return ContactBL.GetInstance().GetGroupList(companyID);

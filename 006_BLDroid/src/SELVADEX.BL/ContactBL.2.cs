@@ -73,7 +73,7 @@ namespace SELVADEX.BL
 					SaveContactLocal(new List<Contact>() { result.Data });
                 try
                 {
-					var groupRet = await this.GetContactGroupAsync(companyID, groupType, groupID, false);
+					var groupRet = await this.GetContactGroupListAsync(companyID, groupType, groupID, false);
 					if (groupRet.Ret != 0)
 						Util.ReportMsg(groupRet.Msg);
 				}catch(Exception e){
@@ -168,7 +168,7 @@ namespace SELVADEX.BL
 
 			if (result.Ret == 0)
 			{
-				var retData = await GetContactGroupAndContact(grpMembers.CompanyID, grpMembers.GroupType, grpMembers.GroupID);
+				var retData = await GetContactListByGroupAsync(grpMembers.CompanyID, grpMembers.GroupType, grpMembers.GroupID, grpMembers.ContactRoleTypeID, 0);
 				if (retData.Ret != 0)
 				{
 					result = retData;

@@ -745,7 +745,7 @@ namespace SELVADEX.BL
 
         private async Task PushGetContactGroupAndContact(ContactGroupPushMsg contactGroupPushMsg)
         {
-            APITResult<List<ContactGroup>> apiret = await ContactBL.GetInstance().GetContactGroupAsync(contactGroupPushMsg.CID, contactGroupPushMsg.GrpType, contactGroupPushMsg.GrpID, true);
+            APITResult<List<ContactGroup>> apiret = await ContactBL.GetInstance().GetContactGroupListAsync(contactGroupPushMsg.CID, contactGroupPushMsg.GrpType, contactGroupPushMsg.GrpID, true);
             if (apiret.Ret != (int)Ret.Success)
             {
                 throw new OperationException(apiret.Msg);

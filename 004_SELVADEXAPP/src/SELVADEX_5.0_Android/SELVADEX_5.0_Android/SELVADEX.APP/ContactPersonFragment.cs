@@ -173,7 +173,23 @@ namespace SELVADEX.APP
         {
             try
             {
-                ContactGroupManagerActivity.RunGroupManagerActivity(this.Activity, this.cpy, this.group);
+                // 分组管理; an admin of the group may also create a group of the company
+                var choices = new List<string>() { GetString(Resource.String.groupManager) };
+                if (ContactBL.GetInstance().GetGroupAdminRoleIDs(this.cpy.CompanyID, this.group.GroupID).Count > 0)
+                {
+                    choices.Add(GetString(Resource.String.create_group_menustr));
+                }
+                var popUtil = new BottomDialogUtil(this.Activity);
+                popUtil.List.Adapter = new ConnerTextAdapter(this.Activity, choices);
+                popUtil.List.ItemClick += (s, ev) =>
+                {
+                    popUtil.HideDialog();
+                    if (ev.Position == 0)
+                        ContactGroupManagerActivity.RunGroupManagerActivity(this.Activity, this.cpy, this.group);
+                    else
+                        IntentUtil.RunGroupCreateActivity(this.Activity, this.cpy);
+                };
+                popUtil.ShowDialog();
             }
             catch (Exception ex)
             {

@@ -85,8 +85,8 @@ namespace SELVADEX.BL
 		public event EventHandler<UserFriendChangedArgs> UserFriendChanged = delegate { };
 		public event EventHandler<ContactRoleChangedArgs> ContactRoleChanged = delegate { };
 		public event EventHandler<ContactGroupChangedArgs> ContactGroupChanged = delegate { };
-		public event EventHandler<ContactGroupAdminChangedArgs> ContactGroupAdminChanged = delegate { };
-		public event EventHandler<ContactGroupAndContactChangedArgs> ContactGroupAndContactChanged = delegate { };
+		private EventHandler<ContactGroupAdminChangedArgs> ContactGroupAdminChanged { get { return km; } } // OnContactGroupAdminChanged
+		private EventHandler<ContactGroupAndContactChangedArgs> ContactGroupAndContactChanged { get { return kn; } } // OnContactGroupAndContactChanged
 		public event EventHandler<ContactParentChangedArgs> ContactParentChanged = delegate { };
 		public event EventHandler<CompanyChangedArgs> CompanyChanged = delegate { };
 
@@ -103,7 +103,7 @@ namespace SELVADEX.BL
 			cm.RoleID = grpMember.RoleID;
 			grpMembers.Members.Add(cm);
 
-			APITResult<Contact> ret = await PBBL.GetInstance().UpdateContactAsync(grpMembers);
+			APITResult<Contact> ret = await NewGroupMemberAsync(companyID, groupID, groupType, currRoleID, contactRoleTypeID, grpMember);
 
 			if (ret.Data != null)
 			{

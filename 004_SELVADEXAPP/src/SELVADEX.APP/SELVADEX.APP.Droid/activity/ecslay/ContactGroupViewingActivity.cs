@@ -104,7 +104,7 @@ namespace SELVADEX.APP
                     }
                     try
                     {
-                        defValue = rl.FindViewById<TextView>(Resource.Id.titleText).Text;
+                        defValue = rl.FindViewById<TextView>(Resource.Id.group_manager_line_label).Text;
                     }
                     catch (Exception)
                     {
@@ -123,7 +123,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                if (v.Id == Resource.Id.headerBackBtn)
+                if (v.Id == Resource.Id.group_details_homeButton)
                 {
                     this.Finish();
                 }
@@ -222,11 +222,11 @@ namespace SELVADEX.APP
         {
             try
             {
-                if (v.Id == Resource.Id.headerBackBtn)
+                if (v.Id == Resource.Id.group_details_homeButton)
                 {
                     this.Finish();
                 }
-                else if (v.Id == Resource.Id.OkBtn)
+                else if (v.Id == Resource.Id.commonLoginBtn)
                 {
                     await GroupCardAdapter.JoinGroup(this, groupCard);
                     this.InitCommonBtn();

@@ -104,7 +104,7 @@ namespace SELVADEX.APP
                     if (v.Tag != null) urId = (sbyte)v.Tag;
                     try
                     {
-                        name = v.FindViewById<TextView>(Resource.Id.myName).Text;
+                        name = v.FindViewById<TextView>(Resource.Id.group_manager_line_label).Text;
                     }
                     catch (Exception)
                     {
@@ -123,27 +123,27 @@ namespace SELVADEX.APP
             try
             {
                 var laytout = (View)sender;
-                if (laytout.Id == Resource.Id.zumingLayout)
+                if (laytout.Id == Resource.Id.group_details_zumingLayout)
                 {
                     //组名修改
                     IntentUtil.RunToAddStringActivity(this, "修改组名", groupPrefix + "名", 11109, false, zumingText.Text, "请输入" + groupPrefix + "名称", Android.Text.InputTypes.Null, "确定");
                 }
-                else if (laytout.Id == Resource.Id.fenleiLayout)
+                else if (laytout.Id == Resource.Id.group_details_fenleiLayout)
                 {
                     SelectGroupTypeActivity.RunToSelectGroupType(this, contactGroup.CompanyID, 11008);
                 }
-                else if (laytout.Id == Resource.Id.ewmLayout)
+                else if (laytout.Id == Resource.Id.group_details_erweimaLayout)
                 {
                     //扫一扫
                     string qrCodeContent = QrCodeBL.GetInstance().GetQrContactGroup(contactGroup);
                     string msgContent = "用优信扫一扫上面的二维码图案，加入" + groupPrefix;
                     IntentUtil.RunQRCodeActivity(this, "二维码名片", "返回", qrCodeContent, contactGroup.GetPicUrl(), msgContent);
                 }
-                else if (laytout.Id == Resource.Id.yxjrLayout)
+                else if (laytout.Id == Resource.Id.group_details_yxjLayout)
                 {
                     AlterGroupIsAllowAsync();
                 }
-                else if (laytout.Id == Resource.Id.m_gly_layout)
+                else if (laytout.Id == Resource.Id.group_manager_line_root)
                 {
                     //管理员
                     CGPHandleActivity.RunCGPHandleActivity(this, company, contactGroup, "管理员", true, true);
@@ -160,11 +160,11 @@ namespace SELVADEX.APP
         {
             try
             {
-                if (v.Id == Resource.Id.m_btn_back)
+                if (v.Id == Resource.Id.group_details_homeButton)
                 {
                     this.Finish();
                 }
-                else if (v.Id == Resource.Id.m_header_menu_view)
+                else if (v.Id == Resource.Id.commonLoginBtn)
                 {
                     var inputDialog = new InputDialogBuilder(this);
                     inputDialog.GetInputEditText().TransformationMethod = Android.Text.Method.PasswordTransformationMethod.Instance;
