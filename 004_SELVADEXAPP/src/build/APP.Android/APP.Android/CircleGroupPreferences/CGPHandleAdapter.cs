@@ -168,7 +168,7 @@ namespace SELVADEX.APP
 
         internal bool IsExists(long groupId, long roleID)
         {
-            return DataList.Exists(n => n.GetRoleID() == groupId && n.GetRoleID() == roleID);
+            return DataList.Exists(n => n.GetRoleID() == roleID);
         }
 
         public void DeleteCacheItemSuccess()

@@ -148,7 +148,8 @@ namespace SELVADEX.APP
                     }
                     if (result.Data != null)
                     {
-                        adapter.AddItem(result.Data);
+                        if (!adapter.IsExists(this.ContactGroup.GroupID, userid)) // the group's change may have shown it already
+                            adapter.AddItem(result.Data);
                         MsgToast.ShowToast(context, "添加成功");
                     }
                 }
