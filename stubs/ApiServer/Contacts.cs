@@ -283,17 +283,17 @@ namespace SELVADEX.ApiServer
                     return true;
                 member = Members.FirstOrDefault(n => n.CompanyID == req.CompanyID && n.UserID == req.UserID);
                 if (member != null)
+                    member.GroupIDs = member.GroupIDs.Append(req.GroupID).Distinct().ToList();
+                else
                 {
-                    AddToGroup(Group(req.GroupID), member);
-                    return true;
+                    var allStaff = ContactGroups.Where(n => n.CompanyID == req.CompanyID && n.GroupType == 1).Select(n => n.GroupID);
+                    member = new Member
+                    {
+                        RoleID = NewContactsID(), CompanyID = req.CompanyID, UserID = req.UserID, RoleTypeID = req.RoleTypeID,
+                        RoleName = req.RoleName, RoleTitle = req.RoleTitle, GroupIDs = allStaff.Append(req.GroupID).Distinct().ToList(),
+                    };
+                    Members.Add(member);
                 }
-                var allStaff = ContactGroups.Where(n => n.CompanyID == req.CompanyID && n.GroupType == 1).Select(n => n.GroupID);
-                member = new Member
-                {
-                    RoleID = NewContactsID(), CompanyID = req.CompanyID, UserID = req.UserID, RoleTypeID = req.RoleTypeID,
-                    RoleName = req.RoleName, RoleTitle = req.RoleTitle, GroupIDs = allStaff.Append(req.GroupID).Distinct().ToList(),
-                };
-                Members.Add(member);
                 foreach (var m in MembersOf(req.CompanyID).Select(n => ByUserID(n.UserID)).Where(n => n != null).Distinct())
                     Push(m, m.User.UserID == req.UserID ? "GetRolesAndContactByUser" : "GetContactList", new { CID = req.CompanyID });
                 return true;
