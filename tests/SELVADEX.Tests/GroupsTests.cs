@@ -28,6 +28,13 @@ namespace SELVADEX.Tests
 		void CreateGroup ()
 		{
 			OpenSchoolMenu ();
+			NewGroup ();
+			Assert.IsType<ContactGroupAlterActivity> (phone.Activity);
+		}
+
+		/// <summary>With the school's menu shown, asks to create 英语组 (部门).</summary>
+		void NewGroup ()
+		{
 			phone.Item ("bottom_dialog_choices_list", 1);
 			phone.Tap ("group_details_zumingLayout");
 			phone.Type ("note_post_body_text", "英语组");
@@ -35,7 +42,6 @@ namespace SELVADEX.Tests
 			phone.Tap ("group_details_fenleiLayout");
 			phone.Item ("mListView1", 0);
 			phone.Tap ("commonLoginBtn");
-			Assert.IsType<ContactGroupAlterActivity> (phone.Activity);
 		}
 
 		/// <summary>In the new group's grid of teachers, 添加人员 searches the keyword.</summary>
@@ -142,6 +148,74 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
+		public void AColleagueMadeAnAdminOfTheStaffAltersItButCreatesNoGroupAndIsUnsetAgain ()
+		{
+			OpenSchoolMenu ();
+			phone.Item ("bottom_dialog_choices_list", 0);
+			phone.Tap ("管理员");
+			phone.Item ("AddPerson_GridView", 0);
+			phone.Item ("eListView", 3);
+			Assert.Contains ("-- toast \"添加成功\"", phone.Screen ());
+			phone.Item ("AddPerson_GridView", 1);
+			phone.Item ("eListView", 3);
+			Assert.Contains ("-- toast \"此用户已经是管理员用户，不能重复添加\"", phone.Screen ());
+			phone.Back ();
+			Assert.Contains ("group_details_zuzhong TextView \"1人\"", phone.Screen ());
+
+			// The group's admin may alter it, but only the school's admin creates groups (the ApiServer's rule).
+			LogInOnAnotherPhone ("13800000002");
+			phone.Tap ("contactTab");
+			phone.Item ("tip_lv", SchoolRow);
+			phone.Tap ("moreBtn");
+			phone.Item ("bottom_dialog_choices_list", 0);
+			Assert.IsType<ContactGroupAlterActivity> (phone.Activity);
+			phone.Back ();
+			phone.Tap ("moreBtn");
+			NewGroup ();
+			Assert.Contains ("-- toast \"只有机构管理员才能创建组\"", phone.Screen ());
+			Assert.IsType<GroupCreateActivity> (phone.Activity);
+
+			LogInOnAnotherPhone ("linmei01");
+			phone.Tap ("contactTab");
+			phone.Item ("tip_lv", SchoolRow);
+			phone.Tap ("moreBtn");
+			phone.Item ("bottom_dialog_choices_list", 0);
+			phone.Tap ("管理员");
+			Assert.Contains ("[0] 王芳", phone.Screen ());
+			phone.Item ("AddPerson_GridView", 2);
+			phone.Tap ("LocalImage_Tag");
+			Assert.Contains ("-- toast \"删除成功\"", phone.Screen ());
+			Assert.DoesNotContain ("王芳", phone.Screen ());
+		}
+
+		[Fact]
+		public void AColleagueAsksToJoinAGroupByItsCardAndTheAdminAgrees ()
+		{
+			LogIn ("zhaolei03");
+			phone.Tap ("discoverTab");
+			try {
+				Camera (QrCodeBL.GetInstance ().GetQrContactGroup (new ContactGroup { GroupNo = 300103, GroupName = "数学组" }));
+				phone.Item ("disc_list", 0);
+			} finally {
+				Environment.SetEnvironmentVariable ("SELVADEX_CAMERA", null);
+			}
+			Assert.IsType<ContactGroupViewingActivity2> (phone.Activity);
+			phone.Tap ("commonLoginBtn");
+			Assert.Contains ("已发送请求，请等待管理员审核通过。", phone.Screen ());
+			Assert.Contains ("commonLoginBtn Button \"已申请\" (disabled)", phone.Screen ());
+
+			LogInOnAnotherPhone ("linmei01");
+			phone.Tap ("contactTab");
+			phone.Item ("tip_lv", 2);
+			Assert.Contains ("赵磊(语文老师) 13800000003 | 天河实验学校 数学组", phone.Screen ());
+			phone.Tap ("agreee");   // 刘洋's request of the seed, then his
+			phone.Tap ("agreee");
+			Assert.Contains ("暂无待审核的申请", phone.Screen ());
+			LogInOnAnotherPhone ("zhaolei03");
+			Assert.Contains (ContactBL.GetInstance ().GetContactListByGroudIDLocal (3003, 0), n => n.UserID == 10003);
+		}
+
+		[Fact]
 		public void AColleagueWhoIsNoAdminOnlyViewsTheGroup ()
 		{
 			OpenSchoolMenu ("13800000002");
@@ -150,8 +224,8 @@ namespace SELVADEX.Tests
 			Assert.IsType<ContactGroupViewingActivity> (phone.Activity);
 			Assert.DoesNotContain ("commonLoginBtn", phone.Screen ());
 			phone.Tap ("老师");
-			Assert.Contains ("[2] 赵磊", phone.Screen ());
-			Assert.DoesNotContain ("[3]", phone.Screen ());
+			Assert.Contains ("[3] 周敏", phone.Screen ());
+			Assert.DoesNotContain ("[4]", phone.Screen ());
 		}
 	}
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using Device;
 using JG.AppCore;
@@ -8,6 +10,8 @@ using Microsoft.AspNetCore.Builder;
 using SELVADEX.APP;
 using SELVADEX.BL;
 using Xunit;
+using ZXing;
+using ZXing.QrCode.Internal;
 
 namespace SELVADEX.Tests
 {
@@ -57,6 +61,24 @@ namespace SELVADEX.Tests
 		{
 			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", dataDir + "-" + Guid.NewGuid ().ToString ("N"));
 			return LogIn (userCode, password);
+		}
+
+		/// <summary>Points the scanner's camera at a QR code of the text, made as ZiXingHandler.Create2DCode makes the app's codes
+		/// (or at a blank image), as a greyscale binary PGM.</summary>
+		protected void Camera (string text)
+		{
+			var path = Path.Combine (dataDir, "camera.pgm");
+			int size = 240;
+			var hints = new Dictionary<EncodeHintType, object> { { EncodeHintType.ERROR_CORRECTION, ErrorCorrectionLevel.Q }, { EncodeHintType.CHARACTER_SET, "utf-8" } };
+			var code = text == null ? null : new MultiFormatWriter ().encode (text, BarcodeFormat.QR_CODE, size, size, hints);
+			using (var f = File.Create (path)) {
+				var head = Encoding.ASCII.GetBytes ("P5\n" + size + " " + size + "\n255\n");
+				f.Write (head, 0, head.Length);
+				for (int y = 0; y < size; y++)
+					for (int x = 0; x < size; x++)
+						f.WriteByte (code != null && code [x, y] ? (byte) 0 : (byte) 255);
+			}
+			Environment.SetEnvironmentVariable ("SELVADEX_CAMERA", path);
 		}
 
 		/// <summary>Starts the app on a first start and passes the guide to the log-in screen.</summary>
