@@ -89,6 +89,7 @@ namespace SELVADEX.ApiServer
             MapContacts(app, store);
             MapAttachments(app, store);
             MapGroups(app, store);
+            MapMessages(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)
@@ -221,8 +222,7 @@ namespace SELVADEX.ApiServer
         /// </summary>
         private static void MapHome(WebApplication app, Store store)
         {
-            foreach (var path in new[] {
-                "/PB/GetRoleSessionDirectoryList",
+            foreach (var path in new string[] {
             })
             {
                 app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));

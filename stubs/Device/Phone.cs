@@ -39,22 +39,18 @@ namespace Device
 
 		public Activity Activity { get { return ActivityThread.Top; } }
 
-		/// <summary>Taps the view; one in a list's row that takes no taps itself passes the tap to its row.</summary>
+		/// <summary>Taps the view; one that takes no taps itself passes the tap to the view around it, as on Android, and one
+		/// in a list's row at last to its row.</summary>
 		public void Tap (string id)
 		{
 			Do (() => {
 				AdapterView list;
 				int row;
 				var v = Find (id, out list, out row);
-				// A view that takes no taps passes them to the nearest view around it that does, as on Android.
-				while (!v.PerformClick ())
-					if (v.Parent is View && !(v.Parent is AdapterView))
-						v = (View) v.Parent;
-					else {
-						if (list != null)
-							TapRow (list, row);
-						return;
-					}
+				while (v != null && !(v is AdapterView) && !v.PerformClick ())
+					v = v.Parent as View;
+				if ((v == null || v is AdapterView) && list != null)
+					TapRow (list, row);
 			});
 		}
 
@@ -92,6 +88,37 @@ namespace Device
 			Do (() => {
 				var pager = Shown (Find (id)).OfType<Android.Support.V4.View.ViewPager> ().FirstOrDefault () ?? throw new InvalidOperationException ("no pages to swipe at " + id);
 				pager.SetCurrentItem (pager.CurrentItem + (left ? 1 : -1), true);
+			});
+		}
+
+		/// <summary>Pulls the list (or view) down with a finger: from its top, down by 300 pixels.</summary>
+		public void Pull (string id)
+		{
+			Do (() => {
+				var v = Find (id);
+				foreach (var action in new [] { MotionEventActions.Down, MotionEventActions.Move, MotionEventActions.Up })
+					v.DispatchTouchEvent (new MotionEvent (action, 0, action == MotionEventActions.Down ? 0 : 300));
+			});
+		}
+
+		/// <summary>Holds a finger on the view for ms, then lifts it; a view that takes no touches, held 500 ms or more, is
+		/// long-pressed as on Android (its long-click listener, else its list row's item long click).</summary>
+		public void Hold (string id, int ms)
+		{
+			View v = null;
+			AdapterView list = null;
+			int row = -1;
+			bool touched = false;
+			Exception error = null;
+			new Handler ().Post (() => {
+				try { touched = (v = Find (id, out list, out row)).DispatchTouchEvent (new MotionEvent (MotionEventActions.Down, 0, 0)); } catch (Exception e) { error = e; }
+			});
+			Looper.MainLooper.Pump (Now + Math.Max (ms, 1), () => error != null);
+			if (error != null)
+				throw error;
+			Do (() => {
+				bool pressed = !touched && ms >= 500 && (v.PerformLongClick () || (list != null && list.PerformItemLongClick (Row (list, row), row, list.RawAdapter.GetItemId (row))));
+				v.DispatchTouchEvent (new MotionEvent (pressed ? MotionEventActions.Cancel : MotionEventActions.Up, 0, 0));
 			});
 		}
 
