@@ -164,6 +164,8 @@ namespace Device
 					quietSince = Now;
 				return Now - quietSince >= Settle;
 			});
+			// The settled screen is laid out, as Android draws it: its lists make the rows they show.
+			Screen ();
 		}
 
 		static long Now { get { return System.Environment.TickCount64; } }

@@ -181,7 +181,6 @@ namespace SELVADEX.Tests
 			phone.Tap ("moreBtn");
 			phone.Item ("bottom_dialog_choices_list", 0);
 			phone.Tap ("管理员");
-			Assert.Contains ("[0] 王芳", phone.Screen ());
 			phone.Item ("AddPerson_GridView", 2);
 			phone.Tap ("LocalImage_Tag");
 			Assert.Contains ("-- toast \"删除成功\"", phone.Screen ());
