@@ -90,6 +90,7 @@ namespace SELVADEX.ApiServer
             MapAttachments(app, store);
             MapGroups(app, store);
             MapMessages(app, store);
+            MapNotices(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)

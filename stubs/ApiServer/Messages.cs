@@ -200,7 +200,7 @@ namespace SELVADEX.ApiServer
                     : Ok(store.Messages(acc, pmsID, QLong(req, "maxID")).Select(n => MessageOf(store, n)).ToList());
             }));
 
-            app.Map("/PB/GetRoleSessionDirectoryList", Authed(store, (req, acc) => Ok(acc.SessionDirs)));
+            app.Map("/PB/GetRoleSessionDirectoryList", Authed(store, (req, acc) => Ok(store.WithInfoBoxes(acc))));
             // A chat's entry (the app asks for it when it has none) goes back into the user's list; a public account's is its own.
             app.Map("/PB/GetSessionDirectory", Authed(store, (req, acc) =>
             {
