@@ -77,7 +77,7 @@ namespace Device
 		static void TapRow (AdapterView list, int n)
 		{
 			var adapter = list.RawAdapter;
-			var row = adapter.GetView (n, null, list);
+			var row = Row (list, n);
 			if (!row.PerformClick ())
 				list.PerformItemClick (row, n, adapter.GetItemId (n));
 		}
@@ -117,7 +117,7 @@ namespace Device
 			if (error != null)
 				throw error;
 			Do (() => {
-				bool pressed = !touched && ms >= 500 && (v.PerformLongClick () || (list != null && list.PerformItemLongClick (list.RawAdapter.GetView (row, null, list), row, list.RawAdapter.GetItemId (row))));
+				bool pressed = !touched && ms >= 500 && (v.PerformLongClick () || (list != null && list.PerformItemLongClick (Row (list, row), row, list.RawAdapter.GetItemId (row))));
 				v.DispatchTouchEvent (new MotionEvent (pressed ? MotionEventActions.Cancel : MotionEventActions.Up, 0, 0));
 			});
 		}
@@ -164,6 +164,8 @@ namespace Device
 					quietSince = Now;
 				return Now - quietSince >= Settle;
 			});
+			// The settled screen is laid out, as Android draws it: its lists make the rows they show.
+			Screen ();
 		}
 
 		/// <summary>Takes the phone on or off its network (the app hears of it through its broadcast).</summary>
@@ -234,7 +236,7 @@ namespace Device
 				var v = Match (shown, id);
 				foreach (var l in shown.OfType<AdapterView> ().Where (x => x.RawAdapter != null))
 					for (int i = 0; v == null && i < l.Count; i++)
-						if ((v = Match (Shown (l.RawAdapter.GetView (i, null, l)), id)) != null) {
+						if ((v = Match (Shown (Row (l, i)), id)) != null) {
 							list = l;
 							row = i;
 							return v;
@@ -310,6 +312,18 @@ namespace Device
 			return sb.ToString ();
 		}
 
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<AdapterView, Dictionary<int, View>> rows = new System.Runtime.CompilerServices.ConditionalWeakTable<AdapterView, Dictionary<int, View>> ();
+
+		/// <summary>The list's row, made from the view shown before at its place (convertView), as a list recycles its rows
+		/// on Android; an expandable list's rows are made afresh, as its group and child rows differ.</summary>
+		static View Row (AdapterView list, int i)
+		{
+			var kept = rows.GetOrCreateValue (list);
+			View old;
+			kept.TryGetValue (i, out old);
+			return kept [i] = list.RawAdapter.GetView (i, list is ExpandableListView ? null : old, list);
+		}
+
 		static void Write (StringBuilder sb, View v, string indent)
 		{
 			if (v == null || v.Visibility != ViewStates.Visible)
@@ -320,7 +334,7 @@ namespace Device
 			var list = v as AdapterView;
 			if (list != null && list.RawAdapter != null) {
 				for (int i = 0; i < list.Count; i++)
-					sb.Append (indent).Append ("  [").Append (i).Append ("] ").AppendLine (string.Join (" | ", Texts (list.RawAdapter.GetView (i, null, list))));
+					sb.Append (indent).Append ("  [").Append (i).Append ("] ").AppendLine (string.Join (" | ", Texts (Row (list, i))));
 				return;
 			}
 			var g = v as ViewGroup;
