@@ -18,9 +18,6 @@ namespace SELVADEX.Tests
 		{
 			LogIn ("linmei01");
 			Assert.Matches ("\\[push\\] 10001 林梅: phone \\S+ bound", sms.ToString ());
-			// A minute on, the time tick's ProtectReceiver finds XG's push service not running (it cannot run here) and binds again.
-			phone.Sleep (60000);
-			Assert.Equal (2, System.Text.RegularExpressions.Regex.Matches (sms.ToString (), "10001 林梅: phone \\S+ bound").Count);
 			Assert.DoesNotContain ("unbound", sms.ToString ());
 			LogOut ();
 			phone.Wait ();

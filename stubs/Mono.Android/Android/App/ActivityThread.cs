@@ -47,17 +47,7 @@ namespace Android.App
 			var appType = AppAssembly.GetTypes ().FirstOrDefault (t => typeof (Application).IsAssignableFrom (t) && !t.IsAbstract);
 			Application = appType != null ? (Application) Make (appType) : new Application ();
 			Application.OnCreate ();
-			TimeTick ();
 			StartActivity (null, new Intent (Intent.ActionMain) { Component = launcher }, -1);
-		}
-
-		/// <summary>The phone's clock tells the registered receivers of each minute (ACTION_TIME_TICK), on a timer.</summary>
-		static void TimeTick ()
-		{
-			Looper.MainLooper.Enqueue (Message.FromAction (() => {
-				SendBroadcast (Application, new Intent (Intent.ActionTimeTick));
-				TimeTick ();
-			}), Looper.Now + 60000, true);
 		}
 
 		/// <summary>The app's process is killed: its activities, dialogs, toasts, services, receivers and
