@@ -183,6 +183,8 @@ namespace SELVADEX.BL
                     // 归还任务个数
                     Interlocked.Decrement(ref requestCount);
                 }
+                //退出循环后才入队的任务，其线程已因本任务未结束而返回，由本任务再开启
+                if (this.mDoTask && this.mRequestQueue.Count > 0) ThreadPool.QueueUserWorkItem(param => this.StartTask());
             }
             catch (Exception ex)
             {

@@ -150,6 +150,8 @@ namespace SELVADEX.BL
             {
                 Interlocked.Decrement(ref requestCount);
             }
+            //退出循环后才入队的消息，其任务已因本任务未结束而返回，由本任务再开启
+            if (mDoTask && mRequestQueue.Count > 0) ThreadPool.QueueUserWorkItem((o) => { StartTask(); });
         }
 
         private void ProcessFailed(BasePushMsg basePushMsg)
