@@ -15,7 +15,7 @@ namespace SELVADEX.ApiServer
     /// </summary>
     public enum FriendStatus { None = 0, SendForValidation = 1, RvForValidation = 2, Friend = 3, RelationDeleted = -1, BlackListed = -2 }
 
-    public class Company
+    public partial class Company
     {
         public long CompanyID { get; set; }
         public string CompanyName { get; set; }
@@ -27,7 +27,7 @@ namespace SELVADEX.ApiServer
         public string RegionName { get; set; }
     }
 
-    public class ContactGroup
+    public partial class ContactGroup
     {
         public long CompanyID { get; set; }
         public int GroupType { get; set; }
@@ -45,7 +45,7 @@ namespace SELVADEX.ApiServer
     /// <summary>
     /// A user's role in a school and the groups it is in; IsRoleMaster: the school's admin, who approves requests to join.
     /// </summary>
-    public class Member
+    public partial class Member
     {
         public long RoleID { get; set; }
         public long CompanyID { get; set; }
@@ -257,7 +257,7 @@ namespace SELVADEX.ApiServer
         {
             lock (locker)
             {
-                var schools = Members.Where(n => n.UserID == acc.User.UserID && n.IsRoleMaster).Select(n => n.CompanyID).ToList();
+                var schools = Members.Where(n => n.UserID == acc.User.UserID && n.IsAdmin).Select(n => n.CompanyID).ToList();
                 return UserRequests.Where(n => schools.Contains(n.CompanyID)).ToList();
             }
         }
@@ -298,7 +298,7 @@ namespace SELVADEX.ApiServer
             app.Map("/PB/GetCompany", Authed(store, (req, acc) =>
             {
                 var company = store.Companies.FirstOrDefault(n => n.CompanyID == QLong(req, "companyID"));
-                return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(company);
+                return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(CompanyOf(store, company));
             }));
             app.Map("/Contact/GetContactGroupList", Authed(store, (req, acc) =>
                 Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList())));
@@ -434,19 +434,20 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// The members as contacts (Contact): one for each group of each.
+        /// The members as contacts (Contact): one for each group of each; a student once, as its master parent, with the count of its parents.
         /// </summary>
         private static List<object> ContactsOf(Store store, IEnumerable<Member> members)
         {
-            return members.SelectMany(m => m.GroupIDs.Select(g =>
+            return members.GroupBy(n => n.RoleID).SelectMany(parents => parents.OrderByDescending(n => n.IsRoleMaster).Take(1).SelectMany(m => m.GroupIDs.Select(g =>
             {
                 var user = store.ByUserID(m.UserID);
                 return (object)new
                 {
-                    m.CompanyID, GroupID = g, m.RoleTypeID, m.RoleID, m.RoleName, m.RoleTitle, m.UserID, PyCode = PyCodeOf(user), RelateUserCnt = 0,
+                    m.CompanyID, GroupID = g, m.RoleTypeID, m.RoleID, m.RoleName, m.RoleTitle, m.UserID, PyCode = PyCodeOf(user),
+                    RelateUserCnt = m.RoleTypeID == Member.Student ? parents.Count() : 0,
                     AppStatus = user == null ? 2 : 1, user?.User.HeadPic, user?.User.MobileNo, user?.User.UserName,
                 };
-            })).ToList();
+            }))).ToList();
         }
 
         private static object RoleOf(Store store, Member m)
@@ -454,7 +455,7 @@ namespace SELVADEX.ApiServer
             var company = store.Companies.FirstOrDefault(n => n.CompanyID == m.CompanyID);
             return new
             {
-                m.RoleID, m.CompanyID, company?.CompanyType, m.RoleTypeID, m.UserID, m.IsRoleMaster, RelateTitle = m.RoleTitle, AdminLevel = m.IsRoleMaster ? 11 : 0,
+                m.RoleID, m.CompanyID, company?.CompanyType, m.RoleTypeID, m.UserID, m.IsRoleMaster, RelateTitle = m.RoleTitle, AdminLevel = m.IsAdmin ? 11 : 0,
                 GroupID = m.GroupIDs.FirstOrDefault(), company?.CompanySName, CompanyHeadPic = company?.HeadPic, m.RoleTypeName, m.RoleName,
                 Position = m.RoleTitle, store.ByUserID(m.UserID)?.User.MobileNo,
             };

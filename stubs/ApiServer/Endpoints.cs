@@ -88,6 +88,7 @@ namespace SELVADEX.ApiServer
             MapMine(app, store);
             MapContacts(app, store);
             MapAttachments(app, store);
+            MapRoles(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)

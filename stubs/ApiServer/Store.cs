@@ -19,7 +19,7 @@ namespace SELVADEX.ApiServer
     /// <summary>
     /// ErrCode of a failed answer; AccessTokenDenied is also its Ret, the value the BL checks.
     /// </summary>
-    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110, UnknownAd = 111, UnknownUrl = 112, NotYours = 113, UserCodeChanged = 114, EmptyValue = 115, UnknownAddress = 116, CannotAddSelf = 117, AlreadyFriend = 118, NotFriend = 119, UnknownCompany = 120, UnknownRequest = 121 }
+    public enum ApiErr { None = 0, AccessTokenDenied = 3, WrongPassword = 101, MobileNoUsed = 102, UserCodeUsed = 103, WrongVerifyCode = 104, UnknownUser = 105, UnknownRegion = 106, UnknownDevType = 107, UnknownKeyType = 108, UnknownMP = 109, MPCannotCancelFollow = 110, UnknownAd = 111, UnknownUrl = 112, NotYours = 113, UserCodeChanged = 114, EmptyValue = 115, UnknownAddress = 116, CannotAddSelf = 117, AlreadyFriend = 118, NotFriend = 119, UnknownCompany = 120, UnknownRequest = 121, UnknownRole = 122, AlreadyRelated = 123 }
 
     public class User
     {

@@ -39,13 +39,13 @@ namespace Device
 
 		public Activity Activity { get { return ActivityThread.Top; } }
 
-		/// <summary>Taps the view; one in a list's row that takes no taps itself passes the tap to its row.</summary>
-		public void Tap (string id)
+		/// <summary>Taps the view (with inRow, the one in that row of a list); one in a list's row that takes no taps itself passes the tap to its row.</summary>
+		public void Tap (string id, int inRow = -1)
 		{
 			Do (() => {
 				AdapterView list;
 				int row;
-				var v = Find (id, out list, out row);
+				var v = Find (id, out list, out row, inRow);
 				if (!v.PerformClick () && list != null)
 					TapRow (list, row);
 			});
@@ -181,13 +181,13 @@ namespace Device
 			return Find (id, out list, out row);
 		}
 
-		View Find (string id, out AdapterView list, out int row)
+		View Find (string id, out AdapterView list, out int row, int inRow = -1)
 		{
 			foreach (var root in Roots ()) {
 				var shown = Shown (root).ToList ();
-				var v = Match (shown, id);
+				var v = inRow < 0 ? Match (shown, id) : null;
 				foreach (var l in shown.OfType<AdapterView> ().Where (x => x.RawAdapter != null))
-					for (int i = 0; v == null && i < l.Count; i++)
+					for (int i = Math.Max (inRow, 0); v == null && i < l.Count && (inRow < 0 || i == inRow); i++)
 						if ((v = Match (Shown (l.RawAdapter.GetView (i, null, l)), id)) != null) {
 							list = l;
 							row = i;

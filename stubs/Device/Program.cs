@@ -1,5 +1,5 @@
 // Stand-in for the phone, from the console: `Device [APP.dll]` starts the app's launcher activity, prints
-// the screen, and takes commands from stdin: tap ID, type ID TEXT, item LISTID N, swipe ID left|right,
+// the screen, and takes commands from stdin: tap ID [ROW], type ID TEXT, item LISTID N, swipe ID left|right,
 // js SCRIPT (on the web page shown), back, wait [MS], screen, quit.
 using System;
 using System.IO;
@@ -32,7 +32,7 @@ namespace Device
 					continue;
 				try {
 					switch (words [0]) {
-					case "tap": phone.Tap (words [1]); break;
+					case "tap": phone.Tap (words [1], words.Length > 2 && int.TryParse (words [2], out int row) ? row : -1); break;
 					case "type": phone.Type (words [1], words.Length > 2 ? words [2] : ""); break;
 					case "item": phone.Item (words [1], int.Parse (words [2])); break;
 					case "swipe": phone.Swipe (words [1], words [2] == "left"); break;
@@ -41,7 +41,7 @@ namespace Device
 					case "wait": phone.Wait (words.Length > 1 ? int.Parse (words [1]) : 0); break;
 					case "screen": break;
 					case "quit": return 0;
-					default: Console.WriteLine ("?? commands: tap ID, type ID TEXT, item LISTID N, swipe ID left|right, js SCRIPT, back, wait [MS], screen, quit"); continue;
+					default: Console.WriteLine ("?? commands: tap ID [ROW], type ID TEXT, item LISTID N, swipe ID left|right, js SCRIPT, back, wait [MS], screen, quit"); continue;
 					}
 				} catch (IndexOutOfRangeException) {
 					Console.WriteLine ("?? " + words [0] + " needs more words");

@@ -108,8 +108,16 @@ namespace SELVADEX.BL
             this.SetUserSetting("IsFirstRun", "0");
         }
 
+        /// <summary>
+        /// 删除本地角色；changeEvent 时经 SaveUserRoles 发出身份变更通知
+        /// </summary>
         private async Task RemoveRoleByRoleIDLocal(long roleID, bool changeEvent)
         {
+            if (changeEvent)
+            {
+                RoleBL.GetInstance().SaveUserRoles(RoleBL.GetInstance().GetRoleListLocal().FindAll(n => n.RoleID != roleID));
+                return;
+            }
             lock (DB.LockObject)
             {
                 DB.Main.Execute("delete from Role where RoleID = ?", roleID);

@@ -413,7 +413,7 @@ namespace SELVADEX.BL
         /// <returns></returns>
         public async Task<bool> RefreshDataAfterAddRoleAsync(List<Role> lstRole)
         {
-            return true;
+            return await RefreshCompanyContactHomeListAsync(lstRole);
         }
         /// <summary>
         /// 变更主要担当员后刷新数据
@@ -423,7 +423,7 @@ namespace SELVADEX.BL
         /// <returns></returns>
         public async Task<bool> RefreshDataAfterChangeMasterRelateUserAsync(Role role, long newUserID)
         {
-            return true;
+            return await RefreshContactParentDBs(role);
         }
         /// <summary>
         /// 删除我在对方的联系人之前的操作

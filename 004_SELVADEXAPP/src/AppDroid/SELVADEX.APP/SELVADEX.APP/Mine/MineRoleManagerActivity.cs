@@ -54,7 +54,9 @@ namespace SELVADEX.APP
         {
             AppUtil.RunActionOnUIThread(this, async () =>
             {
-                var resultCount= (await GetDataList(isContainsJoined)).Count;
+                var result = await GetDataList(isContainsJoined);
+                adapter.RefreshData(result);
+                var resultCount= result.Count;
                 if (resultCount == 0)
                 {
                     this.Finish();

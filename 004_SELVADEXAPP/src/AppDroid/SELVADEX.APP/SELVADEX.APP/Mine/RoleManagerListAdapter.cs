@@ -295,6 +295,6 @@ namespace SELVADEX.APP
         /// 未加入，可加入
         /// </summary>
         Associatable,
-        Common
+        Common = Associated
     }
 }
