@@ -6105,6 +6105,12 @@ namespace SELVADEX.APP {
             // aapt resource value: 0x7f0b02c7
             public const int BySchool = 2131428039;
             
+            // aapt resource value: 0x7f0b1500
+            public const int ByCodeTxt = 2131432704;
+            
+            // aapt resource value: 0x7f0b1501
+            public const int ByIdentityTxt = 2131432705;
+            
             // aapt resource value: 0x7f0b02c8
             public const int CallPhoneBtn = 2131428040;
             

@@ -123,8 +123,21 @@ namespace Android.Widget
 		protected AbsListView (Context context, IAttributeSet attrs, int defStyle) : base (context, attrs, defStyle) { }
 		protected AbsListView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
+		readonly System.Collections.Generic.Dictionary<int, View> rows = new System.Collections.Generic.Dictionary<int, View> ();
+
 		/// <summary>The list shows its items from FirstVisiblePosition to the end.</summary>
 		public int LastVisiblePosition { get { return Count - 1; } }
+
+		/// <summary>The view of the shown item FirstVisiblePosition + index, as its adapter makes it: the same view for the same item.</summary>
+		public new View GetChildAt (int index)
+		{
+			int position = FirstVisiblePosition + index;
+			if (index < 0 || position >= Count)
+				return null;
+			View row;
+			rows.TryGetValue (position, out row);
+			return rows [position] = RawAdapter.GetView (position, row, this);
+		}
 		public Android.Graphics.Color CacheColorHint { get; set; }
 		public Android.Graphics.Drawables.Drawable Selector { get; set; }
 

@@ -40,7 +40,7 @@ namespace Android.Widget
 		/// or hide their empty view.</summary>
 		public virtual void NotifyDataSetChanged () { if (Changed != null) Changed (); }
 		internal event Action Changed;
-		public virtual void NotifyDataSetInvalidated () { }
+		public virtual void NotifyDataSetInvalidated () { if (Changed != null) Changed (); }
 	}
 
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]

@@ -87,6 +87,14 @@ namespace SELVADEX.APP
                 {
                     SearchCompanyAcitivity.RunSearchCompanyActivity(this);
                 }
+                if (v.Id == Resource.Id.ByCodeTxt)
+                {
+                    StartActivity(new Android.Content.Intent(this, typeof(AssociateByCodeActivity)));
+                }
+                if (v.Id == Resource.Id.ByIdentityTxt)
+                {
+                    StartActivity(new Android.Content.Intent(this, typeof(AssociateByIdentityActivity)));
+                }
                 if (v.Id == Resource.Id.BtnScanQR)
                 {
                     AppUtil.PostMTAKVEvent(this, 1000005L, "扫描二维码");
