@@ -92,11 +92,11 @@ namespace SELVADEX.APP
             try
             {
                 View view = (View)sender;
-                if (view.Id == Resource.Id.headImg)
+                if (view.Id == Resource.Id.iv_com_head)
                 {
                     HeadImgClick();
                 }
-                else if (view.Id == Resource.Id.jgmLayout
+                else if (view.Id == Resource.Id.com_name_layout
                     && company.IsUnionCompany && BL.RoleBL.GetInstance().IsAllianceAdmin(company.CompanyID))
                 {
                     IntentUtil.RunToAddStringActivity(this, "修改机构名称",

@@ -8,7 +8,7 @@ using SELVADEX.BL;
 namespace SELVADEX.APP
 {
     /// <summary>
-    /// 通讯录首页：本地节点（微友通知、微友申请、群聊、订阅号）、机构（联谊机构合为一个节点）、好友与订阅号的字母分组
+    /// 通讯录首页：本地节点（微友通知、微友申请、群聊、订阅号）、机构（联谊机构合为一个节点，机构管理员也有，带待验证联谊机构数）、好友与订阅号的字母分组
     /// </summary>
     public class CompanySelectAdapter : BaseExpandableListAdapter
     {
@@ -62,10 +62,12 @@ namespace SELVADEX.APP
                 companies = companies.FindAll(n => cpyIdList.Contains(n.CompanyID));
             }
             var companyNodes = companies.Cast<IContact>().ToList();
-            if (editType == ContactAdapterType.AddressList && companies.Any(n => n.IsUnionCompany))
+            if (editType == ContactAdapterType.AddressList && (companies.Any(n => n.IsUnionCompany) || RoleBL.GetInstance().IsAllianceAdmin()))
             {
                 companyNodes = companies.FindAll(n => !n.IsUnionCompany).Cast<IContact>().ToList();
-                companyNodes.Add(new ContactCellModel(ContactSelectionType.Company, NodeUnion, "", "", "联谊机构", "", ""));
+                var unionNode = new ContactCellModel(ContactSelectionType.Company, NodeUnion, "", "", "联谊机构", "", "");
+                SetNodeUnread(unionNode, UnReadCountBL.GetInstance().GetMenuUnreadCount(PushUnReadKey.UnionApply.ToString()));
+                companyNodes.Add(unionNode);
             }
             if (companyNodes.Any())
             {
