@@ -237,24 +237,22 @@ namespace SELVADEX.ApiServer
             }
         }
 
-        /// <summary>The company's admin renames a member's role; a school's role no user holds gets the number too.</summary>
+        /// <summary>The company's admin renames a member's role; one that no user of the app holds gets the number too.</summary>
         public bool SetRoleInfo(Account acc, long companyID, long roleID, string roleName, string mobileNo)
         {
             lock (locker)
             {
-                if (!IsAdmin(acc, companyID))
-                    return false;
                 var members = Members.Where(n => n.CompanyID == companyID && n.RoleID == roleID).ToList();
-                var role = SchoolRoles.FirstOrDefault(n => n.RoleID == roleID);
-                members.ForEach(n => n.RoleName = roleName);
-                if (role != null)
+                if (!IsAdmin(acc, companyID) || !members.Any())
+                    return false;
+                foreach (var m in members)
                 {
-                    role.RoleName = roleName;
-                    if (!members.Any() && !string.IsNullOrEmpty(mobileNo))
-                        role.MobileNos = new List<string> { mobileNo };
+                    m.RoleName = roleName;
+                    if (ByUserID(m.UserID) == null && !string.IsNullOrEmpty(mobileNo))
+                        m.MobileNo = mobileNo;
                 }
                 PushTo(members.Select(n => n.UserID), "GetRolesByUser", new { CID = companyID, RID = roleID });
-                return members.Any() || role != null;
+                return true;
             }
         }
 
@@ -467,10 +465,11 @@ namespace SELVADEX.ApiServer
                 var company = store.Companies.FirstOrDefault(n => n.CompanyNo.ToString() == Q(req, "companyNo"));
                 return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(CompanyOf(store, company));
             }));
+            // The role types of the company's members and roles; a company that is no more (a union ended) has none.
             app.Map("/PB/GetCompanyRoleType", Authed(store, (req, acc) =>
             {
-                var company = store.CompanyByID(QLong(req, "companyID"));
-                return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(store.MembersOf(company.CompanyID).Select(n => new { n.RoleTypeID, n.RoleTypeName })
+                var company = store.CompanyByID(QLong(req, "companyID")) ?? new Company();
+                return Ok(store.MembersOf(company.CompanyID).Select(n => new { n.RoleTypeID, n.RoleTypeName })
                     .Concat(store.SchoolRoles.Where(n => n.CompanyID == company.CompanyID).Select(n => new { n.RoleTypeID, n.RoleTypeName })).Distinct()
                     .Select(n => new { n.RoleTypeID, n.RoleTypeName, company.CompanyID, company.CompanyType }).ToList());
             }));

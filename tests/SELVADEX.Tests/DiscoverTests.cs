@@ -1,14 +1,9 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text;
 using JG.AppCore;
 using SELVADEX.APP;
 using SELVADEX.BL;
 using Xunit;
-using ZXing;
-using ZXing.QrCode.Internal;
 
 namespace SELVADEX.Tests
 {
@@ -166,24 +161,6 @@ namespace SELVADEX.Tests
 			var list = ((HomeActivity) phone.Activity).CurrentActivity.FindViewById<DropDownListView> (Resource.Id.session_directorys);
 			var carousel = Assert.IsType<BasedComs.Droid.Views.CarouselRelativeLayout> (list.Adapter.GetView (2, null, list));
 			Assert.Equal (1, Assert.IsType<UXCarouselAdapter> (carousel.adapter).Count);
-		}
-
-		/// <summary>Points the scanner's camera at a QR code of the text, made as ZiXingHandler.Create2DCode makes the app's codes
-		/// (or at a blank image), as a greyscale binary PGM.</summary>
-		void Camera (string text)
-		{
-			var path = Path.Combine (dataDir, "camera.pgm");
-			int size = 240;
-			var hints = new Dictionary<EncodeHintType, object> { { EncodeHintType.ERROR_CORRECTION, ErrorCorrectionLevel.Q }, { EncodeHintType.CHARACTER_SET, "utf-8" } };
-			var code = text == null ? null : new MultiFormatWriter ().encode (text, BarcodeFormat.QR_CODE, size, size, hints);
-			using (var f = File.Create (path)) {
-				var head = Encoding.ASCII.GetBytes ("P5\n" + size + " " + size + "\n255\n");
-				f.Write (head, 0, head.Length);
-				for (int y = 0; y < size; y++)
-					for (int x = 0; x < size; x++)
-						f.WriteByte (code != null && code [x, y] ? (byte) 0 : (byte) 255);
-			}
-			Environment.SetEnvironmentVariable ("SELVADEX_CAMERA", path);
 		}
 	}
 }

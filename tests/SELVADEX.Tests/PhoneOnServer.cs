@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using Device;
 using JG.AppCore;
@@ -8,6 +10,8 @@ using Microsoft.AspNetCore.Builder;
 using SELVADEX.APP;
 using SELVADEX.BL;
 using Xunit;
+using ZXing;
+using ZXing.QrCode.Internal;
 
 namespace SELVADEX.Tests
 {
@@ -39,6 +43,7 @@ namespace SELVADEX.Tests
 		{
 			server.StopAsync ().Wait ();
 			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", testsDataDir);
+			Environment.SetEnvironmentVariable ("SELVADEX_CAMERA", null);
 		}
 
 		/// <summary>The last verify code the backend texted to the number.</summary>
@@ -83,6 +88,24 @@ namespace SELVADEX.Tests
 			phone.Type ("passordEdit", password);
 			phone.Tap ("loginBtn");
 			return Assert.IsType<HomeActivity> (phone.Activity);
+		}
+
+		/// <summary>Points the scanner's camera at a QR code of the text, made as ZiXingHandler.Create2DCode makes the app's codes
+		/// (or at a blank image), as a greyscale binary PGM.</summary>
+		protected void Camera (string text)
+		{
+			var path = Path.Combine (dataDir, "camera.pgm");
+			int size = 240;
+			var hints = new Dictionary<EncodeHintType, object> { { EncodeHintType.ERROR_CORRECTION, ErrorCorrectionLevel.Q }, { EncodeHintType.CHARACTER_SET, "utf-8" } };
+			var code = text == null ? null : new MultiFormatWriter ().encode (text, BarcodeFormat.QR_CODE, size, size, hints);
+			using (var f = File.Create (path)) {
+				var head = Encoding.ASCII.GetBytes ("P5\n" + size + " " + size + "\n255\n");
+				f.Write (head, 0, head.Length);
+				for (int y = 0; y < size; y++)
+					for (int x = 0; x < size; x++)
+						f.WriteByte (code != null && code [x, y] ? (byte) 0 : (byte) 255);
+			}
+			Environment.SetEnvironmentVariable ("SELVADEX_CAMERA", path);
 		}
 
 		/// <summary>From the home screen, logs out by Mine's "退出登录" and lands on the log-in screen.</summary>
