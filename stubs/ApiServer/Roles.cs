@@ -398,16 +398,6 @@ namespace SELVADEX.ApiServer
                 Ok(store.FindStudents(QLong(req, "companyID"), Q(req, "roleName"), null, Q(req, "IDCard")).Select(n => SchoolRoleOf(store, n)).ToList())));
             app.Map("/Role/GetUsersByRole", Authed(store, (req, acc) =>
                 Ok(store.Members.Where(n => n.RoleID == QLong(req, "roleID")).ToList().Select(n => RoleOf(store, n)).ToList())));
-            app.Map("/Role/GetUserOrRolesByKeyWord", Authed(store, (req, acc) =>
-            {
-                string keyword = Q(req, "strKeyWord");
-                var user = store.FindUser(keyword);
-                return Ok(new
-                {
-                    User = user,
-                    Roles = store.MembersOf(QLong(req, "companyID")).Where(n => n.RoleName == keyword || (user != null && n.UserID == user.UserID)).Select(n => RoleOf(store, n)).ToList(),
-                });
-            }));
             app.Map("/Role/RelateCurRoles", Authed(store, (req, acc) =>
                 (Body<List<RoleBody>>(req) ?? new List<RoleBody>()).All(n => store.Relate(acc.User.UserID, n.RoleID, n.RelateTitle)) ? Ok() : Fail(ApiErr.UnknownRole, "身份不存在")));
             app.Map("/Role/SetWrongRoles", Authed(store, (req, acc) =>
