@@ -359,7 +359,7 @@ namespace SELVADEX.ApiServer
 
         /// <summary>
         /// A company leaves the union (its admin, or the union's admin, asks): those of its staff no other member company
-        /// holds leave too; the master company leaving ends the union.
+        /// holds leave too; the master company leaving ends the union, which keeps no members, groups or invitations.
         /// </summary>
         public Company LeaveUnion(Account acc, long companyID, long delCompanyID)
         {
@@ -376,7 +376,7 @@ namespace SELVADEX.ApiServer
                 Members.RemoveAll(n => n.CompanyID == companyID && !staff.Contains(n.UserID));
                 if (!union.UnionCompanyIDs.Any())
                 {
-                    Companies.Remove(union);
+                    union.WaitingCompanyIDs.Clear();
                     ContactGroups.RemoveAll(n => n.CompanyID == companyID);
                 }
                 var left = UsersOf(companyID);
