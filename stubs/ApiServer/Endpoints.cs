@@ -89,6 +89,7 @@ namespace SELVADEX.ApiServer
             MapContacts(app, store);
             MapAttachments(app, store);
             MapMessages(app, store);
+            MapNotices(app, store);
             MapRoles(app, store);
         }
 

@@ -89,6 +89,40 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
+		public void AStudentIsRelatedByTheClassCodeAndOneFoundByTheIDCardIsNotHers ()
+		{
+			OpenAssociateType ();
+			phone.Tap ("ByCodeTxt");
+			phone.Tap ("NextButton");
+			Assert.Contains ("-- toast \"所填信息不能为空!\"", phone.Screen ());
+			ChooseSchool ("天河");
+			phone.Type ("inputCode", "1234");
+			phone.Type ("inputName", "刘小天");
+			phone.Tap ("NextButton");
+			Assert.Contains ("empty_item TextView \"未找到可以关联的信息\"", phone.Screen ());
+			phone.Back ();
+			phone.Type ("inputCode", "5821");
+			phone.Tap ("NextButton");
+			phone.Item ("listView", 0);
+			phone.Item ("bottom_dialog_choices_list", 0);
+			phone.Tap ("OkBtn");
+			Assert.IsType<MineRoleManagerActivity> (phone.Activity);
+			Assert.Contains ("天河实验学校 | 刘小天/学生", phone.Screen ());
+
+			phone.Tap ("LayoutFooterJoinSchoolBtn");
+			phone.Tap ("ByIdentityTxt");
+			ChooseSchool ("天河");
+			phone.Type ("inputIdCode", "440106201502020035");
+			phone.Type ("inputName", "王小明");
+			phone.Tap ("NextButton");
+			phone.Item ("listView", 0);
+			phone.Item ("bottom_dialog_choices_list", 1);
+			phone.Tap ("OkBtn");
+			Assert.Contains ("-- toast \"处理成功\"", phone.Screen ());
+			Assert.Empty (RoleBL.GetInstance ().GetUnRelateRolesAsync (10001).Result.Data);
+		}
+
+		[Fact]
 		public void AScannedCardOpensTheSchoolsDetailAndTheUnionsAdminRenamesIt ()
 		{
 			OpenAssociateType ();
@@ -141,6 +175,53 @@ namespace SELVADEX.Tests
 			Assert.Contains ("[0] 林小雨 妈妈 | 林梅", screen);
 			Assert.Contains ("[1] 林小雨 姑姑(主监护人) | 赵磊", screen);
 			Assert.DoesNotContain ("添加家属", screen);
+		}
+
+		[Fact]
+		public void AUnionIsMadeAndTheInvitedSchoolsAdminAgreesToJoinIt ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("contactTab");
+			phone.Item ("tip_lv", UnionRow);
+			phone.Tap ("bluButton1");
+			phone.Item ("halfList", 0);
+			phone.Tap ("okBtn");
+			Assert.Contains ("(error \"请输入机构名\")", phone.Screen ());
+			phone.Type ("unionNameInput", "天河南山联谊会");
+			phone.Tap ("clickBtn");
+			phone.Type ("InputText", "南山");
+			phone.Tap ("SearchBtn");
+			phone.Item ("DataListView", 0);
+			phone.Tap ("okBtn");
+			Assert.Contains ("-- toast \"创建成功\"", phone.Screen ());
+			Assert.Contains ("天河南山联谊会", phone.Screen ());
+
+			LogInOnAnotherPhone ("chenjing04");
+			phone.Tap ("contactTab");
+			Assert.Contains ("[7] 联谊机构 | 1", phone.Screen ());
+			phone.Item ("tip_lv", UnionRow);
+			phone.Tap ("bluButton1");
+			phone.Item ("halfList", 1);
+			Assert.Contains ("[0] 天河南山联谊会 | 天河区", phone.Screen ());
+			phone.Item ("joinunioncompany_list", 0);
+			phone.Item ("bottom_dialog_choices_list", 0);
+			Assert.Contains ("-- toast \"处理完成!\"", phone.Screen ());
+			phone.Back ();
+			Assert.Contains ("天河南山联谊会", phone.Screen ());
+		}
+
+		[Fact]
+		public void TheMasterSchoolLeavingTheUnionEndsIt ()
+		{
+			OpenAssociateType ();
+			ScanCompanyCard (200201, "天河教育联谊会");
+			phone.Item ("listView1", 0);
+			phone.Item ("bottom_dialog_choices_list", 0);
+			Assert.Contains ("退出此联谊机构将导致解散此联谊机构", phone.Screen ());
+			phone.Tap ("leftBtn");
+			Assert.Contains ("-- toast \"已成功退出联谊机构!\"", phone.Screen ());
+			Assert.Empty (PBBL.GetInstance ().GetCompanyAsync (2002).Result.Data.UnionCompanyList);
+			Assert.DoesNotContain (RoleBL.GetInstance ().GetRoleListLocal (), n => n.CompanyID == 2002);
 		}
 	}
 }
