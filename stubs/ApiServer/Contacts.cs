@@ -266,8 +266,9 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// Takes the request off the list; agreed, the user becomes a member of the school's group and of all its staff,
-        /// and the members are told to reload the school's contacts; false when acc has no such request to confirm.
+        /// Takes the request off the list; agreed, the user becomes a member of the school's group and of all its staff
+        /// (a member already joins just the group), and the members are told to reload the school's contacts; false when
+        /// acc has no such request to confirm.
         /// </summary>
         public bool ConfirmRequest(Account acc, long userRequestID, bool agree, out Member member)
         {
@@ -280,13 +281,19 @@ namespace SELVADEX.ApiServer
                 UserRequests.Remove(req);
                 if (!agree)
                     return true;
-                var allStaff = ContactGroups.Where(n => n.CompanyID == req.CompanyID && n.GroupType == 1).Select(n => n.GroupID);
-                member = new Member
+                member = Members.FirstOrDefault(n => n.CompanyID == req.CompanyID && n.UserID == req.UserID);
+                if (member != null)
+                    member.GroupIDs = member.GroupIDs.Append(req.GroupID).Distinct().ToList();
+                else
                 {
-                    RoleID = NewContactsID(), CompanyID = req.CompanyID, UserID = req.UserID, RoleTypeID = req.RoleTypeID,
-                    RoleName = req.RoleName, RoleTitle = req.RoleTitle, GroupIDs = allStaff.Append(req.GroupID).Distinct().ToList(),
-                };
-                Members.Add(member);
+                    var allStaff = ContactGroups.Where(n => n.CompanyID == req.CompanyID && n.GroupType == 1).Select(n => n.GroupID);
+                    member = new Member
+                    {
+                        RoleID = NewContactsID(), CompanyID = req.CompanyID, UserID = req.UserID, RoleTypeID = req.RoleTypeID,
+                        RoleName = req.RoleName, RoleTitle = req.RoleTitle, GroupIDs = allStaff.Append(req.GroupID).Distinct().ToList(),
+                    };
+                    Members.Add(member);
+                }
                 foreach (var m in MembersOf(req.CompanyID).Select(n => ByUserID(n.UserID)).Where(n => n != null).Distinct())
                     Push(m, m.User.UserID == req.UserID ? "GetRolesAndContactByUser" : "GetContactList", new { CID = req.CompanyID });
                 return true;
@@ -304,17 +311,9 @@ namespace SELVADEX.ApiServer
                 return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(CompanyOf(store, company));
             }));
             app.Map("/Contact/GetContactGroupList", Authed(store, (req, acc) =>
-                Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList())));
+                Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList().Select(n => GroupOf(store, acc, n)).ToList())));
             app.Map("/Contact/GetGroupList", Authed(store, (req, acc) =>
-            {
-                var company = store.Companies.FirstOrDefault(n => n.CompanyID == QLong(req, "companyID"));
-                var mine = store.MembersOf(QLong(req, "companyID")).Where(n => n.UserID == acc.User.UserID).SelectMany(n => n.GroupIDs).ToList();
-                return Ok(store.ContactGroups.Where(n => n.CompanyID == company?.CompanyID).Select(n => new
-                {
-                    n.CompanyID, company.CompanySName, company.HeadPic, n.GroupType, n.GroupID, n.GroupName, n.GroupNo, n.GrpTypeName,
-                    IsCurGroupMember = mine.Contains(n.GroupID), IsCurCompanyRole = mine.Any(),
-                }).ToList());
-            }));
+                Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList().Select(n => GroupCardOf(store, acc, n)).ToList())));
             app.Map("/Contact/GetContactList", Authed(store, (req, acc) =>
             {
                 const int pageSize = 50;
@@ -437,11 +436,11 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// The members as contacts (Contact): one for each group of each; a student once, as its master parent, with the count of its parents.
+        /// The members as contacts (Contact): one for each group of each (or for that group only); a student once, as its master parent, with the count of its parents.
         /// </summary>
-        private static List<object> ContactsOf(Store store, IEnumerable<Member> members)
+        private static List<object> ContactsOf(Store store, IEnumerable<Member> members, long groupID = 0)
         {
-            return members.GroupBy(n => n.RoleID).SelectMany(parents => parents.OrderByDescending(n => n.IsRoleMaster).Take(1).SelectMany(m => m.GroupIDs.Select(g =>
+            return members.GroupBy(n => n.RoleID).SelectMany(parents => parents.OrderByDescending(n => n.IsRoleMaster).Take(1).SelectMany(m => m.GroupIDs.Where(g => groupID == 0 || g == groupID).Select(g =>
             {
                 var user = store.ByUserID(m.UserID);
                 return (object)new
@@ -453,13 +452,16 @@ namespace SELVADEX.ApiServer
             }))).ToList();
         }
 
-        private static object RoleOf(Store store, Member m)
+        /// <summary>
+        /// The member's role (Role), in that group if he is in it.
+        /// </summary>
+        private static object RoleOf(Store store, Member m, long groupID = 0)
         {
             var company = store.Companies.FirstOrDefault(n => n.CompanyID == m.CompanyID);
             return new
             {
                 m.RoleID, m.CompanyID, company?.CompanyType, m.RoleTypeID, m.UserID, m.IsRoleMaster, RelateTitle = m.RoleTitle, AdminLevel = m.IsAdmin ? 11 : 0,
-                GroupID = m.GroupIDs.FirstOrDefault(), company?.CompanySName, CompanyHeadPic = company?.HeadPic, m.RoleTypeName, m.RoleName,
+                GroupID = m.GroupIDs.Contains(groupID) ? groupID : m.GroupIDs.FirstOrDefault(), company?.CompanySName, CompanyHeadPic = company?.HeadPic, m.RoleTypeName, m.RoleName,
                 Position = m.RoleTitle, store.ByUserID(m.UserID)?.User.MobileNo,
             };
         }

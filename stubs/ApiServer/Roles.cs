@@ -44,12 +44,6 @@ namespace SELVADEX.ApiServer
         }
     }
 
-    public partial class ContactGroup
-    {
-        /// <summary>The class's code that parents relate to its students by.</summary>
-        public string RandomCode { get; set; }
-    }
-
     /// <summary>
     /// A union's member companies (the first its master, which made it) and the companies invited that have not agreed yet.
     /// </summary>

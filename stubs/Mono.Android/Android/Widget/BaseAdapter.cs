@@ -37,7 +37,7 @@ namespace Android.Widget
 		public virtual bool IsEmpty { get { return Count == 0; } }
 
 		/// <summary>The lists read their adapter afresh each time they are shown; they are told only to show
-		/// or hide their empty view.</summary>
+		/// or hide their empty view (an invalidated one too).</summary>
 		public virtual void NotifyDataSetChanged () { if (Changed != null) Changed (); }
 		internal event Action Changed;
 		public virtual void NotifyDataSetInvalidated () { if (Changed != null) Changed (); }
