@@ -19,7 +19,8 @@ namespace SELVADEX.ApiServer
         /// </summary>
         public static WebApplication Start(string url, TextWriter sms = null)
         {
-            var builder = WebApplication.CreateBuilder();
+            // No watching of the settings files: a test run starts a server for each test.
+            var builder = WebApplication.CreateBuilder(new[] { "--hostBuilder:reloadConfigOnChange=false" });
             builder.WebHost.UseUrls(url);
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             var app = builder.Build();

@@ -44,6 +44,7 @@ namespace SELVADEX.Tests
 		public void Dispose ()
 		{
 			server.StopAsync ().Wait ();
+			server.DisposeAsync ().AsTask ().Wait ();
 			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", testsDataDir);
 			Environment.SetEnvironmentVariable ("SELVADEX_CAMERA", null);
 		}
