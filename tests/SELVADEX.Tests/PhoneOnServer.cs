@@ -43,6 +43,10 @@ namespace SELVADEX.Tests
 
 		public void Dispose ()
 		{
+			// The user leaves the app: its screens close, and stop listening to the business layer, whose objects the next phone shares.
+			foreach (var a in Android.App.ActivityThread.Activities.ToList ())
+				a.Finish ();
+			phone.Wait ();
 			server.StopAsync ().Wait ();
 			server.DisposeAsync ().AsTask ().Wait ();
 			Environment.SetEnvironmentVariable ("SELVADEX_DATA_DIR", testsDataDir);
