@@ -15,7 +15,7 @@ namespace SELVADEX.ApiServer
     /// </summary>
     public enum FriendStatus { None = 0, SendForValidation = 1, RvForValidation = 2, Friend = 3, RelationDeleted = -1, BlackListed = -2 }
 
-    public class Company
+    public partial class Company
     {
         public long CompanyID { get; set; }
         public string CompanyName { get; set; }
@@ -45,7 +45,7 @@ namespace SELVADEX.ApiServer
     /// <summary>
     /// A user's role in a school and the groups it is in; IsRoleMaster: the school's admin, who approves requests to join.
     /// </summary>
-    public class Member
+    public partial class Member
     {
         public long RoleID { get; set; }
         public long CompanyID { get; set; }
@@ -260,7 +260,7 @@ namespace SELVADEX.ApiServer
         {
             lock (locker)
             {
-                var schools = Members.Where(n => n.UserID == acc.User.UserID && n.IsRoleMaster).Select(n => n.CompanyID).ToList();
+                var schools = Members.Where(n => n.UserID == acc.User.UserID && n.IsAdmin).Select(n => n.CompanyID).ToList();
                 return UserRequests.Where(n => schools.Contains(n.CompanyID)).ToList();
             }
         }
@@ -308,7 +308,7 @@ namespace SELVADEX.ApiServer
             app.Map("/PB/GetCompany", Authed(store, (req, acc) =>
             {
                 var company = store.Companies.FirstOrDefault(n => n.CompanyID == QLong(req, "companyID"));
-                return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(company);
+                return company == null ? Fail(ApiErr.UnknownCompany, "机构不存在") : Ok(CompanyOf(store, company));
             }));
             app.Map("/Contact/GetContactGroupList", Authed(store, (req, acc) =>
                 Ok(store.ContactGroups.Where(n => n.CompanyID == QLong(req, "companyID")).ToList().Select(n => GroupOf(store, acc, n)).ToList())));
@@ -436,19 +436,20 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// The members as contacts (Contact): one for each group of each (or for that group only).
+        /// The members as contacts (Contact): one for each group of each (or for that group only); a student once, as its master parent, with the count of its parents.
         /// </summary>
         private static List<object> ContactsOf(Store store, IEnumerable<Member> members, long groupID = 0)
         {
-            return members.SelectMany(m => m.GroupIDs.Where(g => groupID == 0 || g == groupID).Select(g =>
+            return members.GroupBy(n => n.RoleID).SelectMany(parents => parents.OrderByDescending(n => n.IsRoleMaster).Take(1).SelectMany(m => m.GroupIDs.Where(g => groupID == 0 || g == groupID).Select(g =>
             {
                 var user = store.ByUserID(m.UserID);
                 return (object)new
                 {
-                    m.CompanyID, GroupID = g, m.RoleTypeID, m.RoleID, m.RoleName, m.RoleTitle, m.UserID, PyCode = user == null ? m.PyCode : PyCodeOf(user), RelateUserCnt = 0,
+                    m.CompanyID, GroupID = g, m.RoleTypeID, m.RoleID, m.RoleName, m.RoleTitle, m.UserID, PyCode = user == null ? m.PyCode : PyCodeOf(user),
+                    RelateUserCnt = m.RoleTypeID == Member.Student ? parents.Count() : 0,
                     AppStatus = user == null ? 2 : 1, user?.User.HeadPic, MobileNo = user?.User.MobileNo ?? m.MobileNo, user?.User.UserName,
                 };
-            })).ToList();
+            }))).ToList();
         }
 
         /// <summary>
@@ -459,7 +460,7 @@ namespace SELVADEX.ApiServer
             var company = store.Companies.FirstOrDefault(n => n.CompanyID == m.CompanyID);
             return new
             {
-                m.RoleID, m.CompanyID, company?.CompanyType, m.RoleTypeID, m.UserID, m.IsRoleMaster, RelateTitle = m.RoleTitle, AdminLevel = m.IsRoleMaster ? 11 : 0,
+                m.RoleID, m.CompanyID, company?.CompanyType, m.RoleTypeID, m.UserID, m.IsRoleMaster, RelateTitle = m.RoleTitle, AdminLevel = m.IsAdmin ? 11 : 0,
                 GroupID = m.GroupIDs.Contains(groupID) ? groupID : m.GroupIDs.FirstOrDefault(), company?.CompanySName, CompanyHeadPic = company?.HeadPic, m.RoleTypeName, m.RoleName,
                 Position = m.RoleTitle, store.ByUserID(m.UserID)?.User.MobileNo,
             };

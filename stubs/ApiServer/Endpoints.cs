@@ -91,6 +91,7 @@ namespace SELVADEX.ApiServer
             MapGroups(app, store);
             MapMessages(app, store);
             MapNotices(app, store);
+            MapRoles(app, store);
         }
 
         private static void MapVerifyCode(WebApplication app, Store store)

@@ -13,6 +13,7 @@ namespace SELVADEX.ApiServer
     {
         public bool IsAllowJoin { get; set; }
         public List<long> AdminRoleIDs { get; set; } = new List<long>();
+        /// <summary>The group's random code (a class's: the code that parents relate to its students by).</summary>
         public string RandomCode { get; set; }
     }
 

@@ -39,14 +39,14 @@ namespace Device
 
 		public Activity Activity { get { return ActivityThread.Top; } }
 
-		/// <summary>Taps the view; one that takes no taps itself passes the tap to the view around it, as on Android, and one
-		/// in a list's row at last to its row.</summary>
-		public void Tap (string id)
+		/// <summary>Taps the view (with inRow, the one in that row of a list); one that takes no taps itself passes the tap to the
+		/// view around it, as on Android, and one in a list's row at last to its row.</summary>
+		public void Tap (string id, int inRow = -1)
 		{
 			Do (() => {
 				AdapterView list;
 				int row;
-				var v = Find (id, out list, out row);
+				var v = Find (id, out list, out row, inRow);
 				while (v != null && !(v is AdapterView) && !v.PerformClick ())
 					v = v.Parent as View;
 				if ((v == null || v is AdapterView) && list != null)
@@ -217,13 +217,13 @@ namespace Device
 			return Find (id, out list, out row);
 		}
 
-		View Find (string id, out AdapterView list, out int row)
+		View Find (string id, out AdapterView list, out int row, int inRow = -1)
 		{
 			foreach (var root in Roots ()) {
 				var shown = Shown (root).ToList ();
-				var v = Match (shown, id);
+				var v = inRow < 0 ? Match (shown, id) : null;
 				foreach (var l in shown.OfType<AdapterView> ().Where (x => x.RawAdapter != null))
-					for (int i = 0; v == null && i < l.Count; i++)
+					for (int i = Math.Max (inRow, 0); v == null && i < l.Count && (inRow < 0 || i == inRow); i++)
 						if ((v = Match (Shown (Row (l, i)), id)) != null) {
 							list = l;
 							row = i;

@@ -74,10 +74,10 @@ namespace SELVADEX.Tests
 			Assert.IsType<ContactGroupAlterActivity> (phone.Activity);
 			var screen = phone.Screen ();
 			Assert.Contains ("-- toast \"创建成功\"", screen);
-			Assert.Contains ("group_details_zuzhongContent TextView \"300104\"", screen);
+			Assert.Contains ("group_details_zuzhongContent TextView \"300106\"", screen);
 			Assert.Contains ("group_details_fenleiContent TextView \"部门\"", screen);
 			Assert.Contains ("group_details_checkBox CheckBox [x]", screen);
-			Assert.Equal ("英语组", ContactBL.GetInstance ().GetContactGroupByGroupNoLocalAsync (300104).Result.GroupName);
+			Assert.Equal ("英语组", ContactBL.GetInstance ().GetContactGroupByGroupNoLocalAsync (300106).Result.GroupName);
 		}
 
 		[Fact]
@@ -92,7 +92,7 @@ namespace SELVADEX.Tests
 
 			phone.Tap ("group_details_erweimaLayout");
 			var qr = Assert.IsType<QRCodeActivity> (phone.Activity);
-			Assert.Contains ("selvadex://vcard?type=contactgroup&groupno=300104&groupname=外语组", qr.Intent.GetStringExtra (ActivityDataKey.JsonDataStrKey));
+			Assert.Contains ("selvadex://vcard?type=contactgroup&groupno=300106&groupname=外语组", qr.Intent.GetStringExtra (ActivityDataKey.JsonDataStrKey));
 			phone.Back ();
 
 			phone.Tap ("commonLoginBtn");
@@ -103,7 +103,7 @@ namespace SELVADEX.Tests
 			phone.Tap ("leftBtn");
 			Assert.Contains ("-- toast \"删除成功\"", phone.Screen ());
 			Assert.IsType<HomeActivity> (phone.Activity);
-			Assert.Null (ContactBL.GetInstance ().GetContactGroupByGroupNoLocalAsync (300104).Result);
+			Assert.Null (ContactBL.GetInstance ().GetContactGroupByGroupNoLocalAsync (300106).Result);
 		}
 
 		[Fact]
