@@ -38,6 +38,8 @@ namespace SELVADEX.ApiServer
         public string RoleName { get; set; }
         public string RelateTitle { get; set; }
         public string MobileNo { get; set; }
+        /// <summary>The position one new to the school asks to join a group with.</summary>
+        public string Position { get; set; }
     }
 
     /// <summary>
@@ -174,7 +176,7 @@ namespace SELVADEX.ApiServer
                 UserRequests.Add(new UserRequest
                 {
                     UserRequestID = NewContactsID(), UserID = acc.User.UserID, CompanyID = g.CompanyID, GroupID = groupID, RequestType = 1,
-                    RoleTypeID = role?.RoleTypeID ?? g.ContactRoleTypeID, RoleName = role?.RoleName ?? given?.RoleName ?? acc.User.UserName, RoleTitle = role?.RoleTitle ?? given?.RelateTitle,
+                    RoleTypeID = role?.RoleTypeID ?? g.ContactRoleTypeID, RoleName = role?.RoleName ?? given?.RoleName ?? acc.User.UserName, RoleTitle = role?.RoleTitle ?? given?.RelateTitle ?? given?.Position,
                 });
                 return ApiErr.None;
             }

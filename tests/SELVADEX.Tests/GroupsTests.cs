@@ -214,6 +214,54 @@ namespace SELVADEX.Tests
 			Assert.Contains (ContactBL.GetInstance ().GetContactListByGroudIDLocal (3003, 0), n => n.UserID == 10003);
 		}
 
+		/// <summary>Mine's 角色管理, its 加入其他机构/学校 (AssociateTypeActivity).</summary>
+		void OpenJoinOther (string userCode)
+		{
+			LogIn (userCode);
+			phone.Tap ("mineTab");
+			phone.Tap ("mines_rolelayout");
+			phone.Tap ("LayoutFooterJoinSchoolBtn");
+		}
+
+		[Fact]
+		public void AColleagueFindsAGroupByItsNumberAndAsksToJoinIt ()
+		{
+			OpenJoinOther ("zhaolei03");
+			phone.Tap ("ByGourpTxt");
+			phone.Type ("input", "300199");
+			phone.Tap ("searchBtn");
+			Assert.Contains ("-- toast \"未找到该组/班级\"", phone.Screen ());
+			phone.Type ("input", "300103");
+			phone.Tap ("searchBtn");
+			phone.Tap ("加入");
+			var screen = phone.Screen ();
+			Assert.Contains ("已发送请求，请等待管理员审核通过。", screen);
+			Assert.Contains ("[0] 数学组 | 天河实验学校 | 已申请", screen);
+		}
+
+		[Fact]
+		public void OneNewToTheSchoolAsksToJoinAGroupOfItsCardListWithHerNameAndPosition ()
+		{
+			OpenJoinOther ("chenjing04");
+			phone.Tap ("BySchool");
+			phone.Type ("input", "天河");
+			phone.Tap ("searchBtn");
+			phone.Item ("current_list", 0);
+			Assert.IsType<GroupCardListActivity> (phone.Activity);
+			phone.Tap ("加入", 2);
+			phone.Tap ("CommonheadRightButton");
+			Assert.Contains ("-- toast \"请填写姓名\"", phone.Screen ());
+			phone.Type ("xm_input", "陈静");
+			phone.Type ("zj_input", "英语老师");
+			phone.Tap ("CommonheadRightButton");
+			Assert.Contains ("[2] 数学组 | 已申请", phone.Screen ());
+
+			LogInOnAnotherPhone ("linmei01");
+			phone.Tap ("contactTab");
+			phone.Item ("tip_lv", 2);
+			Assert.Contains ("陈静(英语老师) 13800000004 | 天河实验学校 数学组", phone.Screen ());
+		}
+
 		[Fact]
 		public void AColleagueWhoIsNoAdminOnlyViewsTheGroup ()
 		{
