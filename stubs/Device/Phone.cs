@@ -168,6 +168,18 @@ namespace Device
 			Screen ();
 		}
 
+		/// <summary>Takes the phone on or off its network (the app hears of it through its broadcast).</summary>
+		public void Net (bool on)
+		{
+			Do (() => Android.Net.ConnectivityManager.SetConnected (on));
+		}
+
+		/// <summary>Leaves the phone alone for ms at once: the timers and alarms falling due in that time go off, then as Wait.</summary>
+		public void Sleep (int ms)
+		{
+			Do (() => Looper.MainLooper.Advance (ms));
+		}
+
 		static long Now { get { return System.Environment.TickCount64; } }
 
 		/// <summary>Counts the HTTP requests in flight, from HttpClient's diagnostic events.</summary>
@@ -294,6 +306,9 @@ namespace Device
 			lock (ActivityThread.Toasts)
 				foreach (var t in ActivityThread.Toasts)
 					sb.AppendLine ("-- toast \"" + t + "\"");
+			lock (NotificationManager.Posted)
+				foreach (var n in NotificationManager.Posted.Values)
+					sb.AppendLine ("-- notification \"" + n.Title + ": " + n.Text + "\"");
 			return sb.ToString ();
 		}
 
