@@ -80,6 +80,8 @@ namespace SELVADEX.BL
                     DateTime now;
                     lock (lockobj)
                     {
+                        //队列已被先前的任务取完(其线程晚于该任务开启)，否则Dequeue抛出异常，任务个数不再归还
+                        if (this.mRequestQueue.Count == 0) break;
                         now = this.mRequestQueue.Dequeue();
                     }
 
