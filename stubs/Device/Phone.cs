@@ -174,6 +174,12 @@ namespace Device
 			Do (() => Android.Net.ConnectivityManager.SetConnected (on));
 		}
 
+		/// <summary>Leaves the phone alone for ms at once: the timers and alarms falling due in that time go off, then as Wait.</summary>
+		public void Sleep (int ms)
+		{
+			Do (() => Looper.MainLooper.Advance (ms));
+		}
+
 		static long Now { get { return System.Environment.TickCount64; } }
 
 		/// <summary>Counts the HTTP requests in flight, from HttpClient's diagnostic events.</summary>

@@ -36,6 +36,8 @@ namespace SELVADEX.Tests
 			AppData.Main.ClearDataCache ();
 			// No pictures picked yet (the photo picker's selection is kept for the whole app).
 			MISBL.GetInstance ().Clear ();
+			// A new start of the app: the schedule service's first pull is due (its last pull time is kept for the process).
+			ScheduleTaskBL.GetInstance ().LastGetPushConfirmTime = DateTime.MinValue;
 			server = SELVADEX.ApiServer.ApiServerHost.Start ("http://127.0.0.1:0", sms);
 			AppData.Main.PreUrl = AppData.Main.MPPreUrl = server.Urls.First ();
 			AppData.Main.UserToken = new UserAccessToken ();

@@ -34,6 +34,30 @@ namespace SELVADEX.Tests
 			}
 		}
 
+		/// <summary>Five minutes pass: the schedule service's alarm goes off and its pull is due again.</summary>
+		void FiveMinutesLater ()
+		{
+			ScheduleTaskBL.GetInstance ().LastGetPushConfirmTime = DateTime.Now.AddMinutes (-5);
+			phone.Sleep (300000);
+		}
+
+		[Fact]
+		public void TheScheduleServicePullsTheNewPushesOnItsTimerAndNotifiesThemWhenTheAppIsInTheBackground ()
+		{
+			LogIn ("linmei01");
+			phone.Tap ("contactTab");
+			AsUser ("chenjing04", "/Contact/AddUserFriend?friendUserID=10001&remarkName=&requestWords=我是陈静");
+			Assert.DoesNotContain ("微友通知 | 1", phone.Screen ());
+			FiveMinutesLater ();
+			Assert.Contains ("微友通知 | 1", phone.Screen ());
+			Assert.DoesNotContain ("-- notification", phone.Screen ());
+
+			phone.Back ();
+			AsUser ("zhaolei03", "/Contact/AddUserFriend?friendUserID=10001&remarkName=&requestWords=我是赵磊");
+			FiveMinutesLater ();
+			Assert.Contains ("-- notification \"优课优信: 赵磊请求添加您为好友\"", phone.Screen ());
+		}
+
 		[Fact]
 		public void WithTheLocationSwitchOnThePhonesPositionGoesUpToTheApiServer ()
 		{

@@ -34,6 +34,16 @@ namespace Android.OS
 			}
 		}
 
+		/// <summary>Lets ms pass at once for what waits on the loop (timers, alarms): each message falls due that much sooner.</summary>
+		public void Advance (long ms)
+		{
+			lock (queue) {
+				foreach (var e in queue)
+					e.When -= ms;
+				Monitor.PulseAll (queue);
+			}
+		}
+
 		internal void Remove (Predicate<Message> match)
 		{
 			lock (queue)

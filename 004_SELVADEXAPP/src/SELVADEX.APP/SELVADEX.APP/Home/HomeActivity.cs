@@ -13,7 +13,7 @@ namespace SELVADEX.APP
 {
     /// <summary>
     /// 主界面：下方的菜单切换会话、通讯录、发现、我四个页面，当前页面显示在上方；
-    /// 退出登录或登录失效时解除推送绑定、停止轮询，关闭各页面，回到登录界面(保留账号)
+    /// 开启推送轮询；退出登录或登录失效时解除推送绑定、停止轮询，关闭各页面，回到登录界面(保留账号)
     /// </summary>
     [Activity(ScreenOrientation = ScreenOrientation.Portrait)]
     public class HomeActivity : ActivityGroup
@@ -32,6 +32,7 @@ namespace SELVADEX.APP
             FindViewById<RadioButton>(Resource.Id.sessionTab).Checked = true;
             UserBL.GetInstance().UserLogouted += HomeActivity_UserLogouted;
             UserBL.GetInstance().AccessTokenDenied += HomeActivity_AccessTokenDenied;
+            ServiceUtil.StartPushScheduleTask(this);
         }
 
         protected override void OnDestroy()
