@@ -91,10 +91,7 @@ namespace SELVADEX.Tests
 		[Fact]
 		public void APictureAVoiceAndAVideoGoUpAndShowInBothChats ()
 		{
-			var camera = Path.Combine (dataDir, "sdcard", "DCIM", "Camera");
-			Directory.CreateDirectory (camera);
-			File.WriteAllBytes (Path.Combine (camera, "a.png"), Convert.FromBase64String (
-				"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
+			PictureOnSdCard (Path.Combine ("DCIM", "Camera", "a.png"));
 			// A test build: the "+" panel offers all its items.
 			File.WriteAllText (Path.Combine (dataDir, "AppEnv.json"), "{\"AppEnv\":\"UAT\",\"AppEnvUserID\":0}");
 			LogIn ("linmei01");

@@ -32,9 +32,7 @@ namespace SELVADEX.Tests
 		[Fact]
 		public void ANoticeWithAPictureIsSentToAColleague ()
 		{
-			Directory.CreateDirectory (Path.Combine (dataDir, "sdcard", "DCIM"));
-			File.WriteAllBytes (Path.Combine (dataDir, "sdcard", "DCIM", "class.png"), Convert.FromBase64String (
-				"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
+			PictureOnSdCard (Path.Combine ("DCIM", "class.png"));
 			LogIn ("linmei01");
 			phone.Item ("session_directorys", BoxRow);
 			phone.Tap ("addBtn");

@@ -73,6 +73,15 @@ namespace SELVADEX.Tests
 			return LogIn (userCode, password);
 		}
 
+		/// <summary>Puts a picture (a PNG of one pixel) on the phone's sd card, at the path under sdcard/.</summary>
+		protected void PictureOnSdCard (string path)
+		{
+			path = Path.Combine (dataDir, "sdcard", path);
+			Directory.CreateDirectory (Path.GetDirectoryName (path));
+			File.WriteAllBytes (path, Convert.FromBase64String (
+				"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
+		}
+
 		/// <summary>Points the scanner's camera at a QR code of the text, made as ZiXingHandler.Create2DCode makes the app's codes
 		/// (or at a blank image), as a greyscale binary PGM.</summary>
 		protected void Camera (string text)

@@ -135,10 +135,8 @@ namespace SELVADEX.Tests
 		public void PicturesPickedFromTheAlbumsGoBackToAReplyFromMyMessagesAndPageInThePhotoBrowser ()
 		{
 			var camera = System.IO.Path.Combine (dataDir, "sdcard", "DCIM", "Camera");
-			System.IO.Directory.CreateDirectory (camera);
 			foreach (var name in new [] { "a.png", "b.png", "c.png", "d.png", "e.png" })
-				System.IO.File.WriteAllBytes (System.IO.Path.Combine (camera, name), Convert.FromBase64String (
-					"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
+				PictureOnSdCard (System.IO.Path.Combine ("DCIM", "Camera", name));
 			LogIn ("linmei01");
 			// 我的留言's 回复留言 opens the reply to the comment's notice.
 			phone.Tap ("mineTab");
