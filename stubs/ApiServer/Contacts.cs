@@ -212,14 +212,16 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// The user whose user code or mobile number is the keyword, else the first whose name is.
+        /// The user whose user code or mobile number is the keyword, else the first whose name is; searched by another
+        /// user (searcher), not one who turned CanSearchToMe off.
         /// </summary>
-        public User FindUser(string keyword)
+        public User FindUser(string keyword, Account searcher = null)
         {
             lock (locker)
             {
-                return (Accounts.FirstOrDefault(n => string.Equals(n.User.UserCode, keyword, StringComparison.OrdinalIgnoreCase) || n.User.MobileNo == keyword)
-                    ?? Accounts.FirstOrDefault(n => n.User.UserName == keyword))?.User;
+                var found = Accounts.Where(n => searcher == null || n == searcher || !n.ServerSettings.Any(m => m.KeyType == UserSettingKeyType.CanSearchToMe && m.KeyValue == "0")).ToList();
+                return (found.FirstOrDefault(n => string.Equals(n.User.UserCode, keyword, StringComparison.OrdinalIgnoreCase) || n.User.MobileNo == keyword)
+                    ?? found.FirstOrDefault(n => n.User.UserName == keyword))?.User;
             }
         }
 
@@ -289,7 +291,7 @@ namespace SELVADEX.ApiServer
                     var allStaff = ContactGroups.Where(n => n.CompanyID == req.CompanyID && n.GroupType == 1).Select(n => n.GroupID);
                     member = new Member
                     {
-                        RoleID = NewContactsID(), CompanyID = req.CompanyID, UserID = req.UserID, RoleTypeID = req.RoleTypeID,
+                        RoleID = NewContactsID(), CompanyID = req.CompanyID, UserID = req.UserID, RoleTypeID = req.RoleTypeID, RoleTypeName = RoleTypeNameOf(req.RoleTypeID),
                         RoleName = req.RoleName, RoleTitle = req.RoleTitle, GroupIDs = allStaff.Append(req.GroupID).Distinct().ToList(),
                     };
                     Members.Add(member);
@@ -380,7 +382,7 @@ namespace SELVADEX.ApiServer
                 store.DeleteBlackList(acc, QLong(req, "friendUserID"));
                 return Ok();
             }));
-            app.Map("/User/GetUserByKeyword", Authed(store, (req, acc) => Ok(store.FindUser(Q(req, "keyword")))));
+            app.Map("/User/GetUserByKeyword", Authed(store, (req, acc) => Ok(store.FindUser(Q(req, "keyword"), acc))));
         }
 
         private static void MapAddressBook(WebApplication app, Store store)

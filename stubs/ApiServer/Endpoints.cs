@@ -79,7 +79,6 @@ namespace SELVADEX.ApiServer
             MapAuth(app, store);
             MapUser(app, store);
             MapSystemAndPB(app, store);
-            MapHome(app, store);
             // Each area of the app maps its endpoints from its own file beside this one.
             MapPublicAccounts(app, store);
             MapWeb(app, store);
@@ -221,19 +220,6 @@ namespace SELVADEX.ApiServer
                 store.UnBind(acc, bind);
                 return Ok();
             });
-        }
-
-        /// <summary>
-        /// What the log-in loads for the home screen (UserBL.LoginSuccessAsync, InitializeCacheAsync); the store holds no
-        /// sessions yet, so each user has none of them.
-        /// </summary>
-        private static void MapHome(WebApplication app, Store store)
-        {
-            foreach (var path in new string[] {
-            })
-            {
-                app.Map(path, Authed(store, (req, acc) => Ok(new List<object>())));
-            }
         }
     }
 }

@@ -133,27 +133,36 @@ namespace SELVADEX.ApiServer
         }
 
         /// <summary>
-        /// The member of the group's school who is the user with that mobile number, made one (in the whole staff) if
-        /// he is none yet; null when no user has the number.
+        /// The member of the group's school who is the user (or the person with no account) with that mobile number,
+        /// made one (in the whole staff) if he is none yet.
         /// </summary>
         public Member NewMember(ContactGroup g, GivenRole given)
         {
             lock (locker)
             {
                 var user = ByMobileNo(given.MobileNo);
-                if (user == null)
-                    return null;
-                var m = RoleIn(user, g.CompanyID);
+                var m = user != null ? RoleIn(user, g.CompanyID) : Members.FirstOrDefault(n => n.CompanyID == g.CompanyID && n.UserID == 0 && !string.IsNullOrEmpty(n.MobileNo) && n.MobileNo == given.MobileNo);
                 if (m == null)
                 {
+                    var roleTypeID = given.RoleTypeID > 0 ? given.RoleTypeID : g.ContactRoleTypeID;
                     Members.Add(m = new Member
                     {
-                        RoleID = NewContactsID(), CompanyID = g.CompanyID, UserID = user.User.UserID, RoleTypeID = given.RoleTypeID > 0 ? given.RoleTypeID : g.ContactRoleTypeID,
+                        RoleID = NewContactsID(), CompanyID = g.CompanyID, UserID = user?.User.UserID ?? 0, RoleTypeID = roleTypeID, RoleTypeName = RoleTypeNameOf(roleTypeID),
                         RoleName = given.RoleName, RoleTitle = given.RelateTitle, GroupIDs = ContactGroups.Where(n => n.CompanyID == g.CompanyID && n.GroupType == 1).Select(n => n.GroupID).ToList(),
+                        MobileNo = user == null ? given.MobileNo : null,
                     });
                 }
                 return m;
             }
+        }
+
+        /// <summary>
+        /// The name of the role type, as the seed's members and school roles carry it.
+        /// </summary>
+        public string RoleTypeNameOf(short roleTypeID)
+        {
+            return Members.Where(n => n.RoleTypeID == roleTypeID).Select(n => n.RoleTypeName).Concat(SchoolRoles.Where(n => n.RoleTypeID == roleTypeID).Select(n => n.RoleTypeName))
+                .FirstOrDefault(n => !string.IsNullOrEmpty(n));
         }
 
         /// <summary>
@@ -269,7 +278,7 @@ namespace SELVADEX.ApiServer
             {
                 var m = body.RoleID > 0 ? store.Members.FirstOrDefault(n => n.RoleID == body.RoleID && n.CompanyID == g.CompanyID) : store.NewMember(g, body);
                 if (m == null)
-                    return Fail(ApiErr.UnknownUser, "该手机号还未注册");
+                    return Fail(ApiErr.UnknownMember, "人员不存在");
                 store.AddToGroup(g, m);
                 return Ok(ContactsOf(store, new[] { m }, g.GroupID)[0]);
             });
@@ -301,7 +310,7 @@ namespace SELVADEX.ApiServer
                 return user == null ? Ok() : Ok(new
                 {
                     User = user,
-                    Roles = store.Members.Where(n => n.UserID == user.UserID && n.CompanyID == QLong(req, "companyID")).ToList().Select(m => RoleOf(store, m, QLong(req, "grpID"))).ToList(),
+                    Roles = store.Members.Where(n => n.UserID == user.UserID && n.CompanyID == QLong(req, "companyID") && (QLong(req, "contactRoleTypeID") == 0 || n.RoleTypeID == QLong(req, "contactRoleTypeID"))).ToList().Select(m => RoleOf(store, m, QLong(req, "grpID"))).ToList(),
                 });
             }));
         }

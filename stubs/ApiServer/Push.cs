@@ -1,6 +1,7 @@
 // Stand-in for the SELVADEX backend: each user's push-confirm list (/PB/GetPushConfirmList), the pushes
 // that the backend keeps for him until his app pulls them. Other areas put a push in a user's list with
-// Store.Push; seed.json may hold pushes already queued (their ids are given anew, in their order).
+// Store.Push; seed.json may hold pushes already queued (their ids are given anew, in their order), and each user gets
+// a GetAD push for each ad of the seed.
 // The position the app reports (/User/SetUserLocation) is kept on the user's account.
 using System;
 using System.Collections.Generic;
@@ -75,6 +76,15 @@ namespace SELVADEX.ApiServer
                 to.Pushes.Add(push);
                 return push;
             }
+        }
+
+        /// <summary>
+        /// Puts a GetAD push for each ad into the user's push-confirm list: his app fetches the ad it names (/PB/GetAD).
+        /// </summary>
+        public void PushAds(Account acc)
+        {
+            foreach (var ad in Ads)
+                Push(acc, "GetAD", new { ADID = ad.AdContentID });
         }
 
         /// <summary>

@@ -109,7 +109,7 @@ namespace SELVADEX.ApiServer
         private readonly object locker = new object();
 
         /// <summary>
-        /// Reads the seed file; its passwords are plain and are kept as their MD5, its pushes get ids above any given before.
+        /// Reads the seed file; its passwords are plain and are kept as their MD5, its pushes get ids above any given before, and each user the pushes of the ads.
         /// </summary>
         public static Store Load(string path)
         {
@@ -119,6 +119,7 @@ namespace SELVADEX.ApiServer
                 acc.Password = MD5(acc.Password);
                 acc.ServerSettings = acc.ServerSettings ?? store.NewServerSettings();
                 acc.Pushes.ForEach(n => n.PID = NewTimeID());
+                store.PushAds(acc);
             }
             return store;
         }
@@ -243,6 +244,7 @@ namespace SELVADEX.ApiServer
                 SetPassword(acc, password);
                 codes.Remove(user.MobileNo);
                 Accounts.Add(acc);
+                PushAds(acc);
                 return ApiErr.None;
             }
         }

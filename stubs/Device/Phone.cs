@@ -139,9 +139,10 @@ namespace Device
 				var child = Activity is ActivityGroup ? ((ActivityGroup) Activity).CurrentActivity : null;
 				if (dialog != null)
 					dialog.OnBackPressed ();
-				else if (child != null && child.OnKeyDown (Keycode.Back, key))
-					return;
-				else if (Activity != null && !Activity.OnKeyDown (Keycode.Back, key))
+				else if (child != null && child.OnKeyDown (Keycode.Back, key)) {
+					if (key.IsTracking)
+						child.OnBackPressed ();
+				} else if (Activity != null && Activity.OnKeyDown (Keycode.Back, key) && key.IsTracking)
 					Activity.OnBackPressed ();
 			});
 		}

@@ -151,18 +151,15 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void TheAdsAPushNamesShowInTheSessionsCarouselAndOverThem ()
+		public void TheAdsTheBackendPushesShowInTheSessionsCarouselAndOverThemAtTheNextStart ()
 		{
+			// The home screen's pull brings the backend's GetAD pushes, and PushBL keeps the ads they name.
 			LogIn ("linmei01");
-			// What PushBL does with a "GetAD" push from the push-confirm list.
-			Assert.Equal (0, ADBL.GetInstance ().GetADAsync (1).Result.Ret);
-			Assert.Equal (0, ADBL.GetInstance ().GetADAsync (2).Result.Ret);
 			phone.Start (typeof (GuidActivity));
 			phone.Wait (1600);
 			Assert.Contains ("notify_ads_text TextView \"SELVADEX订阅号上线了\"", phone.Screen ());
-			var list = ((HomeActivity) phone.Activity).CurrentActivity.FindViewById<DropDownListView> (Resource.Id.session_directorys);
-			var carousel = Assert.IsType<BasedComs.Droid.Views.CarouselRelativeLayout> (list.Adapter.GetView (2, null, list));
-			Assert.Equal (1, Assert.IsType<UXCarouselAdapter> (carousel.adapter).Count);
+			phone.Tap ("slide_img");
+			Assert.EndsWith ("/selvadex/openday.htm", Assert.IsType<UXInnerBrowser> (phone.Activity).webView.Url);
 		}
 	}
 }

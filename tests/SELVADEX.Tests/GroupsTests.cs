@@ -107,21 +107,23 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void TheGroupsGridAddsAColleagueFoundBySearchAndRemovesHer ()
+		public void TheGroupsGridAddsAColleagueFoundBySearchAndRemovesHim ()
 		{
-			SearchToAdd ("王芳");
-			Assert.Contains ("[0] 王芳 | 13800000002 | 添加至组", phone.Screen ());
+			SearchToAdd ("zhaolei03");
+			Assert.Contains ("[0] 赵磊 | 13800000003 | 添加至组", phone.Screen ());
+			// The grid asks for teachers: his role as 林小雨's parent (a student's) is not offered.
+			Assert.DoesNotContain ("林小雨", phone.Screen ());
 			phone.Tap ("handle");
 			Assert.Contains ("-- toast \"添加成功!\"", phone.Screen ());
 			phone.Back ();
 			phone.Back ();
-			Assert.Contains ("[0] 王芳", phone.Screen ());
+			Assert.Contains ("[0] 赵磊", phone.Screen ());
 
 			phone.Item ("AddPerson_GridView", 2);
 			phone.Tap ("LocalImage_Tag");
 			phone.Tap ("moreBtn");
 			Assert.Contains ("-- toast \"删除成功\"", phone.Screen ());
-			Assert.DoesNotContain ("王芳", phone.Screen ());
+			Assert.DoesNotContain ("赵磊", phone.Screen ());
 			phone.Back ();
 			Assert.Contains ("group_manager_line_content TextView \"0人\"", phone.Screen ());
 		}
@@ -138,6 +140,16 @@ namespace SELVADEX.Tests
 			phone.Tap ("SeachAdd_Done");
 			Assert.Contains ("-- toast \"添加成功\"", phone.Screen ());
 			Assert.Contains ("[0] 陈静", phone.Screen ());
+			// A number with no account: the person is added all the same.
+			phone.Item ("AddPerson_GridView", 1);
+			phone.Item ("mListView", 0);
+			phone.Type ("input", "13912345678");
+			phone.Tap ("search");
+			phone.Tap ("leftBtn");
+			phone.Type ("SeachAdd_value1", "吴晓");
+			phone.Tap ("SeachAdd_Done");
+			Assert.Contains ("-- toast \"添加成功\"", phone.Screen ());
+			Assert.Contains ("] 吴晓", phone.Screen ());
 
 			// On her phone the school shows, and the group's push (GetContactGroupAndContact) has been pulled and done.
 			LogInOnAnotherPhone ("chenjing04");

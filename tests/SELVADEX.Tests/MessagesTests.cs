@@ -74,10 +74,11 @@ namespace SELVADEX.Tests
 			phone.Back ();
 			Assert.Matches ("\\[2\\] 林梅 \\| 收到，谢谢 \\| [-0-9: ]+\r?\n", phone.Screen ());
 
+			// Started again, her phone shows the ads that her log-in's pull kept at the head of the list.
 			TakePhone (linmeiDir, linmeiDB);
 			phone.Pull ("session_directorys");
-			Assert.Matches ("\\[2\\] 王芳 \\| 收到，谢谢 \\| [-0-9: ]+ \\| 1", phone.Screen ());
-			phone.Item ("session_directorys", 2);
+			Assert.Matches ("\\[3\\] 王芳 \\| 收到，谢谢 \\| [-0-9: ]+ \\| 1", phone.Screen ());
+			phone.Item ("session_directorys", 3);
 			Assert.Equal (new [] { "你好，王芳", "👦", "收到，谢谢" }, Descs (Assert.IsType<PMActivity> (phone.Activity)));
 			phone.Back ();
 			phone.Hold ("王芳", 800);

@@ -235,6 +235,15 @@ namespace SELVADEX.Tests
 			phone.Tap ("minead_yinsitext");
 			Assert.Contains ("minedetailyinsi_Findme CheckBox [ ]", phone.Screen ());
 			Assert.Contains ("minedetailyinsi_recommend CheckBox [x]", phone.Screen ());
+
+			// Another user's 添加好友 search does not find her.
+			LogInOnAnotherPhone ("zhaolei03");
+			phone.Tap ("contactTab");
+			phone.Item ("tip_lv", 1);
+			phone.Item ("expandableListView", 0);
+			phone.Type ("pop_edit", "linmei01");
+			phone.Tap ("head_submit_btn");
+			Assert.Contains ("[0] 没有找到该用户", phone.Screen ());
 		}
 
 		[Fact]

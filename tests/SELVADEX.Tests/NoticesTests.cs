@@ -16,6 +16,8 @@ namespace SELVADEX.Tests
 	public class NoticesTests : PhoneOnServer
 	{
 		const int BoxRow = 2, NewestRow = 2, ZhaoLeiRow = 5, FirstReplyRow = 5;
+		/// <summary>The box's row once the ads that a log-in's pull kept head the list (the next log-in on the phones' shared database).</summary>
+		const int BoxRowUnderAds = 3;
 
 		/// <summary>In the notice box, writes a notice of the first type to 赵磊, picked from the school's staff, and leaves it unsent.</summary>
 		void WriteToZhaoLei (string text)
@@ -72,8 +74,8 @@ namespace SELVADEX.Tests
 
 			LogInOnAnotherPhone ("zhaolei03");
 			// The notice box shows the notice's push as one unread.
-			Assert.Matches (@"\[2\] 天河实验学校\(语文老师\) \| .* \| 1\r?\n", phone.Screen ());
-			phone.Item ("session_directorys", BoxRow);
+			Assert.Matches (@"\[3\] 天河实验学校\(语文老师\) \| .* \| 1\r?\n", phone.Screen ());
+			phone.Item ("session_directorys", BoxRowUnderAds);
 			phone.Item ("infoList", NewestRow);
 			Assert.Contains ("林梅 | 通知 | 刚刚 | To：赵磊 | 明天下午教研活动 | 赞 0 | 留言 0", phone.Screen ());
 			phone.Tap ("zanBtn");
@@ -90,7 +92,7 @@ namespace SELVADEX.Tests
 			// reply's and the like's pushes as its home screen opens.
 			JG.AppCore.DB.Main.Execute ("update Info set InfoCommentCnt = 0, InfoFavorCnt = 0 where RvRoleID = 4001");
 			LogInOnAnotherPhone ("linmei01");
-			phone.Item ("session_directorys", BoxRow);
+			phone.Item ("session_directorys", BoxRowUnderAds);
 			Assert.Contains ("[2] 林梅 | 通知 | 刚刚 | To：赵磊 | 明天下午教研活动 | 1 | 1 | 收藏", phone.Screen ());
 			phone.Item ("infoList", NewestRow);
 			Assert.Contains ("阅读 1/1", phone.Screen ());
@@ -143,8 +145,7 @@ namespace SELVADEX.Tests
 			Assert.Contains ("favBtn LeftDrawableCenterCheckBox [x]", phone.Screen ());
 			phone.Tap ("favBtn");
 			phone.Back ();
-			phone.Back ();
-			phone.Tap ("mines_collectionlayout");
+			Assert.IsType<CollectionActivity> (phone.Activity);
 			Assert.Contains ("这里什么都没有...", phone.Screen ());
 		}
 	}

@@ -143,7 +143,7 @@ namespace SELVADEX.Tests
 			phone.Tap ("mines_leaverlayout");
 			phone.Item ("listView", 2);
 			phone.Item ("bottom_dialog_choices_list", 0);
-			Assert.Contains ("title_text TextView \"回复陈刚\"", phone.Screen ());
+			Assert.Contains ("title_text TextView \"回复赵磊\"", phone.Screen ());
 			// This phone's camera ends the capture cancelled: no picture.
 			phone.Tap ("btn_by_take_pho");
 			Assert.IsType<InfoReplyActivity> (phone.Activity);
@@ -154,6 +154,9 @@ namespace SELVADEX.Tests
 			for (int i = 0; i < 5; i++)
 				phone.Item ("MISGridFragmentGridview", i);
 			Assert.Contains ("-- toast \"最多只能选择4张！\"", phone.Screen ());
+			// The back key goes from the album's grid to the albums, the picks kept.
+			phone.Back ();
+			Assert.Contains ("[0] Camera | (5)", phone.Screen ());
 			Assert.Contains ("BtnAlbumSelectOk Button \"确定\n4/4\"", phone.Screen ());
 			phone.Tap ("BtnAlbumSelectOk");
 
@@ -190,13 +193,13 @@ namespace SELVADEX.Tests
 			phone.Tap ("mines_leaverlayout");
 			Assert.IsType<LeaveActivity> (phone.Activity);
 			var screen = phone.Screen ();
-			Assert.Contains ("[2] 陈刚 | 03-02 | 请假一次，谢谢老师 | 周五下午开家长会", screen);
+			Assert.Contains ("[2] 赵磊 | 03-02 | 请假一次，谢谢老师 | 周五下午开家长会", screen);
 			Assert.Contains ("[3] 王芳 | 03-02 | 收到，周五准时到 | 周五下午开家长会", screen);
 
 			phone.Item ("listView", 2);
 			phone.Item ("bottom_dialog_choices_list", 1);
 			Assert.Contains ("删除成功!", phone.Screen ());
-			Assert.DoesNotContain ("陈刚", phone.Screen ());
+			Assert.DoesNotContain ("请假一次", phone.Screen ());
 			phone.Back ();
 			Assert.DoesNotContain ("minea_leaveunretext", phone.Screen ());
 			Assert.Single (InfoBL.GetInstance ().GetCommentListByReceiverUserAsync (AppData.Main.CurrUser.UserID, 0).Result.Data);

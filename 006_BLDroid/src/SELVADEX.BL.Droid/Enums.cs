@@ -80,7 +80,7 @@ namespace SELVADEX.BL
     }
     public enum InfoChangeType
     {
-        Common = Favorite,
+        Common = InfoFavor,
         Info = 0,
         Favorite = 1,
         Comment = 2,

@@ -46,7 +46,15 @@ namespace Android.App
 		protected virtual void OnSaveInstanceState (Bundle outState) { }
 		protected virtual void OnActivityResult (int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
 		public virtual void OnBackPressed () { Finish (); }
-		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e) { return false; }
+		/// <summary>Takes the back key and tracks it, so that its release calls OnBackPressed; an override that returns false
+		/// without calling this gets no OnBackPressed, as on Android.</summary>
+		public virtual bool OnKeyDown ([GeneratedEnum] Keycode keyCode, KeyEvent e)
+		{
+			if (keyCode != Keycode.Back)
+				return false;
+			e.StartTracking ();
+			return true;
+		}
 		public virtual bool DispatchTouchEvent (MotionEvent ev) { return false; }
 		/// <summary>The window gains focus once the activity is resumed and loses it when paused.</summary>
 		public virtual void OnWindowFocusChanged (bool hasFocus) { }

@@ -14,6 +14,9 @@ namespace Android.Views
 		public KeyEventActions Action { get; private set; }
 		public Keycode KeyCode { get; private set; }
 		public int RepeatCount { get { return 0; } }
+		/// <summary>Whether the key's press is tracked: its release then reaches the activity (Back: OnBackPressed).</summary>
+		public bool IsTracking { get; private set; }
+		public void StartTracking () { IsTracking = true; }
 	}
 
 	[Register ("android/view/MotionEvent", DoNotGenerateAcw = true)]
