@@ -163,11 +163,13 @@ namespace SELVADEX.Tests
 			OpenContactsWithAddressBook ("我,13800000001\n");
 			phone.Item ("tip_lv", SchoolRow);
 			phone.Item ("eListView", 1);
+			Assert.Contains ("NameTitle TextView \"林梅(语文老师)\"", phone.Screen ());
 			Assert.DoesNotContain ("AddFriendBtn", phone.Screen ());
 			Assert.DoesNotContain ("AddAndModifyBtn", phone.Screen ());
 			phone.Back ();
 			phone.Back ();
 			phone.Tap ("王芳");
+			Assert.Contains ("PhoText TextView \"13800000002\"", phone.Screen ());
 			Assert.DoesNotContain ("加为好友", phone.Screen ());
 			phone.Back ();
 

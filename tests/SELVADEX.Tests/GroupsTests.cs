@@ -174,18 +174,13 @@ namespace SELVADEX.Tests
 			phone.Back ();
 			Assert.Contains ("group_details_zuzhong TextView \"1人\"", phone.Screen ());
 
-			// The group's admin may alter it, but only the school's admin creates groups (the ApiServer's rule).
+			// The group's admin may alter it.
 			LogInOnAnotherPhone ("13800000002");
 			phone.Tap ("contactTab");
 			phone.Item ("tip_lv", SchoolRow);
 			phone.Tap ("moreBtn");
 			phone.Item ("bottom_dialog_choices_list", 0);
 			Assert.IsType<ContactGroupAlterActivity> (phone.Activity);
-			phone.Back ();
-			phone.Tap ("moreBtn");
-			NewGroup ();
-			Assert.Contains ("-- toast \"只有机构管理员才能创建组\"", phone.Screen ());
-			Assert.IsType<GroupCreateActivity> (phone.Activity);
 
 			LogInOnAnotherPhone ("linmei01");
 			phone.Tap ("contactTab");

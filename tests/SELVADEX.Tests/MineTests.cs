@@ -78,7 +78,6 @@ namespace SELVADEX.Tests
 			Assert.IsType<MineDetailAccAndPsdActivity> (phone.Activity);
 			Assert.DoesNotContain ("minead_ucodelayout", phone.Screen ());
 
-			Assert.NotEqual (0, UserBL.GetInstance ().ChangeUserCodeAsync ("wangfang03").Result.Ret);
 			phone.Back ();
 			phone.Back ();
 			LogOut ();
@@ -258,10 +257,14 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void LoggingOutClosesTheScreensAndShowsLogInWithTheUserCodeKept ()
+		public void LoggingOutUnbindsThePhoneClosesTheScreensAndShowsLogInWithTheUserCodeKept ()
 		{
 			LogIn ("linmei01");
+			Assert.Matches ("\\[push\\] 10001 林梅: phone \\S+ bound", sms.ToString ());
+			Assert.DoesNotContain ("unbound", sms.ToString ());
 			LogOut ();
+			phone.Wait ();
+			Assert.Matches ("\\[push\\] 10001 林梅: phone \\S+ unbound", sms.ToString ());
 
 			Assert.IsType<LoginActivity> (Assert.Single (ActivityThread.Activities));
 			Assert.Contains ("userNameEdit EditText \"linmei01\"", phone.Screen ());

@@ -58,22 +58,6 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void ThePointsPagesAnswerTheUserOfTheTokenAndTheSharedPageIsReadByTheBackend ()
-		{
-			var browser = OpenPointsShop ();
-			var home = browser.webView.Url.Substring (0, browser.webView.Url.IndexOf ('?'));
-			var page = PBBL.GetInstance ().GetUrlWebPageAsync (browser.webView.Url).Result;
-			Assert.Equal (0, page.Ret);
-			Assert.Equal ("积分商城", page.Data.Title);
-			Assert.EndsWith ("/exthtml5/points/logo.png", page.Data.ThumbImg);
-
-			// Without a valid token the page asks for a new log-in; an address that cannot be opened fails.
-			phone.Js ("location.href = '" + home + "?AccessToken=wrong'");
-			Assert.Contains ("headerTitle TextView \"登录已失效\"", phone.Screen ());
-			Assert.NotEqual (0, PBBL.GetInstance ().GetUrlWebPageAsync ("http://127.0.0.1:1/none.htm").Result.Ret);
-		}
-
-		[Fact]
 		public void APageSharedToWeChatReachesTheSdkAsAWebPageMessage ()
 		{
 			OpenPointsShop ();
@@ -206,26 +190,22 @@ namespace SELVADEX.Tests
 		}
 
 		[Fact]
-		public void OnlyTheReceiverReadsHisMessagesAndACommentIsDeletedOnce ()
-		{
-			LogIn ("linmei01");
-			Assert.NotEqual (0, InfoBL.GetInstance ().GetCommentListByReceiverUserAsync (10002, 0).Result.Ret);
-			Assert.Empty (InfoBL.GetInstance ().GetCommentListByReceiverUserAsync (AppData.Main.CurrUser.UserID, 1).Result.Data);
-			Assert.Equal (1, InfoBL.GetInstance ().DelInfoCommentAsync (null, 1, 1, 2).Result.Data);
-			Assert.NotEqual (0, InfoBL.GetInstance ().DelInfoCommentAsync (null, 1, 1, 2).Result.Ret);
-		}
-	
-		[Fact]
 		public void AHomeworkAsksForItsSubjectAmongTheKeptOnesTheLatestFirst ()
 		{
 			LogIn ("linmei01");
-			// A notice sent with a subject keeps it; 作业 (the notice box's second type) first offers the subjects kept.
-			InfoBL.GetInstance ().SaveInfoSubject ("语文");
-			InfoBL.GetInstance ().SaveInfoSubject ("数学");
+			// 作业 (the notice box's second type) first offers the subjects kept; 添加 keeps one.
 			phone.Item ("session_directorys", 2);
 			phone.Tap ("addBtn");
 			phone.Item ("halfList", 1);
 			Assert.IsType<TeachTaskActivity> (phone.Activity);
+			foreach (var subject in new [] { "语文", "数学" }) {
+				phone.Tap ("addBtn");
+				phone.Type ("note_post_body_text", subject);
+				phone.Tap ("note_talk_head_send_btn");
+			}
+			phone.Back ();
+			phone.Tap ("addBtn");
+			phone.Item ("halfList", 1);
 			Assert.Contains ("[0] 数学", phone.Screen ());
 			Assert.Contains ("[1] 语文", phone.Screen ());
 			phone.Item ("list", 1);

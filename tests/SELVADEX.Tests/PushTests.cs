@@ -13,17 +13,6 @@ namespace SELVADEX.Tests
 	[Collection ("AppData.Main")]
 	public class PushTests : PhoneOnServer
 	{
-		[Fact]
-		public void TheLogInBindsThePhoneToTheUserAndTheLogOutUnbindsIt ()
-		{
-			LogIn ("linmei01");
-			Assert.Matches ("\\[push\\] 10001 林梅: phone \\S+ bound", sms.ToString ());
-			Assert.DoesNotContain ("unbound", sms.ToString ());
-			LogOut ();
-			phone.Wait ();
-			Assert.Matches ("\\[push\\] 10001 林梅: phone \\S+ unbound", sms.ToString ());
-		}
-
 		/// <summary>What another user does on his own phone: a call of the backend with his token.</summary>
 		void AsUser (string userCode, string pathAndQuery)
 		{

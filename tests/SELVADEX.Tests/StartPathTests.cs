@@ -68,5 +68,26 @@ namespace SELVADEX.Tests
 			phone.Tap ("loginBtn");
 			Assert.IsType<HomeActivity> (phone.Activity);
 		}
+
+		[Fact]
+		public void AForgottenPasswordIsResetWithTheTextedCodeAndTheNewOneLogsIn ()
+		{
+			PassTheGuide ();
+			phone.Tap ("forgetPsdText");
+			phone.Type ("phoNoEdit", "13800000003");
+			phone.Tap ("nextBtn");
+			phone.Type ("tvCode", SentCode ("13800000003"));
+			phone.Tap ("nextBtn");
+			phone.Type ("psdEdit", "secret3");
+			phone.Type ("psdConfirmEdit", "secret4");
+			phone.Tap ("okButton");
+			Assert.Contains ("-- toast \"两次输入不一致\"", phone.Screen ());
+			phone.Type ("psdConfirmEdit", "secret3");
+			phone.Tap ("okButton");
+			Assert.Contains ("content TextView \"重置密码成功\"", phone.Screen ());
+			phone.Tap ("leftBtn");
+			Assert.IsType<LoginActivity> (phone.Activity);
+			LogInAgain ("zhaolei03", "secret3");
+		}
 	}
 }
