@@ -1,6 +1,5 @@
 // Stand-in for the SELVADEX backend: the endpoints that SELVADEX.BL calls through HttpProc, answering APIResult / APITResult<T> (Ret, ErrCode, Msg, InfoMsg, Data).
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Microsoft.AspNetCore.Builder;

@@ -307,10 +307,11 @@ namespace SELVADEX.ApiServer
             app.Map("/Role/GetUserOrRolesByKeyWord", Authed(store, (req, acc) =>
             {
                 var user = store.FindUser(Q(req, "strKeyWord"));
+                long roleTypeID = QLong(req, "contactRoleTypeID");
                 return user == null ? Ok() : Ok(new
                 {
                     User = user,
-                    Roles = store.Members.Where(n => n.UserID == user.UserID && n.CompanyID == QLong(req, "companyID") && (QLong(req, "contactRoleTypeID") == 0 || n.RoleTypeID == QLong(req, "contactRoleTypeID"))).ToList().Select(m => RoleOf(store, m, QLong(req, "grpID"))).ToList(),
+                    Roles = store.Members.Where(n => n.UserID == user.UserID && n.CompanyID == QLong(req, "companyID") && (roleTypeID == 0 || n.RoleTypeID == roleTypeID)).ToList().Select(m => RoleOf(store, m, QLong(req, "grpID"))).ToList(),
                 });
             }));
         }
