@@ -166,6 +166,7 @@ namespace SELVADEX.APP
             if (company.AdminUserID <= 0)
             {
                 MsgToast.ShowToast(this, "该机构未设置管理员", ToastLength.Short);
+                return;
             }
             IntentUtil.RunToContactDetail(this, company.AdminUserID, company.AdminStaffID, string.Empty);
         }
