@@ -213,6 +213,10 @@ namespace SELVADEX.APP
 				List<RoleType> roleTypes = PBBL.GetInstance().GetRoleTypeListLocal(contactGroup.CompanyID);
 				List<long> existRoleTypeIDs = new List<long>();
 				DetailLineHolder holder;
+				if (holderList == null)
+				{
+					holderList = new List<DetailLineHolder>(items.Count);
+				}
 				foreach (ContactGroup item in items)
 				{
 					if (existRoleTypeIDs.FindIndex(n => n == item.ContactRoleTypeID) < 0)
