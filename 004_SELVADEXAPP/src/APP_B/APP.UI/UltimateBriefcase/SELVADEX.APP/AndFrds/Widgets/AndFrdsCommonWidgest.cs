@@ -31,7 +31,7 @@ namespace SELVADEX.APP
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
             int expandSpec = View.MeasureSpec.MakeMeasureSpec(Int32.MaxValue >> 2, MeasureSpecMode.AtMost);
-            base.OnMeasure(widthMeasureSpec, heightMeasureSpec);
+            base.OnMeasure(widthMeasureSpec, expandSpec);
         }
     }
 }
