@@ -162,7 +162,7 @@ namespace SELVADEX.APP
         {
             scrollY = mView.ScrollY;
             //(eachStep相当于速度)
-            eachStep = scrollY / 10;
+            eachStep = scrollY / 10 != 0 ? scrollY / 10 : Math.Sign(scrollY);
             resetPositionHandler.SendEmptyMessage(0);
         }
     }
