@@ -273,4 +273,8 @@ namespace Android.Webkit
 			public WebView WebView { get; set; }
 		}
 	}
+
+	/// <summary>Marks a method of a JavaScript interface object as one the page may call (Android 4.2 and later).</summary>
+	[AttributeUsage (AttributeTargets.Method)]
+	public sealed class JavascriptInterfaceAttribute : Attribute { }
 }

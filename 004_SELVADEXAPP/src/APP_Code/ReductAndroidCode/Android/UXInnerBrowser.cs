@@ -724,6 +724,7 @@ namespace SELVADEX.APP
                 try
                 {
                     _mUploadMessage = uploadMsg;
+                    ((UXInnerBrowser)_context).mUploadMessage = uploadMsg;
                     Intent i = new Intent(Intent.ActionGetContent);
                     i.AddCategory(Intent.CategoryOpenable);
                     i.SetType("image/*");
@@ -743,6 +744,7 @@ namespace SELVADEX.APP
                 try
                 {
                     _mUploadMessage = uploadMsg;
+                    ((UXInnerBrowser)_context).mUploadMessage = uploadMsg;
                     Intent i = new Intent(Intent.ActionGetContent);
                     i.AddCategory(Intent.CategoryOpenable);
                     i.SetType("image/*");
@@ -958,6 +960,7 @@ namespace SELVADEX.APP
             private string callBackJS;
 
             [Export]
+            [JavascriptInterface]
             public void ShareWebPageContent(Java.Lang.String str)
             {
                 (_context as UXInnerBrowser).ShareContent(str.ToString());
