@@ -54,12 +54,28 @@ namespace SELVADEX.APP
         {
             AppUtil.RunActionOnUIThread(this, async () =>
             {
-                var result = await GetDataList(isContainsJoined);
-                adapter.RefreshData(result);
-                var resultCount= result.Count;
-                if (resultCount == 0)
+                try
                 {
-                    this.Finish();
+                    var result = await GetDataList(isContainsJoined);
+                    if (adapter == null)
+                    {
+                        adapter = new RoleManagerAdapter(this, result);
+                        mListView.SetAdapter(adapter);
+                        ContactUtil.ExpandAllGroup(mListView, adapter);
+                    }
+                    else
+                    {
+                        adapter.RefreshData(result);
+                    }
+                    var resultCount= result.Count;
+                    if (resultCount == 0)
+                    {
+                        this.Finish();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    BasedComs.Droid.ToolTips.MsgToast.Builder(this).ShowIconToast(JG.AppCore.ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
                 }
 
             });
