@@ -62,6 +62,7 @@ namespace SELVADEX.APP
             mediaPlayer.SetDataSource(_context, notification);
             mediaPlayer.SetAudioStreamType(Stream.Ring);
             mediaPlayer.Looping = false;
+            mediaPlayer.Completion += (s, e) => mediaPlayer.Release();
             mediaPlayer.Prepare();
             mediaPlayer.Start();
         }
