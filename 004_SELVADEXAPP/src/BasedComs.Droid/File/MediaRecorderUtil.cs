@@ -57,6 +57,12 @@ namespace SELVADEX.APP
             {
                 if (file != null)
                 {
+                    if (mRecorder != null)
+                    {
+                        mRecorder.Release();
+                        mRecorder.Dispose();
+                        mRecorder = null;
+                    }
                     FileUtil.DeletFile(file);
                 }
                 throw ex;
