@@ -76,7 +76,7 @@ namespace BasedComs.Droid.Views
                     canBeEdited = array.GetBoolean(Resource.Styleable.ClearableEditText_canBeEdited, true);
 
                     editText.SetTextColor(array.GetColor(Resource.Styleable.ClearableEditText_android_textColor,
-                        Android.Resource.Color.Black));
+                        Android.Graphics.Color.Black.ToArgb()));
 
                     ////获取文本字体大小
 

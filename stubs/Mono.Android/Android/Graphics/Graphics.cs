@@ -11,6 +11,7 @@ namespace Android.Graphics
 		public Color (int argb) { this.argb = argb; }
 		public static Color ParseColor (string colorString) { return new Color (Convert.ToInt32 (colorString.TrimStart ('#'), 16)); }
 		public static implicit operator int (Color c) { return c.argb; }
+		public int ToArgb () { return argb; }
 		public static readonly Color Transparent = new Color (0);
 		public static readonly Color White = new Color (unchecked ((int) 0xffffffff));
 		public static readonly Color Black = new Color (unchecked ((int) 0xff000000));
