@@ -153,8 +153,8 @@ namespace BasedComs.Droid.Views
                 BitmapDrawable bitmapDrawable = (BitmapDrawable)drawable;
                 return bitmapDrawable.Bitmap;
             }
-            int w = drawable.IntrinsicWidth;
-            int h = drawable.IntrinsicHeight;
+            int w = drawable.IntrinsicWidth > 0 ? drawable.IntrinsicWidth : Math.Max(Width, 1);
+            int h = drawable.IntrinsicHeight > 0 ? drawable.IntrinsicHeight : Math.Max(Height, 1);
             Bitmap bitmap = Bitmap.CreateBitmap(w, h, Bitmap.Config.Argb8888);
             Canvas canvas = new Canvas(bitmap);
             drawable.SetBounds(0, 0, w, h);
@@ -189,6 +189,8 @@ namespace BasedComs.Droid.Views
                     this.type = TYPE_CIRCLE;
                 }
                 RequestLayout();
+                if (this.type == TYPE_ROUND)
+                    mRoundRect = new RectF(0, 0, Width, Height);
             }
 
         }
