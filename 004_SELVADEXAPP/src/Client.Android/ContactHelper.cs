@@ -60,7 +60,7 @@ namespace SELVADEX.APP
 
         static IEnumerable<object> CalibrationMatchedCache(IEnumerable<object> oldMatchedList, IEnumerable<object> newMatchedList)
         {
-            var list = newMatchedList.Union(oldMatchedList);
+            var list = (newMatchedList ?? Enumerable.Empty<object>()).Union(oldMatchedList ?? Enumerable.Empty<object>());
 
             return list;
         }
