@@ -26,7 +26,7 @@ namespace SELVADEX.APP
         public DetailAnimUtil(float selftCenter, float center0, float center1, float center2)
         {
             smallOffset = center0 - selftCenter;
-            largeSpacing = center2 - center1;
+            largeSpacing = center2 - center0;
             smallLeftSpacing = center1 - center0;
             smallRightSpacing = center2 - center1;
         }
@@ -71,7 +71,7 @@ namespace SELVADEX.APP
                     }
                     else if (curPosition == 2)
                     {
-                        from = smallOffset + smallRightSpacing;
+                        from = smallRightSpacing;
                     }
                     else
                     {
