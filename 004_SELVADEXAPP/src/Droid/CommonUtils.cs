@@ -187,7 +187,7 @@ namespace SELVADEX.APP
         /// <param name="he"> the height</param>
         public static void PutSoftKeyBordHeight(Context context, int he)
         {
-            var share = context.GetSharedPreferences("mydata", FileCreationMode.WorldWriteable);
+            var share = context.GetSharedPreferences("mydata", FileCreationMode.Private);
             var savedSoftKeyBordHeitht = share.GetInt("soft_keybord_heigh" + Build.Id, 0);
             if (savedSoftKeyBordHeitht > 0)
             {
@@ -203,7 +203,7 @@ namespace SELVADEX.APP
         /// </summary>
         public static int GetSoftKeyBordHeight(Context context)
         {
-            var share = context.GetSharedPreferences("mydata", FileCreationMode.WorldWriteable);
+            var share = context.GetSharedPreferences("mydata", FileCreationMode.Private);
             var savedSoftKeyBordHeitht = share.GetInt("soft_keybord_heigh" + Build.Id, 0);
             return savedSoftKeyBordHeitht;
         }
@@ -475,7 +475,7 @@ namespace SELVADEX.APP
                     {
                         int columnIndex = returnCursor.GetColumnIndexOrThrow(MediaStore.Images.Media.InterfaceConsts.Data);
                         filePath = returnCursor.GetString(columnIndex);
-                        if (!filePath.StartsWith("/mnt"))
+                        if (filePath != null && !filePath.StartsWith("/mnt") && !new Java.IO.File(filePath).Exists())
                         {//加一个/mnt
                             filePath = "/mnt" + filePath;
                         }
@@ -486,7 +486,7 @@ namespace SELVADEX.APP
                 else if (fileUrl.Scheme.CompareTo("file") == 0)
                 {
                     filePath = uri.ToString().Replace("file://", "");
-                    if (!filePath.StartsWith("/mnt"))
+                    if (!filePath.StartsWith("/mnt") && !new Java.IO.File(filePath).Exists())
                     {
                         filePath = "/mnt" + filePath;
                     }
