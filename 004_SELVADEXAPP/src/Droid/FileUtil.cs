@@ -130,7 +130,8 @@ namespace SELVADEX.APP
             }
             catch (Exception)
             {
-                DeletFile(filePath);
+                if (fos != null)
+                    DeletFile(filePath);
                 throw;
             }
             finally
