@@ -104,6 +104,7 @@ namespace SELVADEX.APP
                 return;
             }
             
+            if (timer != null) timer.Cancel();
             timer = new MyCountDownTimer(millisInFuture, countDownInterval);
             timer.SetICountDownTimerListener(listener);
             timer.Start();
@@ -126,6 +127,7 @@ namespace SELVADEX.APP
         {
             if (timer != null)
             {
+                timer.Cancel();
                 timer = null;
                 Java.Lang.JavaSystem.Gc();
             }
