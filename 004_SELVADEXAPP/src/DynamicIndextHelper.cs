@@ -71,8 +71,10 @@ namespace SELVADEX.APP {
 			int size = indexStrs.Count;
 			if (size == this._indexStrs.Count) {
 				for (int i = 0; i < indexStrs.Count; i++) {
-					this._indexStrs [i].Equals (indexStrs [i]);
+					if (!this._indexStrs [i].Equals (indexStrs [i]))
+						textList [i].Text = indexStrs [i];
 				}
+				this._indexStrs = indexStrs;
 			} else {
 				//清院页面
 				if (this._indexLayout != null && this._indexLayout.ChildCount > 0)
