@@ -391,7 +391,7 @@ namespace SELVADEX.APP
             }
             Android.Graphics.Matrix matrix = new Android.Graphics.Matrix();
             matrix.PostScale(scaleWidth, scaleHeight);
-            Android.Graphics.Bitmap bmp = Android.Graphics.Bitmap.CreateBitmap(src, 0, 0, (int)(src.Width * scaleWidth), (int)(src.Height * scaleHeight), matrix, true);
+            Android.Graphics.Bitmap bmp = Android.Graphics.Bitmap.CreateBitmap(src, 0, 0, src.Width, src.Height, matrix, true);
             return bmp;
         }
 
