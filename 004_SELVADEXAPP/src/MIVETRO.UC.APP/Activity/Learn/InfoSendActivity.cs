@@ -632,6 +632,10 @@ namespace SELVADEX.APP
                 }
                
             }
+            else if (this.mInfo.InfoContent != null && this.mInfo.InfoContent.ImageList != null)
+            {
+                this.mInfo.InfoContent.ImageList.Clear();
+            }
             //获取联系
             this.mInfo.InfoReceiveList = ContactBL.GetInstance().GetInfoReceiveListFromContactSelection();
         }
