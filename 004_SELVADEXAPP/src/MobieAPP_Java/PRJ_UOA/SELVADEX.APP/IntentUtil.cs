@@ -54,7 +54,7 @@ namespace SELVADEX.APP
             intent.PutExtra(KeyString.TitleKey, title);
             intent.PutExtra(KeyString.BackStringKey, backStr);
 
-            if (!string.IsNullOrEmpty(backStr))
+            if (!string.IsNullOrEmpty(qrStr))
             {
                 intent.PutExtra(KeyString.JsonDataStrKey, qrStr);
             }
@@ -676,7 +676,15 @@ namespace SELVADEX.APP
 
             intent.SetClassName("com.android.browser", "com.android.browser.BrowserActivity");
 
-            context.StartActivity(intent);
+            try
+            {
+                context.StartActivity(intent);
+            }
+            catch (ActivityNotFoundException)
+            {
+                intent.SetComponent(null);
+                context.StartActivity(intent);
+            }
         }
         #endregion
 
@@ -871,7 +879,7 @@ namespace SELVADEX.APP
         {
             Intent intent = new Intent(context, typeof(SelectRegionActivity));
 
-            context.StartActivityForResult(intent, 11105);
+            context.StartActivityForResult(intent, requestCode);
 
             context.OverridePendingTransition(Resource.Animation.right_in, Resource.Animation.no_change);
         }
