@@ -112,7 +112,7 @@ namespace SELVADEX.Tests
 			phone.Item ("halfList", 1);
 			mark = JNIEnv.JavaLog.Count;
 			phone.Item ("gridView1", 0);
-			Assert.Contains ("WXTextObject{text=\"\"}, title=\"\", description=\"开学须知，请各位老师转告家长   \"}, scene=0", JavaCallsSince (mark));
+			Assert.Contains ("WXTextObject{text=\"开学须知，请各位老师转告家长   \"}, title=\"\", description=\"开学须知，请各位老师转告家长   \"}, scene=0", JavaCallsSince (mark));
 		}
 
 		[Fact]

@@ -175,7 +175,7 @@ namespace SELVADEX.APP
             }
             else
             {
-                var textObj = new WXTextObject { Text = "" };
+                var textObj = new WXTextObject { Text = content.Desc + "   " + content.ThumbImg };
                 WXMediaMsg = new WXMediaMessage(textObj);
                 WXMediaMsg.Title = "";
                 WXMediaMsg.Description = content.Desc + "   " + content.ThumbImg;
