@@ -110,12 +110,18 @@ namespace SELVADEX.Tests
 		public void ANoticeLeftUnsentIsKeptInTheDraftBoxAndSentFromThere ()
 		{
 			LogIn ("linmei01");
-			WriteToZhaoLei ("下周一升旗仪式");
-			phone.Back ();
-			phone.Item ("bottom_dialog_choices_list", 0);
-			phone.Back ();
+			foreach (var text in new [] { "下周一升旗仪式", "周五家长会" }) {
+				WriteToZhaoLei (text);
+				phone.Back ();
+				phone.Item ("bottom_dialog_choices_list", 0);
+				phone.Back ();
+			}
 			phone.Tap ("mineTab");
 			phone.Tap ("mine_draft");
+			phone.Hold ("周五家长会", 800);
+			phone.Tap ("确定");
+			Assert.Contains ("-- toast \"已删除\"", phone.Screen ());
+			Assert.DoesNotContain ("周五家长会", phone.Screen ());
 			Assert.Contains ("[2] 通知 | [草稿] | 刚刚 | 下周一升旗仪式", phone.Screen ());
 
 			phone.Item ("draftList", 2);

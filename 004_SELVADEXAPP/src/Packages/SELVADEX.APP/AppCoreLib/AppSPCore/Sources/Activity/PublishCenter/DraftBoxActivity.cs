@@ -70,14 +70,13 @@ namespace SELVADEX.APP
 				MyAltertDialogBuilder builder=new MyAltertDialogBuilder(this);
 				builder.Show("提示","确定删除此条草稿信息?","确定","取消",()=>{
 					try{
-						DraftFace face=(DraftFace)adapter.GetDataItem(e.Position);
+						DraftFace face=(DraftFace)adapter.GetDataItem(e.Position-listView.HeaderViewsCount);
 						Info info=ContentBL.GetInfoFromJson(face.sendContent.Data);
 						if(info==null)
 						{
 							return;
 						}
 						PBBL.GetInstance().DeleteInfoFromDraft(info);
-						adapter.RemoveItem(e.Position);
 						MsgToast.ShowToast(this,"已删除",ToastLength.Short);
 					}catch(Exception exp)
 					{
