@@ -58,7 +58,7 @@ namespace SELVADEX.APP
             {
                 try
                 {
-                    MsgToast.ShowToast(this, "密码：" + ucPsg);
+                    MsgToast.ShowToast(this, "密码已输入");
                 }
                 catch (Exception ex)
                 {
