@@ -298,6 +298,11 @@ namespace SELVADEX.APP
                     throw new OperationException(result.Message);
                 }
                 listView.PullLoadEnable = true;
+                if (adapter == null)
+                {
+                    adapter = new MyLeaveAdapter(this, new List<InfoComment>());
+                    listView.Adapter = adapter;
+                }
                 if (result.Data != null)
                 {
                     adapter.cmtList = ExpandMethods.GetCommentListUnion(result.Data, adapter.cmtList).ToList();

@@ -148,6 +148,11 @@ namespace SELVADEX.APP
 				if(result.Ret!=0)
 				{throw new OperationException(result.Message);};
 				mListView.PullLoadEnable=true;
+				if(adapter==null)
+				{
+					adapter=new RCDAdapter(this,new List<IRCDBase>(),RCDContentType.Collection);
+					mListView.Adapter=adapter;
+				}
 				if(result.Data!=null)
 				{
 					var infoList=RCDUtil.GetListByFavorList(result.Data);
