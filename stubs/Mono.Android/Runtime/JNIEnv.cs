@@ -506,13 +506,21 @@ namespace Android.Runtime
 	/// The Java side of the SDK calls whose answers the app waits on: Baidu location's client (started, stopped, its
 	/// listener), whose requestLocation hands the listener, on the UI loop, the phone's position from the setting
 	/// SELVADEX_LOCATION=lat,lng[,address] (a BDLocation that keeps them), or no location when the setting is absent
-	/// (no fix). What an SDK object holds is kept with its fields.
+	/// (no fix); XG push's registerPush, which hands its callback, on the UI loop, this phone's push token.
+	/// What an SDK object holds is kept with its fields.
 	/// </summary>
 	static class JavaSide
 	{
+		static readonly string pushToken = Guid.NewGuid ().ToString ("N");
+
 		internal static object Answer (IntPtr jobject, IntPtr method, JValue [] parms)
 		{
 			var m = JniHandles.Get (method) as JniHandles.JMember;
+			if (m != null && m.Class + "." + m.Name == "com/tencent/android/tpush/XGPushManager.registerPush" && parms.Length == 3) {
+				var callback = new IntPtr (parms [2].Value);
+				Android.OS.Looper.MainLooper.Enqueue (Android.OS.Message.FromAction (() => Deliver (callback, "onSuccess", JNIEnv.NewString (pushToken), 0)), Android.OS.Looper.Now);
+				return null;
+			}
 			if (m == null || jobject == IntPtr.Zero)
 				return null;
 			var held = JniHandles.Fields (jobject);
@@ -552,15 +560,15 @@ namespace Android.Runtime
 			return h;
 		}
 
-		/// <summary>Calls the listener's method that binds the Java callback name, with the Java object as its parameter's type.</summary>
-		static void Deliver (IntPtr listener, string javaName, IntPtr arg)
+		/// <summary>Calls the listener's method that binds the Java callback name, with the Java object as its first parameter's type, then the rest.</summary>
+		static void Deliver (IntPtr listener, string javaName, IntPtr arg, params object [] rest)
 		{
 			JniHandles.Write (string.Format ("[java] callback {0} ({1})", javaName, arg == IntPtr.Zero ? "null" : JniHandles.Show (arg)));
 			var peer = JniHandles.Get (listener);
 			var callback = peer == null ? null : peer.GetType ().GetInterfaces ().SelectMany (i => i.GetMethods ())
 				.FirstOrDefault (x => x.GetCustomAttribute<RegisterAttribute> () != null && x.GetCustomAttribute<RegisterAttribute> ().Name == javaName);
 			if (callback != null)
-				callback.Invoke (peer, new object [] { Java.Lang.Object.GetObject (arg, JniHandleOwnership.DoNotTransfer, callback.GetParameters () [0].ParameterType) });
+				callback.Invoke (peer, new object [] { Java.Lang.Object.GetObject (arg, JniHandleOwnership.DoNotTransfer, callback.GetParameters () [0].ParameterType) }.Concat (rest).ToArray ());
 		}
 	}
 

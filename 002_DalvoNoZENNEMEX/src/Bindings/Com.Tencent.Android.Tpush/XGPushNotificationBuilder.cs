@@ -83,15 +83,15 @@ namespace Com.Tencent.Android.Tpush {
 			JNIEnv.CallStaticVoidMethod  (class_ref, id_onActivityStoped_Landroid_app_Activity_, new JValue (p0));
 		}
 
-		static IntPtr id_registerPush_Landroid_content_Context_Ljava_lang_String_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushManager']/method[@name='registerPush' and count(parameter)=2]"
-		[Register ("registerPush", "(Landroid/content/Context;Ljava/lang/String;)V", "")]
-		public static unsafe void RegisterPush (global::Android.Content.Context p0, string p1)
+		static IntPtr id_registerPush_Landroid_content_Context_Ljava_lang_String_Lcom_tencent_android_tpush_XGIOperateCallback_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushManager']/method[@name='registerPush' and count(parameter)=3]"
+		[Register ("registerPush", "(Landroid/content/Context;Ljava/lang/String;Lcom/tencent/android/tpush/XGIOperateCallback;)V", "")]
+		public static unsafe void RegisterPush (global::Android.Content.Context p0, string p1, global::Com.Tencent.Android.Tpush.IXGIOperateCallback p2)
 		{
-			if (id_registerPush_Landroid_content_Context_Ljava_lang_String_ == IntPtr.Zero)
-				id_registerPush_Landroid_content_Context_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "registerPush", "(Landroid/content/Context;Ljava/lang/String;)V");
+			if (id_registerPush_Landroid_content_Context_Ljava_lang_String_Lcom_tencent_android_tpush_XGIOperateCallback_ == IntPtr.Zero)
+				id_registerPush_Landroid_content_Context_Ljava_lang_String_Lcom_tencent_android_tpush_XGIOperateCallback_ = JNIEnv.GetStaticMethodID (class_ref, "registerPush", "(Landroid/content/Context;Ljava/lang/String;Lcom/tencent/android/tpush/XGIOperateCallback;)V");
 			IntPtr native_p1 = JNIEnv.NewString (p1);
-			JNIEnv.CallStaticVoidMethod (class_ref, id_registerPush_Landroid_content_Context_Ljava_lang_String_, new JValue (p0), new JValue (native_p1));
+			JNIEnv.CallStaticVoidMethod (class_ref, id_registerPush_Landroid_content_Context_Ljava_lang_String_Lcom_tencent_android_tpush_XGIOperateCallback_, new JValue (p0), new JValue (native_p1), new JValue (p2));
 			JNIEnv.DeleteLocalRef (native_p1);
 		}
 
@@ -106,36 +106,16 @@ namespace Com.Tencent.Android.Tpush {
 		}
 	}
 
-	// Metadata.xml XPath class reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushConfig']"
-	[global::Android.Runtime.Register ("com/tencent/android/tpush/XGPushConfig", DoNotGenerateAcw=true)]
-	public partial class XGPushConfig : global::Java.Lang.Object {
-		internal static new IntPtr java_class_handle;
-		internal static IntPtr class_ref {
-			get {
-				return JNIEnv.FindClass ("com/tencent/android/tpush/XGPushConfig", ref java_class_handle);
-			}
-		}
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.tencent.android.tpush']/interface[@name='XGIOperateCallback']"
+	[Register ("com/tencent/android/tpush/XGIOperateCallback", "", "Com.Tencent.Android.Tpush.IXGIOperateCallbackInvoker")]
+	public partial interface IXGIOperateCallback : IJavaObject {
 
-		protected override IntPtr ThresholdClass {
-			get { return class_ref; }
-		}
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/interface[@name='XGIOperateCallback']/method[@name='onFail' and count(parameter)=3]"
+		[Register ("onFail", "(Ljava/lang/Object;ILjava/lang/String;)V", "GetOnFail_Ljava_lang_Object_ILjava_lang_String_Handler:Com.Tencent.Android.Tpush.IXGIOperateCallbackInvoker, 002_DalvoNoZENNEMEX")]
+		void OnFail (global::Java.Lang.Object p0, int p1, string p2);
 
-		protected override global::System.Type ThresholdType {
-			get { return typeof (XGPushConfig); }
-		}
-
-		protected XGPushConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
-		static IntPtr id_getToken_Landroid_content_Context_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/class[@name='XGPushConfig']/method[@name='getToken' and count(parameter)=1]"
-		[Register ("getToken", "(Landroid/content/Context;)Ljava/lang/String;", "")]
-		public static unsafe string GetToken (global::Android.Content.Context p0)
-		{
-			if (id_getToken_Landroid_content_Context_ == IntPtr.Zero)
-				id_getToken_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getToken", "(Landroid/content/Context;)Ljava/lang/String;");
-			string __ret;
-			__ret = JNIEnv.GetString (JNIEnv.CallStaticObjectMethod (class_ref, id_getToken_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
-		}
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.tencent.android.tpush']/interface[@name='XGIOperateCallback']/method[@name='onSuccess' and count(parameter)=2]"
+		[Register ("onSuccess", "(Ljava/lang/Object;I)V", "GetOnSuccess_Ljava_lang_Object_IHandler:Com.Tencent.Android.Tpush.IXGIOperateCallbackInvoker, 002_DalvoNoZENNEMEX")]
+		void OnSuccess (global::Java.Lang.Object p0, int p1);
 	}
 }

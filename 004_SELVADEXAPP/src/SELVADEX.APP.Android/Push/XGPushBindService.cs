@@ -72,8 +72,9 @@ namespace SELVADEX.APP
                         await PushBL.GetInstance().PushUnBindAsync(pushBind);
                         return;
                     }
-                    XGPushManager.RegisterPush(context, UserID.ToString());
-                    pushBind.PushUserID = AppData.Main.APNSDeviceToken = XGPushConfig.GetToken(context);
+                    var registered = new TaskCompletionSource<string>();
+                    XGPushManager.RegisterPush(context, UserID.ToString(), new RegisterCallback(registered));
+                    pushBind.PushUserID = AppData.Main.APNSDeviceToken = await registered.Task;
                     APITResult<PushBind> result = await PushBL.GetInstance().PushBindAsync(pushBind);
                     if (result.Ret != 0)
                     {
@@ -90,6 +91,26 @@ namespace SELVADEX.APP
                 }
             });
             return StartCommandResult.NotSticky;
+        }
+
+        private class RegisterCallback : Java.Lang.Object, IXGIOperateCallback
+        {
+            private readonly TaskCompletionSource<string> tcs;
+
+            public RegisterCallback(TaskCompletionSource<string> tcs)
+            {
+                this.tcs = tcs;
+            }
+
+            public void OnSuccess(Java.Lang.Object data, int flag)
+            {
+                tcs.TrySetResult(data?.ToString());
+            }
+
+            public void OnFail(Java.Lang.Object data, int errCode, string msg)
+            {
+                tcs.TrySetException(new OperationException(msg));
+            }
         }
     }
 }
