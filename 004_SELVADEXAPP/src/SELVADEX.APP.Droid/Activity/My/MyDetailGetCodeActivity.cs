@@ -169,7 +169,7 @@ namespace SELVADEX.APP
             }
             finally
             {
-                reGetBtn.Enabled = true;
+                reGetBtn.Enabled = !MyCountDownTimerUtil.IsRunning();
             }
         }
 
