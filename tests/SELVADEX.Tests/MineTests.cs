@@ -157,6 +157,8 @@ namespace SELVADEX.Tests
 			phone.Tap ("mines_push");
 			phone.Tap ("MineMsgSetting_VoiceAllowFrame");
 			phone.Tap ("MineMsgSetting_PushTimeFrame");
+			Assert.DoesNotContain ("MineMsgSettingTime_StartTimeFrame", phone.Screen ());
+			phone.Tap ("MineMsgSettingTime_AllDayFrame");
 			phone.Tap ("MineMsgSettingTime_StartTimeFrame");
 			phone.Type ("timepicker_hour", "21");
 			phone.Type ("timepicker_minute", "30");

@@ -155,8 +155,8 @@ namespace SELVADEX.APP
         {
             try
             {
-                startTimeFrame.Visibility = e.IsChecked ? ViewStates.Visible : ViewStates.Gone;
-                endTimeFrame.Visibility = e.IsChecked ? ViewStates.Visible : ViewStates.Gone;
+                startTimeFrame.Visibility = e.IsChecked ? ViewStates.Gone : ViewStates.Visible;
+                endTimeFrame.Visibility = e.IsChecked ? ViewStates.Gone : ViewStates.Visible;
             }
             catch (Exception exp)
             {
