@@ -10,6 +10,10 @@ namespace SELVADEX.APP
         {
             this.content = content;
         }
+        public override string ToString()
+        {
+            return this.content;
+        }
         public char CharAt(int index)
         {
 
