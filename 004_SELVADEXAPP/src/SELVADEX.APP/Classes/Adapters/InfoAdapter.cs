@@ -16,6 +16,7 @@ namespace SELVADEX.APP
         private Context context;
         private List<Info> infoList;
         private List<Info> memento;
+        private string filterTitle;
         private long roleId;
 
         public InfoAdapter(Context context, List<Info> infoList, long roleId)
@@ -64,7 +65,7 @@ namespace SELVADEX.APP
 
         public void AddDatas(List<Info> datas)
         {
-            infoList.AddRange(datas.Where(n => !infoList.Any(m => m.InfoID == n.InfoID)));
+            infoList.AddRange(datas.Where(n => MatchFilter(n) && !infoList.Any(m => m.InfoID == n.InfoID)));
             if (memento != null) memento.AddRange(datas.Where(n => !memento.Any(m => m.InfoID == n.InfoID)));
         }
 
@@ -120,7 +121,15 @@ namespace SELVADEX.APP
             else if (title == "我发的信息") infoList = all.Where(n => n.SendUserID == AppData.Main.CurrUser.UserID).ToList();
             else infoList = all.Where(n => n.InfoTypeName == title).ToList();
             memento = all;
+            filterTitle = title;
             NotifyDataSetChanged();
+        }
+
+        private bool MatchFilter(Info n)
+        {
+            if (memento == null || filterTitle == null || filterTitle == "全部") return true;
+            if (filterTitle == "我发的信息") return n.SendUserID == AppData.Main.CurrUser.UserID;
+            return n.InfoTypeName == filterTitle;
         }
 
         public override View GetView(int position, View convertView, ViewGroup parent)
