@@ -158,7 +158,7 @@ namespace SELVADEX.APP
                     }
                     break;
             }
-            return true;
+            return base.OnTouchEvent(e);
         }
 
         private void StartLoadMore()
