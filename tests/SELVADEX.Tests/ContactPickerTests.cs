@@ -50,6 +50,9 @@ namespace SELVADEX.Tests
 			phone.Item ("tip_lv", SchoolRow);
 			phone.Item ("eListView", WangFangRow);
 			Assert.Contains ("ContactSelectOk Button \"确定(2)\"", phone.Screen ());
+			// The company last looked at is not the picks'.
+			phone.Back ();
+			phone.Item ("tip_lv", UnionRow);
 			phone.Tap ("ContactSelectOk");
 			var infoType = Assert.IsType<InfoTypeActivity> (phone.Activity);
 			Assert.Equal (2001, infoType.Intent.GetLongExtra ("CompanyIDKey", 0));

@@ -203,24 +203,26 @@ namespace SELVADEX.APP
                     {
                         return;
                     }
-                    Role role = RoleBL.GetInstance().GetCanSendRoleLocal(this.companyId);
+                    var sendCompanyId = companys.First();
+                    Role role = RoleBL.GetInstance().GetCanSendRoleLocal(sendCompanyId);
                     if (role == null)
                     {
                         throw new OperationException("数据异常");
                     }
-                    InfoUtil.RunToSelectInfoType(this, this.companyId, role.RoleID);
+                    InfoUtil.RunToSelectInfoType(this, sendCompanyId, role.RoleID);
                 }
                 else if (entryType == ContactAdapterType.ForwordToInfo)
                 {
                     if (this.Intent.Extras.ContainsKey("InfoDataKey"))
                     {
                         var strJson = this.Intent.GetStringExtra("InfoDataKey");
-                        Role role = RoleBL.GetInstance().GetCanSendRoleLocal(this.companyId);
+                        var sendCompanyId = ContactBL.GetInstance().GetInfoReceiveListFromContactSelection().Select(x => x.CompanyID).FirstOrDefault();
+                        Role role = RoleBL.GetInstance().GetCanSendRoleLocal(sendCompanyId);
                         if (role == null)
                         {
                             throw new OperationException("数据异常");
                         }
-                        InfoUtil.RunToSelectInfoType(this, this.companyId, role.RoleID, strJson);
+                        InfoUtil.RunToSelectInfoType(this, sendCompanyId, role.RoleID, strJson);
                     }
                 }
                 else if (entryType == ContactAdapterType.SmsInvite)
