@@ -173,11 +173,11 @@ namespace SELVADEX.APP
                 AppVer AppVer = apiResult.Data;
 
                 // m小于min，强制更新
-                if ( String.CompareOrdinal( Util.AppVer( this ), AppVer.MinAppVer ) < 0 )
+                if ( CompareVersion( Util.AppVer( this ), AppVer.MinAppVer ) < 0 )
                 {
                     ForceUpdate( AppVer );
                 }
-                else if ( String.CompareOrdinal( Util.AppVer( this ), AppVer.CurAppVer ) < 0 )
+                else if ( CompareVersion( Util.AppVer( this ), AppVer.CurAppVer ) < 0 )
                 {
                     AggestUpdate( AppVer );
                 }
@@ -190,6 +190,25 @@ namespace SELVADEX.APP
             {
                 MsgToast.ShowToast( this, ex.Message, ToastLength.Short );
             }
+        }
+
+        private static int CompareVersion( string a, string b )
+        {
+            string[] pa = ( a ?? "" ).Split( '.' );
+            string[] pb = ( b ?? "" ).Split( '.' );
+            int n = Math.Max( pa.Length, pb.Length );
+            for ( int i = 0; i < n; i++ )
+            {
+                string sa = i < pa.Length ? pa[i] : "0";
+                string sb = i < pb.Length ? pb[i] : "0";
+                long na, nb;
+                int c = long.TryParse( sa, out na ) && long.TryParse( sb, out nb ) ? na.CompareTo( nb ) : String.CompareOrdinal( sa, sb );
+                if ( c != 0 )
+                {
+                    return c;
+                }
+            }
+            return 0;
         }
 
         private void ForceUpdate( AppVer appVer )
