@@ -73,7 +73,7 @@ namespace SELVADEX.APP
             return null;
         }
 
-        protected override void OnPostExecute(Task<Bitmap> result)
+        protected override async void OnPostExecute(Task<Bitmap> result)
         {
             if (this.IsCancelled)
             {
@@ -88,7 +88,15 @@ namespace SELVADEX.APP
             {
                 return;
             }
-            var bitmap = result.Result;
+            Bitmap bitmap;
+            try
+            {
+                bitmap = await result;
+            }
+            catch (Exception)
+            {
+                return;
+            }
             PhotoView imageView;
             imageViewReference.TryGetTarget(out imageView);
             var asyncScanBitmapTask = AsyncScanBitmapTask.GetAsyncScanBitmapTask(imageView);
@@ -96,7 +104,10 @@ namespace SELVADEX.APP
             {
                 pageHolder.PhotoView.SetImageBitmap(bitmap);
                 pageHolder.Progress.Visibility = ViewStates.Gone;
-                imageCaches.Put(path, bitmap);
+                if (bitmap != null)
+                {
+                    imageCaches.Put(path, bitmap);
+                }
             }
         }
 	}
