@@ -112,7 +112,12 @@ namespace SELVADEX.APP
 
         public string SaveImgToLocal(int position)
         {
-            var bitmap = (_viewPageHolders[position].PhotoView.Drawable as Android.Graphics.Drawables.BitmapDrawable).Bitmap;
+            var drawable = _viewPageHolders[position].PhotoView.Drawable as Android.Graphics.Drawables.BitmapDrawable;
+            if (drawable == null)
+            {
+                throw new OperationException("图片尚未加载完成!");
+            }
+            var bitmap = drawable.Bitmap;
             return FileUtil.SaveToSdCard(bitmap, _activity);
         }
 
