@@ -43,6 +43,10 @@ namespace SELVADEX.Tests
 			phone.Tap ("active_info_detail_back");
 			Assert.Contains ("-- toast \"必须填写消息正文\"", phone.Screen ());
 			phone.Type ("ll_edit_tonghzhi_detail", "明天下午教研活动");
+			// A pick left by Back is not taken.
+			phone.Tap ("tongzhi_add_people");
+			phone.Item ("eListView", ZhaoLeiRow);
+			phone.Back ();
 			phone.Tap ("active_info_detail_back");
 			Assert.Contains ("-- toast \"没有选择发送对象\"", phone.Screen ());
 

@@ -23,7 +23,7 @@ namespace SELVADEX.APP
 
         public static bool ContactSelectCancel()
         {
-            if (mContactSelectionCloneData.Values.Count > 0)
+            if (mContactSelectionCloneData != null)
             {
                 ContactBL.mContactSelectionData.Clear();
                 foreach (String key in mContactSelectionCloneData.Keys)
