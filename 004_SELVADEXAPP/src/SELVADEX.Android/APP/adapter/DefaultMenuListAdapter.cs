@@ -100,7 +100,10 @@ namespace SELVADEX.APP
             else
                 holder = (MenuViewHolder)convertView.Tag;
             if (menuItems[position].GetIconResId() != 0)
+            {
+                holder.menuImg.Visibility = ViewStates.Visible;
                 holder.menuImg.SetBackgroundResource(menuItems[position].GetIconResId());
+            }
             else
                 holder.menuImg.Visibility = ViewStates.Gone;
             holder.menuName.Text = menuItems[position].GetTitle();
