@@ -29,9 +29,9 @@ namespace SELVADEX.APP
             var adUrl = content.ADUrl;
             if (!string.IsNullOrEmpty(adUrl))
             {
-                var length = System.Math.Min(content.Title.Length, 30);
+                var length = System.Math.Min((content.Title ?? "").Length, 30);
                 AppUtil.PostMTAKVEvent(context,(long)PMMTAKVEventKey.StartPageDetailClick, new string[] { "name", "area" }
-                    , new[] { content.Title.Substring(0,length), AppData.Main.CurrUser.RegionName });
+                    , new[] { (content.Title ?? "").Substring(0,length), AppData.Main.CurrUser.RegionName });
                 if (adUrl.IndexOf("UrlNeedToken=1") > 0)
                 {
                     if (adUrl.Contains("?"))
