@@ -165,7 +165,7 @@ namespace SELVADEX.APP
         }
         public string getSDPath()
         {
-            Java.IO.File sdDir = null;
+            Java.IO.File sdDir = _context.FilesDir;
             bool sdCardExist = global::Android.OS.Environment.ExternalStorageState
                .Equals(global::Android.OS.Environment.MediaMounted);
             if (sdCardExist)
@@ -208,6 +208,7 @@ namespace SELVADEX.APP
         public void SurfaceDestroyed(ISurfaceHolder holder)
         {
             surfaceHolder = holder;
+            releaseMediaRecorder();
         }
 
         int boardcastToSystem(Java.IO.File newFile)
