@@ -89,6 +89,11 @@ namespace SELVADEX.APP
         {
             listView.OnLoadComplete();
         }
+        protected override void OnDestroy()
+        {
+            UserBL.GetInstance().UserAddressChanged -= MineAdrAlterActivity_UserAddressChanged;
+            base.OnDestroy();
+        }
         public override void Finish()
         {
             base.Finish();
