@@ -130,7 +130,7 @@ namespace SELVADEX.APP
                 var jsMethod = WebViewBL.GetInstance().GetJsMethod(stdSelvadex);
                 await ZiXingHandler.ProcessJsMethod(context, jsMethod);
             }
-            else if (text.StartsWith("URLTO", StringComparison.OrdinalIgnoreCase)
+            else if (text.StartsWith("URLTO:", StringComparison.OrdinalIgnoreCase)
                 || text.StartsWith("http://", StringComparison.OrdinalIgnoreCase)
                 || text.StartsWith("https://", StringComparison.OrdinalIgnoreCase)
                 || text.StartsWith("www.", StringComparison.OrdinalIgnoreCase))
@@ -143,28 +143,28 @@ namespace SELVADEX.APP
 
                 IntentUtil.RunToQRresultHanlder(context, qrResult);
             }
-            else if (text.StartsWith("SMSTO", StringComparison.OrdinalIgnoreCase))
+            else if (text.StartsWith("SMSTO:", StringComparison.OrdinalIgnoreCase))
             {
                 qrResult.Type = QRType.SMS;
                 qrResult.Content = text.Remove(0, "SMSTO:".Count());
 
                 IntentUtil.RunToQRresultHanlder(context, qrResult);
             }
-            else if (text.StartsWith("MAILTO", StringComparison.OrdinalIgnoreCase))
+            else if (text.StartsWith("MAILTO:", StringComparison.OrdinalIgnoreCase))
             {
                 qrResult.Type = QRType.MAIL;
                 qrResult.Content = text.Remove(0, "MAILTO:".Count());
 
                 IntentUtil.RunToQRresultHanlder(context, qrResult);
             }
-            else if (text.StartsWith("TEL", StringComparison.OrdinalIgnoreCase))
+            else if (text.StartsWith("TEL:", StringComparison.OrdinalIgnoreCase))
             {
                 qrResult.Type = QRType.TEL;
                 qrResult.Content = text.Remove(0, "TEL:".Count());
 
                 IntentUtil.RunToQRresultHanlder(context, qrResult);
             }
-            else if (text.StartsWith("GEO", StringComparison.OrdinalIgnoreCase))
+            else if (text.StartsWith("GEO:", StringComparison.OrdinalIgnoreCase))
             {
                 qrResult.Type = QRType.GEO;
                 qrResult.Content = text.Remove(0, "GEO:".Count());
@@ -172,7 +172,7 @@ namespace SELVADEX.APP
                 IntentUtil.RunToQRresultHanlder(context, qrResult);
 
             }
-            else if (text.StartsWith("WIFI", StringComparison.OrdinalIgnoreCase))
+            else if (text.StartsWith("WIFI:", StringComparison.OrdinalIgnoreCase))
             {
                 qrResult.Type = QRType.WIFI;
                 qrResult.Content = text.Remove(0, "WIFI:".Count());           
@@ -414,32 +414,32 @@ namespace SELVADEX.APP
                 for (int i = 0; i < matches.Count; i++)
                 {
                     string key = matches[i].Groups[1].Value.ToUpper();
-                    dictionary.Add(key, matches[i].Groups[3].Value);
+                    dictionary[key] = matches[i].Groups[3].Value;
 
                     if (matches[i].Groups[2].Value.ToUpper().IndexOf("CELL") >= 0)
                     {
                         key = key + "_CELL";
-                        dictionary.Add(key, matches[i].Groups[3].Value);
+                        dictionary[key] = matches[i].Groups[3].Value;
                     }
                     if (matches[i].Groups[2].Value.ToUpper().IndexOf("WORK") >= 0)
                     {
                         key = key + "_WORK";
-                        dictionary.Add(key, matches[i].Groups[3].Value);
+                        dictionary[key] = matches[i].Groups[3].Value;
                     }
                     if (matches[i].Groups[2].Value.ToUpper().IndexOf("HOME") >= 0)
                     {
                         key = key + "_HOME";
-                        dictionary.Add(key, matches[i].Groups[3].Value);
+                        dictionary[key] = matches[i].Groups[3].Value;
                     }
                     if (matches[i].Groups[2].Value.ToUpper().IndexOf("VOICE") >= 0)
                     {
                         key = key + "_VOICE";
-                        dictionary.Add(key, matches[i].Groups[3].Value);
+                        dictionary[key] = matches[i].Groups[3].Value;
                     }
                     if (matches[i].Groups[2].Value.ToUpper().IndexOf("FAX") >= 0)
                     {
                         key = key + "_FAX";
-                        dictionary.Add(key, matches[i].Groups[3].Value);
+                        dictionary[key] = matches[i].Groups[3].Value;
                     }
                 }
             }
