@@ -43,6 +43,7 @@ namespace SELVADEX.APP
         void IWXAPIEventHandler.OnResp (BaseResp p0)
         {
             Console.WriteLine ("resp:" + p0.ErrStr);
+            Finish ();
         }
 
         #endregion
