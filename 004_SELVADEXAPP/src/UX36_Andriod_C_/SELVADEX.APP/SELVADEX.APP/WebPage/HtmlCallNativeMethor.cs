@@ -341,17 +341,20 @@ namespace SELVADEX.APP
                 location.Latitude = string.IsNullOrEmpty(latitude) ? 0 : double.Parse(latitude);
                 location.Longitude = string.IsNullOrEmpty(longitude) ? 0 : double.Parse(longitude);
                 location.Description = SELVADEX.BL.UserBL.GetInstance().GetUserSetting("LocationAddr") ?? "";
-                _webview.LoadUrl("javascript:" + jsMethod.CallBack + "('" + longitude + "','" + latitude + "')");
+                var script = "javascript:" + jsMethod.CallBack + "('" + longitude + "','" + latitude + "')";
+                _webview.Post(() => _webview.LoadUrl(script));
             }
             catch (Exception err)
             {
-                Toast.MakeText(_context, err.ToString(), ToastLength.Short).Show();
+                var errText = err.ToString();
+                _webview.Post(() => Toast.MakeText(_context, errText, ToastLength.Short).Show());
                 var location = new UserLocation();
                 location.Latitude = 0;
                 location.Longitude = 0;
                 location.Description = "";
 
-                _webview.LoadUrl("javascript:" + jsMethod.CallBack + "('" + location.Longitude + "','" + location.Latitude + "')");
+                var fallback = "javascript:" + jsMethod.CallBack + "('" + location.Longitude + "','" + location.Latitude + "')";
+                _webview.Post(() => _webview.LoadUrl(fallback));
             }
         }
     }
