@@ -786,8 +786,7 @@ namespace SELVADEX.BL
                     {
                         var AppStatusData = JsonConvert.DeserializeObject<List<GetUserAPPStatusResult2>>(result.data);
                         foreach (var item in AppStatusData) {
-                            var del = allContact.FirstOrDefault(n => n.UserID == item.UserID);
-                            if (del != null) {
+                            foreach (var del in allContact.Where(n => n.UserID == item.UserID)) {
                                 del.AppStatus =(ContactAppStatus) item.AppStatus;
                                 del.WeChatStatus = (ContactWeChatStatus)item.WeChatStatus;
                                 updateList.Add(del);
