@@ -830,6 +830,7 @@ namespace SELVADEX.BL
                     // 需要修改[聊天广场]会话目录
                     SessionDirectory tmpModel2;
                     bool hadMpSendContent = false;
+                    SessionDirectory tmpsdMP = DB.Main.Query<SessionDirectory>("select * from SessionDirectory where SDID = ?", 3).FirstOrDefault();
                     // 先从公众号草稿处找
                     var lstMPDraft = DB.Main.Query<SendContent>("select * from SendContent where Type = ? and State = ? order by CreateDate desc", SendType.PM, SendState.Draft);
                     if (lstMPDraft != null && lstMPDraft.Count > 0)
@@ -846,16 +847,19 @@ namespace SELVADEX.BL
                                     hadMpSendContent = true;
                                     BaseContent tmpContent = JsonHelper.ParseFromJson<BaseContent>(tmpPM.Content);
 
-                                    sd.SDDesc = tmpContent.Desc;
-                                    sd.UpdateTime = tmpPM.SendDate;
-                                    sd.SDWarnAction = "[草稿]";
+                                    if (tmpsdMP != null)
+                                    {
+                                        tmpsdMP.SDDesc = tmpContent.Desc;
+                                        tmpsdMP.UpdateTime = tmpPM.SendDate;
+                                        tmpsdMP.SDWarnAction = "[草稿]";
+                                        DB.Main.Update(tmpsdMP);
+                                    }
                                     break;
                                 }
                             }
                         }
                     }
 
-                    SessionDirectory tmpsdMP = DB.Main.Query<SessionDirectory>("select * from SessionDirectory where SDID = ?", 3).FirstOrDefault();
                     if (hadMpSendContent == false)
                     {
                         tmpModel2 = DB.Main.Query<SessionDirectory>("select * from SessionDirectory where SDType = ? and IsFoldSD = ? and SDDesc <> '暂未有新的消息' order by UpdateTime desc limit 0,1", SDType.PM, true).FirstOrDefault();
@@ -2024,7 +2028,7 @@ namespace SELVADEX.BL
                 ContentBL.ParseFavoriteContentList(apiResult.Data);
             }
 
-            if (maxID == 0)
+            if (maxID == 0 && apiResult.Ret == APIReturn.Success)
             {
                 //1，插入本地缓存
                 SaveFavoriteListLocal(apiResult.Data);
