@@ -139,6 +139,8 @@ namespace SELVADEX.BL
                     Info info = null;
                     lock (lockobj)
                     {
+                        if (this.mRequestQueue.Count == 0)
+                            break;
                         info = this.mRequestQueue.Dequeue();
                     }
 
@@ -174,6 +176,7 @@ namespace SELVADEX.BL
                     // 归还任务个数
                     Interlocked.Decrement(ref requestCount);
                 }
+                if (this.mDoTask && this.mRequestQueue.Count > 0) ThreadPool.QueueUserWorkItem(param => this.StartTask());
             }
             catch (Exception ex)
             {
