@@ -207,7 +207,7 @@ namespace SELVADEX.BL
         [Obsolete("请使用 System.Threading.Tasks.Task<APIResult<ContactGroup>> AddGroupAsync(ContactGroup contactGroup, Role groupOwner)")]
         public async System.Threading.Tasks.Task<APITResult<ContactGroup>> AddGroupAsync(long companyID, ContactGroupType groupType, string groupName, long staffGrpTypeID, bool isAllowJoin)
         {
-            var path = string.Format("/Contact/AddGroup?companyID={0}&groupType={1}&groupName={2}&staffGrpTypeID={3}&isAllowJoin={4}", companyID, groupType, groupName, staffGrpTypeID, isAllowJoin);
+            var path = string.Format("/Contact/AddGroup?companyID={0}&groupType={1}&groupName={2}&staffGrpTypeID={3}&isAllowJoin={4}", companyID, groupType, Uri.EscapeDataString(groupName ?? string.Empty), staffGrpTypeID, isAllowJoin);
             var ext = string.Empty;
             var jsonStr = await new HttpProc().PostAsync(path, ext, AppData.Main.UserToken.Token);
             var rs = JsonHelper.ParseFromJson<APITResult<ContactGroup>>(jsonStr);
@@ -236,7 +236,7 @@ namespace SELVADEX.BL
         public async System.Threading.Tasks.Task<APITResult<ContactGroup>> AddGroupExtAsync(long companyID, ContactGroupType groupType, long groupID, string groupName, long staffGrpTypeID, bool isAllowJoin)
         {
             var path = string.Format("/Contact/AddGroupExt?companyID={0}&groupType={1}&groupName={2}&staffGrpTypeID={3}&isAllowJoin={4}&groupID={5}",
-                companyID, (int)groupType, groupName, staffGrpTypeID, isAllowJoin, groupID);
+                companyID, (int)groupType, Uri.EscapeDataString(groupName ?? string.Empty), staffGrpTypeID, isAllowJoin, groupID);
             var ext = string.Empty;
             var jsonStr = await new HttpProc().PostAsync(path, ext, AppData.Main.UserToken.Token);
             var rs = JsonHelper.ParseFromJson<APITResult<ContactGroup>>(jsonStr);
@@ -288,7 +288,7 @@ namespace SELVADEX.BL
             var path = string.Format("/Contact/AddGroup?companyID={0}&groupType={1}&groupName={2}&staffGrpTypeID={3}&isAllowJoin={4}&groupID={5}",
                 groupOwner.CompanyID,
                 contactGroup.GroupType,
-                contactGroup.GroupName,
+                Uri.EscapeDataString(contactGroup.GroupName ?? string.Empty),
                 contactGroup.GrpTypeID,
                 contactGroup.IsAllowJoin,
                 groupID == null ? "" : ((long)groupID).ToString());
