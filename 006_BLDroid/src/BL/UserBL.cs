@@ -16,6 +16,11 @@ namespace SELVADEX.BL
 
         private EventHandler<float> progressHandler = (sender, progress) => { };
 
+        private static string EscapeQueryValue(string value)
+        {
+            return value == null ? string.Empty : Uri.EscapeDataString(value);
+        }
+
         /// <summary>
         /// 访问令牌认证；
         /// </summary>
@@ -32,7 +37,7 @@ namespace SELVADEX.BL
         /// <returns></returns>
        public async Task<APITResult<UserAccessToken>> GetAccessTokenAsync(int appID, string appKey, string userCode, string password, DeviceType devType, string devSN, string devModel, string devName, string devOSVer, string appVer)
         {
-            string requestURL = string.Format("/Auth/GetAccessToken?appID={0}&appKey={1}&userCode={2}&password={3}&devType={4}&devSN={5}&devModel={6}&devName={7}&devOSVer={8}&appVer={9}", appID, appKey, userCode, password, devType.ToString(), devSN, devModel, devName, devOSVer, appVer);
+            string requestURL = string.Format("/Auth/GetAccessToken?appID={0}&appKey={1}&userCode={2}&password={3}&devType={4}&devSN={5}&devModel={6}&devName={7}&devOSVer={8}&appVer={9}", appID, EscapeQueryValue(appKey), EscapeQueryValue(userCode), EscapeQueryValue(password), devType.ToString(), EscapeQueryValue(devSN), EscapeQueryValue(devModel), EscapeQueryValue(devName), EscapeQueryValue(devOSVer), EscapeQueryValue(appVer));
             string result = await new HttpProc().GetAsync(requestURL);
             string body=result;
             APITResult<UserAccessToken> apiResult = JsonHelper.ParseFromJson<APITResult<UserAccessToken>>(body);
@@ -68,7 +73,7 @@ namespace SELVADEX.BL
         /// <returns></returns>
        public async Task<APITResult<UserAccessToken>> GetAccessTokenWithAppVerAsync(int appID, string appKey, string userCode, string password, DeviceType devType, string devSN, string devModel, string devName, string devOSVer, string appVer)
        {
-           string requestURL = string.Format("/Auth/GetAccessTokenWithAppVer?appID={0}&appKey={1}&userCode={2}&password={3}&devType={4}&devSN={5}&devModel={6}&devName={7}&devOSVer={8}&appVer={9}", appID, appKey, userCode, password, devType.ToString(), devSN, devModel, devName, devOSVer, appVer);
+           string requestURL = string.Format("/Auth/GetAccessTokenWithAppVer?appID={0}&appKey={1}&userCode={2}&password={3}&devType={4}&devSN={5}&devModel={6}&devName={7}&devOSVer={8}&appVer={9}", appID, EscapeQueryValue(appKey), EscapeQueryValue(userCode), EscapeQueryValue(password), devType.ToString(), EscapeQueryValue(devSN), EscapeQueryValue(devModel), EscapeQueryValue(devName), EscapeQueryValue(devOSVer), EscapeQueryValue(appVer));
            string result = await new HttpProc().GetAsync(requestURL);
            string body = result;
            APITResult<UserAccessToken> apiResult = JsonHelper.ParseFromJson<APITResult<UserAccessToken>>(body);
@@ -140,6 +145,7 @@ namespace SELVADEX.BL
 
                //获取到AppVer信息；
                appVerModel = tokenResult.Data.AppVerViewModel;
+               retResult = new APITResult<AppVer>(0, 0, "", appVerModel, "");
                AppData.Main.SetCurrAccessToken(tokenResult.Data, null);
 
                //获取用户信息；
