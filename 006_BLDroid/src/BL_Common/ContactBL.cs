@@ -219,6 +219,7 @@ namespace SELVADEX.BL
                     {
                         case ContactGroupType.SingleStaff:
                         case ContactGroupType.SchSingleParent:
+                        case ContactGroupType.SchSingleStudent:
                             //查询联系人
                             iContact = DB.Main.Query<Contact>("select * from Contact where CompanyID = ? and RoleID = ? and RoleTypeID = ?",
                                                                     infoReceive.CompanyID,
