@@ -173,9 +173,20 @@ namespace SELVADEX.BL
                 {
                     Interlocked.Decrement(ref requestCount);
                 }
+                lock (lockobj)
+                {
+                    if (mDoTask && mRequestQueue.Count > 0)
+                    {
+                        ThreadPool.QueueUserWorkItem((o) => { StartTask(); });
+                    }
+                }
             }
             catch (Exception ex)
             {
+                lock (lockrequestCount)
+                {
+                    Interlocked.Decrement(ref requestCount);
+                }
                 JG.AppCore.Util.LogException("PMSendQueue-Exception:", ex);
             }
         }
