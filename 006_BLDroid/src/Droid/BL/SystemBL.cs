@@ -51,12 +51,12 @@ namespace SELVADEX.BL
             var currAPITResult = JsonHelper.ParseFromJson<APITResult<AppVer>>(jsonObjStr);
             if (checkEvent && this.OnCheckUpdated != null)
             {
-                if (!currAPITResult.Data.CurAppVer.Equals(AppData.Main.UserToken.AppVer) || !currAPITResult.Data.MinAppVer.Equals(AppData.Main.UserToken.AppVer))
+                if (!currAPITResult.Data.CurAppVer.Equals(AppData.Main.UserToken.AppVer))
                 {
                     this.OnCheckUpdated(this, new CheckUpdateEventArgs(currAPITResult.Data));
                 }
             }
-            if (checkEvent && this.OnCheckUpdated == null && (!currAPITResult.Data.CurAppVer.Equals(AppData.Main.UserToken.AppVer) || !currAPITResult.Data.MinAppVer.Equals(AppData.Main.UserToken.AppVer)))
+            if (checkEvent && this.OnCheckUpdated == null && !currAPITResult.Data.CurAppVer.Equals(AppData.Main.UserToken.AppVer))
             {
                 //本地数据库设置值为再检查一次，延到进入服务界面开始
                 UserBL.GetInstance().SetUserSetting("ChecUpdateAgain", "1");
