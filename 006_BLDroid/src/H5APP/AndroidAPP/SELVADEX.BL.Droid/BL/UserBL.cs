@@ -180,13 +180,6 @@ namespace SELVADEX.BL
                 return ret;
             }
 
-            //添加联系人
-            ret = await PBBL.GetInstance().AddUserAddressBook(AppData.Main.CurrUser.UserID, companyId, ret.Data);
-            if (ret.Ret != 0)
-            {
-                return ret;
-            }
-
             //通知回调
             ContactBL.GetInstance().SetOnCompanyChanged(this, new CompanyChangedArgs(0));
 
