@@ -41,7 +41,7 @@ namespace SELVADEX.BL
 
                 try
                 {
-                    DB.Main.Execute("delete from UserFriend where Status = ?", status.ToString());
+                    DB.Main.Execute("delete from UserFriend where Status = ?", status);
                     if ((userFriendList != null) && (userFriendList.Count > 0))
                     {
                         foreach (var item in userFriendList)
