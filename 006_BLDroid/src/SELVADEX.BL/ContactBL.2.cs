@@ -21,7 +21,7 @@ namespace SELVADEX.BL
 			string groupName, long staffGrpTypeID,bool isAllowJoin)
         {
             var uri = string.Format ("/Contact/UpdateGroup?companyID={0}&groupType={1}&groupID={2}&groupName={3}&staffGrpTypeID={4}&isAllowJoin={5}",
-				companyID, groupType, groupID,groupName,staffGrpTypeID,isAllowJoin);
+				companyID, groupType, groupID, Uri.EscapeDataString(groupName ?? string.Empty), staffGrpTypeID, isAllowJoin);
 
             var postContents = string.Empty;
             var strValue = await new HttpProc().PostAsync(uri, postContents , AppData.Main.UserToken.Token);
