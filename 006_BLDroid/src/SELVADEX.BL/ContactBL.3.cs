@@ -22,7 +22,7 @@ namespace SELVADEX.BL
             }
             else if (0 == rtn.Ret)
             {
-                new Thread(async delegate() { await this.GetGroupList(companyID); }).Start();
+                new Thread(async delegate() { try { await this.GetGroupList(companyID); } catch (Exception e) { JG.AppCore.Util.ReportMsg(e.Message); } }).Start();
             }
             return rtn;
         }
