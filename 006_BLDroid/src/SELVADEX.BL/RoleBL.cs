@@ -41,7 +41,13 @@ namespace SELVADEX.BL
         /// <returns></returns>
         public async void GetAndSaveUserRoles(long userID)
         {
-            await GetAndSaveUserRolesTask(userID);
+            try
+            {
+                await GetAndSaveUserRolesTask(userID);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -105,7 +111,7 @@ namespace SELVADEX.BL
                 {
                     foreach(var item in userRoles)
                     {
-                        if(oldRoles.FindIndex(n => n.RoleID == item.RoleID && n.IsRoleMaster != item.IsRoleMaster)>=0)
+                        if(oldRoles.FindIndex(n => n.RoleID == item.RoleID && n.IsRoleMaster == item.IsRoleMaster)<0)
                         {
                             needChangeNotice=true;
                             break;
@@ -338,7 +344,7 @@ namespace SELVADEX.BL
 
             if (response.Ret == (int)APIReturn.Success)
             {
-                if (response.Data != null && response.Data.Count > 0)
+                if (response.Data != null)
                 {
                     long lastCompanyId = 0;
                     foreach (var item in response.Data)
