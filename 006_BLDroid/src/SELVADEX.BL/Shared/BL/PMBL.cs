@@ -870,7 +870,7 @@ namespace SELVADEX.BL
                 //修复没有PMID的私信删除的时候，会出来索引,不过这样会刷新不到。
                 if (pm.PMID == 0)
                 {
-                    DB.Main.Execute(@"delete from PM where PMID = ?", pm.PMID);
+                    DB.Main.Execute(@"delete from PM where PMID = ? and Guid = ?", pm.PMID, pm.Guid);
                 }
             }
             //保存之后更新朋友圈的消息列表
