@@ -484,7 +484,7 @@ namespace SELVADEX.BL
                 UserInfoBL.GetInstance().UpdateUserInfo(ret.Data);
 
             }
-            if (maxID == 0)
+            if (maxID == 0 && ret.Ret == (int)RetCode.SUCC)
             {
                 //如果是第一页消息，则本地进行更新
                 DeleteInfoListLocal(companyID, rvRoleID);
@@ -1396,7 +1396,11 @@ namespace SELVADEX.BL
             IFileCompressProcess fileCompressProcess, bool autoSaveAfterSend)
         {
             //先发送图片内容，再发送内容信息
-            await SendInfoComment_Image(infoComment, fileCompressProcess);
+            APITResult<InfoComment> retpicRet = await SendInfoComment_Image(infoComment, fileCompressProcess);
+            if (retpicRet.Ret != (int)RetCode.SUCC)
+            {
+                return retpicRet;
+            }
 
             //从服务器获取响应
             APITResult<InfoComment> ret2 = await this.AddInfoCommentAsync(info, infoComment);
