@@ -263,7 +263,7 @@ namespace SELVADEX.BL
 						var mpLocal = MPBL.GetInstance().GetMPByPMSIDLocal(sdLocal.RelateID);
 						if (mpLocal != null && mpLocal.MPType == MPType.Sys)
 						{
-							if (result.Data != null && result.Data.FindIndex(n => n.sessionDirectory.SDID == sdLocal.SDID) >= 0)
+							if (result.Data != null && result.Data.FindIndex(n => n.sessionDirectory != null && n.sessionDirectory.SDID == sdLocal.SDID) >= 0)
 							{
 								continue;
 							}
