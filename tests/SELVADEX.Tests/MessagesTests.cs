@@ -120,6 +120,10 @@ namespace SELVADEX.Tests
 			Assert.All (urls, url => Assert.StartsWith (server.Urls.First () + "/Files/", url));
 			var picture = new HttpClient ().GetByteArrayAsync (urls [0]).Result;
 			Assert.Equal (1, Android.Graphics.BitmapFactory.DecodeByteArray (picture, 0, picture.Length, null).Width);
+			// Her voice message comes down from the server as it is played.
+			phone.Tap ("frameLayout_Voice");
+			Assert.DoesNotContain ("语音加载失败", phone.Screen ());
+			Assert.True (File.Exists (new AttachmentBL ().GetLocalMD5FileName (urls [1], AttachmentTypeEnum.Audio)));
 		}
 
 		[Fact]

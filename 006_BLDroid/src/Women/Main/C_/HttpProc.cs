@@ -98,7 +98,13 @@ namespace SELVADEX.BL
             try
             {
                 httpClient.Timeout = TimeSpan.FromSeconds(timeOut == 0 ? 20 : timeOut);
-                return await httpClient.GetStreamAsync(url);
+                var memoryStream = new MemoryStream();
+                using (var responseStream = await httpClient.GetStreamAsync(url))
+                {
+                    await responseStream.CopyToAsync(memoryStream);
+                }
+                memoryStream.Position = 0;
+                return memoryStream;
             }
             finally
             {
