@@ -614,7 +614,7 @@ namespace SELVADEX.BL
 
                     if (apiResult != null && apiResult.Code >= 0 && apiResult.Result != null && apiResult.Result.Count > 0)
                     {
-                        SaveUserAddressBookLocal(apiResult.Result);
+                        SaveUserAddressBookLocal(apiResult.Result, false);
                     }
                 }
 
@@ -633,7 +633,7 @@ namespace SELVADEX.BL
 
                     if (apiResult != null && apiResult.Code >= 0 && apiResult.Result != null && apiResult.Result.Count > 0)
                     {
-                        SaveUserAddressBookLocal(apiResult.Result);
+                        SaveUserAddressBookLocal(apiResult.Result, false);
                     }
                 }
             }
@@ -669,11 +669,14 @@ namespace SELVADEX.BL
             }
         }
 
-        private void SaveUserAddressBookLocal(List<UserAddressBook> lstUserAddressBook)
+        private void SaveUserAddressBookLocal(List<UserAddressBook> lstUserAddressBook, bool clear = true)
         {
             lock (DB.LockObject)
             {
-                DB.Main.Execute("delete from UserAddressBook");
+                if (clear)
+                {
+                    DB.Main.Execute("delete from UserAddressBook");
+                }
 
                 if (lstUserAddressBook != null && lstUserAddressBook.Count > 0)
                 {
