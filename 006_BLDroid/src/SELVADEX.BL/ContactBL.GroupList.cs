@@ -85,8 +85,8 @@ namespace SELVADEX.BL
 		public event EventHandler<UserFriendChangedArgs> UserFriendChanged = delegate { };
 		public event EventHandler<ContactRoleChangedArgs> ContactRoleChanged = delegate { };
 		public event EventHandler<ContactGroupChangedArgs> ContactGroupChanged = delegate { };
-		private EventHandler<ContactGroupAdminChangedArgs> ContactGroupAdminChanged { get { return km; } } // OnContactGroupAdminChanged
-		private EventHandler<ContactGroupAndContactChangedArgs> ContactGroupAndContactChanged { get { return kn; } } // OnContactGroupAndContactChanged
+		private EventHandler<ContactGroupAdminChangedArgs> ContactGroupAdminChanged { get { return contactGroupAdminChangedHandler; } } // OnContactGroupAdminChanged
+		private EventHandler<ContactGroupAndContactChangedArgs> ContactGroupAndContactChanged { get { return contactGroupAndContactChangedHandler; } } // OnContactGroupAndContactChanged
 		public event EventHandler<ContactParentChangedArgs> ContactParentChanged = delegate { };
 		public event EventHandler<CompanyChangedArgs> CompanyChanged = delegate { };
 

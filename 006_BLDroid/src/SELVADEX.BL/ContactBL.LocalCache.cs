@@ -46,9 +46,9 @@ namespace SELVADEX.BL
             }
 
             UpdateContactCountLocal(companyID);
-            if (triggerEvent && kl != null)
+            if (triggerEvent && contactGroupChangedHandler != null)
             {
-                this.kl(this, new ContactGroupChangedArgs(companyID, groupID, DBState.Update));
+                this.contactGroupChangedHandler(this, new ContactGroupChangedArgs(companyID, groupID, DBState.Update));
             }
         }
 
@@ -81,9 +81,9 @@ namespace SELVADEX.BL
             }
 
             UpdateContactCountLocal(companyID);
-            if (this.kl != null)
+            if (this.contactGroupChangedHandler != null)
             {
-                this.kl(this, new ContactGroupChangedArgs(companyID, groupID, DBState.Update));
+                this.contactGroupChangedHandler(this, new ContactGroupChangedArgs(companyID, groupID, DBState.Update));
             }
         }
 
@@ -143,9 +143,9 @@ namespace SELVADEX.BL
 
             UpdateContactCountLocal(contactGroup.CompanyID);
             base.SetOnCompanyChanged(this, new CompanyChangedArgs(contactGroup.CompanyID));
-            if (kl != null)
+            if (contactGroupChangedHandler != null)
             {
-                this.kl(this, new ContactGroupChangedArgs(contactGroup.CompanyID, contactGroup.GroupID, DBState.Update));
+                this.contactGroupChangedHandler(this, new ContactGroupChangedArgs(contactGroup.CompanyID, contactGroup.GroupID, DBState.Update));
             }
         }
 
@@ -163,9 +163,9 @@ namespace SELVADEX.BL
                 DB.Main.Execute("delete from GroupAdmin where StaffGroupID = ?", groupID);
             }
             base.SetOnCompanyChanged(this, new CompanyChangedArgs(companyID));
-            if (this.kl != null)
+            if (this.contactGroupChangedHandler != null)
             {
-                this.kl(this, new ContactGroupChangedArgs(companyID, groupID, DBState.Delete));
+                this.contactGroupChangedHandler(this, new ContactGroupChangedArgs(companyID, groupID, DBState.Delete));
             }
         }
 
@@ -285,9 +285,9 @@ namespace SELVADEX.BL
                 }
             }
 
-            if (this.kk != null)
+            if (this.contactRoleChangedHandler != null)
             {
-                this.kk(this, new ContactRoleChangedArgs(companyID, contactRoleID));
+                this.contactRoleChangedHandler(this, new ContactRoleChangedArgs(companyID, contactRoleID));
             }
         }
         #endregion

@@ -7,20 +7,20 @@ namespace SELVADEX.BL
 {
     public partial class ContactBL
     {
-        private EventHandler<UserFriendChangedArgs> kj;
-        private EventHandler<ContactRoleChangedArgs> kk;
-        private EventHandler<ContactGroupChangedArgs> kl;
-        private EventHandler<ContactGroupAdminChangedArgs> km;
-        private EventHandler<ContactGroupAndContactChangedArgs> kn;
-        private EventHandler<ContactParentChangedArgs> ko;
-        private EventHandler<CompanyChangedArgs> kp;
+        private EventHandler<UserFriendChangedArgs> userFriendChangedHandler;
+        private EventHandler<ContactRoleChangedArgs> contactRoleChangedHandler;
+        private EventHandler<ContactGroupChangedArgs> contactGroupChangedHandler;
+        private EventHandler<ContactGroupAdminChangedArgs> contactGroupAdminChangedHandler;
+        private EventHandler<ContactGroupAndContactChangedArgs> contactGroupAndContactChangedHandler;
+        private EventHandler<ContactParentChangedArgs> contactParentChangedHandler;
+        private EventHandler<CompanyChangedArgs> companyChangedHandler;
 
         /// <summary>
         /// 我的好友(联系人)变动：即 OnUserFriendChanged
         /// </summary>
         private EventHandler<UserFriendChangedArgs> MyContactsChanged
         {
-            get { return this.kj; }
+            get { return this.userFriendChangedHandler; }
         }
 
         /// <summary>

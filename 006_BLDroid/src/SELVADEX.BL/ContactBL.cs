@@ -30,56 +30,56 @@ namespace SELVADEX.BL
         /// </summary>
         public event EventHandler<UserFriendChangedArgs> OnUserFriendChanged
         {
-            add { this.kj += value; }
-            remove { this.kj -= value; }
+            add { this.userFriendChangedHandler += value; }
+            remove { this.userFriendChangedHandler -= value; }
         }
         /// <summary>
         /// ContactRole change event
         /// </summary>
         public event EventHandler<ContactRoleChangedArgs> OnContactRoleChanged
         {
-            add { this.kk += value; }
-            remove { this.kk -= value; }
+            add { this.contactRoleChangedHandler += value; }
+            remove { this.contactRoleChangedHandler -= value; }
         }
         /// <summary>
         /// ContactGroup change event
         /// </summary>
         public event EventHandler<ContactGroupChangedArgs> OnContactGroupChanged
         {
-            add { this.kl += value; }
-            remove { this.kl -= value; }
+            add { this.contactGroupChangedHandler += value; }
+            remove { this.contactGroupChangedHandler -= value; }
         }
         /// <summary>
         /// ContactGroupAdmin change event
         /// </summary>
         public event EventHandler<ContactGroupAdminChangedArgs> OnContactGroupAdminChanged
         {
-            add { this.km += value; }
-            remove { this.km -= value; }
+            add { this.contactGroupAdminChangedHandler += value; }
+            remove { this.contactGroupAdminChangedHandler -= value; }
         }
         /// <summary>
         /// ContactGroupAndContact change event
         /// </summary>
         public event EventHandler<ContactGroupAndContactChangedArgs> OnContactGroupAndContactChanged
         {
-            add { this.kn += value; }
-            remove { this.kn -= value; }
+            add { this.contactGroupAndContactChangedHandler += value; }
+            remove { this.contactGroupAndContactChangedHandler -= value; }
         }
         /// <summary>
         /// ContactParent change event
         /// </summary>
         public event EventHandler<ContactParentChangedArgs> OnContactParentChanged
         {
-            add { this.ko += value; }
-            remove { this.ko -= value; }
+            add { this.contactParentChangedHandler += value; }
+            remove { this.contactParentChangedHandler -= value; }
         }
         /// <summary>
         /// Company change event
         /// </summary>
         public event EventHandler<CompanyChangedArgs> OnCompanyChanged
         {
-            add { this.kp += value; }
-            remove { this.kp -= value; }
+            add { this.companyChangedHandler += value; }
+            remove { this.companyChangedHandler -= value; }
         }
         
         /// <summary>
@@ -93,9 +93,9 @@ namespace SELVADEX.BL
             {
                 return;
             }
-            if (this.kp != null)
+            if (this.companyChangedHandler != null)
             {
-                this.kp(sender, args);
+                this.companyChangedHandler(sender, args);
             }
         }
         
@@ -110,9 +110,9 @@ namespace SELVADEX.BL
             {
                 return;
             }
-            if (this.kj != null)
+            if (this.userFriendChangedHandler != null)
             {
-                this.kj(sender, args);
+                this.userFriendChangedHandler(sender, args);
             }
         }
 
