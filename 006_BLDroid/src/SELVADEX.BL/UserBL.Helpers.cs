@@ -36,16 +36,6 @@ namespace SELVADEX.BL
             get { return this.progressHandler; }
         }
 
-        private EventHandler<EventArgs> cfd
-        {
-            get { return this.UserAddressBookChanged; }
-        }
-
-        private EventHandler<EventArgs> cfe
-        {
-            get { return this.UserAddressChanged; }
-        }
-
         /// <summary>
         /// 接口服务器地址(协议://主机)
         /// </summary>

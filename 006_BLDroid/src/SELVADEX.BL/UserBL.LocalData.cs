@@ -60,7 +60,7 @@ namespace SELVADEX.BL
                 }
 
 
-                MultipartFormDataContentX content = new MultipartFormDataContentX();
+                MultipartFormDataContent content = new MultipartFormDataContent();
                 content.Add(new ByteArrayContent(JsonHelper.GetJson<ImageContent>(imageContent).ToUtf8Bytes()));
                 content.Add(new StringContent(JsonHelper.GetJson<object>(new object())));
 
@@ -137,9 +137,9 @@ namespace SELVADEX.BL
             {
                 DB.Main.Execute("delete from UserAddress where UserAddressID = ?", userAddressID);
             }
-            if (this.cfe != null)
+            if (this.UserAddressChanged != null)
             {
-                this.cfe(this, null);
+                this.UserAddressChanged(this, null);
             }
         }
 
@@ -154,9 +154,9 @@ namespace SELVADEX.BL
                 DB.Main.Execute("delete from UserAddress where UserAddressID = ?", userAddress.UserAddressID);
                 DB.Main.Insert(userAddress);
             }
-            if (this.cfe != null)
+            if (this.UserAddressChanged != null)
             {
-                this.cfe(this, null);
+                this.UserAddressChanged(this, null);
             }
         }
 
@@ -172,9 +172,9 @@ namespace SELVADEX.BL
 
                 DB.Main.InsertAll(lstUserAddress);
             }
-            if (this.cfe != null)
+            if (this.UserAddressChanged != null)
             {
-                this.cfe(this, null);
+                this.UserAddressChanged(this, null);
             }
         }
 
@@ -683,9 +683,9 @@ namespace SELVADEX.BL
                     DB.Main.InsertAll(lstUserAddressBook);
                 }
             }
-            if (this.cfd != null)
+            if (this.UserAddressBookChanged != null)
             {
-                this.cfd(this, null);
+                this.UserAddressBookChanged(this, null);
             }
         }
         #endregion
