@@ -246,16 +246,16 @@ namespace SELVADEX.BL
         {
             UserInfoBL.GetInstance().PurgeCache();
 
-            var apiRet1 = await RoleBL.GetInstance().GetAndSaveUserRolesTask(AppData.Main.CurrUser.UserID);
-            if (apiRet1.Ret != (int)APIResultCode.Success)
+            var rolesResult = await RoleBL.GetInstance().GetAndSaveUserRolesTask(AppData.Main.CurrUser.UserID);
+            if (rolesResult.Ret != (int)APIResultCode.Success)
             {
-                throw new OperationException(apiRet1.Msg);
+                throw new OperationException(rolesResult.Msg);
             }
 
-            var apiRet2 = await PBBL.GetInstance().GetSessionDirectoryListLocalAsync();
-            if (apiRet2.Ret != (int)APIResultCode.Success)
+            var sessionDirectoriesResult = await PBBL.GetInstance().GetSessionDirectoryListLocalAsync();
+            if (sessionDirectoriesResult.Ret != (int)APIResultCode.Success)
             {
-                throw new OperationException(apiRet2.Msg);
+                throw new OperationException(sessionDirectoriesResult.Msg);
             }
 
             bool roleInited = await PBBL.GetInstance().GetRoleTypeListAsync();
@@ -270,10 +270,10 @@ namespace SELVADEX.BL
                 throw new OperationException("初始化信息类别失败");
             }
 
-            var apiRet5 =await  ContactBL.GetInstance().GetAllUserFriendsAsync();
-            if (apiRet5.Ret != (int)APIResultCode.Success)
+            var friendsResult =await  ContactBL.GetInstance().GetAllUserFriendsAsync();
+            if (friendsResult.Ret != (int)APIResultCode.Success)
             {
-                throw new OperationException(apiRet5.Msg);
+                throw new OperationException(friendsResult.Msg);
             }
 
             var rst = await ContactBL.GetInstance().GetContactGroupAndContactsAsync(0f, 100f);

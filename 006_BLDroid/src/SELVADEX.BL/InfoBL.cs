@@ -957,31 +957,31 @@ namespace SELVADEX.BL
 
                 //发送成功之后，新增一条本地信息，这应该是一个统一的方法
                 //从服务器获取响应
-                APITResult<Info> ret2 = await InfoBL.GetInstance().AddInfoAsync(info);
+                APITResult<Info> addInfoResult = await InfoBL.GetInstance().AddInfoAsync(info);
 
                 //发送失败，则展示草稿箱消息，发送成功之后不删除消息，否则画面不流畅
-                if (ret2.Ret == (int)RetCode.SUCC)
+                if (addInfoResult.Ret == (int)RetCode.SUCC)
                 {
                     //保存到本地,发送消息之后会修改到数据库中，因此需要重新下载并保存新的消息
                     if (autoSaveAfterSend)
                     {
-                        this.SaveInfoLocal(ret2.Data, info.SendRoleID);
+                        this.SaveInfoLocal(addInfoResult.Data, info.SendRoleID);
                     }
                     //触发信息改变的事件
-                    if (OnInfoChanged != null && ret2.Data != null)
+                    if (OnInfoChanged != null && addInfoResult.Data != null)
                     {
                         OnInfoChanged(this,
-                            new InfoChangedEventArgs(ret2.Data.CompanyID, ret2.Data.InfoID, ret2.Data,
+                            new InfoChangedEventArgs(addInfoResult.Data.CompanyID, addInfoResult.Data.InfoID, addInfoResult.Data,
                                 InfoChangeType.Info,
-                                ret2.Data.InfoID, DBState.Update, DBState.Insert));
+                                addInfoResult.Data.InfoID, DBState.Update, DBState.Insert));
                     }
                 }
                 else
                 {
-                    throw new JG.AppCore.OperationException(ret2.Msg);
+                    throw new JG.AppCore.OperationException(addInfoResult.Msg);
                 }
 
-                return ret2;
+                return addInfoResult;
             }
             catch (Exception e)
             {
@@ -1403,9 +1403,9 @@ namespace SELVADEX.BL
             }
 
             //从服务器获取响应
-            APITResult<InfoComment> ret2 = await this.AddInfoCommentAsync(info, infoComment);
+            APITResult<InfoComment> addCommentResult = await this.AddInfoCommentAsync(info, infoComment);
 
-            return ret2;
+            return addCommentResult;
         }
 
         /// <summary>

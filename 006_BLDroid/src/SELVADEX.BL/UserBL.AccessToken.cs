@@ -191,7 +191,7 @@ namespace SELVADEX.BL
                contactRefreshInBackThread = await ContactBL.GetInstance().GetContactGroupAndContactsAsync();
 
                //好友；
-               APITResult<List<UserFriend>> apiResult5 = await this.GetUserFriendListAsync(userID);
+               APITResult<List<UserFriend>> friendsResult = await this.GetUserFriendListAsync(userID);
 
                //用户通用更新；
                APITResult<UserAppSetting> userAppSettings = await this.GetUserAppSettingAsync(userID);
@@ -212,7 +212,7 @@ namespace SELVADEX.BL
                    bool refreshed = await ContactBL.GetInstance().GetContactGroupAndContactsAsync(30f, 60f);
                    if (!refreshed)
                    {
-                       throw new OperationException(apiResult5.Msg);
+                       throw new OperationException(friendsResult.Msg);
                    }
                });
 

@@ -27,19 +27,19 @@ namespace SELVADEX.BL
                 this.ProgressChanged(this, progress);
 
                 //初始化个人角色
-                ThreadStart start2 = null;
-                APITResult<List<Role>> apiResult2 = await RoleBL.GetInstance().GetAndSaveUserRolesTask(userID);
-                if (apiResult2.Ret != 0)
+                ThreadStart refreshContacts = null;
+                APITResult<List<Role>> rolesResult = await RoleBL.GetInstance().GetAndSaveUserRolesTask(userID);
+                if (rolesResult.Ret != 0)
                 {
-                    throw new OperationException(apiResult2.Msg);
+                    throw new OperationException(rolesResult.Msg);
                 }
                 this.ProgressChanged(this, 0.05f);
 
                 //初始化Session Directory
-                APITResult<List<SessionDirectory>> apiResult3 = await PBBL.GetInstance().GetSessionDirectoryListLocalAsync();
-                if (apiResult3.Ret != 0)
+                APITResult<List<SessionDirectory>> sessionDirectoriesResult = await PBBL.GetInstance().GetSessionDirectoryListLocalAsync();
+                if (sessionDirectoriesResult.Ret != 0)
                 {
-                    throw new OperationException(apiResult3.Msg);
+                    throw new OperationException(sessionDirectoriesResult.Msg);
                 }
                 this.ProgressChanged(this, 0.1f);
 
@@ -60,33 +60,33 @@ namespace SELVADEX.BL
                 this.ProgressChanged(this, 0.2f);
 
                 //初始化好友相关信息
-                APITResult<List<UserFriend>> apiResult5 = await ContactBL.GetInstance().GetAllUserFriendsAsync();
-                if (apiResult5.Ret != 0)
+                APITResult<List<UserFriend>> friendsResult = await ContactBL.GetInstance().GetAllUserFriendsAsync();
+                if (friendsResult.Ret != 0)
                 {
-                    throw new OperationException(apiResult5.Msg);
+                    throw new OperationException(friendsResult.Msg);
                 }
                 this.ProgressChanged(this, 0.3f);
 
                 //初始化联系人分组和联系人（14-5-16，调整 顺序）
                 if (contactRefreshInBackThread)
                 {
-                    if (start2 == null)
+                    if (refreshContacts == null)
                     {
-                        start2 = () => ContactBL.GetInstance().GetContactGroupAndContactsAsync();
+                        refreshContacts = () => ContactBL.GetInstance().GetContactGroupAndContactsAsync();
                     }
-                    new Thread(start2).Start();
+                    new Thread(refreshContacts).Start();
                 }
                 else
                 {
-                    bool result2 = await ContactBL.GetInstance().GetContactGroupAndContactsAsync(30f, 60f);
-                    if (!result2)
+                    bool contactsLoaded = await ContactBL.GetInstance().GetContactGroupAndContactsAsync(30f, 60f);
+                    if (!contactsLoaded)
                     {
                         throw new OperationException("初始化联系人失败");
                     }
                 }
 
-                APITResult<UserAppSetting> apiResult6 = await this.GetUserSettingAsync(deviceType);
-                if (apiResult6.Ret != 0)
+                APITResult<UserAppSetting> userSettingResult = await this.GetUserSettingAsync(deviceType);
+                if (userSettingResult.Ret != 0)
                 {
                     throw new OperationException("初始化用户设置失败");
                 }
@@ -94,8 +94,8 @@ namespace SELVADEX.BL
 
                 if (!hasLoadUserFollowMPs)
                 {
-                    APITResult<List<FollowMP>> apiResult8 = await MPBL.GetInstance().FollowSysMPsAsync();
-                    if (apiResult8.Ret!=0)
+                    APITResult<List<FollowMP>> followMPsResult = await MPBL.GetInstance().FollowSysMPsAsync();
+                    if (followMPsResult.Ret!=0)
                     {
                         throw new OperationException("获取用户订阅号失败");
                     }
@@ -103,8 +103,8 @@ namespace SELVADEX.BL
                 }
 
                 {
-                    APITResult<List<DynamicMenu>> apiResult9 = await PBBL.GetInstance().GetDynamicMenuListAsync(appVer);
-                    if (apiResult9.Ret != 0)
+                    APITResult<List<DynamicMenu>> dynamicMenuResult = await PBBL.GetInstance().GetDynamicMenuListAsync(appVer);
+                    if (dynamicMenuResult.Ret != 0)
                     {
                         throw new OperationException("获取软菜单失败");
                     }
@@ -112,10 +112,10 @@ namespace SELVADEX.BL
 
                 if (!hasLoadUserAndItsFriendsInfo)
                 {
-                    APITResult<List<UserSettingServer>> apiResult10 = await UserBL.GetInstance().GetUserSeverSettingListAsync();
-                    if (apiResult10.Ret != 0)
+                    APITResult<List<UserSettingServer>> serverSettingsResult = await UserBL.GetInstance().GetUserSeverSettingListAsync();
+                    if (serverSettingsResult.Ret != 0)
                     {
-                        throw new OperationException("获取用户通用设置失败：" + apiResult10.Msg);
+                        throw new OperationException("获取用户通用设置失败：" + serverSettingsResult.Msg);
                     }
 
                     hasLoadUserAndItsFriendsInfo = true;
@@ -129,7 +129,7 @@ namespace SELVADEX.BL
             {
                 new Thread(async () =>
                 {
-                    APITResult<List<FollowMP>> apiResult5 = await MPBL.GetInstance().FollowSysMPsAsync();      //获取用户订阅的系统公共平台
+                    APITResult<List<FollowMP>> followMPsResult = await MPBL.GetInstance().FollowSysMPsAsync();      //获取用户订阅的系统公共平台
 
                     Thread.Sleep(1000);
                 }).Start();
@@ -139,7 +139,7 @@ namespace SELVADEX.BL
             {
                 new Thread(async () =>
                 {
-                    APITResult<UserAppSetting> apiResult5 = await UserBL.GetInstance().GetUserSettingAsync(AppData.Main.DeviceType);  //所需更新的局部参数
+                    APITResult<UserAppSetting> userSettingResult = await UserBL.GetInstance().GetUserSettingAsync(AppData.Main.DeviceType);  //所需更新的局部参数
 
                     Thread.Sleep(1000);
                 }).Start();

@@ -289,16 +289,16 @@ namespace SELVADEX.BL
         /// <returns></returns>
         public async Task<APITResult<AppVer>> GetAccessTokenAndSetAppDataAsync(int appID, string appKey, string userCode, string password, SELVADEX.BL.DeviceType devType, string devSN, string devModel, string devName, string devOSVer, string appVer)
         {
-            APITResult<UserAccessToken> ret1 = await this.GetAccessTokenAsync(appID, appKey, userCode, password, devType,
+            APITResult<UserAccessToken> tokenResult = await this.GetAccessTokenAsync(appID, appKey, userCode, password, devType,
                   devSN, devModel, devName, devOSVer, appVer);
-            if (ret1 != null && ret1.Ret != 0)
+            if (tokenResult != null && tokenResult.Ret != 0)
             {
-                return new APITResult<AppVer>(ret1.Ret.Value, ret1.ErrCode, ret1.Msg, null);
+                return new APITResult<AppVer>(tokenResult.Ret.Value, tokenResult.ErrCode, tokenResult.Msg, null);
             }
-            if (ret1 != null)
+            if (tokenResult != null)
             {
-                AppData.Main.SaveDefaultUserAccessToken(ret1.Value);
-                AppData.Main.SetCurrAccessToken(ret1.Value, null);
+                AppData.Main.SaveDefaultUserAccessToken(tokenResult.Value);
+                AppData.Main.SetCurrAccessToken(tokenResult.Value, null);
                 return await SELVADEX.BL.AppVerBL.GetInstance().GetAppVerByLocationAsync();
             }
             else
