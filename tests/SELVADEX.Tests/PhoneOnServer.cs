@@ -82,7 +82,7 @@ namespace SELVADEX.Tests
 				"iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGPQXuQKAAIOARO+yllUAAAAAElFTkSuQmCC"));
 		}
 
-		/// <summary>Points the scanner's camera at a QR code of the text, made as ZiXingHandler.Create2DCode makes the app's codes
+		/// <summary>Points the scanner's camera at a QR code of the text, made as ZXingHandler.Create2DCode makes the app's codes
 		/// (or at a blank image), as a greyscale binary PGM.</summary>
 		protected void Camera (string text)
 		{

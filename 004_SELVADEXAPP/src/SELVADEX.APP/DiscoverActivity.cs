@@ -143,8 +143,8 @@ namespace SELVADEX.APP
             {
                 if (type == DisStaticMenu.StaticMenuType.Scan9)
                 {
-                    var result=await (new ZiXingHandler().RunToZXing(this));
-                    await ZiXingHandler.HandleResult(this, result, true); 
+                    var result=await (new ZXingHandler().RunToZXing(this));
+                    await ZXingHandler.HandleResult(this, result, true); 
                 }
             }
             catch (Exception ex)

@@ -43,8 +43,8 @@ namespace SELVADEX.APP
                     StartPMActivity(jsMethod.GetParams("userID"), jsMethod.GetParams("msg"));
                     break;
                 case "GETQRCODE":
-                    var result = await new ZiXingHandler().RunToZXing(context);
-                    await ZiXingHandler.HandleResult(context, result, true);
+                    var result = await new ZXingHandler().RunToZXing(context);
+                    await ZXingHandler.HandleResult(context, result, true);
                     break;
             }
         }

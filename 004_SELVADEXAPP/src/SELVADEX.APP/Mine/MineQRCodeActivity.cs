@@ -51,7 +51,7 @@ namespace SELVADEX.APP
             try
             {
                 int size = Resources.DisplayMetrics.WidthPixels / 11 * 7;
-                Bitmap qrBm = ZiXingHandler.Create2DCode("sampleqrcontentsampleqrcontentsampleqrcontentsampleqrcontentsampleqrcontentsampleqrcontent", size, size);
+                Bitmap qrBm = ZXingHandler.Create2DCode("sampleqrcontentsampleqrcontentsampleqrcontentsampleqrcontentsampleqrcontentsampleqrcontent", size, size);
 
                 int qrSize = size/5;
                 Bitmap logoBm = BitmapUtil.ZoomBitmap(BitmapFactory.DecodeResource(Resources, Resource.Drawable.ic_launcher), qrSize, qrSize);

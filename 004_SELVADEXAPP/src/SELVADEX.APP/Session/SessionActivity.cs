@@ -490,10 +490,10 @@ namespace SELVADEX.APP
                             IntentUtil.RunToFriendsValidationActivity(this);
                             break;
                         case "扫一扫":
-                            var handleResult = new ZiXingHandler();
+                            var handleResult = new ZXingHandler();
                             var result = await handleResult.RunToZXing(this);
 
-                            await ZiXingHandler.HandleResult(this, result, true);
+                            await ZXingHandler.HandleResult(this, result, true);
 
                             StatService.TrackEndPage(this, 3000003L + "");
                             break;

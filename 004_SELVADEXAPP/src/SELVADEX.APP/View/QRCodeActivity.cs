@@ -157,7 +157,7 @@ namespace SELVADEX.APP
         private string headPic = "";
         private Bitmap CreateQrImg(string content, int width = 300, int height = 300)
         {
-            Bitmap bitmap2 = ZiXingHandler.Create2DCode(content, width, height);
+            Bitmap bitmap2 = ZXingHandler.Create2DCode(content, width, height);
             int specWH = 42;
             Bitmap bitmap = BitmapUtil.ZoomBitmap(BitmapFactory.DecodeResource(Resources, Resource.Drawable.ic_launcher), specWH, specWH);
             Bitmap b = BitmapUtil.MixtureBitmap(bitmap2, bitmap, Bitmap.Config.Argb8888);

@@ -98,8 +98,8 @@ namespace SELVADEX.APP
                 if (v.Id == Resource.Id.BtnScanQR)
                 {
                     AppUtil.PostMTAKVEvent(this, 1000005L, "扫描二维码");
-                    var result = await new ZiXingHandler().RunToZXing(this);
-                    await ZiXingHandler.HandleResult(this, result, true);
+                    var result = await new ZXingHandler().RunToZXing(this);
+                    await ZXingHandler.HandleResult(this, result, true);
                 }
             }
             catch (Exception ex)

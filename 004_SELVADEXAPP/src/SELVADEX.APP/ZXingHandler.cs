@@ -26,7 +26,7 @@ using Android.Views.Animations;
 
 namespace SELVADEX.APP
 {
-    public class ZiXingHandler
+    public class ZXingHandler
     {
         #region variable
         private MobileBarcodeScanner scanner;
@@ -44,7 +44,7 @@ namespace SELVADEX.APP
                 scanner = new MobileBarcodeScanner(context);
             }
             var sideLength = context.Resources.DisplayMetrics.WidthPixels / 5 * 3;
-            InitZiXingOverlay(context, sideLength);
+            InitZXingOverlay(context, sideLength);
             InitTransAnim(context, sideLength);
             this.scanAnim.Reset();
             this.scanAnim.Start();
@@ -77,7 +77,7 @@ namespace SELVADEX.APP
         /// </summary>
         /// <param name="context"></param>
         /// <param name="width"></param>
-        public void InitZiXingOverlay(Context context, int width)
+        public void InitZXingOverlay(Context context, int width)
         {
             if (zxingOverlay == null)
             {
@@ -128,7 +128,7 @@ namespace SELVADEX.APP
                 string stdSelvadex = "selvadex://" + replace;
 
                 var jsMethod = WebViewBL.GetInstance().GetJsMethod(stdSelvadex);
-                await ZiXingHandler.ProcessJsMethod(context, jsMethod);
+                await ZXingHandler.ProcessJsMethod(context, jsMethod);
             }
             else if (text.StartsWith("URLTO:", StringComparison.OrdinalIgnoreCase)
                 || text.StartsWith("http://", StringComparison.OrdinalIgnoreCase)
