@@ -1,5 +1,4 @@
 global using JG.AppCore;
-global using MultipartFormDataContentX = System.Net.Http.MultipartFormDataContent;
 
 using System.Collections.Generic;
 using System.Linq;
