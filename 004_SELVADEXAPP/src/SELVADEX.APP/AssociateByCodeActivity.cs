@@ -86,7 +86,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                IntentUtil.RunToSearchSchoolActivity(this, 11110);
+                IntentUtil.RunToSearchSchoolActivity(this, ActivityRequestCode.RequestSearchSchoolCode);
             }
             catch (Exception ex)
             {

@@ -159,7 +159,7 @@ namespace SELVADEX.APP
                 }
                 else
                 {
-                    InfoUtil.RunToSelectTeachTask(this, 11101);
+                    InfoUtil.RunToSelectTeachTask(this, ActivityRequestCode.RequestTeachTaskCode);
                 }
             }
             catch (Exception ex)
@@ -183,7 +183,7 @@ namespace SELVADEX.APP
                     this.relationShipStr = data.GetStringExtra("StringExtraReturnKey"); 
                     this.mContent.Text = this.relationShipStr;
                 }
-                else if (requestCode == 11101)
+                else if (requestCode == ActivityRequestCode.RequestTeachTaskCode)
                 {
                     this.subjectNameStr = data.GetStringExtra("TeachTaskNameKey");
                     this.mContent.Text = this.subjectNameStr;

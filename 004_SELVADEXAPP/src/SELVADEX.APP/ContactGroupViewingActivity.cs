@@ -244,7 +244,7 @@ namespace SELVADEX.APP
             {
                 return;
             }
-            if (requestCode == 11310)
+            if (requestCode == ActivityRequestCode.RequestJoinGroupCode)
             {
                 String jsonStr = data.GetStringExtra(JsonDataStrKey);
                 if (String.IsNullOrEmpty(jsonStr)) { return; }

@@ -180,7 +180,7 @@ namespace SELVADEX.APP
                         members = JsonHelper.GetJson<List<long>>(lstIds);
                     }
 
-                    IntentUtil.RunToSearchSchoolActivity(this, 11110, masterJson, members);
+                    IntentUtil.RunToSearchSchoolActivity(this, ActivityRequestCode.RequestSearchSchoolCode, masterJson, members);
                 }
                 else if (view.Id == Resource.Id.raiseLayout)
                 {
@@ -260,7 +260,7 @@ namespace SELVADEX.APP
 
                 switch (requestCode)
                 {
-                    case 11110:
+                    case ActivityRequestCode.RequestSearchSchoolCode:
 
                         if (data == null)
                         {

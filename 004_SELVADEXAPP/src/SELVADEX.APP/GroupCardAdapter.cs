@@ -151,7 +151,7 @@ namespace SELVADEX.APP
         {
             if (groupCard.GroupType == ContactGroupType.TeacherParentGroup)
             {
-                IntentUtil.RunAssociateInputActivity((Android.App.Activity)context, AssociateInputType.TeacherOrParent, groupCard, 11310);
+                IntentUtil.RunAssociateInputActivity((Android.App.Activity)context, AssociateInputType.TeacherOrParent, groupCard, ActivityRequestCode.RequestJoinGroupCode);
             }
             else if (groupCard.IsCurCompanyRole)
             {
@@ -159,7 +159,7 @@ namespace SELVADEX.APP
             }
             else
             {
-                IntentUtil.RunAssociateInputActivity((Android.App.Activity)context, AssociateInputType.Staff, groupCard, 11310);
+                IntentUtil.RunAssociateInputActivity((Android.App.Activity)context, AssociateInputType.Staff, groupCard, ActivityRequestCode.RequestJoinGroupCode);
             }
         }
 

@@ -67,7 +67,7 @@ namespace SELVADEX.APP
         {
             base.OnActivityResult(requestCode, resultCode, data);
             if (resultCode != Result.Ok) return;
-            if (requestCode == 11310)
+            if (requestCode == ActivityRequestCode.RequestJoinGroupCode)
             {
                 var json = data.GetStringExtra("JsonDataStrKey");
                 if (string.IsNullOrEmpty(json)) return;

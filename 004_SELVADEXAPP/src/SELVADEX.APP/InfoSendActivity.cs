@@ -289,7 +289,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                InfoUtil.RunToSelectTeachTask(this, 11101, this.mInfo.CompanyID, this.mInfo.SendRoleID, "");
+                InfoUtil.RunToSelectTeachTask(this, ActivityRequestCode.RequestTeachTaskCode, this.mInfo.CompanyID, this.mInfo.SendRoleID, "");
             }
             catch (Exception ex)
             {
@@ -301,7 +301,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                IntentUtil.RunSelectContactForResult(this, "更改联系人", 11100, ContactAdapterType.SendInfoByCompany, this.mInfo.CompanyID);
+                IntentUtil.RunSelectContactForResult(this, "更改联系人", ActivityRequestCode.ContactSelectChangeCode, ContactAdapterType.SendInfoByCompany, this.mInfo.CompanyID);
             }
             catch (Exception ex)
             {
@@ -446,11 +446,11 @@ namespace SELVADEX.APP
                     case 103:
                         gridAdapter.UpdateDataSource();
                         break;
-                    case 11101:
+                    case ActivityRequestCode.RequestTeachTaskCode:
                         var teachTaskName = data.GetStringExtra("TeachTaskNameKey");
                         classText.Text = teachTaskName;
                         break;
-                    case 11100: //重新获取联系人
+                    case ActivityRequestCode.ContactSelectChangeCode: //重新获取联系人
                         this.UpdataContactText();
                         break;
                 }

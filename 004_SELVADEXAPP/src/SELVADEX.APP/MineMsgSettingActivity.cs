@@ -125,7 +125,7 @@ namespace SELVADEX.APP
                 }
                 else if (target.Id == Resource.Id.MineMsgSetting_DndPromptFrame)
                 {
-                    IntentUtil.RunToModifyString(this, GetString(Resource.String.Setting_DndPromptStr), 11103, 60, appSetting.UAppSettingKey.RejectDisturbWords);
+                    IntentUtil.RunToModifyString(this, GetString(Resource.String.Setting_DndPromptStr), ActivityRequestCode.RequestModifyPromptCode, 60, appSetting.UAppSettingKey.RejectDisturbWords);
                 }
                 else if (target.Id == Resource.Id.MineMsgSetting_ShareLocationFrame)
                 {
@@ -214,12 +214,12 @@ namespace SELVADEX.APP
                 {
                     return;
                 }
-                if (requestCode == 11103)
+                if (requestCode == ActivityRequestCode.RequestModifyPromptCode)
                 {
                     string retTxt = data.GetStringExtra("StringExtraReturnKey");
                     appSetting.UAppSettingKey.RejectDisturbWords = retTxt;
                 }
-                else if (requestCode == 11108)
+                else if (requestCode == ActivityRequestCode.RequestModifyPushTimeCode)
                 {
                     string timeFrom = data.GetStringExtra("TimeFromKey");
                     string timeTo = data.GetStringExtra("TimeToKey");
@@ -242,7 +242,7 @@ namespace SELVADEX.APP
             it.PutExtra("TimeFromKey", appSetting.UAppSettingKey.RvMsgTimeFrom);
             it.PutExtra("TimeToKey", appSetting.UAppSettingKey.RvMsgTimeTo);
             it.PutExtra("IsAllDayKey", appSetting.UAppSettingKey.IsAllDay);
-            StartActivityForResult(it, 11108);
+            StartActivityForResult(it, ActivityRequestCode.RequestModifyPushTimeCode);
             OverridePendingTransition(Resource.Animation.abc_slide_in_bottom, Resource.Animation.fade_out);
         }
 

@@ -134,7 +134,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                IntentUtil.RunToAddParentActivity(this, role, 11110);
+                IntentUtil.RunToAddParentActivity(this, role, ActivityRequestCode.RequestAddParentCode);
             }
             catch (Exception ex)
             {
@@ -403,7 +403,7 @@ namespace SELVADEX.APP
 
                             await UpdateParentData();
                             break;
-                        case 11110:
+                        case ActivityRequestCode.RequestAddParentCode:
                             await UpdateParentData();
                             break;
                         default:

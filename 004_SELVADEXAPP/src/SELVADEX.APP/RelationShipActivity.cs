@@ -65,7 +65,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                IntentUtil.RunToAddStringActivity(this, "自定义关系", "关系", 11109, false, "", "请输入关系名称", InputTypes.Null, "保存", "", true, "", "", InputTypes.Null);
+                IntentUtil.RunToAddStringActivity(this, "自定义关系", "关系", ActivityRequestCode.RequestStringCode, false, "", "请输入关系名称", InputTypes.Null, "保存", "", true, "", "", InputTypes.Null);
             }
             catch (Exception ex)
             {
@@ -81,7 +81,7 @@ namespace SELVADEX.APP
                 {
                     return;
                 }
-                if (requestCode == 11109)
+                if (requestCode == ActivityRequestCode.RequestStringCode)
                 {      //自定义关系回来
                     string selStr = data.GetStringExtra("StringExtraReturnKey");
                     if (string.IsNullOrEmpty(selStr))

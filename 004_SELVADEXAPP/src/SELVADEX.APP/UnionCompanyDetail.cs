@@ -100,7 +100,7 @@ namespace SELVADEX.APP
                     && company.IsUnionCompany && BL.RoleBL.GetInstance().IsAllianceAdmin(company.CompanyID))
                 {
                     IntentUtil.RunToAddStringActivity(this, "修改机构名称",
-                                   "机构名", 11109,
+                                   "机构名", ActivityRequestCode.RequestStringCode,
                                    false,
                                    company.CompanySName,
                                    "请输入机构名称",
@@ -167,7 +167,7 @@ namespace SELVADEX.APP
                         List<long> selectedCpyIdList = adapter.GetDataList().Select(n => n.GetID()).ToList();
                         selectedCpyListJson = BL.JsonHelper.GetJson(selectedCpyIdList);
                     }
-                    IntentUtil.RunToSearchSchoolActivity(this, 11110, currentCpyJson,
+                    IntentUtil.RunToSearchSchoolActivity(this, ActivityRequestCode.RequestSearchSchoolCode, currentCpyJson,
                         selectedCpyListJson);
                 }
             }
@@ -329,7 +329,7 @@ namespace SELVADEX.APP
                 if (resultCode != Result.Ok) { return; }
                 switch (requestCode)
                 {
-                    case 11109:
+                    case ActivityRequestCode.RequestStringCode:
                         AlterCpyName(data);
                         break;
                     case 100:
@@ -350,7 +350,7 @@ namespace SELVADEX.APP
                             UploadAvatar(bitmap);
                         }
                         break;
-                    case 11110:
+                    case ActivityRequestCode.RequestSearchSchoolCode:
                         if (data == null) { return; }
                         var resStr = data.GetStringExtra("JsonDataStrKey");
                         if (string.IsNullOrEmpty(resStr)) { return; }

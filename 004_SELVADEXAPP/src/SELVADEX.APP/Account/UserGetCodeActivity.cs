@@ -64,7 +64,7 @@ namespace SELVADEX.APP
         /// <param name="msg"></param>
         public void HandleSmsObserverResult(Message msg)
         {
-            if (msg.What == 1)
+            if (msg.What == SMSContentObserver.CodeWhat)
             {
                 var code = (string)msg.Obj;
 

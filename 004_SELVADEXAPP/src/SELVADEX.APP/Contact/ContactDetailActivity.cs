@@ -559,7 +559,7 @@ namespace SELVADEX.APP
                     return;
                 }
 
-                IntentUtil.RunToAddStringActivity(this, "添加好友", "备注名", 11111
+                IntentUtil.RunToAddStringActivity(this, "添加好友", "备注名", ActivityRequestCode.RequestSetRemark
                     , true, contactUserInfo.GetRemarkName(), "请输入好友备注名", Android.Text.InputTypes.Null
                     , "确定", "验证语", true, "我是...", "", Android.Text.InputTypes.Null);
 
@@ -588,7 +588,7 @@ namespace SELVADEX.APP
                         return;
                     }
 
-                    IntentUtil.RunToAddStringActivity(this, "添加好友", "备注名", 11111
+                    IntentUtil.RunToAddStringActivity(this, "添加好友", "备注名", ActivityRequestCode.RequestSetRemark
                         , true, contactUserInfo.GetRemarkName(), "请输入好友备注名", Android.Text.InputTypes.Null
                         , "确定", "验证语", true, "我是...", "", Android.Text.InputTypes.Null);
 
@@ -856,7 +856,7 @@ namespace SELVADEX.APP
                             return;
                         }
 
-                        IntentUtil.RunToAddStringActivity(this, "添加好友", "备注名", 11111
+                        IntentUtil.RunToAddStringActivity(this, "添加好友", "备注名", ActivityRequestCode.RequestSetRemark
                             , true, contactUserInfo.GetRemarkName(), "请输入好友备注名", Android.Text.InputTypes.Null
                             , "确定", "验证语", true, "我是...", "", Android.Text.InputTypes.Null);
 
@@ -1084,7 +1084,7 @@ namespace SELVADEX.APP
                     }
 
                 }
-                else if (requestCode == 11111)
+                else if (requestCode == ActivityRequestCode.RequestSetRemark)
                 {
                     string remarkName = data.GetStringExtra("StringExtraReturnKey"); //备注
                     string requestWords = data.GetStringExtra("StringExtraReturnKey2"); //验证语

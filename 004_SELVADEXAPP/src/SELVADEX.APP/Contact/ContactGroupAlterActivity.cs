@@ -126,7 +126,7 @@ namespace SELVADEX.APP
                 if (laytout.Id == Resource.Id.group_details_zumingLayout)
                 {
                     //组名修改
-                    IntentUtil.RunToAddStringActivity(this, "修改组名", groupPrefix + "名", 11109, false, zumingText.Text, "请输入" + groupPrefix + "名称", Android.Text.InputTypes.Null, "确定");
+                    IntentUtil.RunToAddStringActivity(this, "修改组名", groupPrefix + "名", ActivityRequestCode.RequestStringCode, false, zumingText.Text, "请输入" + groupPrefix + "名称", Android.Text.InputTypes.Null, "确定");
                 }
                 else if (laytout.Id == Resource.Id.group_details_fenleiLayout)
                 {
@@ -184,7 +184,7 @@ namespace SELVADEX.APP
             {
                 base.OnActivityResult(requestCode, resultCode, data);
                 if (resultCode != Result.Ok) return;
-                if (requestCode == 11109)
+                if (requestCode == ActivityRequestCode.RequestStringCode)
                 {
                     var uName = data.GetStringExtra("StringExtraReturnKey");
                     if (contactGroup.GroupName.Equals(uName)) return;

@@ -127,7 +127,7 @@ namespace SELVADEX.APP
                 }
                 else if (v.Id == Resource.Id.group_details_zumingLayout)
                 {
-                    IntentUtil.RunToAddStringActivity(this, headerTitle.Text, zumingLabel.Text, 11109, false, zumingText.Text, "请输入" +
+                    IntentUtil.RunToAddStringActivity(this, headerTitle.Text, zumingLabel.Text, ActivityRequestCode.RequestStringCode, false, zumingText.Text, "请输入" +
                         groupPrefix + "名称");
                 }
                 else if (v.Id == Resource.Id.group_details_fenleiLayout)
@@ -213,7 +213,7 @@ namespace SELVADEX.APP
                     }
                     return;
                 }
-                if (requestCode == 11109)
+                if (requestCode == ActivityRequestCode.RequestStringCode)
                 {
                     string name = data.GetStringExtra("StringExtraReturnKey");
                     zumingText.Text = name ?? "";

@@ -124,21 +124,21 @@ namespace SELVADEX.APP
                 }
                 else if (btn.Id == Resource.Id.descLayout)
                 {
-                    IntentUtil.RunToModifyString(this, this.GetString(Resource.String.base_description), 11104, 22, AppData.Main.CurrUser.UserDesc);
+                    IntentUtil.RunToModifyString(this, this.GetString(Resource.String.base_description), ActivityRequestCode.RequestModifyDescCode, 22, AppData.Main.CurrUser.UserDesc);
                 }
                 else if (btn.Id == Resource.Id.regionLayout)
                 {
                     IntentUtil.RunToSetRegion(this
-                        , 11105);
+                        , ActivityRequestCode.RequestRegionCode);
                 }
                 else if (btn.Id == Resource.Id.nameLayout)
                 {
-                    IntentUtil.RunToAddStringActivity(this, "修改用户名", "真实姓名", 11107, false, AppData.Main.CurrUser.UserName, "请输入您的真实姓名", InputTypes.Null, "确定", "", true, "", "", InputTypes.Null);
+                    IntentUtil.RunToAddStringActivity(this, "修改用户名", "真实姓名", ActivityRequestCode.RequestNameCode, false, AppData.Main.CurrUser.UserName, "请输入您的真实姓名", InputTypes.Null, "确定", "", true, "", "", InputTypes.Null);
                 }
                 else if (btn.Id == Resource.Id.phoLayout)
                 {
                     var input_pho = new Intent(this, typeof(MyDetailInputPhoActivity));
-                    StartActivityForResult(input_pho, 11106);
+                    StartActivityForResult(input_pho, ActivityRequestCode.RequestPhoneCode);
                     this.OverridePendingTransition(Resource.Animation.new_slide_left_in, Resource.Animation.new_hold);
                 }
                 else if (btn.Id == Resource.Id.accAndPsdLayout)
@@ -243,11 +243,11 @@ namespace SELVADEX.APP
                                 this.UploadAvatar(bit);
                             }
                             break;
-                        case 11104:
+                        case ActivityRequestCode.RequestModifyDescCode:
                             var desc = data.GetStringExtra("StringExtraReturnKey");
                             await this.SetUserDesc(desc);
                             break;
-                        case 11105:
+                        case ActivityRequestCode.RequestRegionCode:
                             var regionID = data.GetLongExtra("RegionIDKey", 0);
                             this.regionText.Text = data.GetStringExtra("RegionNameKey");
                             var apiResult = await UserBL.GetInstance().SetUserRegionAsync(regionID, this.regionText.Text);
@@ -256,11 +256,11 @@ namespace SELVADEX.APP
                                 throw new OperationException(apiResult.Message);
                             }
                             break;
-                        case 11106:
+                        case ActivityRequestCode.RequestPhoneCode:
                             var phone = data.GetStringExtra("StringExtraReturnKey");
                             this.phoNo.Text = phone;
                             break;
-                        case 11107:
+                        case ActivityRequestCode.RequestNameCode:
                             var name = data.GetStringExtra("StringExtraReturnKey");
                             await this.SetUserName(name);
                             break;

@@ -90,7 +90,7 @@ namespace SELVADEX.APP
                 }
                 else if (btn.Id == Resource.Id.byTXL)//从通讯录获取手机号
                 {
-                    IntentUtil.RunToSelectPhoneContactNo(this, 11106);
+                    IntentUtil.RunToSelectPhoneContactNo(this, ActivityRequestCode.RequestPhoneCode);
                 }
                 else if (btn.Id == Resource.Id.glyLayout)//选择关系
                 {
@@ -122,7 +122,7 @@ namespace SELVADEX.APP
 
                     mContent.Text = relation;
                 }
-                else if (requestCode == 11106)
+                else if (requestCode == ActivityRequestCode.RequestPhoneCode)
                 {
                     string phoNo = data.GetStringExtra("PhoneNoKey");
                     string replacedNo = UserBL.GetMobileNo(phoNo);

@@ -62,7 +62,7 @@ namespace SELVADEX.APP
 
         public void HandleSmsObserverResult(Message msg)
         {
-            if (msg.What == 1)
+            if (msg.What == SMSContentObserver.CodeWhat)
             {
                 string content = (string)msg.Obj;
                 codeEdit.Text = content;

@@ -80,7 +80,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                if (msg.What == 1)
+                if (msg.What == ProtectReceiver.StopWhat)
                 {
                     LogMsg("接收到停止信息，停止自身服务");
                     ServiceUtil.StopBDLoactionScheduleService(ApplicationContext);

@@ -88,7 +88,7 @@ namespace SELVADEX.APP
         {
             try
             {
-                IntentUtil.RunToAddStringActivity(this, "添加科目", "科目名", 11109, false, "", "请输入科目名称", InputTypes.Null, "保存");
+                IntentUtil.RunToAddStringActivity(this, "添加科目", "科目名", ActivityRequestCode.RequestStringCode, false, "", "请输入科目名称", InputTypes.Null, "保存");
             }
             catch (Exception ex)
             {
@@ -103,7 +103,7 @@ namespace SELVADEX.APP
                 base.OnActivityResult(requestCode, resultCode, data);
                 if (resultCode == Result.Ok)
                 {
-                    if (requestCode == 11109)
+                    if (requestCode == ActivityRequestCode.RequestStringCode)
                     {//科目
                         var subejctName = data.GetStringExtra("StringExtraReturnKey");
                         if (string.IsNullOrEmpty(subejctName)) return;
