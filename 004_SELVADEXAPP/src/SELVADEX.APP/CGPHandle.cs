@@ -97,11 +97,10 @@ namespace SELVADEX.APP
 
                 var ret = await ContactBL.GetInstance()
                                          .DeleteGroupAdminAsync(ContactGroup.CompanyID, ContactGroup.GroupID,ContactGroup.GroupType, contact.GetRoleID());
-                var result = ret;
 
-                if (result.Ret != 0 || !result.Ret.HasValue)
+                if (ret.Ret != 0 || !ret.Ret.HasValue)
                 {
-                    throw new JG.AppCore.OperationException(result.Msg);
+                    throw new JG.AppCore.OperationException(ret.Msg);
                 }
                 adapter.RemoveItem(contact);
 
@@ -141,15 +140,14 @@ namespace SELVADEX.APP
                     var ret = await SELVADEX.BL.ContactBL.GetInstance()
                                                 .AddGroupAdminAsync(ContactGroup.CompanyID,ContactGroup.GroupID, ContactGroup.GroupType, userid);
 
-                    var result = ret;
-                    if (result.Ret != 0 || !result.Ret.HasValue)
+                    if (ret.Ret != 0 || !ret.Ret.HasValue)
                     {
-                        throw new JG.AppCore.OperationException(result.Message);
+                        throw new JG.AppCore.OperationException(ret.Message);
                     }
-                    if (result.Data != null)
+                    if (ret.Data != null)
                     {
                         if (!adapter.IsExists(this.ContactGroup.GroupID, userid)) // the group's change may have shown it already
-                            adapter.AddItem(result.Data);
+                            adapter.AddItem(ret.Data);
                         MsgToast.ShowToast(context, "添加成功");
                     }
                 }
@@ -191,10 +189,9 @@ namespace SELVADEX.APP
             }
 
             var ret = await ContactBL.GetInstance().DeleteGroupMembersAsync(GrpEntity);
-            var result = ret;
-            if (result.Ret != 0 || !result.Ret.HasValue)
+            if (ret.Ret != 0 || !ret.Ret.HasValue)
             {
-                throw new JG.AppCore.OperationException(result.Msg);
+                throw new JG.AppCore.OperationException(ret.Msg);
             }
             adapter.DeleteCacheItemSuccess();
         }

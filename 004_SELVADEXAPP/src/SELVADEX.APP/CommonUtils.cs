@@ -49,8 +49,8 @@ namespace SELVADEX.APP
         /// <param name="context">Context.</param>
         public static bool PhoneIsOnLine(Context context)
         {
-            var cwjManager = context.GetSystemService(Context.ConnectivityService) as ConnectivityManager;
-            return cwjManager.ActiveNetworkInfo != null && cwjManager.ActiveNetworkInfo.IsAvailable;
+            var connectivityManager = context.GetSystemService(Context.ConnectivityService) as ConnectivityManager;
+            return connectivityManager.ActiveNetworkInfo != null && connectivityManager.ActiveNetworkInfo.IsAvailable;
         }
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace SELVADEX.BL
             try
             {
                 System.Threading.Monitor.Enter(DB.LockObject, ref isLock);
-                long pushID = (long)0;
+                long pushID = 0;
                 var max500List = DB.Main.Query<long>("select PID from BasePushMsg order by PID desc limit 0,500").ToList();
                 if (max500List != null && max500List.Count > 0)
                 {

@@ -39,8 +39,7 @@ namespace SELVADEX.BL
         {
             string requestURL = string.Format("/Auth/GetAccessToken?appID={0}&appKey={1}&userCode={2}&password={3}&devType={4}&devSN={5}&devModel={6}&devName={7}&devOSVer={8}&appVer={9}", appID, EscapeQueryValue(appKey), EscapeQueryValue(userCode), EscapeQueryValue(password), devType.ToString(), EscapeQueryValue(devSN), EscapeQueryValue(devModel), EscapeQueryValue(devName), EscapeQueryValue(devOSVer), EscapeQueryValue(appVer));
             string result = await new HttpProc().GetAsync(requestURL);
-            string body=result;
-            APITResult<UserAccessToken> apiResult = JsonHelper.ParseFromJson<APITResult<UserAccessToken>>(body);
+            APITResult<UserAccessToken> apiResult = JsonHelper.ParseFromJson<APITResult<UserAccessToken>>(result);
             
             if (apiResult.Ret == 0)
             {
@@ -75,8 +74,7 @@ namespace SELVADEX.BL
        {
            string requestURL = string.Format("/Auth/GetAccessTokenWithAppVer?appID={0}&appKey={1}&userCode={2}&password={3}&devType={4}&devSN={5}&devModel={6}&devName={7}&devOSVer={8}&appVer={9}", appID, EscapeQueryValue(appKey), EscapeQueryValue(userCode), EscapeQueryValue(password), devType.ToString(), EscapeQueryValue(devSN), EscapeQueryValue(devModel), EscapeQueryValue(devName), EscapeQueryValue(devOSVer), EscapeQueryValue(appVer));
            string result = await new HttpProc().GetAsync(requestURL);
-           string body = result;
-           APITResult<UserAccessToken> apiResult = JsonHelper.ParseFromJson<APITResult<UserAccessToken>>(body);
+           APITResult<UserAccessToken> apiResult = JsonHelper.ParseFromJson<APITResult<UserAccessToken>>(result);
            
            if (apiResult.Ret == 0)
            {

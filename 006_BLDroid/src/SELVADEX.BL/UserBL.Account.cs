@@ -212,9 +212,8 @@ namespace SELVADEX.BL
             }
             string encodedPwd = EncodePassword(newPwd);
 
-            string oldPwd = oldMD5Pwd;
             string URL =
-                string.Format("/Auth/ChangePassword?oldPwd={0}&newPwd={1}", oldPwd,
+                string.Format("/Auth/ChangePassword?oldPwd={0}&newPwd={1}", oldMD5Pwd,
                 encodedPwd);
             string data = string.Empty;
             string apiResponseData = await new HttpProc().PostAsync(URL, data, AppData.Main.UserToken.Token);

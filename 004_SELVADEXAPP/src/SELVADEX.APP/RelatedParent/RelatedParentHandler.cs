@@ -33,7 +33,6 @@ namespace SELVADEX.APP
             pDialog.ShowProgress("正在刷新数据...");
             try
             {
-                var lContact = element;
                 //请求数据
                 if (relatePopUtil == null)
                 {
@@ -41,10 +40,10 @@ namespace SELVADEX.APP
                     relatePopUtil.InitPopWin(contentWidth, popWidth,
                       popHeight, contentHeight, rules);
                 }
-                List<ContactParent> parents = SELVADEX.BL.ContactBL.GetInstance().GetContactParentListLocal(lContact.CompanyID, lContact.RoleID);
+                List<ContactParent> parents = SELVADEX.BL.ContactBL.GetInstance().GetContactParentListLocal(element.CompanyID, element.RoleID);
                 if (parents == null || !parents.Any() || element.RelateUserCnt != parents.Count)//后台用户如果放在家长群里，家长会增加
                 {
-                    var msg = await SELVADEX.BL.ContactBL.GetInstance().GetContactParentListAsync(lContact.CompanyID, lContact.RoleID);
+                    var msg = await SELVADEX.BL.ContactBL.GetInstance().GetContactParentListAsync(element.CompanyID, element.RoleID);
                     if (msg.Ret != 0) throw new OperationException(msg.Message);
                     parents = msg.Data ?? new List<ContactParent>();
                 }
@@ -55,7 +54,7 @@ namespace SELVADEX.APP
                 relatePopUtil.List.ItemClick +=
                     new EventHandler<AdapterView.ItemClickEventArgs>(List_ItemClick);
 
-                relatePopUtil.ShowHalfPopAsDropDown(acker, string.Format("{0}家长", lContact.RoleName),
+                relatePopUtil.ShowHalfPopAsDropDown(acker, string.Format("{0}家长", element.RoleName),
                             0, 0);
             }
             catch (Exception oe)

@@ -19,7 +19,7 @@ namespace SELVADEX.APP
             PendingIntent pendingIntent = PendingIntent.GetService(context, 0, intent,(PendingIntentFlags) 0);
             AlarmManager alarmManager = (AlarmManager)context.GetSystemService("alarm");
             long intervalMillis = 300000L;
-            alarmManager.SetRepeating(AlarmType.RtcWakeup, (long)intervalMillis, (long)intervalMillis, pendingIntent);
+            alarmManager.SetRepeating(AlarmType.RtcWakeup, intervalMillis, intervalMillis, pendingIntent);
         }
 
         public static void StopPushScheduleTask(Context context)
