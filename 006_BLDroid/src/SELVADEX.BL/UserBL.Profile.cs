@@ -206,7 +206,7 @@ namespace SELVADEX.BL
         /// <returns></returns>
         public async Task<APITResult<bool>> SetUserDescAsync(string userDesc)
         {
-            var apiUrl = string.Format("/User/SetUserDesc?userDesc={0}", Uri.EscapeDataString(userDesc ?? string.Empty));
+            var apiUrl = string.Format("/User/SetUserDesc?userDesc={0}", EscapeQueryValue(userDesc));
 
             var bodyString = string.Empty;
 
