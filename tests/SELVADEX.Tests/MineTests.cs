@@ -147,6 +147,13 @@ namespace SELVADEX.Tests
 			phone.Item ("listview", 2);
 			phone.Tap ("del_bt");
 			Assert.Contains ("[2] 新增地址", phone.Screen ());
+
+			// The list's request fails: the page says so, the app goes on.
+			phone.Back ();
+			server.StopAsync ().Wait ();
+			phone.Tap ("addressLayout");
+			Assert.IsType<MineAdrListActivity> (phone.Activity);
+			Assert.Contains ("-- toast \"网络连接失败，请检查网络\"", phone.Screen ());
 		}
 
 		[Fact]

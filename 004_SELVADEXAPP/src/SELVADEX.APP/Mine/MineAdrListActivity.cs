@@ -48,13 +48,20 @@ namespace SELVADEX.APP
 
         async void InitData()
         {
-            var result = await SELVADEX.BL.UserBL.GetInstance().GetUserAddressListAsync();
-            if (result.Ret != 0)
-                throw new OperationException(result.Msg);
-            listdata = result.Data;
-            adapter = new MineAdrAdapter(this, listdata);
-            listView.Adapter = adapter;
-            listView.ItemClick += listView_ItemClick;
+            try
+            {
+                var result = await SELVADEX.BL.UserBL.GetInstance().GetUserAddressListAsync();
+                if (result.Ret != 0)
+                    throw new OperationException(result.Msg);
+                listdata = result.Data;
+                adapter = new MineAdrAdapter(this, listdata);
+                listView.Adapter = adapter;
+                listView.ItemClick += listView_ItemClick;
+            }
+            catch (System.Exception ex)
+            {
+                BasedComs.Droid.ToolTips.MsgToast.Builder(this).ShowIconToast(ExceptionUtil.GetExceptionMsg(ex), BasedComs.Droid.ToolTips.MessageType.Info);
+            }
         }
 
         void listView_ItemClick(object sender, AdapterView.ItemClickEventArgs e)
