@@ -597,6 +597,8 @@ namespace SELVADEX.APP
         /// </summary>
         private void PrepareInfoContent()
         {
+            if (this.mInfo.InfoContent == null)
+                this.mInfo.InfoContent = new InfoContent();
             this.mInfo.InfoContent.Desc = editContent.Text;
             //获取已选中的图片列表
             List<ImageItem> ciList = gridAdapter.GetDataList();
