@@ -74,6 +74,7 @@ namespace SELVADEX.APP
         /// </summary>
         private void InitValue()
         {
+            adapter = new PhotoBrowserAdapter((Android.App.Activity)context, new ScanEntity(dataList, curPosition, scanType));
             photoPager.Adapter = adapter;
             photoPager.SetCurrentItem(curPosition, false);
 
