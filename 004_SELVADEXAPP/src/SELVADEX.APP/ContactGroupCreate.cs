@@ -15,9 +15,10 @@ namespace SELVADEX.APP
     [Activity(Label = "CreateContactGroup", ScreenOrientation = ScreenOrientation.Portrait)]
     public class ContactGroupCreateActivity : ContactGroupBaseActivity
     {
-        private long companyId = 905L;
+        private long companyId;
         protected override void InitValue()
         {
+            companyId = Intent.GetLongExtra(ActivityDataKey.CompanyIDKey, 0);
             groupNameInput.SwitchEditable(true);
             commonBtn.Text = "创建组";
             commonBtn.SetBackgroundResource(Resource.Drawable.floating_button);
